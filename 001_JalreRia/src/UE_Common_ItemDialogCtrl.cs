@@ -1,0 +1,39 @@
+using UnityEngine;
+using UE_GUI;
+using JalreRia;
+
+namespace JalreRia
+{
+    public class UE_Common_ItemDialogCtrl : UGUIController
+    {
+		public override void InitCtrl()
+		{
+			base.InitCtrl();
+			// This listener must be removed in Finalized with the same ID and delegate.
+			Global.Messenger.AddListener((global::DgMsgID)ClientMsgID.ContinueAnimPlay, this.continueAnimPlay);
+		}
+
+		public override void Show(object arg = null)
+		{
+			base.Show(arg);
+		}
+
+		public override void Update()
+		{
+			base.Update();
+		}
+
+
+		private void continueAnimPlay() 
+		{
+			(this.viewer as UE_Common_ItemDialogPanel).continueAddRewardItem();
+		}
+
+		public override void Finalized()
+		{
+			base.Finalized();
+			// Matches the AddListener call in InitCtrl.
+			Global.Messenger.RemoveListener((global::DgMsgID)ClientMsgID.ContinueAnimPlay, this.continueAnimPlay);
+		}
+    }
+}

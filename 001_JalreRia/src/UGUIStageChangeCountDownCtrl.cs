@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// An empty controller, so all of its behaviour comes from UGUIController.
+    /// </summary>
+    class UGUIStageChangeCountDownCtrl : UGUIController
+    {
+    }
+}

@@ -1,0 +1,38 @@
+using Global;
+using GameData;
+using GameCmd;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// Has no logic of its own; all behaviour comes from UGUIController and its view.
+    /// </summary>
+    public class UGUI_heroesWarCityRankCtrl : UGUIController 
+    {
+        public static UGUI_heroesWarCityRankCtrl Instance
+        {
+            get { return UIManager.Instance().GetLayer().GetUICtrl<UGUI_heroesWarCityRankCtrl>(); }
+        }
+
+        public override void InitCtrl()
+        {
+            base.InitCtrl();
+        }
+
+        public override void Finalized()
+        {
+            base.Finalized();
+        }
+       
+        public override void Show(object arg = null)
+        {
+            base.Show(arg);
+        }
+
+        public override void Hide()
+        {
+            base.Hide();
+        }
+
+    }
+}

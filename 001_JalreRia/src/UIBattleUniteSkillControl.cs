@@ -1,0 +1,25 @@
+using Framework;
+using UnityEngine.Events;
+using GFrame.GUI.UGUI;
+using GFrame;
+using GFrame.GUI;
+using UEGUI;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Rendering;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// An empty controller type; it adds nothing over UGUIController.
+    /// </summary>
+    public class UIBattleUniteSkillControl : UGUIController
+    {
+        /// <summary>
+        /// Takes no arguments and does no setup of its own.
+        /// </summary>
+        public UIBattleUniteSkillControl()
+        {
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.Events;
+using Config;
+using GameModel;
+using LSCore;
+using UEGUI;
+using BattleLogic;
+using UnityEngine.UI;
+using GameData;
+using LSCore.Res;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// Controller for the black-screen panel. Show, Hide and Destroy only forward to the base
+    /// class.
+    /// </summary>
+    public class UIBlackScreenCtrl : UGUIController
+    {
+        public override void Show(object arg = null)
+        {
+            base.Show(arg);
+        }
+
+        public override void Hide()
+        {
+            base.Hide();
+        }
+
+        public override void Destroy()
+        {
+            base.Destroy();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Global;
+using GameData;
+using UEGUI;
+using UnityEngine;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// Controller with no members of its own; behaviour comes from UGUIController.
+    /// </summary>
+    class UILoadingCtrl : UGUIController
+    {
+
+    }
+}

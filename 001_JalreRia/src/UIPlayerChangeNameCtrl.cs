@@ -1,0 +1,24 @@
+using Framework;
+using UnityEngine.Events;
+using GFrame.GUI.UGUI;
+using GFrame;
+using GFrame.GUI;
+using UEGUI;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Rendering;
+namespace JalreRia
+{
+    /// <summary>
+    /// An empty controller with internal access; it adds nothing over UGUIController.
+    /// </summary>
+    class UIPlayerChangeNameCtrl : UGUIController
+    {
+        /// <summary>
+        /// Takes no arguments and does no setup of its own.
+        /// </summary>
+        public UIPlayerChangeNameCtrl()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using ExcelConfig;
+using DG.Tweening;
+using Global;
+using UnityEngine.UI;    // Added by Unity Tools.
+
+namespace JalreRia
+{
+    //屏幕提示
+    class UIScreenPromptCtrl : UGUIController 
+    {
+    }
+}

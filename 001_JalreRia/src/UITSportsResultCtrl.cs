@@ -1,0 +1,13 @@
+using UnityEngine;
+using GameData;
+using FairyGUI;
+namespace JalreRia
+{
+    /// <summary>
+    /// Empty controller; it adds nothing to UGUIController.
+    /// </summary>
+    public class UITSportsResultCtrl : UGUIController
+    {
+
+    }
+}
