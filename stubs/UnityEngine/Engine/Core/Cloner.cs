@@ -141,8 +141,25 @@ namespace UnityEngine
                 foreach (object e in src) nl.Add(CopyValue(e, map));
                 return nl;
             }
+            // serializable plain classes are copied by value, as the engine's serializer does
+            if (t.IsClass && t != typeof(string) && t.IsSerializable && !t.FullName.StartsWith("System.") && s_Depth < 8)
+            {
+                object copy = s_MemberwiseClone.Invoke(v, null);
+                s_Depth++;
+                try
+                {
+                    for (Type ft = t; ft != null && ft != typeof(object); ft = ft.BaseType)
+                        foreach (FieldInfo f in ft.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                            if (!f.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(copy, CopyValue(f.GetValue(v), map));
+                }
+                finally { s_Depth--; }
+                return copy;
+            }
             return v;
         }
+
+        static readonly MethodInfo s_MemberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+        [ThreadStatic] static int s_Depth;
 
         sealed class ReferenceComparer : IEqualityComparer<Object>
         {

@@ -86,6 +86,7 @@ namespace UnityEngine
             public float startSizeMultiplier { get { return s.startSize.constant; } set { MinMaxCurve c = s.startSize; c.constant = value; s.startSize = c; } }
             public MinMaxCurve startRotation { get { return s.startRotation; } set { s.startRotation = value; } }
             public MinMaxCurve startDelay { get { return s.startDelay; } set { s.startDelay = value; } }
+            public float startDelayMultiplier { get { return s.startDelay.constant; } set { MinMaxCurve c = s.startDelay; c.constant = value; s.startDelay = c; } }
             public MinMaxGradient startColor { get { return s.startColor; } set { s.startColor = value; } }
             public MinMaxCurve gravityModifier { get { return s.gravityModifier; } set { s.gravityModifier = value; } }
             public float simulationSpeed { get { return s.simulationSpeed; } set { s.simulationSpeed = value; } }

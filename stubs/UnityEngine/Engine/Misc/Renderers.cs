@@ -7,7 +7,6 @@ namespace UnityEngine
     public enum SpriteDrawMode { Simple = 0, Sliced = 1, Tiled = 2 }
     public enum LineTextureMode { Stretch = 0, Tile = 1, DistributePerSegment = 2, RepeatPerSegment = 3 }
     public enum LineAlignment { View = 0, Local = 1, TransformZ = 1 }
-    public enum ShadowCastingMode { Off = 0, On = 1, TwoSided = 2, ShadowsOnly = 3 }
 
     public class Renderer : Component
     {
@@ -28,7 +27,6 @@ namespace UnityEngine
         public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
         public bool receiveShadows { get; set; }
-        public ShadowCastingMode shadowCastingMode { get; set; }
         public int rendererPriority { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
         public bool allowOcclusionWhenDynamic { get; set; } = true;
