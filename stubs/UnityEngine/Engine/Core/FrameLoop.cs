@@ -46,12 +46,12 @@ namespace UnityEngine
             RunCoroutines(false);
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Started && mb.isActiveAndEnabled) Messages.Send(mb, "LateUpdate");
-            RunLateDestroys();
             s_InEndOfFrame = true;
             RunCoroutines(true);
             s_InEndOfFrame = false;
             Action onEnd = OnEndOfFrame;
             onEnd?.Invoke();
+            RunLateDestroys();
         }
 
         /// <summary>Clears the scene and the loop state (tests, scene reload).</summary>

@@ -59,8 +59,8 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t)
         {
             if (ReferenceEquals(obj, null) || obj.m_Destroyed) return;
-            if (t > 0f) { FrameLoop.DestroyLater(obj, t); return; }
-            obj.DestroyNow();
+            // as the engine does, the object goes at the end of the frame (or after t seconds)
+            FrameLoop.DestroyLater(obj, Mathf.Max(0f, t));
         }
         public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)

@@ -1,0 +1,73 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in keeps one scene and one clock for the process: tests that run frames must not overlap.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace JalreRia.Tests
+{
+    // The engine stand-in's frame loop, driven through first-commit MonoBehaviours.
+    [Collection("Engine")]
+    public class EngineTests
+    {
+        static GameObject EffectWithParticle(string name, float duration, float delay)
+        {
+            GameObject root = new GameObject(name);
+            GameObject fx = new GameObject("fx");
+            fx.transform.SetParent(root.transform, false);
+            ParticleSystem ps = fx.AddComponent<ParticleSystem>();
+            ParticleSystem.MainModule main = ps.main;
+            main.duration = duration;
+            main.startDelayMultiplier = delay;
+            return root;
+        }
+
+        [Fact]
+        public void EffectStopsItselfAfterLongestParticleDurationAndCallsBack()
+        {
+            FrameLoop.Reset();
+            GameObject root = EffectWithParticle("effect", 1f, 0.5f);
+            UIEffectRender render = root.AddComponent<UIEffectRender>();
+            int calls = 0;
+            render.SetCallDelegate(() => calls++);
+            GameObject fx = root.transform.Find("fx").gameObject;
+            fx.SetActive(false);
+
+            render.Play(true);
+            Assert.True(fx.activeSelf);
+
+            // 1.5 s of effect at 30 frames a second: still shown after 40 frames, hidden by frame 50
+            for (int i = 0; i < 40; i++) FrameLoop.RunFrame();
+            Assert.True(fx.activeSelf);
+            Assert.Equal(0, calls);
+            for (int i = 0; i < 10; i++) FrameLoop.RunFrame();
+            Assert.False(fx.activeSelf);
+            Assert.Equal(1, calls);
+        }
+
+        [Fact]
+        public void InstantiatedEffectOwnsItsCopiedChildAndOutlivesTheDestroyedOriginal()
+        {
+            FrameLoop.Reset();
+            GameObject original = EffectWithParticle("effect", 1f, 0f);
+            original.AddComponent<UIEffectRender>();
+
+            UIEffectRender copy = UnityEngine.Object.Instantiate(original).GetComponent<UIEffectRender>();
+            Assert.Equal("effect(Clone)", copy.name);
+            Transform copyFx = copy.transform.Find("fx");
+            Assert.NotSame(original.transform.Find("fx"), copyFx);
+
+            // Awake ran on the copy: Play toggles the copy's own child only
+            copy.Play();
+            Assert.False(copyFx.gameObject.activeSelf);
+            Assert.True(original.transform.Find("fx").gameObject.activeSelf);
+
+            UnityEngine.Object.Destroy(original);
+            Assert.False(original == null);   // gone at the end of the frame
+            FrameLoop.RunFrame();
+            Assert.True(original == null);
+            Assert.False(copy == null);
+        }
+    }
+}
