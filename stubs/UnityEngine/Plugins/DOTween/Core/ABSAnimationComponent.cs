@@ -1,0 +1,17 @@
+// Stand-in for DOTween's ABSAnimationComponent (the base of its animation components): a component driving the tween it holds.
+using UnityEngine;
+
+namespace DG.Tweening.Core
+{
+    // Concrete here, so that a placeholder node can hand one back; without a tween the calls do nothing.
+    public class ABSAnimationComponent : MonoBehaviour
+    {
+        [System.NonSerialized] public Tween tween;
+
+        public virtual void DOPlayForward() { tween?.PlayForward(); }
+        public virtual void DOPlayBackwards() { tween?.PlayBackwards(); }
+        public virtual void DORestart() { tween?.Restart(); }
+        public virtual void DOComplete() { tween?.Complete(); }
+        public virtual void DOKill() { tween?.Kill(); tween = null; }
+    }
+}

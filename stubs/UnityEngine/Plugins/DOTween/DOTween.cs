@@ -1,0 +1,23 @@
+// Stand-in for DOTween's static entry point: generic tweens and global settings.
+using DG.Tweening.Core;
+using UnityEngine;
+
+namespace DG.Tweening
+{
+    public enum SafeModeLogBehaviour { None, Normal, Warning, Error }
+
+    public static class DOTween
+    {
+        public static SafeModeLogBehaviour safeModeLogBehaviour = SafeModeLogBehaviour.Warning;
+
+        public static TweenerCore<float> To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
+        {
+            return new TweenerCore<float>(getter, setter, endValue, duration, Mathf.LerpUnclamped);
+        }
+
+        public static TweenerCore<Vector3> To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
+        {
+            return new TweenerCore<Vector3>(getter, setter, endValue, duration, Vector3.LerpUnclamped);
+        }
+    }
+}

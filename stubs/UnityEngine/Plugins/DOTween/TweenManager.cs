@@ -1,0 +1,50 @@
+// Stand-in for DOTween's tween manager: the live tweens, stepped from the engine's frame loop.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace DG.Tweening
+{
+    internal static class TweenManager
+    {
+        static readonly List<Tween> s_Tweens = new List<Tween>();
+        static bool s_Hooked;
+
+        internal static void Add(Tween t)
+        {
+            if (!s_Hooked)
+            {
+                s_Hooked = true;
+                FrameLoop.OnUpdate += Update;
+            }
+            s_Tweens.Add(t);
+        }
+
+        internal static void Remove(Tween t) { s_Tweens.Remove(t); }
+
+        static void Update()
+        {
+            foreach (Tween t in s_Tweens.ToArray())
+                t.Step(t.ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime);
+        }
+
+        // tweens whose target or id is the given object
+        internal static List<Tween> Find(object targetOrId)
+        {
+            List<Tween> r = new List<Tween>();
+            foreach (Tween t in s_Tweens)
+                if (Equals(t.target, targetOrId) || Equals(t.id, targetOrId)) r.Add(t);
+            return r;
+        }
+
+        internal static void ReportSafeMode(Exception e)
+        {
+            switch (DOTween.safeModeLogBehaviour)
+            {
+                case SafeModeLogBehaviour.Normal: Debug.Log("DOTween safe mode: " + e.Message); break;
+                case SafeModeLogBehaviour.Warning: Debug.LogWarning("DOTween safe mode: " + e.Message); break;
+                case SafeModeLogBehaviour.Error: Debug.LogError("DOTween safe mode: " + e.Message); break;
+            }
+        }
+    }
+}
