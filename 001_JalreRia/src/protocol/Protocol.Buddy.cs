@@ -1,0 +1,406 @@
+// Protocol contracts: Buddy service.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class BuddyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_attrs { get; set; }
+
+        [ProtoMember(2)]
+        public SkillDetailInfo buddy_skills { get; set; }
+
+        [ProtoMember(3)]
+        public int template_id { get; set; }
+
+        [ProtoMember(4)]
+        public int guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyAddStarRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long buddy_guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyAddStarResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddys { get; set; }
+
+        [ProtoMember(2)]
+        public PlayerProfile profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyAssistanceUpdateRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<long> buddies { get; } = new List<long>();
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyAssistanceUpdateResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyBreakthroughRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long buddy_guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyBreakthroughResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddy { get; set; }
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyBuyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyBuyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public BuddyInfo buddys { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyClickLiLianRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long buddy_guid { get; set; }
+
+        [ProtoMember(2)]
+        public int id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyClickLiLianResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddy { get; set; }
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyDemonPutDownRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong demon_guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyDemonPutDownResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyDemonPutOnRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong demon_guid { get; set; }
+
+        [ProtoMember(2)]
+        public long buddy_guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyDemonPutOnResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<long> buddy_guid_list { get; } = new List<long>();
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddys { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<int> new_guid { get; } = new List<int>();
+
+        [ProtoMember(2)]
+        public int buddy_attrs { get; set; }
+
+        [ProtoMember(3)]
+        public int buddy_fight { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyOneKeySkillLevelUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long guid { get; set; }
+
+        [ProtoMember(2)]
+        public List<int> skillid { get; } = new List<int>();
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyOneKeySkillLevelUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddy { get; set; }
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyPutOnInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyPutOnInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyRecruitRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyRecruitResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddys { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddySkillLevelUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long guid { get; set; }
+
+        [ProtoMember(2)]
+        public int skillid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddySkillLevelUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddys { get; set; }
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SClickBuddyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long buddy_guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SClickBuddyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddy { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class PlayerProfile : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long user_id { get; set; }
+
+        [ProtoMember(2)]
+        public List<ProfileItem> profile_items { get; } = new List<ProfileItem>();
+    }
+
+    [ProtoContract]
+    public partial class ProfileItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int ID { get; set; }
+
+        [ProtoMember(2)]
+        public long int_value { get; set; }
+
+        [ProtoMember(3)]
+        public string str_value { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class SkillDetailInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+}

@@ -1,0 +1,609 @@
+// Protocol contracts: Challenge service.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class C2SChallengeAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeBuyTimesRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int challenge_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeBuyTimesResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public string worldboss_info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengePerfectRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengePerfectRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeVisitRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int challenge_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeVisitResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int visited_challenges { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeWipeoutRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int challenge_type { get; set; }
+
+        [ProtoMember(2)]
+        public int wipeout_count { get; set; }
+
+        [ProtoMember(3)]
+        public int copy_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SChallengeWipeoutResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SContestAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SContestAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SFairylandAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SFairylandAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SFiveTrialInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SFiveTrialInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SFiveTrialWipeoutRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int wipeout_count { get; set; }
+
+        [ProtoMember(2)]
+        public int trial_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SFiveTrialWipeoutResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroCopyRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copy_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroCopyRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public RunningHeroInfo info { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> perfrect_prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(4)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroPerfectAreaRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int difficult { get; set; }
+
+        [ProtoMember(2)]
+        public int area_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroPerfectAreaRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+
+        [ProtoMember(2)]
+        public int prize_show_item { get; set; }
+
+        [ProtoMember(3)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroResetCopyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int difficult { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroResetCopyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroSetBuddyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<int> buddy_list { get; } = new List<int>();
+    }
+
+    [ProtoContract]
+    public partial class C2SRunningHeroSetBuddyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_list { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2STowerGetRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2STowerGetResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int tower_id { get; set; }
+
+        [ProtoMember(2)]
+        public int reward_list { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2STowerRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int tower_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2STowerRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int reward_list { get; set; }
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(4)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2STreasureAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2STreasureAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SWipeoutRunningHeroRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int difficult { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SWipeoutRunningHeroResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public string runing_hero_info { get; set; } = "";
+
+        [ProtoMember(3)]
+        public List<RunningHeroWipeReward> rewards { get; } = new List<RunningHeroWipeReward>();
+    }
+
+    [ProtoContract]
+    public partial class C2SWorldBossInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SWorldBossInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public WorldBossInfo info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ConvertItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int item_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
+
+        [ProtoMember(3)]
+        public List<ConvertItem> convert_items { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroCopyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copy_id { get; set; }
+
+        [ProtoMember(2)]
+        public long boss_cur_hp { get; set; }
+
+        [ProtoMember(3)]
+        public List<RunningHeroCopyInfo.Condition> conditions { get; } = new List<RunningHeroCopyInfo.Condition>();
+
+        [ProtoMember(4)]
+        public bool finished { get; set; }
+
+        [ProtoMember(5)]
+        public bool reward_received { get; set; }
+
+        [ProtoContract]
+        public partial class Condition : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public int id { get; set; }
+
+            [ProtoMember(2)]
+            public bool finished { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int difficult { get; set; }
+
+        [ProtoMember(2)]
+        public List<RunningHeroCopyInfo> copy_list { get; } = new List<RunningHeroCopyInfo>();
+
+        [ProtoMember(3)]
+        public List<RunningHeroPerfectCopy> perfect_copies { get; } = new List<RunningHeroPerfectCopy>();
+
+        [ProtoMember(4)]
+        public List<RunningHeroPerfectArea> perfect_area { get; } = new List<RunningHeroPerfectArea>();
+
+        [ProtoMember(5)]
+        public List<int> buddy_list { get; } = new List<int>();
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroPerfectArea : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int difficult { get; set; }
+
+        [ProtoMember(2)]
+        public List<RunningHeroPerfectArea.PerfectAreaInfo> areas { get; } = new List<RunningHeroPerfectArea.PerfectAreaInfo>();
+
+        [ProtoContract]
+        public partial class PerfectAreaInfo : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public int area { get; set; }
+
+            [ProtoMember(2)]
+            public bool reward_received { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroPerfectCopy : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int difficult { get; set; }
+
+        [ProtoMember(2)]
+        public List<int> prefect_copy_id { get; } = new List<int>();
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroWipeReward : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> perfect_prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class WorldBossInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buy_times { get; set; }
+
+        [ProtoMember(2)]
+        public List<int> boss_list { get; } = new List<int>();
+
+        [ProtoMember(3)]
+        public int max_buy_times { get; set; }
+
+        [ProtoMember(4)]
+        public long battle_times { get; set; }
+    }
+}

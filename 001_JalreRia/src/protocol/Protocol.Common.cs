@@ -1,0 +1,1851 @@
+// Protocol contracts: Common.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class AdvanceRoutineActivityTaskConfig : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public TaskDescInfo task_desc { get; set; }
+
+        [ProtoMember(2)]
+        public string task_reward { get; set; } = "";
+
+        [ProtoMember(3)]
+        public int task_type { get; set; }
+
+        [ProtoMember(4)]
+        public List<int> jump_type { get; } = new List<int>();
+
+        [ProtoMember(5)]
+        public int task_id { get; set; }
+
+        [ProtoMember(6)]
+        public string task_condition { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class AsyncReport : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int change_rank { get; set; }
+
+        [ProtoMember(2)]
+        public int battle_time { get; set; }
+
+        [ProtoMember(3)]
+        public int method { get; set; }
+
+        [ProtoMember(4)]
+        public int level { get; set; }
+
+        [ProtoMember(5)]
+        public string name { get; set; } = "";
+
+        [ProtoMember(6)]
+        public int fight { get; set; }
+
+        [ProtoMember(7)]
+        public bool result { get; set; }
+
+        [ProtoMember(8)]
+        public int master_entity { get; set; }
+
+        [ProtoMember(9)]
+        public int left_entity { get; set; }
+
+        [ProtoMember(10)]
+        public int right_entity { get; set; }
+
+        [ProtoMember(11)]
+        public int master_entity_star { get; set; }
+
+        [ProtoMember(12)]
+        public int left_entity_star { get; set; }
+
+        [ProtoMember(13)]
+        public int right_entity_star { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class AsyncScoreInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int change_rank { get; set; }
+
+        [ProtoMember(2)]
+        public int defence_async_rank { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class AttrItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int id { get; set; }
+
+        [ProtoMember(2)]
+        public int value { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class BattlePassShopConf : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class Item : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public int reward_item_id { get; set; }
+
+            [ProtoMember(2)]
+            public long max_buy_count { get; set; }
+
+            [ProtoMember(3)]
+            public int reward_item_num { get; set; }
+
+            [ProtoMember(4)]
+            public int consume_item_id { get; set; }
+
+            [ProtoMember(5)]
+            public long consume_item_num { get; set; }
+
+            [ProtoMember(6)]
+            public int index { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class BattlePassTaskConf : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class Item : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public string desc { get; set; } = "";
+
+            [ProtoMember(2)]
+            public string title { get; set; } = "";
+
+            [ProtoMember(3)]
+            public int count { get; set; }
+
+            [ProtoMember(4)]
+            public string condition { get; set; } = "";
+
+            [ProtoMember(5)]
+            public int can_refresh { get; set; }
+
+            [ProtoMember(6)]
+            public int reward { get; set; }
+
+            [ProtoMember(7)]
+            public JumpInfo jump { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class BattleRecord : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PlayerInfo> players { get; } = new List<PlayerInfo>();
+
+        [ProtoMember(2)]
+        public int timestamp { get; set; }
+
+        [ProtoContract]
+        public partial class PlayerInfo : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public int profile { get; set; }
+
+            [ProtoMember(2)]
+            public int fight_score { get; set; }
+
+            [ProtoMember(3)]
+            public List<long> buddies { get; } = new List<long>();
+
+            [ProtoMember(4)]
+            public int rank { get; set; }
+
+            [ProtoMember(5)]
+            public int rank_change { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class BuyItemInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<BuyItemInfo> buy_item_list { get; } = new List<BuyItemInfo>();
+
+        [ProtoMember(2)]
+        public int template_id { get; set; }
+
+        [ProtoMember(3)]
+        public int count { get; set; }
+
+        [ProtoMember(4)]
+        public int max_count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2GEnterDynamicBattleResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PlayerInfo> player_list { get; } = new List<PlayerInfo>();
+    }
+
+    [ProtoContract]
+    public partial class C2SAchievementMissionService : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class Stub : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class C2SBattleGetScoreResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public GuildTeamScoreInfo guild_team_score { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public HeroesWarInfo heroes_war_info { get; set; }
+
+        [ProtoMember(4)]
+        public string response { get; set; } = "";
+
+        [ProtoMember(5)]
+        public HeroesWarScoreInfo heroes_war_score { get; set; }
+
+        [ProtoMember(6)]
+        public List<TopSportsInfo> top_sports_info { get; } = new List<TopSportsInfo>();
+
+        [ProtoMember(7)]
+        public AsyncInfo async_info { get; set; }
+
+        [ProtoMember(8)]
+        public AsyncScoreInfo async_score { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyGetBreakStateTaskRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long buddy_guid { get; set; }
+
+        [ProtoMember(2)]
+        public int task_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyGetBreakStateTaskRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int breakthrough { get; set; }
+
+        [ProtoMember(2)]
+        public ShowItemsInfo show_items { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuyItemInfo buy_item_info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public PrizeShowItem prize_show_items { get; set; }
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+
+        [ProtoMember(3)]
+        public BuyItemInfo buy_item_info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyWipeoutRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+
+        [ProtoMember(2)]
+        public int copylevel { get; set; }
+
+        [ProtoMember(3)]
+        public int item_template_id { get; set; }
+
+        [ProtoMember(4)]
+        public int wipeout_count { get; set; }
+
+        [ProtoMember(5)]
+        public int item_count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyWipeoutResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyinfo { get; set; }
+
+        [ProtoMember(2)]
+        public int elite_team { get; set; }
+
+        [ProtoMember(3)]
+        public PlayerProfile profile { get; set; }
+
+        [ProtoMember(4)]
+        public C2SCopyWipeoutResponse.EndReason end_reason { get; set; }
+
+        [ProtoMember(5)]
+        public int real_wipe_count { get; set; }
+
+        [ProtoMember(6)]
+        public List<PrizeInfo> prize_show { get; } = new List<PrizeInfo>();
+
+        [ProtoContract]
+        public enum EndReason
+        {
+            EnergyShortage = 0,
+            FinishTimes = 1,
+            LeftItem = 2,
+            BagFull = 3,
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyTaskHubRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyTaskHubResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int period_mission { get; set; }
+
+        [ProtoMember(2)]
+        public int achievement_mission { get; set; }
+
+        [ProtoMember(3)]
+        public int daily_thew { get; set; }
+
+        [ProtoMember(4)]
+        public int guild_mission { get; set; }
+
+        [ProtoContract]
+        public partial class DailyThew : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoContract]
+            public partial class Item : IExtensible
+            {
+                private IExtension __pbn__extensionData;
+                IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                    => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+                [ProtoMember(1)]
+                public int status { get; set; }
+
+                [ProtoMember(2)]
+                public int id { get; set; }
+
+                [ProtoMember(3)]
+                public string prize { get; set; } = "";
+
+                [ProtoMember(4)]
+                public int start_time { get; set; }
+
+                [ProtoMember(5)]
+                public int end_time { get; set; }
+            }
+
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int item_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonAttrLockRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(2)]
+        public int index { get; set; }
+
+        [ProtoMember(3)]
+        public int state { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonAttrLockResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineResuleRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(2)]
+        public bool save { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineResuleResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonStarUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(2)]
+        public List<ulong> consume_guids { get; } = new List<ulong>();
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonStarUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGetAchievementMissionListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGetAchievementMissionListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGetCommonMissionListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<MissionInfo> missions { get; } = new List<MissionInfo>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGetPeriodMissionListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGetPeriodMissionListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildBuildInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildBuildInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string tech_info { get; set; } = "";
+
+        [ProtoMember(2)]
+        public string skill_info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildClaimDonateCountRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildClaimDonateCountRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int claimed_count_rewards { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDonateInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDonateInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSetCheckTypeRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int check_type { get; set; }
+
+        [ProtoMember(2)]
+        public int check_param { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSetCheckTypeResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string guild_info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSubmitMissionRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int mission_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSubmitMissionResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int guild_coin { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureDivideRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<GuildTreasureDivede> divide_list { get; } = new List<GuildTreasureDivede>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureDivideResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public GlobalInfo global_info { get; set; }
+
+        [ProtoMember(2)]
+        public PlayerInfo player_info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureSetUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int treasure_rule { get; set; }
+
+        [ProtoMember(2)]
+        public int active_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureSetUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeSkillRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeSkillResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int guild { get; set; }
+
+        [ProtoMember(2)]
+        public int skill { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeTechRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeTechResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int guild { get; set; }
+
+        [ProtoMember(2)]
+        public int tech { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SHotMiscRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SHotMiscResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int hot_misc_vals { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyQuickJoinLobbyRoomRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int matchmaking_id { get; set; }
+
+        [ProtoMember(2)]
+        public uint room_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SMasterHalidomStarUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SMasterHalidomStarUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int halidom { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SPeriodMissionService : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class Stub : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class C2SStartTimeResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int response { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SSubmitAchievementMissionRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int mission_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SSubmitAchievementMissionResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SSubmitPeriodMissionRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int mission_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SSubmitPeriodMissionResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int activationInfo { get; set; }
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(4)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class CardDrawActivityConf : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class TaskInfo : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public string title { get; set; } = "";
+
+            [ProtoMember(2)]
+            public DescInfo desc { get; set; }
+
+            [ProtoMember(3)]
+            public string condition { get; set; } = "";
+
+            [ProtoMember(4)]
+            public string reward { get; set; } = "";
+
+            [ProtoMember(5)]
+            public int id { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class CityHeroInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int fight_score { get; set; }
+
+        [ProtoMember(2)]
+        public int rank { get; set; }
+
+        [ProtoMember(3)]
+        public List<int> heroes { get; } = new List<int>();
+
+        [ProtoMember(4)]
+        public int reset_timestamp { get; set; }
+
+        [ProtoMember(5)]
+        public int city_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class CityInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public OwnerInfo owner { get; set; }
+
+        [ProtoMember(2)]
+        public bool marked { get; set; }
+
+        [ProtoMember(3)]
+        public int city_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class CollectionBuddy : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int activation { get; set; }
+
+        [ProtoMember(2)]
+        public int level { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class CollectionRelicInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int level { get; set; }
+
+        [ProtoMember(2)]
+        public float point { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class CollectionTies : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int activation { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class communication : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class DeluxeAwardInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class Error : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int code { get; set; }
+
+        [ProtoMember(2)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class FightSoulScheme : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<FightSoulScheme.SchemeHoleInfo> scheme_holes_info { get; } = new List<FightSoulScheme.SchemeHoleInfo>();
+
+        [ProtoContract]
+        public partial class SchemeHoleInfo : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public ulong guid { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class game : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class smap : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class GateServer_CampaignTurn_cmd_t : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class SC : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class GlobalInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
+    }
+
+    [ProtoContract]
+    public partial class GuildTeamScoreInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int old_progress { get; set; }
+
+        [ProtoMember(2)]
+        public int boss_lose_hp { get; set; }
+
+        [ProtoMember(3)]
+        public int new_progress { get; set; }
+
+        [ProtoMember(4)]
+        public List<GuildTeamScoreInfo.Player> players { get; } = new List<GuildTeamScoreInfo.Player>();
+
+        [ProtoContract]
+        public partial class Player : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public MasterShowInfo show_info { get; set; }
+
+            [ProtoMember(2)]
+            public string nick_name { get; set; } = "";
+
+            [ProtoMember(3)]
+            public int fight_score { get; set; }
+
+            [ProtoMember(4)]
+            public int boss_damage { get; set; }
+
+            [ProtoMember(5)]
+            public int progress { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class GuildTreasureDivede : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class HeroesWarScoreInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int rank { get; set; }
+
+        [ProtoMember(2)]
+        public int change_rank { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class hotdata : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class sports : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class IRpcController : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class MallConfigInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string mall_name { get; set; } = "";
+
+        [ProtoMember(2)]
+        public int mall_id { get; set; }
+
+        [ProtoMember(3)]
+        public int mall_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class MasterHalidomInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int star { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class MasterStoneInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class MasterWuXingLuInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int level { get; set; }
+
+        [ProtoMember(2)]
+        public int star { get; set; }
+
+        [ProtoMember(3)]
+        public int template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class match : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class MatrixLeftInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int buddy_template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class MatrixMainInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int buddy_template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class MatrixRightInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int buddy_template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class message : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class MSG_ID : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class Types : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoContract]
+            public partial class ID : IExtensible
+            {
+                private IExtension __pbn__extensionData;
+                IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                    => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+            }
+
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class OwnerInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string owner_name { get; set; } = "";
+
+        [ProtoMember(2)]
+        public string guild_name { get; set; } = "";
+
+        [ProtoMember(3)]
+        public List<int> buddy_list { get; } = new List<int>();
+
+        [ProtoMember(4)]
+        public int profile { get; set; }
+
+        [ProtoMember(5)]
+        public int fight_score { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class partner : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class PCustomDataType : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class PrizeInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public int item_id { get; set; }
+
+        [ProtoMember(3)]
+        public int count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ProductBuyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buy_times { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ProductItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<Item> items { get; } = new List<Item>();
+
+        [ProtoMember(2)]
+        public int max_buy_times { get; set; }
+
+        [ProtoMember(3)]
+        public string product_name { get; set; } = "";
+
+        [ProtoMember(4)]
+        public List<int> price { get; } = new List<int>();
+
+        [ProtoMember(5)]
+        public int mall_id { get; set; }
+
+        [ProtoMember(6)]
+        public int sub_id { get; set; }
+
+        [ProtoMember(7)]
+        public int seat_id { get; set; }
+
+        [ProtoMember(8)]
+        public int group_index { get; set; }
+
+        [ProtoMember(9)]
+        public int is_big { get; set; }
+
+        [ProtoMember(10)]
+        public int buy_condition { get; set; }
+
+        [ProtoMember(11)]
+        public int return_ratio { get; set; }
+
+        [ProtoMember(12)]
+        public string big_icon { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class protocol_wechat : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class ReplayPlayer : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<long> buddies { get; } = new List<long>();
+    }
+
+    [ProtoContract]
+    public partial class role : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoContract]
+        public partial class instance : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        }
+
+    }
+
+    [ProtoContract]
+    public partial class role_data_basic : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroBuddyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int hp_percent { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class RunningHeroFreeBuddyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int hp_percent { get; set; }
+
+        [ProtoMember(2)]
+        public int template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ScoreInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int cur_hurt { get; set; }
+
+        [ProtoMember(2)]
+        public int cur_percent { get; set; }
+
+        [ProtoMember(3)]
+        public int max_hurt { get; set; }
+
+        [ProtoMember(4)]
+        public int trial_id { get; set; }
+
+        [ProtoMember(5)]
+        public int battle_times { get; set; }
+
+        [ProtoMember(6)]
+        public int monster_groups { get; set; }
+
+        [ProtoMember(7)]
+        public int copyid { get; set; }
+
+        [ProtoMember(8)]
+        public int time { get; set; }
+
+        [ProtoMember(9)]
+        public int time_best { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ShowItemsInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int prize_show_item { get; set; }
+
+        [ProtoMember(2)]
+        public int show_convert_items { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class SubMallConfigInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int sub_id { get; set; }
+
+        [ProtoMember(2)]
+        public int end_time { get; set; }
+
+        [ProtoMember(3)]
+        public List<int> product_groups { get; } = new List<int>();
+
+        [ProtoMember(4)]
+        public List<int> products { get; } = new List<int>();
+
+        [ProtoMember(5)]
+        public string sub_name { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class TaskConditionInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class TaskDescInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class team : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class TopSportsFinalPlayer : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public MasterShowInfo master_show_info { get; set; }
+
+        [ProtoMember(2)]
+        public string player_name { get; set; } = "";
+
+        [ProtoMember(3)]
+        public long player_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class WorldBossBossInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int high_rank { get; set; }
+
+        [ProtoMember(2)]
+        public int boss_id { get; set; }
+
+        [ProtoMember(3)]
+        public int boss_level { get; set; }
+
+        [ProtoMember(4)]
+        public int progress { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class WorldBossScoreInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int rank { get; set; }
+
+        [ProtoMember(2)]
+        public int boss_damage { get; set; }
+
+        [ProtoMember(3)]
+        public int history_damage { get; set; }
+
+        [ProtoMember(4)]
+        public float boss_damage_percent { get; set; }
+
+        [ProtoMember(5)]
+        public int boss_level { get; set; }
+
+        [ProtoMember(6)]
+        public List<PrizeInfo> prizes { get; } = new List<PrizeInfo>();
+    }
+}

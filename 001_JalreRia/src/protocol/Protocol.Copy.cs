@@ -1,0 +1,143 @@
+// Protocol contracts: Copy service.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class C2SCopyAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyallinfo { get; set; }
+
+        [ProtoMember(2)]
+        public int unlock_animation_groups { get; set; }
+
+        [ProtoMember(3)]
+        public int group_pos { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyDrawGroupRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int index { get; set; }
+
+        [ProtoMember(2)]
+        public int groupid { get; set; }
+
+        [ProtoMember(3)]
+        public int level { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyDrawGroupRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int prize_show_item { get; set; }
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+
+        [ProtoMember(3)]
+        public int profile { get; set; }
+
+        [ProtoMember(4)]
+        public int copyallinfo { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyThreeStarRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int groupid { get; set; }
+
+        [ProtoMember(2)]
+        public int copyid { get; set; }
+
+        [ProtoMember(3)]
+        public int copylevel { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyThreeStarRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+
+        [ProtoMember(3)]
+        public int elite_team { get; set; }
+
+        [ProtoMember(4)]
+        public int profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGroupPosRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int groupid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGroupPosResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGroupUnlockAnimationRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int groupid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGroupUnlockAnimationResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+}

@@ -1,0 +1,663 @@
+// Protocol contracts: Guild service.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class C2SGuildApplyGuildRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long guild_id { get; set; }
+
+        [ProtoMember(2)]
+        public int op_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildApplyGuildResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public bool is_join { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildApplyListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildApplyListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int apply_list { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildAppointMemberRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+
+        [ProtoMember(2)]
+        public int title { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildAppointMemberResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildAuditListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildAuditListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int audit_list { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildBattleTimesInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildBattleTimesInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public CampaignFundInfo info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildChallengeInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildChallengeInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildChangeAnnouncementRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string announcement { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildChangeAnnouncementResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int announcement { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildChangeNameRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string nickname { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildChangeNameResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildCopyAllInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildCopyAllInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildCreateGuildRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string nickname { get; set; } = "";
+
+        [ProtoMember(2)]
+        public uint check_type { get; set; }
+
+        [ProtoMember(3)]
+        public int check_param { get; set; }
+
+        [ProtoMember(4)]
+        public string announcement { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildCreateGuildResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+
+        [ProtoMember(2)]
+        public string copy_times_info { get; set; } = "";
+
+        [ProtoMember(3)]
+        public string channel { get; set; } = "";
+
+        [ProtoMember(4)]
+        public long passport { get; set; }
+
+        [ProtoMember(5)]
+        public long passport_ex { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDamageRankRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copy_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDamageRankResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<MemberInfo> damage_list { get; } = new List<MemberInfo>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDamageRankThumbsUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copy_id { get; set; }
+
+        [ProtoMember(2)]
+        public long player_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDamageRankThumbsUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string thumbs_up_info { get; set; } = "";
+
+        [ProtoMember(2)]
+        public List<MemberInfo> damage_list { get; } = new List<MemberInfo>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDismissMemberRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDismissMemberResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDonateRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDonateResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int guild_donate_player_count { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildEventInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildEventInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int events { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildExerciseSkillInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildExerciseSkillInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildGuildInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildGuildInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+
+        [ProtoMember(2)]
+        public string self_title { get; set; } = "";
+
+        [ProtoMember(3)]
+        public string copy_times_info { get; set; } = "";
+
+        [ProtoMember(4)]
+        public string channel { get; set; } = "";
+
+        [ProtoMember(5)]
+        public long passport { get; set; }
+
+        [ProtoMember(6)]
+        public long passport_ex { get; set; }
+
+        [ProtoMember(7)]
+        public int quit_times { get; set; }
+
+        [ProtoMember(8)]
+        public int last_quit_timestamp { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildGuildListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int page { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildGuildListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildMarkHeroesWarCityRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int city_id { get; set; }
+
+        [ProtoMember(2)]
+        public bool marked { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildMarkHeroesWarCityResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int marked_cities { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildMemberListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildMemberListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int member_list { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildProgressRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int index { get; set; }
+
+        [ProtoMember(2)]
+        public int copy_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildProgressRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public List<ProgressRewardInfo> rewards { get; } = new List<ProgressRewardInfo>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildQuitGuildRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildQuitGuildResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildReplyApplyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+
+        [ProtoMember(2)]
+        public int agree { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildReplyApplyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTransferLeaderRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTransferLeaderResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int drop_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+
+        [ProtoMember(2)]
+        public int profile { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeExerciseSkillRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeExerciseSkillResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class MemberInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+
+        [ProtoMember(2)]
+        public MasterShowInfo show_info { get; set; }
+
+        [ProtoMember(3)]
+        public int level { get; set; }
+
+        [ProtoMember(4)]
+        public string nick_name { get; set; } = "";
+
+        [ProtoMember(5)]
+        public int damage { get; set; }
+
+        [ProtoMember(6)]
+        public int fight_score { get; set; }
+
+        [ProtoMember(7)]
+        public int damage_rank_thumbs_up_count { get; set; }
+
+        [ProtoMember(8)]
+        public int title { get; set; }
+
+        [ProtoMember(9)]
+        public int week_extra_treasure_count { get; set; }
+
+        [ProtoMember(10)]
+        public int week_treasure_count { get; set; }
+
+        [ProtoMember(11)]
+        public int week_guild_active { get; set; }
+
+        [ProtoMember(12)]
+        public int last_week_reward_count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ProgressRewardInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+}

@@ -1,0 +1,319 @@
+// Protocol contracts: Lobby service.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class C2SLobbyCancelMatchRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int room_type { get; set; }
+
+        [ProtoMember(2)]
+        public long room_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyCancelMatchResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyChangeFightScoreLimitRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int force_limit_on { get; set; }
+
+        [ProtoMember(2)]
+        public int fight_score_limit { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyChangeFightScoreLimitResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyCreateLobbyRoomRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int matchmaking_id { get; set; }
+
+        [ProtoMember(2)]
+        public int force_limit { get; set; }
+
+        [ProtoMember(3)]
+        public int force_limit_on { get; set; }
+
+        [ProtoMember(4)]
+        public int room_type { get; set; }
+
+        [ProtoMember(5)]
+        public string room_name { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyCreateLobbyRoomResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int matchmaking_id { get; set; }
+
+        [ProtoMember(2)]
+        public int room_id { get; set; }
+
+        [ProtoMember(3)]
+        public int channel { get; set; }
+
+        [ProtoMember(4)]
+        public int passport { get; set; }
+
+        [ProtoMember(5)]
+        public int passport_ex { get; set; }
+
+        [ProtoMember(6)]
+        public string room_info { get; set; } = "";
+
+        [ProtoMember(7)]
+        public int voice_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyInviteRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long invitee_user_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyInviteResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyJoinLobbyRoomRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long room_id { get; set; }
+
+        [ProtoMember(2)]
+        public int matchmaking_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyJoinLobbyRoomResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyKickRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long user_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyKickResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyLeaveLobbyRoomRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int room_id { get; set; }
+
+        [ProtoMember(2)]
+        public int room_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyLeaveLobbyRoomResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyReadyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int ready { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyReadyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyRemindReadyRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyRemindReadyResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyReplyInviteRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public bool agree { get; set; }
+
+        [ProtoMember(2)]
+        public int inviter_user_id { get; set; }
+
+        [ProtoMember(3)]
+        public int matchmaking_id { get; set; }
+
+        [ProtoMember(4)]
+        public int room_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyReplyInviteResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyRoomInfoListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public bool filter_mythic_idle_room { get; set; }
+
+        [ProtoMember(2)]
+        public int room_type { get; set; }
+
+        [ProtoMember(3)]
+        public int matchmaking_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyRoomInfoListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<int> room_list { get; } = new List<int>();
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyStartMatchRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int room_type { get; set; }
+
+        [ProtoMember(2)]
+        public long room_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyStartMatchResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyWatchEnterRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int room_type { get; set; }
+
+        [ProtoMember(2)]
+        public long room_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyWatchEnterResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+}

@@ -1,0 +1,94 @@
+// Protocol contracts: Mail service.
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace protocol
+{
+    [ProtoContract]
+    public partial class C2SDeleteMailRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<long> mail_id { get; } = new List<long>();
+    }
+
+    [ProtoContract]
+    public partial class C2SDeleteMailResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int mail_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGetMailRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<long> mail_id { get; } = new List<long>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGetMailRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+
+        [ProtoMember(3)]
+        public int mail_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SMailListRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SMailListResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<int> maillist { get; } = new List<int>();
+    }
+
+    [ProtoContract]
+    public partial class C2SReadMailRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<long> mail_id { get; } = new List<long>();
+    }
+
+    [ProtoContract]
+    public partial class C2SReadMailResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+}
