@@ -1,0 +1,103 @@
+// Stand-in for the game server: its seed, the answers a person gives it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using LitJson;
+using ProtoBuf;
+
+namespace GameServer
+{
+    /// <summary>
+    /// seed.json: "responses" maps a response type (short or full name) to the JSON of its fields;
+    /// "errors" maps a response type to the protocol.Error answered in its place; "serverList" is
+    /// the list of server entries served over HTTP.
+    /// </summary>
+    public class Seed
+    {
+        private readonly Dictionary<string, JsonData> m_responses = new Dictionary<string, JsonData>();
+        private readonly Dictionary<string, JsonData> m_errors = new Dictionary<string, JsonData>();
+        public JsonData serverList;
+
+        public static Seed Load(string path)
+        {
+            return Parse(File.ReadAllText(path));
+        }
+
+        public static Seed Parse(string json)
+        {
+            Seed s = new Seed();
+            JsonData root = JsonMapper.ToObject(json);
+            if (root.ContainsKey("responses"))
+                foreach (string k in root["responses"].Keys) s.m_responses[k] = root["responses"][k];
+            if (root.ContainsKey("errors"))
+                foreach (string k in root["errors"].Keys) s.m_errors[k] = root["errors"][k];
+            s.serverList = root.ContainsKey("serverList") ? root["serverList"] : null;
+            return s;
+        }
+
+        static JsonData Find(Dictionary<string, JsonData> map, Type type)
+        {
+            JsonData d;
+            if (map.TryGetValue(type.FullName, out d) || map.TryGetValue(type.Name, out d)) return d;
+            return null;
+        }
+
+        /// <summary>The seeded Error for this response type, or null.</summary>
+        public protocol.Error ErrorFor(Type responseType)
+        {
+            JsonData d = Find(m_errors, responseType);
+            return d == null ? null : (protocol.Error)Fill(typeof(protocol.Error), d);
+        }
+
+        /// <summary>The response, filled from the seed where it names the type, else empty.</summary>
+        public IExtensible ResponseFor(Type responseType)
+        {
+            JsonData d = Find(m_responses, responseType);
+            return d == null ? (IExtensible)Activator.CreateInstance(responseType) : (IExtensible)Fill(responseType, d);
+        }
+
+        /// <summary>Builds a value of the contract type from JSON, member by member.</summary>
+        public static object Fill(Type type, JsonData d)
+        {
+            if (d == null) return null;
+            if (type == typeof(string)) return d.IsString ? (string)d : d.ToJson();
+            if (type == typeof(bool)) return d.IsBoolean ? (bool)d : Convert.ToInt64(Scalar(d)) != 0;
+            if (type.IsEnum) return d.IsString ? Enum.Parse(type, (string)d) : Enum.ToObject(type, Convert.ToInt64(Scalar(d)));
+            if (type.IsPrimitive) return Convert.ChangeType(Scalar(d), type);
+            if (type == typeof(byte[])) return Convert.FromBase64String((string)d);
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList list = (IList)Activator.CreateInstance(type);
+                FillList(list, type.GetGenericArguments()[0], d);
+                return list;
+            }
+            object obj = Activator.CreateInstance(type);
+            foreach (string key in d.Keys)
+            {
+                PropertyInfo p = type.GetProperty(key, BindingFlags.Public | BindingFlags.Instance);
+                if (p == null) throw new InvalidDataException("seed: " + type.Name + " has no member " + key);
+                if (p.CanWrite) p.SetValue(obj, Fill(p.PropertyType, d[key]));
+                else if (p.GetValue(obj) is IList existing) FillList(existing, p.PropertyType.GetGenericArguments()[0], d[key]);
+            }
+            return obj;
+        }
+
+        static void FillList(IList list, Type elem, JsonData d)
+        {
+            list.Clear();
+            for (int i = 0; i < d.Count; i++) list.Add(Fill(elem, d[i]));
+        }
+
+        static object Scalar(JsonData d)
+        {
+            if (d.IsInt) return (int)d;
+            if (d.IsLong) return (long)d;
+            if (d.IsDouble) return (double)d;
+            if (d.IsBoolean) return (bool)d ? 1 : 0;
+            if (d.IsString) return (string)d;
+            throw new InvalidDataException("seed: not a number: " + d.ToJson());
+        }
+    }
+}

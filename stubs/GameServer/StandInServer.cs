@@ -1,0 +1,174 @@
+// Stand-in for the game server: answers each request with its response type from the seed, and
+// serves the server list over HTTP; both on 127.0.0.1 only.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using LitJson;
+using net.Controller;
+using ProtoBuf;
+
+namespace GameServer
+{
+    public class StandInServer
+    {
+        private readonly Seed m_seed;
+        private TcpListener m_listener;
+        private HttpListener m_http;
+        private readonly List<TcpClient> m_clients = new List<TcpClient>();
+        private volatile bool m_running;
+
+        public int Port { get; private set; }
+        public int HttpPort { get; private set; }
+
+        /// <summary>port 0 picks a free port; httpPort 0 serves no server list.</summary>
+        public StandInServer(Seed seed, int port, int httpPort)
+        {
+            m_seed = seed;
+            Port = port;
+            HttpPort = httpPort;
+        }
+
+        public void Start()
+        {
+            m_running = true;
+            m_listener = new TcpListener(IPAddress.Loopback, Port);
+            m_listener.Start();
+            Port = ((IPEndPoint)m_listener.LocalEndpoint).Port;
+            new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer accept" }.Start();
+            if (HttpPort > 0)
+            {
+                m_http = new HttpListener();
+                m_http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
+                m_http.Start();
+                new Thread(HttpLoop) { IsBackground = true, Name = "GameServer http" }.Start();
+            }
+        }
+
+        public void Stop()
+        {
+            m_running = false;
+            m_listener.Stop();
+            if (m_http != null) m_http.Close();
+            lock (m_clients)
+            {
+                foreach (TcpClient c in m_clients) c.Close();
+                m_clients.Clear();
+            }
+        }
+
+        private void AcceptLoop()
+        {
+            while (m_running)
+            {
+                TcpClient client;
+                try { client = m_listener.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                lock (m_clients) m_clients.Add(client);
+                new Thread(() => Serve(client)) { IsBackground = true, Name = "GameServer client" }.Start();
+            }
+        }
+
+        private void Serve(TcpClient client)
+        {
+            try
+            {
+                NetworkStream stream = client.GetStream();
+                while (m_running)
+                {
+                    RpcFrame req = RpcFrame.Read(stream);
+                    if (req == null) break;
+                    if (req.kind != RpcFrame.KindRequest) continue;
+                    byte[] bytes = Answer(req).ToBytes();
+                    stream.Write(bytes, 0, bytes.Length);
+                }
+            }
+            catch (IOException) { }
+            catch (ObjectDisposedException) { }
+            finally
+            {
+                lock (m_clients) m_clients.Remove(client);
+                client.Close();
+            }
+        }
+
+        /// <summary>The answer of one request: the seeded error, else the (seeded or empty) response.</summary>
+        public RpcFrame Answer(RpcFrame req)
+        {
+            RpcFrame ans = new RpcFrame { callId = req.callId, route = req.route };
+            Type respType = RpcNet.FindType(req.typeName);
+            if (respType == null)
+            {
+                Console.Error.WriteLine("no response type for " + req.route + ": '" + req.typeName + "'");
+                protocol.Error unknown = new protocol.Error { code = -1, info = "unknown request " + req.route };
+                ans.kind = RpcFrame.KindError;
+                ans.typeName = typeof(protocol.Error).FullName;
+                ans.body = RpcNet.Serialize(unknown);
+                return ans;
+            }
+            protocol.Error err = m_seed.ErrorFor(respType);
+            if (err != null)
+            {
+                ans.kind = RpcFrame.KindError;
+                ans.typeName = typeof(protocol.Error).FullName;
+                ans.body = RpcNet.Serialize(err);
+                return ans;
+            }
+            ans.kind = RpcFrame.KindResponse;
+            ans.typeName = respType.FullName;
+            ans.body = RpcNet.Serialize(m_seed.ResponseFor(respType));
+            return ans;
+        }
+
+        private void HttpLoop()
+        {
+            while (m_running)
+            {
+                HttpListenerContext ctx;
+                try { ctx = m_http.GetContext(); }
+                catch (Exception) { return; }
+                try
+                {
+                    byte[] body;
+                    if (ctx.Request.Url.AbsolutePath.TrimEnd('/') == "/serverlist")
+                    {
+                        ctx.Response.StatusCode = 200;
+                        body = Encoding.UTF8.GetBytes(ServerListJson());
+                    }
+                    else
+                    {
+                        ctx.Response.StatusCode = 404;
+                        body = Encoding.UTF8.GetBytes("{}");
+                    }
+                    ctx.Response.ContentType = "application/json";
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                }
+                finally
+                {
+                    ctx.Response.Close();
+                }
+            }
+        }
+
+        /// <summary>The seeded server list; entries without an address point at this server.</summary>
+        public string ServerListJson()
+        {
+            JsonData list = new JsonData();
+            list.SetJsonType(JsonType.Array);
+            if (m_seed.serverList != null)
+                for (int i = 0; i < m_seed.serverList.Count; i++)
+                {
+                    JsonData e = JsonMapper.ToObject(m_seed.serverList[i].ToJson());
+                    if (!e.ContainsKey("strHttpIP") || (string)e["strHttpIP"] == "") e["strHttpIP"] = "127.0.0.1";
+                    if (!e.ContainsKey("strHttpPort") || (string)e["strHttpPort"] == "") e["strHttpPort"] = Port.ToString();
+                    list.Add(e);
+                }
+            JsonData root = new JsonData();
+            root["servers"] = list;
+            return root.ToJson();
+        }
+    }
+}
