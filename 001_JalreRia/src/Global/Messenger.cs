@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+
+namespace Global
+{
+    /// <summary>
+    /// Message hub: listeners are kept by message id and by signature, and Broadcast calls the
+    /// listeners of its id whose signature matches the arguments it carries.
+    /// An enum id and its int value are the same message (DgMsgID.X and (int)DgMsgID.X meet);
+    /// a string id is a message of its own.
+    /// </summary>
+    public static partial class Messenger
+    {
+        // id -> (callback type -> combined delegate)
+        private static readonly Dictionary<object, Dictionary<Type, Delegate>> m_eventTable =
+            new Dictionary<object, Dictionary<Type, Delegate>>();
+
+        private static object Key(Enum eventType)
+        {
+            return Convert.ToInt64(eventType);
+        }
+
+        private static object Key(int eventType)
+        {
+            return (long)eventType;
+        }
+
+        private static object Key(string eventType)
+        {
+            return eventType ?? string.Empty;
+        }
+
+        private static void Add(object key, Delegate handler)
+        {
+            if (handler == null)
+                return;
+            Dictionary<Type, Delegate> bySig;
+            if (!m_eventTable.TryGetValue(key, out bySig))
+            {
+                bySig = new Dictionary<Type, Delegate>();
+                m_eventTable[key] = bySig;
+            }
+            Delegate old;
+            bySig.TryGetValue(handler.GetType(), out old);
+            bySig[handler.GetType()] = Delegate.Combine(old, handler);
+        }
+
+        private static void Remove(object key, Delegate handler)
+        {
+            if (handler == null)
+                return;
+            Dictionary<Type, Delegate> bySig;
+            if (!m_eventTable.TryGetValue(key, out bySig))
+                return;
+            Delegate old;
+            if (!bySig.TryGetValue(handler.GetType(), out old))
+                return;
+            Delegate rest = Delegate.Remove(old, handler);
+            if (rest == null)
+            {
+                bySig.Remove(handler.GetType());
+                if (bySig.Count == 0)
+                    m_eventTable.Remove(key);
+            }
+            else
+            {
+                bySig[handler.GetType()] = rest;
+            }
+        }
+
+        private static D Find<D>(object key) where D : class
+        {
+            Dictionary<Type, Delegate> bySig;
+            if (!m_eventTable.TryGetValue(key, out bySig))
+                return null;
+            Delegate d;
+            if (!bySig.TryGetValue(typeof(D), out d))
+                return null;
+            return d as D;
+        }
+
+
+        #region Enum ids
+
+        public static void AddListener(Enum eventType, Callback handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener(Enum eventType, Callback handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast(Enum eventType)
+        {
+            Callback callback = Find<Callback>(Key(eventType));
+            if (callback != null)
+                callback();
+        }
+
+        public static void AddListener<T>(Enum eventType, Callback<T> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T>(Enum eventType, Callback<T> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T>(Enum eventType, T arg1)
+        {
+            Callback<T> callback = Find<Callback<T>>(Key(eventType));
+            if (callback != null)
+                callback(arg1);
+        }
+
+        public static void AddListener<T, U>(Enum eventType, Callback<T, U> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U>(Enum eventType, Callback<T, U> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U>(Enum eventType, T arg1, U arg2)
+        {
+            Callback<T, U> callback = Find<Callback<T, U>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2);
+        }
+
+        public static void AddListener<T, U, V>(Enum eventType, Callback<T, U, V> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V>(Enum eventType, Callback<T, U, V> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V>(Enum eventType, T arg1, U arg2, V arg3)
+        {
+            Callback<T, U, V> callback = Find<Callback<T, U, V>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3);
+        }
+
+        public static void AddListener<T, U, V, X>(Enum eventType, Callback<T, U, V, X> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V, X>(Enum eventType, Callback<T, U, V, X> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V, X>(Enum eventType, T arg1, U arg2, V arg3, X arg4)
+        {
+            Callback<T, U, V, X> callback = Find<Callback<T, U, V, X>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3, arg4);
+        }
+
+        #endregion
+
+        #region int ids
+
+        public static void AddListener(int eventType, Callback handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener(int eventType, Callback handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast(int eventType)
+        {
+            Callback callback = Find<Callback>(Key(eventType));
+            if (callback != null)
+                callback();
+        }
+
+        public static void AddListener<T>(int eventType, Callback<T> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T>(int eventType, Callback<T> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T>(int eventType, T arg1)
+        {
+            Callback<T> callback = Find<Callback<T>>(Key(eventType));
+            if (callback != null)
+                callback(arg1);
+        }
+
+        public static void AddListener<T, U>(int eventType, Callback<T, U> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U>(int eventType, Callback<T, U> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U>(int eventType, T arg1, U arg2)
+        {
+            Callback<T, U> callback = Find<Callback<T, U>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2);
+        }
+
+        public static void AddListener<T, U, V>(int eventType, Callback<T, U, V> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V>(int eventType, Callback<T, U, V> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V>(int eventType, T arg1, U arg2, V arg3)
+        {
+            Callback<T, U, V> callback = Find<Callback<T, U, V>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3);
+        }
+
+        public static void AddListener<T, U, V, X>(int eventType, Callback<T, U, V, X> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V, X>(int eventType, Callback<T, U, V, X> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V, X>(int eventType, T arg1, U arg2, V arg3, X arg4)
+        {
+            Callback<T, U, V, X> callback = Find<Callback<T, U, V, X>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3, arg4);
+        }
+
+        #endregion
+
+        #region string ids
+
+        public static void AddListener(string eventType, Callback handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener(string eventType, Callback handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast(string eventType)
+        {
+            Callback callback = Find<Callback>(Key(eventType));
+            if (callback != null)
+                callback();
+        }
+
+        public static void AddListener<T>(string eventType, Callback<T> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T>(string eventType, Callback<T> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T>(string eventType, T arg1)
+        {
+            Callback<T> callback = Find<Callback<T>>(Key(eventType));
+            if (callback != null)
+                callback(arg1);
+        }
+
+        public static void AddListener<T, U>(string eventType, Callback<T, U> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U>(string eventType, Callback<T, U> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U>(string eventType, T arg1, U arg2)
+        {
+            Callback<T, U> callback = Find<Callback<T, U>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2);
+        }
+
+        public static void AddListener<T, U, V>(string eventType, Callback<T, U, V> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V>(string eventType, Callback<T, U, V> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V>(string eventType, T arg1, U arg2, V arg3)
+        {
+            Callback<T, U, V> callback = Find<Callback<T, U, V>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3);
+        }
+
+        public static void AddListener<T, U, V, X>(string eventType, Callback<T, U, V, X> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V, X>(string eventType, Callback<T, U, V, X> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V, X>(string eventType, T arg1, U arg2, V arg3, X arg4)
+        {
+            Callback<T, U, V, X> callback = Find<Callback<T, U, V, X>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3, arg4);
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,112 @@
+using UnityEngine;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// A screen's view: the object of its interface (m_objUI, m_uiTrans), the controller that
+    /// drives it (m_ctrl) and the UI system it lives in. Its controller creates it, shows,
+    /// refreshes, updates and hides it, and destroys it at the end.
+    /// </summary>
+    public partial class UIBase : IMsgPipe
+    {
+        public GameObject m_objUI;
+        public Transform m_uiTrans;
+        public UIController m_ctrl;
+        public UISystem m_system;
+
+        /// <summary>The asset id whose prefab this view is made of.</summary>
+        public string strAssetID { get; set; }
+
+        /// <summary>True between Show and Hide.</summary>
+        public bool IsShow { get; set; }
+
+        public virtual void SetObjUI(GameObject objUI)
+        {
+            if (objUI == null)
+            {
+                Debug.LogError("SetObjUI objUI == null");
+                return;
+            }
+            m_objUI = objUI;
+            m_uiTrans = objUI.transform;
+        }
+
+        public GameObject GetUIObj()
+        {
+            return m_objUI;
+        }
+
+        public virtual void SetCtrl(UIController ctrl)
+        {
+            m_ctrl = ctrl;
+        }
+
+        public void SetSystem(UISystem system)
+        {
+            m_system = system;
+        }
+
+        /// <summary>Builds the view; false when it can't be.</summary>
+        public virtual bool Create()
+        {
+            return m_objUI != null;
+        }
+
+        public virtual void Show(object arg = null)
+        {
+            IsShow = true;
+            if (m_objUI != null)
+                m_objUI.SetActive(true);
+        }
+
+        public virtual void Hide()
+        {
+            IsShow = false;
+            if (m_objUI != null)
+                m_objUI.SetActive(false);
+        }
+
+        public virtual void RefreshUI(object arg = null)
+        {
+        }
+
+        public virtual void Update()
+        {
+        }
+
+        public virtual void LateUpdate()
+        {
+        }
+
+        /// <summary>Destroys the view's object; OnDestroy runs first.</summary>
+        public virtual void Destroy()
+        {
+            OnDestroy();
+            IsShow = false;
+            if (m_objUI != null)
+                Object.Destroy(m_objUI);
+            m_objUI = null;
+            m_uiTrans = null;
+        }
+
+        public virtual void OnDestroy()
+        {
+        }
+
+        private bool m_bResFinished;
+
+        /// <summary>Runs once, after the first Show, when everything the view loads is in.</summary>
+        protected virtual void ResBundleFinished()
+        {
+        }
+
+        // Called by the controller after each Show; the first one completes the load.
+        internal void CheckResBundleFinished()
+        {
+            if (m_bResFinished || m_objUI == null)
+                return;
+            m_bResFinished = true;
+            ResBundleFinished();
+        }
+    }
+}
