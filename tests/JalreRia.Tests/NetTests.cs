@@ -12,7 +12,8 @@ namespace JalreRia.Tests
     {
         const string SeedJson = @"{
             ""responses"": { ""C2SMatrixGetResponse"": { ""base_matrix_id"": 7 } },
-            ""errors"": { ""C2SCheckLoginResponse"": { ""code"": 4923, ""info"": ""banned"" } }
+            ""errors"": { ""C2SCheckLoginResponse"": { ""code"": 4923, ""info"": ""banned"" } },
+            ""serverList"": [ { ""strId"": ""3"", ""strDes"": ""Local"", ""nZoneId"": 3, ""ServerStatus"": 5, ""bRecommend"": true } ]
         }";
 
         // Pumps frames (RpcNet.Update, as the start class does each frame) until done or 5 s.
@@ -84,6 +85,41 @@ namespace JalreRia.Tests
             finally
             {
                 RpcNet.Instance.Close();
+                server.Stop();
+            }
+        }
+    
+
+        [Fact]
+        public void ServerListComesOverHttpAndPicksTheServer()
+        {
+            int httpPort;
+            using (var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0)) { l.Start(); httpPort = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop(); }
+            StandInServer server = new StandInServer(Seed.Parse(SeedJson), 0, httpPort);
+            server.Start();
+            string oldUrl = net.NetSettings.Load().serverListUrl;
+            net.NetSettings.Load().serverListUrl = "http://127.0.0.1:" + httpPort + "/serverlist";
+            try
+            {
+                bool? result = null;
+                Callback<bool> onResult = ok => result = ok;
+                Global.Messenger.AddListener<bool>(Global.DgMsgID.LOGIN_GETSERVERLIST_RESULT, onResult);
+                net.HttpServer.hCurServer = null;
+                new net.HttpManager().GetServerListByType(net.eServerListUrlType.NormerServer);
+                Pump(() => result != null);
+                Global.Messenger.RemoveListener<bool>(Global.DgMsgID.LOGIN_GETSERVERLIST_RESULT, onResult);
+                Assert.True(result);
+                net.HttpDes cur = net.HttpServer.hCurServer;
+                Assert.Equal("3", cur.strId);
+                Assert.Equal(net.eServerListState.NEW, cur.GetServerState());
+                // an entry without an address points at the stand-in's game port
+                Assert.Equal("127.0.0.1", cur.strHttpIP);
+                Assert.Equal(server.Port.ToString(), cur.strHttpPort);
+            }
+            finally
+            {
+                net.NetSettings.Load().serverListUrl = oldUrl;
+                net.HttpServer.hCurServer = null;
                 server.Stop();
             }
         }

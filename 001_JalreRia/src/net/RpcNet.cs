@@ -51,7 +51,13 @@ namespace net.Controller
         private readonly Queue<QueuedSend> m_reconnectQueue = new Queue<QueuedSend>();
         private readonly Dictionary<Type, Action<IExtensible>> m_ntfHandlers = new Dictionary<Type, Action<IExtensible>>();
         private readonly List<Action> m_watchCenterWaiters = new List<Action>();
+        private readonly ConcurrentQueue<Action> m_mainThreadActions = new ConcurrentQueue<Action>();
         private int m_nextCallId = 1;
+
+        public RpcNet()
+        {
+            NetMessageHandlers.Register(this);
+        }
 
         /// <summary>Raised on the main loop when a connection has opened, failed to open, or dropped.</summary>
         public event Action<ServerType> onConnected;
@@ -133,6 +139,12 @@ namespace net.Controller
             }
         }
 
+        /// <summary>Runs an action on the next Update (from any thread).</summary>
+        public void Post(Action action)
+        {
+            m_mainThreadActions.Enqueue(action);
+        }
+
         /// <summary>Registers the handler of a message that the server pushes.</summary>
         public void RegisterNtf<T>(Action<T> handler) where T : class, IExtensible
         {
@@ -191,6 +203,8 @@ namespace net.Controller
         /// <summary>Dispatches, on the main loop, what the connections have received since the last frame.</summary>
         public void Update()
         {
+            Action action;
+            while (m_mainThreadActions.TryDequeue(out action)) action();
             RpcConnection.NetEvent ev;
             while (m_events.TryDequeue(out ev))
             {
