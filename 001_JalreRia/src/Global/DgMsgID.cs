@@ -2,8 +2,8 @@ namespace Global
 {
     /// <summary>
     /// Ids of the game's messages (Global.Messenger). The ids that the battle head views cast to
-    /// byte are kept below 256; the others start at 0x50001000, above the raw ids that the
-    /// guide steps name by number.
+    /// byte are kept below 256; the guide step event is the number the guide controller sends
+    /// it by; the others start at 0x50001000, above the raw ids that the guide steps name.
     /// </summary>
     public enum DgMsgID
     {
@@ -16,6 +16,7 @@ namespace Global
         ON_BATTLE_SWAP_HERO_FINISHED = 7,
         WINDOW_CLOSE = 8,
         WINDOW_OPEN = 9,
+        DG_GUIDE_OCCUR = 69634,
         ACTIVITY_CAMPAIGN_RANK_GET_REWARD_SUCCESS = 0x50001000,
         ADD_CONTROLLER,
         ADD_TIPS,
@@ -191,7 +192,6 @@ namespace Global
         DG_GUIDE_EVENT_UPDATE_DATA,
         DG_GUIDE_FORCED_SKIP,
         DG_GUIDE_INPUTDOWN,
-        DG_GUIDE_OCCUR,
         DG_GUIDE_PVE_GROUP_BATTLE_RECORD,
         DG_GUIDE_SECIRCLE,
         DG_GUIDE_SHOW,
@@ -1095,5 +1095,16 @@ namespace Global
         ui_Show_UGUIWindow,
         ui_updatePlayerProfile,
         updateDemonSpirit,
+        呼叫_GameEventID_OnNfyAddUI,
+        呼叫_GameEventID_OnNfyRemoveUI,
+        呼叫_OnDgMsg_HeroDead,
+        呼叫_ResEventEntityParamData_BehaviorCompData_ExploreTimeChg,
+        呼叫_ResEventEntityParamData_ChangeBlueEnergy,
+        呼叫_ResEventEntityParamData_ChangeEnergy,
+        呼叫_ResEventEntityParamData_OnPlayerBuddyLifeChange,
+        呼叫_呼叫_实体发送角色交换,
+        呼叫_呼叫_实体发送角色死亡交换,
+        客户端消息_音效开关改变,
+        客户端消息_音效拖动改变,
     }
 }

@@ -20,6 +20,9 @@ namespace JalreRia
         /// <summary>True between Show and Hide.</summary>
         public bool IsShow { get; set; }
 
+        /// <summary>Set while the view belongs to a pool, which keeps its object for reuse.</summary>
+        public bool UsePool { get; set; }
+
         public virtual void SetObjUI(GameObject objUI)
         {
             if (objUI == null)
@@ -70,6 +73,11 @@ namespace JalreRia
         {
         }
 
+        /// <summary>Fills the view's data again from its models; the views that hold data override it.</summary>
+        public virtual void initData(object arg = null)
+        {
+        }
+
         public virtual void Update()
         {
         }
@@ -91,6 +99,12 @@ namespace JalreRia
 
         public virtual void OnDestroy()
         {
+        }
+
+        /// <summary>Destroys the view (as Destroy).</summary>
+        public void DoDestory()
+        {
+            Destroy();
         }
 
         private bool m_bResFinished;

@@ -49,6 +49,12 @@ namespace JalreRia
         {
         }
 
+        /// <summary>Runs after Finalized, at the very end: the view goes.</summary>
+        public virtual void Destroy()
+        {
+            FinalViewer();
+        }
+
         /// <summary>
         /// Shows the view with the argument, creating it on first use. After a ShowNew over
         /// another screen, that screen is hidden once this one is up.
@@ -116,6 +122,12 @@ namespace JalreRia
         public bool CheckNewBieGuideAllOK()
         {
             return m_viewer != null && m_viewer.m_objUI != null && m_viewer.IsShow;
+        }
+
+        /// <summary>True once the view is built.</summary>
+        public bool IsViewLoadedComplete()
+        {
+            return m_viewer != null && m_viewer.m_objUI != null;
         }
 
         /// <summary>Builds the view without showing it (preload).</summary>

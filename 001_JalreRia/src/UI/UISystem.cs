@@ -301,7 +301,7 @@ namespace JalreRia
             foreach (UIController ctrl in Controllers())
             {
                 ctrl.Finalized();
-                ctrl.FinalViewer();
+                ctrl.Destroy();
             }
             m_dictAllUICtrl.Clear();
             foreach (Action remove in m_listRemoveListener)
