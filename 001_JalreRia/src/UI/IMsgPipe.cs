@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace JalreRia
 {
@@ -10,6 +11,19 @@ namespace JalreRia
     /// </summary>
     public partial class IMsgPipe
     {
+        /// <summary>Shows or hides a node of the view.</summary>
+        protected static void Visible(Component node, bool bVisible)
+        {
+            if (node != null)
+                node.gameObject.SetActive(bVisible);
+        }
+
+        protected static void Visible(GameObject node, bool bVisible)
+        {
+            if (node != null)
+                node.SetActive(bVisible);
+        }
+
         private IMsgPipe m_parentPipe;
         private List<IMsgPipe> m_listChildPipe;
         // message id -> handler

@@ -52,6 +52,21 @@ namespace JalreRia
         {
         }
 
+        /// <summary>The node at this path under the view, or null (logged when bLogMissing).</summary>
+        public Transform GetTransform(string path, bool bLogMissing = false)
+        {
+            Transform node = m_uiTrans != null ? m_uiTrans.Find(path) : null;
+            if (node == null && bLogMissing)
+                Debug.LogWarning(GetType().Name + ": no child " + path);
+            return node;
+        }
+
+        public GameObject GetChild(string path, bool bLogMissing = false)
+        {
+            Transform node = GetTransform(path, bLogMissing);
+            return node != null ? node.gameObject : null;
+        }
+
         public override void Destroy()
         {
             base.Destroy();
