@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace UEGUI
+{
+    /// <summary>
+    /// Click event of a widget node. Every click action of a widget is a listener of clickEvent.
+    /// A node with a Button is clicked through the button's onClick (so a non-interactable button
+    /// does not fire); any other node through its own pointer click.
+    /// </summary>
+    public partial class UEClickHandler : MonoBehaviour, IPointerClickHandler
+    {
+        public UnityEvent<BaseEventData> clickEvent = new UnityEvent<BaseEventData>();
+
+        private Button m_button;
+
+        /// <summary>
+        /// Hooks the node's Button once; the button's onClick then fires clickEvent.
+        /// </summary>
+        public void BindButton(Button button)
+        {
+            if (button == null || ReferenceEquals(m_button, button))
+            {
+                return;
+            }
+            m_button = button;
+            button.onClick.AddListener(OnButtonClick);
+        }
+
+        private void OnButtonClick()
+        {
+            Fire(null);
+        }
+
+        public void OnPointerClick(PointerEventData eventData)
+        {
+            // A bound button reports the click itself.
+            if (m_button != null)
+            {
+                return;
+            }
+            Fire(eventData);
+        }
+
+        /// <summary>
+        /// Runs the click listeners with an event whose selectedObject is this node.
+        /// </summary>
+        public void Fire(BaseEventData eventData)
+        {
+            if (!isActiveAndEnabled)
+            {
+                return;
+            }
+            if (eventData == null)
+            {
+                eventData = new PointerEventData(EventSystem.current);
+            }
+            eventData.selectedObject = gameObject;
+            if (clickEvent != null)
+            {
+                clickEvent.Invoke(eventData);
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace UEGUI
+{
+    /// <summary>An image node: the widget over the node's Image.</summary>
+    public partial class UEImage : UEElement
+    {
+        private Image m_image;
+
+        public Image image
+        {
+            get
+            {
+                if (m_image == null)
+                {
+                    m_image = UnityExtensions.GetOrAddComponent<Image>(gameObject);
+                }
+                return m_image;
+            }
+        }
+
+        public Sprite sprite
+        {
+            get { return image.sprite; }
+            set { image.sprite = value; }
+        }
+
+        public Color color
+        {
+            get { return image.color; }
+            set { image.color = value; }
+        }
+
+        /// <summary>Looks the node's Image up again (after the node's components changed).</summary>
+        public void RefreshImage()
+        {
+            m_image = null;
+            if (m_isGray)
+            {
+                UEGray.Apply(image, true);
+            }
+        }
+    }
+}

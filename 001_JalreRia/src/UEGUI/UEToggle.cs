@@ -1,0 +1,55 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+namespace UEGUI
+{
+    /// <summary>A toggle node: the widget over the node's Toggle.</summary>
+    public partial class UEToggle : UEElement
+    {
+        private Toggle m_toggle;
+
+        public Toggle toggle
+        {
+            get
+            {
+                if (m_toggle == null)
+                {
+                    m_toggle = UnityExtensions.GetOrAddComponent<Toggle>(gameObject);
+                }
+                return m_toggle;
+            }
+        }
+
+        public bool isOn
+        {
+            get { return toggle.isOn; }
+            set { toggle.isOn = value; }
+        }
+
+        public bool interactable
+        {
+            get { return toggle.interactable; }
+            set { toggle.interactable = value; }
+        }
+
+        /// <summary>action runs with the new state each time the toggle changes.</summary>
+        public void AddToggleAction(UnityAction<bool> action)
+        {
+            if (action != null)
+            {
+                toggle.onValueChanged.AddListener(action);
+            }
+        }
+
+        public void RemoveToggleAction(UnityAction<bool> action)
+        {
+            toggle.onValueChanged.RemoveListener(action);
+        }
+
+        public void AddValueChangedAction(UnityAction<bool> action)
+        {
+            AddToggleAction(action);
+        }
+    }
+}
