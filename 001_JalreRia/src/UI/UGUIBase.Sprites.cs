@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UEGUI;
 
 namespace JalreRia
 {
@@ -39,6 +40,30 @@ namespace JalreRia
         public void SetLanguageSprite(Image img, string group, string key)
         {
             SetSprite(img, group + "_language_atlas", key, false);
+        }
+
+        public void SetSprite(UEImage img, string atlas, string spriteName, bool nativeSize = false)
+        {
+            if (img != null)
+                SetSprite(img.image, atlas, spriteName, nativeSize);
+        }
+
+        public void SetSprite(UEImage img, string spriteName)
+        {
+            if (img != null)
+                SetSprite(img.image, spriteName);
+        }
+
+        public void SetLanguageSprite(UEImage img, string group, string key)
+        {
+            if (img != null)
+                SetLanguageSprite(img.image, group, key);
+        }
+
+        public void SetRawImage(UERawImage img, string textureId, bool nativeSize = false)
+        {
+            if (img != null)
+                SetRawImage(img.rawImage, textureId, nativeSize);
         }
 
         /// <summary>Sets a texture by its asset id; nativeSize sizes the image to it.</summary>
