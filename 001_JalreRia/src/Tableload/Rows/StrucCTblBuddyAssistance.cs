@@ -1,0 +1,9 @@
+namespace Tableload
+{
+    /// <summary>A row of the BuddyAssistance table, keyed by m_nID.</summary>
+    public partial class StrucCTblBuddyAssistance
+    {
+        public int m_nID;
+        public string m_strAttr;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Tableload
+{
+    /// <summary>A row of the CollectionLevel table, keyed by m_nID.</summary>
+    public partial class StrucCTblCollectionLevel
+    {
+        public int m_nID;
+    }
+}

@@ -1,0 +1,19 @@
+namespace Tableload
+{
+    /// <summary>A row of the Copy table, keyed by m_nCopyID.</summary>
+    public partial class StrucCTblCopy
+    {
+        public int m_nCopyID;
+        public int m_nFightScore;
+        public int m_nFirstRoom;
+        public int m_nLevelReq;
+        public int m_nPassTime;
+        public int m_nThewReq;
+        public int m_nTypeID;
+        public string m_strFirstFreeShowPrize;
+        public string m_strLanguageTitle;
+        public string m_strLanguageTitle_Note;
+        public string m_strShowPrize;
+        public string m_strStageClearBonus;
+    }
+}

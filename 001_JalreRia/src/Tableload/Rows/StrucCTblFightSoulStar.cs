@@ -1,0 +1,12 @@
+namespace Tableload
+{
+    /// <summary>A row of the FightSoulStar table (several rows share one m_nID).</summary>
+    public partial class StrucCTblFightSoulStar
+    {
+        public int m_nID;
+        public int m_nMaxLevel;
+        public int m_nStar;
+        public string m_strAttr;
+        public string m_strConsume;
+    }
+}

@@ -1,0 +1,12 @@
+namespace Tableload
+{
+    /// <summary>A row of the MasterHalidom table, keyed by m_nID.</summary>
+    public partial class StrucCTblMasterHalidom
+    {
+        public int m_nID;
+        public int m_nItemID;
+        public int m_nUnlockSystemID;
+        public string m_strAttr;
+        public string m_strName;
+    }
+}

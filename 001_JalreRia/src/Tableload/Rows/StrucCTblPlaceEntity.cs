@@ -1,0 +1,9 @@
+namespace Tableload
+{
+    /// <summary>A row of the PlaceEntity table (several rows share one m_nID).</summary>
+    public partial class StrucCTblPlaceEntity
+    {
+        public int m_nID;
+        public int m_nTemplateID;
+    }
+}

@@ -1,0 +1,87 @@
+using Tableload;
+
+/// <summary>
+/// Holds every table; each loads from Data/tables/<Name>.json at Load, or on its first use.
+/// </summary>
+public partial class tablemgr
+{
+    public CTblAchievement g_oTblAchievement = new CTblAchievement();
+    public CTblBuddy g_oTblBuddy = new CTblBuddy();
+    public CTblBuddyAssistance g_oTblBuddyAssistance = new CTblBuddyAssistance();
+    public CTblBuddyBreakState g_oTblBuddyBreakState = new CTblBuddyBreakState();
+    public CTblBuddyBreakStateTask g_oTblBuddyBreakStateTask = new CTblBuddyBreakStateTask();
+    public CTblBuddyBreakthrough g_oTblBuddyBreakthrough = new CTblBuddyBreakthrough();
+    public CTblBuddyBreakthroughs g_oTblBuddyBreakthroughs = new CTblBuddyBreakthroughs();
+    public CTblBuddyJh g_oTblBuddyJh = new CTblBuddyJh();
+    public CTblBuddyLiLian g_oTblBuddyLiLian = new CTblBuddyLiLian();
+    public CTblBuddyLiLianInfo g_oTblBuddyLiLianInfo = new CTblBuddyLiLianInfo();
+    public CTblBuddyStar g_oTblBuddyStar = new CTblBuddyStar();
+    public CTblBuyItem g_oTblBuyItem = new CTblBuyItem();
+    public CTblCardDraw g_oTblCardDraw = new CTblCardDraw();
+    public CTblCardDrawPool g_oTblCardDrawPool = new CTblCardDrawPool();
+    public CTblChatEmotion g_oTblChatEmotion = new CTblChatEmotion();
+    public CTblChatQuickMsg g_oTblChatQuickMsg = new CTblChatQuickMsg();
+    public CTblChest g_oTblChest = new CTblChest();
+    public CTblCollectionLevel g_oTblCollectionLevel = new CTblCollectionLevel();
+    public CTblCollectionRelic g_oTblCollectionRelic = new CTblCollectionRelic();
+    public CTblCollectionRelicLevel g_oTblCollectionRelicLevel = new CTblCollectionRelicLevel();
+    public CTblCollectionTask g_oTblCollectionTask = new CTblCollectionTask();
+    public CTblCollectionTies g_oTblCollectionTies = new CTblCollectionTies();
+    public CTblCopy g_oTblCopy = new CTblCopy();
+    public CTblCopyItem g_oTblCopyItem = new CTblCopyItem();
+    public CTblCopyLevelInfo g_oTblCopyLevelInfo = new CTblCopyLevelInfo();
+    public CTblCopyPrize g_oTblCopyPrize = new CTblCopyPrize();
+    public CTblDailyTask g_oTblDailyTask = new CTblDailyTask();
+    public CTblDemon g_oTblDemon = new CTblDemon();
+    public CTblDemonLevel g_oTblDemonLevel = new CTblDemonLevel();
+    public CTblDemonStar g_oTblDemonStar = new CTblDemonStar();
+    public CTblDropPrize g_oTblDropPrize = new CTblDropPrize();
+    public CTblEquipMaster g_oTblEquipMaster = new CTblEquipMaster();
+    public CTblError g_oTblError = new CTblError();
+    public CTblFightSoul g_oTblFightSoul = new CTblFightSoul();
+    public CTblFightSoulLevel g_oTblFightSoulLevel = new CTblFightSoulLevel();
+    public CTblFightSoulScoreStar g_oTblFightSoulScoreStar = new CTblFightSoulScoreStar();
+    public CTblFightSoulStar g_oTblFightSoulStar = new CTblFightSoulStar();
+    public CTblGateItemDev g_oTblGateItemDev = new CTblGateItemDev();
+    public CTblGuildCopy g_oTblGuildCopy = new CTblGuildCopy();
+    public CTblGuildDonateLevel g_oTblGuildDonateLevel = new CTblGuildDonateLevel();
+    public CTblGuildMission g_oTblGuildMission = new CTblGuildMission();
+    public CTblGuildTreasureBox g_oTblGuildTreasureBox = new CTblGuildTreasureBox();
+    public CTblHeadFrame g_oTblHeadFrame = new CTblHeadFrame();
+    public CTblHerosWarMap g_oTblHerosWarMap = new CTblHerosWarMap();
+    public CTblHerosWarReward g_oTblHerosWarReward = new CTblHerosWarReward();
+    public CTblItem g_oTblItem = new CTblItem();
+    public CTblItemTypeBag g_oTblItemTypeBag = new CTblItemTypeBag();
+    public CTblJumpPoint g_oTblJumpPoint = new CTblJumpPoint();
+    public CTblMap g_oTblMap = new CTblMap();
+    public CTblMasterEquip g_oTblMasterEquip = new CTblMasterEquip();
+    public CTblMasterEquipQuality g_oTblMasterEquipQuality = new CTblMasterEquipQuality();
+    public CTblMasterHalidom g_oTblMasterHalidom = new CTblMasterHalidom();
+    public CTblMasterWuXingLuLevel g_oTblMasterWuXingLuLevel = new CTblMasterWuXingLuLevel();
+    public CTblMasterWuXingLuStar g_oTblMasterWuXingLuStar = new CTblMasterWuXingLuStar();
+    public CTblMasterWuXingLuStudy g_oTblMasterWuXingLuStudy = new CTblMasterWuXingLuStudy();
+    public CTblMisc g_oTblMisc = new CTblMisc();
+    public CTblMonthCard g_oTblMonthCard = new CTblMonthCard();
+    public CTblOffLinePk g_oTblOffLinePk = new CTblOffLinePk();
+    public CTblPassiveSkill g_oTblPassiveSkill = new CTblPassiveSkill();
+    public CTblPlaceEntity g_oTblPlaceEntity = new CTblPlaceEntity();
+    public CTblPlayerLevel g_oTblPlayerLevel = new CTblPlayerLevel();
+    public CTblPracticleConfig g_oTblPracticleConfig = new CTblPracticleConfig();
+    public CTblPrize g_oTblPrize = new CTblPrize();
+    public CTblRankReward g_oTblRankReward = new CTblRankReward();
+    public CTblRedPoint g_oTblRedPoint = new CTblRedPoint();
+    public CTblRunningHeroCopy g_oTblRunningHeroCopy = new CTblRunningHeroCopy();
+    public CTblRunningWin g_oTblRunningWin = new CTblRunningWin();
+    public CTblSection g_oTblSection = new CTblSection();
+    public CTblStage g_oTblStage = new CTblStage();
+    public CTblStore g_oTblStore = new CTblStore();
+    public CTblStoreTask g_oTblStoreTask = new CTblStoreTask();
+    public CTblTask g_oTblTask = new CTblTask();
+    public CTblTaskActivation g_oTblTaskActivation = new CTblTaskActivation();
+    public CTblTitle g_oTblTitle = new CTblTitle();
+    public CTblTown g_oTblTown = new CTblTown();
+    public CTblVIPPrivilegeInfo g_oTblVIPPrivilegeInfo = new CTblVIPPrivilegeInfo();
+    public CTblVipPay g_oTblVipPay = new CTblVipPay();
+    public CTblWeeklyTask g_oTblWeeklyTask = new CTblWeeklyTask();
+    public CTblWorldBoss g_oTblWorldBoss = new CTblWorldBoss();
+}
