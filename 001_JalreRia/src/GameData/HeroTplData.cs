@@ -1,6 +1,52 @@
+using Tableload;
+
 namespace GameData
 {
-    public partial class HeroTplData
+    /// <summary>An entity template (hero, monster or npc): a row of the Buddy table.</summary>
+    public partial class EntityTplData
     {
+        public int nTemplateID;
+        public int nFiveElements;
+        public string strName = "";
+        public string strDescription = "";
+        public string stricon = "";
+        public int nJob;
+        public int nNPCtype;
+        public int nNormalAttack;
+        /// <summary>Normal defence (the files spell it so).</summary>
+        public int nNormzalviNiace;
+        public int m_DefaultAvatar;
+        public int nHetiSkill;
+
+        public EntityTplData()
+        {
+        }
+
+        public EntityTplData(StrucCTblBuddy row)
+        {
+            nTemplateID = row.m_nID;
+            nFiveElements = row.m_nFiveElements;
+            strName = row.m_strName ?? "";
+            strDescription = row.m_strDescription ?? "";
+            stricon = row.m_strIcon ?? "";
+            nJob = row.m_nJob;
+            nNPCtype = row.m_nNPCType;
+            nNormalAttack = row.m_nNormalAttack;
+            nNormzalviNiace = row.m_nNormalDefence;
+            m_DefaultAvatar = row.m_nDefaultAvatar;
+            nHetiSkill = row.m_nSkillHeti;
+        }
+    }
+
+    /// <summary>A hero's template.</summary>
+    public partial class HeroTplData : EntityTplData
+    {
+        public HeroTplData()
+        {
+        }
+
+        public HeroTplData(StrucCTblBuddy row) : base(row)
+        {
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Tableload
         public int m_nTemplateID;
         public string m_strDescription;
         public string m_strSkillMap;
+        public int m_nJob;
+        public int m_nNormalAttack;
+        public int m_nNormalDefence;
+        public int m_nNPCType;
+        public int m_nDefaultAvatar;
+        public string m_strIcon;
+        public string m_strName;
+        public int m_nSkillHeti;
     }
 }
