@@ -476,4 +476,16 @@ namespace Tableload
         public CTblWorldBoss() : base("WorldBoss") { }
         public Dictionary<int, List<StrucCTblWorldBoss>> m_hTblWorldBoss { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblJump : CTable<StrucCTblJump>
+    {
+        public CTblJump() : base("Jump") { }
+        public Dictionary<int, StrucCTblJump> m_hTblJump { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblCopyGroup : CTable<StrucCTblCopyGroup>
+    {
+        public CTblCopyGroup() : base("CopyGroup") { }
+        public Dictionary<int, StrucCTblCopyGroup> m_hTblCopyGroup { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

@@ -84,4 +84,6 @@ public partial class tablemgr
     public CTblVipPay g_oTblVipPay = new CTblVipPay();
     public CTblWeeklyTask g_oTblWeeklyTask = new CTblWeeklyTask();
     public CTblWorldBoss g_oTblWorldBoss = new CTblWorldBoss();
+    public CTblJump g_oTblJump = new CTblJump();
+    public CTblCopyGroup g_oTblCopyGroup = new CTblCopyGroup();
 }

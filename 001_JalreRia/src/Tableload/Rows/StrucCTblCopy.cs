@@ -15,5 +15,6 @@ namespace Tableload
         public string m_strLanguageTitle_Note;
         public string m_strShowPrize;
         public string m_strStageClearBonus;
+        public int m_nGroupID;
     }
 }
