@@ -488,4 +488,16 @@ namespace Tableload
         public CTblCopyGroup() : base("CopyGroup") { }
         public Dictionary<int, StrucCTblCopyGroup> m_hTblCopyGroup { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblBuddyTalent : CTable<StrucCTblBuddyTalent>
+    {
+        public CTblBuddyTalent() : base("BuddyTalent") { }
+        public Dictionary<int, StrucCTblBuddyTalent> m_hTblBuddyTalent { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblBuddyDevelop : CMultiTable<StrucCTblBuddyDevelop>
+    {
+        public CTblBuddyDevelop() : base("BuddyDevelop") { }
+        public Dictionary<int, List<StrucCTblBuddyDevelop>> m_hTblBuddyDevelop { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

@@ -86,4 +86,6 @@ public partial class tablemgr
     public CTblWorldBoss g_oTblWorldBoss = new CTblWorldBoss();
     public CTblJump g_oTblJump = new CTblJump();
     public CTblCopyGroup g_oTblCopyGroup = new CTblCopyGroup();
+    public CTblBuddyTalent g_oTblBuddyTalent = new CTblBuddyTalent();
+    public CTblBuddyDevelop g_oTblBuddyDevelop = new CTblBuddyDevelop();
 }

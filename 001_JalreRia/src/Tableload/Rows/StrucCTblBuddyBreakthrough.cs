@@ -9,5 +9,7 @@ namespace Tableload
         public string m_strConsume;
         public string m_strICON;
         public string m_strName;
+        public int m_nState;
+        public string m_strAttr;
     }
 }

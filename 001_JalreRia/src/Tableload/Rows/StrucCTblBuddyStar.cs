@@ -8,5 +8,6 @@ namespace Tableload
         public int m_nShowBigStar;
         public int m_nStar;
         public string m_strStarAttr;
+        public int m_nGrade;
     }
 }

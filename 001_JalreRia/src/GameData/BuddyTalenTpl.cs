@@ -1,0 +1,27 @@
+using Tableload;
+
+namespace GameData
+{
+    /// <summary>A hero talent (a row of the BuddyTalent table).</summary>
+    public partial class BuddyTalenTpl
+    {
+        public int nId;
+        public string strName = "";
+        public string strDesc = "";
+        public string strAttr = "";
+        public string strIcon = "";
+
+        public BuddyTalenTpl()
+        {
+        }
+
+        public BuddyTalenTpl(StrucCTblBuddyTalent row)
+        {
+            nId = row.m_nID;
+            strName = row.m_strName ?? "";
+            strDesc = row.m_strDesc ?? "";
+            strAttr = row.m_strAttr ?? "";
+            strIcon = row.m_strIcon ?? "";
+        }
+    }
+}
