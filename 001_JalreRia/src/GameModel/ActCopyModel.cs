@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.actCopyModel.</summary>
+    public partial class ActCopyModel
+    {
+    }
+}

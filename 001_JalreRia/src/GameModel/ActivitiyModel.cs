@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.activitiyModel.</summary>
+    public partial class ActivitiyModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.bagModel.</summary>
+    public partial class BagModelData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.challengeModuleData.</summary>
+    public partial class ChallengeModuleData
+    {
+    }
+}

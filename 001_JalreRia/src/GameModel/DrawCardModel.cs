@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.drawCardModel.</summary>
+    public partial class DrawCardModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.gameNoticeData.</summary>
+    public partial class GameNoticeData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.gameSpectatorModel.</summary>
+    public partial class GameSpectatorModel
+    {
+    }
+}

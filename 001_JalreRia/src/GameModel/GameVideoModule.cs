@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.gameVideoModule.</summary>
+    public partial class GameVideoModule
+    {
+    }
+}

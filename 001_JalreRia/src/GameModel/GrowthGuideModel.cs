@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.growthGuideModel.</summary>
+    public partial class GrowthGuideModel
+    {
+    }
+}

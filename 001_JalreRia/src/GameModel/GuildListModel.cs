@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.guildListModel.</summary>
+    public partial class GuildListModel
+    {
+    }
+}

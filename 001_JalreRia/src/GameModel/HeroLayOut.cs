@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.heroLayOut.</summary>
+    public partial class HeroLayOut
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.heroesWarModel.</summary>
+    public partial class HeroesWarModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.lobbyRoomModel.</summary>
+    public partial class LobbyRoomModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.loginProtocolData.</summary>
+    public partial class LoginProtocolData
+    {
+    }
+}

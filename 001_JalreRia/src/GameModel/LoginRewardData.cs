@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.loginRewardData.</summary>
+    public partial class LoginRewardData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.noticeData.</summary>
+    public partial class NoticeData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.practiceCourtModel.</summary>
+    public partial class PracticeCourtModel
+    {
+    }
+}

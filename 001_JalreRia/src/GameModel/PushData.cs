@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.pushData.</summary>
+    public partial class PushData
+    {
+    }
+}

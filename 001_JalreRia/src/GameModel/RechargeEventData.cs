@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.rechargeEvtData.</summary>
+    public partial class RechargeEventData
+    {
+    }
+}

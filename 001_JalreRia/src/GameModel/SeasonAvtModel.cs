@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.seasonAvtModel.</summary>
+    public partial class SeasonAvtModel
+    {
+    }
+}

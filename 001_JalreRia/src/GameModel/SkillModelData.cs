@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.skillModelData.</summary>
+    public partial class SkillModelData
+    {
+    }
+}

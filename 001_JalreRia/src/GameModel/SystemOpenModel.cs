@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.systemOpenModel.</summary>
+    public partial class SystemOpenModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.tsportsModel.</summary>
+    public partial class TSportsModel
+    {
+    }
+}

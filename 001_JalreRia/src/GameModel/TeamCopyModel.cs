@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.teamCopyModel.</summary>
+    public partial class TeamCopyModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameModel
+{
+    /// <summary>Client model behind ModelLayer.Instance.vipData.</summary>
+    public partial class VIPData
+    {
+    }
+}
