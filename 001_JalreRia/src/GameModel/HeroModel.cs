@@ -1,7 +1,260 @@
+using System.Collections.Generic;
+using GameData;
+using protocol;
+
 namespace GameModel
 {
-    /// <summary>Client model behind ModelLayer.Instance.heroModel.</summary>
+    /// <summary>Where an owned hero stands for a given team (matrix).</summary>
+    public enum EHeroPosState
+    {
+        /// <summary>Owned, not in the team.</summary>
+        Idle = 0,
+        /// <summary>In the team.</summary>
+        OnMatrix = 1,
+    }
+
+    /// <summary>One owned hero as a hero list shows it.</summary>
+    public partial class HeroPosState
+    {
+        public long guid;
+        public int templateId;
+        public EHeroPosState state;
+        /// <summary>Slot in the team (0 main, 1 left, 2 right), 3 when not in it.</summary>
+        public int pos;
+    }
+
+    /// <summary>One owned hero: its guid, template and attribute values by attribute id.</summary>
+    public partial class HeroAttr
+    {
+        public long guid;
+        public int templateId;
+        public readonly Dictionary<int, long> attrs = new Dictionary<int, long>();
+        /// <summary>Shown in the hero lists.</summary>
+        public bool Show = true;
+
+        public long GetValue(int attrId)
+        {
+            long value;
+            attrs.TryGetValue(attrId, out value);
+            return value;
+        }
+    }
+
+    /// <summary>
+    /// The player's heroes (buddies), as the buddy list and buddy info responses give them
+    /// (ResBuddyList, BuddyInfo, _MsgOnReqBuddyInfo: see HeroModel.Net.cs), with the "new" marks,
+    /// the break tasks and the support (assistance) slots.
+    /// </summary>
     public partial class HeroModel
     {
+        /// <summary>Attribute ids the hero screens read by name.</summary>
+        public enum HeroAttr
+        {
+            HERO_ATTR_STAR = 113,
+        }
+
+        private readonly Dictionary<long, GameModel.HeroAttr> m_heroes = new Dictionary<long, GameModel.HeroAttr>();
+        private readonly HashSet<long> m_newHeroes = new HashSet<long>();
+        private readonly Dictionary<int, List<int>> m_breakTasks = new Dictionary<int, List<int>>();
+        private List<AssistanceInfo> m_assist = new List<AssistanceInfo>();
+
+        /// <summary>Forgets every hero (a new full list follows).</summary>
+        public void ClearHeroes()
+        {
+            m_heroes.Clear();
+        }
+
+        /// <summary>Adds or refreshes one hero with the attribute values given (id, value).</summary>
+        public void UpdateHero(long guid, int templateId, IEnumerable<KeyValuePair<int, long>> attrs)
+        {
+            GameModel.HeroAttr hero;
+            if (!m_heroes.TryGetValue(guid, out hero))
+            {
+                hero = new GameModel.HeroAttr();
+                hero.guid = guid;
+                m_heroes[guid] = hero;
+            }
+            hero.templateId = templateId;
+            if (attrs == null)
+                return;
+            foreach (KeyValuePair<int, long> a in attrs)
+                hero.attrs[a.Key] = a.Value;
+        }
+
+        public GameModel.HeroAttr FindHeroByGuid(long guid)
+        {
+            GameModel.HeroAttr hero;
+            m_heroes.TryGetValue(guid, out hero);
+            return hero;
+        }
+
+        private GameModel.HeroAttr FindHeroByTemplate(int templateId)
+        {
+            foreach (GameModel.HeroAttr hero in m_heroes.Values)
+            {
+                if (hero.templateId == templateId)
+                    return hero;
+            }
+            return null;
+        }
+
+        public long GetHeroGuidByTemplateId(int templateId)
+        {
+            GameModel.HeroAttr hero = FindHeroByTemplate(templateId);
+            return hero != null ? hero.guid : 0;
+        }
+
+        public bool IsOwnHero(int templateId)
+        {
+            return FindHeroByTemplate(templateId) != null;
+        }
+
+        public bool IsMyMember(int templateId)
+        {
+            return IsOwnHero(templateId);
+        }
+
+        /// <summary>An attribute of the owned hero of a template; 0 when not owned.</summary>
+        public long GetAttrValueInt(int templateId, int attrId)
+        {
+            GameModel.HeroAttr hero = FindHeroByTemplate(templateId);
+            return hero != null ? hero.GetValue(attrId) : 0;
+        }
+
+        public long GetAttrValueInt(int templateId, GameData.AttrID attrId)
+        {
+            return GetAttrValueInt(templateId, (int)attrId);
+        }
+
+        /// <summary>Every owned hero, with its place in the team in use.</summary>
+        public List<HeroPosState> GetAllHeroStateList()
+        {
+            return GetHeroStateList(ModelLayer.Instance.heroLayOut.CurrentMatrixIndex, false, false, 0);
+        }
+
+        /// <summary>
+        /// Every owned hero, with its place in the team of the given index (from the team layout);
+        /// sorted, heroes in the team first, in slot order.
+        /// </summary>
+        public List<HeroPosState> GetHeroStateList(int index, bool sortByPos, bool showOnly, int exceptTemplate)
+        {
+            HeroLayOut layout = ModelLayer.Instance.heroLayOut;
+            List<HeroPosState> list = new List<HeroPosState>();
+            foreach (GameModel.HeroAttr hero in m_heroes.Values)
+            {
+                if (showOnly && !hero.Show)
+                    continue;
+                if (exceptTemplate != 0 && hero.templateId == exceptTemplate)
+                    continue;
+                HeroPosState state = new HeroPosState();
+                state.guid = hero.guid;
+                state.templateId = hero.templateId;
+                LiteEntity e = layout.GetLiteInfoIndex(index, hero.templateId);
+                state.state = e != null ? EHeroPosState.OnMatrix : EHeroPosState.Idle;
+                state.pos = e != null ? e.iPos : HeroLayOut.SlotCount;
+                list.Add(state);
+            }
+            if (sortByPos)
+            {
+                list.Sort((a, b) =>
+                {
+                    return a.pos != b.pos ? a.pos.CompareTo(b.pos) : a.templateId.CompareTo(b.templateId);
+                });
+            }
+            return list;
+        }
+
+        /// <summary>"owned/all" heroes of the buddy table.</summary>
+        public string GetOwnerHeroCount()
+        {
+            return string.Format("{0}/{1}", m_heroes.Count, tablemgr.Instance.g_oTblBuddy.Count);
+        }
+
+        public string GetCollectionHeroCount()
+        {
+            return GetOwnerHeroCount();
+        }
+
+        public bool IsNew(long guid)
+        {
+            return m_newHeroes.Contains(guid);
+        }
+
+        public void SetHeroIsNew(long guid, bool isNew)
+        {
+            if (isNew)
+                m_newHeroes.Add(guid);
+            else
+                m_newHeroes.Remove(guid);
+        }
+
+        /// <summary>Break tasks of a hero whose reward was taken.</summary>
+        public List<int> GetBuddyBreakTaskList(int templateId)
+        {
+            List<int> list;
+            if (!m_breakTasks.TryGetValue(templateId, out list))
+            {
+                list = new List<int>();
+                m_breakTasks[templateId] = list;
+            }
+            return list;
+        }
+
+        public void SetBuddyBreakTask(int templateId, int taskId)
+        {
+            List<int> list = GetBuddyBreakTaskList(templateId);
+            if (!list.Contains(taskId))
+                list.Add(taskId);
+        }
+
+        /// <summary>The support slots (id 0: empty).</summary>
+        public List<AssistanceInfo> GetAssist()
+        {
+            return m_assist;
+        }
+
+        /// <summary>Owned heroes that may support: those not in the support slots (slot id: hero guid).</summary>
+        public List<HeroPosState> GetAllSupportHero()
+        {
+            List<HeroPosState> list = new List<HeroPosState>();
+            foreach (HeroPosState s in GetAllHeroStateList())
+            {
+                bool used = false;
+                foreach (AssistanceInfo a in m_assist)
+                {
+                    if (a.id == s.guid)
+                        used = true;
+                }
+                if (!used)
+                    list.Add(s);
+            }
+            return list;
+        }
+
+        /// <summary>Guids for a one-key fill of the support slots: the highest-star heroes first.</summary>
+        public List<long> GetSupportHeroList()
+        {
+            List<GameModel.HeroAttr> heroes = new List<GameModel.HeroAttr>(m_heroes.Values);
+            heroes.Sort((a, b) => b.GetValue((int)HeroAttr.HERO_ATTR_STAR).CompareTo(a.GetValue((int)HeroAttr.HERO_ATTR_STAR)));
+            List<long> list = new List<long>();
+            for (int i = 0; i < heroes.Count && i < m_assist.Count; i++)
+                list.Add(heroes[i].guid);
+            return list;
+        }
+
+        /// <summary>Sum of the stars of the heroes in the support slots.</summary>
+        public int GetTotalstars(List<AssistanceInfo> info)
+        {
+            int stars = 0;
+            if (info == null)
+                return 0;
+            foreach (AssistanceInfo a in info)
+            {
+                GameModel.HeroAttr hero = a.id != 0 ? FindHeroByGuid(a.id) : null;
+                if (hero != null)
+                    stars += (int)hero.GetValue((int)HeroAttr.HERO_ATTR_STAR);
+            }
+            return stars;
+        }
     }
 }

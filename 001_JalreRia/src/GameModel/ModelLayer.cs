@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Global;
+
 namespace GameModel
 {
     /// <summary>
@@ -80,9 +83,29 @@ namespace GameModel
         public VIPData vipData = new VIPData();
         public WorldMapModel worldMapModel = new WorldMapModel();
 
+        // Undo actions of the models' message listeners, run by Clear.
+        private static readonly List<System.Action> s_unlisten = new List<System.Action>();
+
+        /// <summary>A model listens for a message without argument.</summary>
+        public static void Listen(DgMsgID id, Callback handler)
+        {
+            Messenger.AddListener(id, handler);
+            s_unlisten.Add(() => Messenger.RemoveListener(id, handler));
+        }
+
+        /// <summary>A model listens for a message (a server response handed on by a controller).</summary>
+        public static void Listen<T>(DgMsgID id, Callback<T> handler)
+        {
+            Messenger.AddListener<T>(id, handler);
+            s_unlisten.Add(() => Messenger.RemoveListener<T>(id, handler));
+        }
+
         /// <summary>Drops all client state (a new login); the next Instance builds fresh models.</summary>
         public static void Clear()
         {
+            foreach (System.Action undo in s_unlisten)
+                undo();
+            s_unlisten.Clear();
             s_instance = null;
         }
     }
