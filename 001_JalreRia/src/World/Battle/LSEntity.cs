@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+
+namespace JalreRia
+{
+    /// <summary>a unit of the game (hero, monster, NPC) with its ids</summary>
+    public partial class EntityBase
+    {
+        public long NetID;
+        public int TemplateID;
+    }
+}
+
+namespace BattleLogic
+{
+    /// <summary>
+    /// A unit in a fight: its player, hero and template, its attributes (HP, energy, five
+    /// elements), its skills, its components and behaviour flags. The screens read it.
+    /// </summary>
+    public partial class LSEntity : JalreRia.EntityBase
+    {
+        public ulong PlayerGUID;
+        public int BuddyID;
+        public bool IsRobot;
+        public LSAttribute Attribute = new LSAttribute();
+        public LSSkill LsSkill = new LSSkill();
+        public LSBehaviorComponentData BehaviorData = new LSBehaviorComponentData();
+        public PlayerOperationLimitCom OperationLimitComp = new PlayerOperationLimitCom();
+        public PlayerAutoFightComp PlayerAutoFightComp = new PlayerAutoFightComp();
+        public bool bAIPause;
+
+        private readonly List<object> m_components = new List<object>();
+
+        public PlayerOperationLimitCom OperationLimit
+        {
+            get { return OperationLimitComp; }
+        }
+
+        public T AddComponent<T>() where T : class, new()
+        {
+            T comp = new T();
+            m_components.Add(comp);
+            return comp;
+        }
+
+        /// <summary>the component of type T, null when the entity has none</summary>
+        public T GetComponent<T>() where T : class
+        {
+            foreach (object comp in m_components)
+            {
+                T t = comp as T;
+                if (t != null)
+                    return t;
+            }
+            return null;
+        }
+    }
+
+    /// <summary>an entity's attributes by id, and the team's shared energy</summary>
+    public partial class LSAttribute
+    {
+        private readonly Dictionary<int, long> m_attrs = new Dictionary<int, long>();
+        private int m_curHpId = -1;
+        private int m_maxHpId = -1;
+
+        public string HeroName = "";
+        public bool bLeaveScene;
+        public LSTeamAttr teamAttr = new LSTeamAttr();
+        public int TeamCurCollectEnergy;
+        public int TeamMaxCollectEnergy;
+        public int TeamCurCollectEnergyStage;
+
+        public long GetAttr(Enum id)
+        {
+            long v;
+            m_attrs.TryGetValue(Convert.ToInt32(id), out v);
+            return v;
+        }
+
+        public void SetAttr(Enum id, long value)
+        {
+            m_attrs[Convert.ToInt32(id)] = value;
+        }
+
+        /// <summary>names the attributes that hold the current and the maximum HP</summary>
+        public void SetHpAttrIds(Enum curHp, Enum maxHp)
+        {
+            m_curHpId = Convert.ToInt32(curHp);
+            m_maxHpId = Convert.ToInt32(maxHp);
+        }
+
+        public long GetMaxHP()
+        {
+            long v;
+            m_attrs.TryGetValue(m_maxHpId, out v);
+            return v;
+        }
+
+        public long GetCurHP()
+        {
+            long v;
+            m_attrs.TryGetValue(m_curHpId, out v);
+            return v;
+        }
+
+        public bool IsAlive
+        {
+            get { return GetCurHP() > 0; }
+        }
+
+        public bool IsDead
+        {
+            get { return !IsAlive; }
+        }
+    }
+
+    public partial class LSTeamAttr
+    {
+        public int TeamCurEnergy;
+        public int teamMaxEnergy;
+    }
+
+    /// <summary>an entity's skills by id, and its team (unite) skill</summary>
+    public partial class LSSkill
+    {
+        public Dictionary<int, LSBaseSkill> m_skills = new Dictionary<int, LSBaseSkill>();
+        public LSBaseSkill m_uniteMainSkill;
+
+        public LSBaseSkill GetSkill(int skillId)
+        {
+            LSBaseSkill skill;
+            m_skills.TryGetValue(skillId, out skill);
+            return skill;
+        }
+
+        public LSBaseSkill GetUniteMainSkill()
+        {
+            return m_uniteMainSkill;
+        }
+
+        public void AddSkill(LSBaseSkill skill)
+        {
+            m_skills[skill.SkillID] = skill;
+        }
+    }
+
+    /// <summary>a skill and its cool-down, in frames</summary>
+    public partial class LSBaseSkill
+    {
+        public int SkillID;
+        public int nMaxCoolDown;
+        public int nCurCoolDown;
+
+        public int GetCurrCoolDownTime()
+        {
+            return nCurCoolDown;
+        }
+
+        public int GetMaxCoolDownTime()
+        {
+            return nMaxCoolDown;
+        }
+    }
+
+    /// <summary>an entity's behaviour flags</summary>
+    public partial class LSBehaviorComponentData
+    {
+        public bool IsInExplore;
+        public int BeHitState;
+    }
+
+    /// <summary>what the player may not do now (move, skills), set by the guide</summary>
+    public partial class PlayerOperationLimitCom
+    {
+        public bool bLimitMove;
+        public bool bLimitSkill;
+    }
+
+    /// <summary>the auto fight switch and the commands it sent</summary>
+    public partial class PlayerAutoFightComp
+    {
+        public bool AutoFight;
+        public List<int> m_sentCmds = new List<int>();
+
+        public void OnSendCmd(int op)
+        {
+            m_sentCmds.Add(op);
+        }
+    }
+
+    /// <summary>an input sent to the fight (type, input id, key press)</summary>
+    public struct Command
+    {
+        public int type;
+        public ushort input;
+        public bool isKeyPress;
+    }
+}

@@ -1,0 +1,281 @@
+using System.Collections.Generic;
+using GameData;
+
+namespace BattleLogic
+{
+    /// <summary>
+    /// The state of the fight now running, as the battle screens read it: the seed it started from,
+    /// the logic world and its visual copy, the frame counter and the fight timer, the result, the
+    /// scenario, the input helpers and the delegate that ends the fight. It runs no battle: the
+    /// fight's logic sets these values and the screens read them.
+    /// </summary>
+    public partial class LSGame
+    {
+        public enum GameOverResult
+        {
+            NULL = 0,
+            YOURSIDE_WIN,
+            YOURSIDE_LOSE,
+            DRAW,
+        }
+
+        public LSBattleSeedData BattleSeedData;
+        public CopyAndSceneType seedType;
+        public LSEntityWorld Main_EntityWorld = new LSEntityWorld();
+        public LSEntityWorld Visual_EntityWorld;
+        public LSGameModel GameModel = new LSGameModel();
+        public LSMatchFightTimer MatchFightTimer;
+        public LSGameDelegate GameDelegate;
+        public LSFramework lsFramework = new LSFramework();
+        public ScenarioManager scenarioManager = new ScenarioManager();
+        public DataRecordManager dataRecordManager = new DataRecordManager();
+        public NetworkStatus networkStatus = new NetworkStatus();
+        public LSGameInputHelper lsGameInputHelper = new LSGameInputHelper();
+        public WatchDataManager WatchDataManager = new WatchDataManager();
+        public GroundPickManager GroundPickManager = new GroundPickManager();
+        public LSScene CurScene = new LSScene();
+        public Copy CurCopy;
+
+        public bool EnableInputCommand = true;
+        public bool m_bIsFreeFight = false;
+        public GameOverResult gameResult = GameOverResult.NULL;
+
+        /// <summary>the game messages handed to the fight, oldest first</summary>
+        public List<int> m_gameMsgs = new List<int>();
+
+        public LSGame(LSBattleSeedData seed, LSGameDelegate gameDelegate = null)
+        {
+            BattleSeedData = seed ?? new LSBattleSeedData();
+            seedType = BattleSeedData.type;
+            Visual_EntityWorld = Main_EntityWorld;
+            MatchFightTimer = new LSMatchFightTimer(GameModel, BattleSeedData.timeLimitSecond);
+            GameDelegate = gameDelegate ?? new LSGameDelegate();
+            GameDelegate.Game = this;
+            lsFramework.Game = this;
+            CurCopy = new Copy(BattleSeedData.copyID);
+        }
+
+        /// <summary>
+        /// A message to the fight: the game-over command ends it as a loss, a skip ends it as a
+        /// win; the others are kept for the fight's logic.
+        /// </summary>
+        public void ProcessGameMsg(LSEntityWorld world, int msgId, params object[] args)
+        {
+            m_gameMsgs.Add(msgId);
+            if (msgId == (int)eLSGameMsg.eGameCmd_GameOver)
+                GameDelegate.OnGameOver(GameOverResult.YOURSIDE_LOSE);
+            else if (msgId == (int)LSDefine.GameMsgType.E_GAME_SKIP_COPY)
+                GameDelegate.OnGameOver(GameOverResult.YOURSIDE_WIN);
+        }
+
+        public void ProcessGameMsg(LSEntityWorld world, uint msgId)
+        {
+            ProcessGameMsg(world, (int)msgId);
+        }
+
+        public void ProcessGameMsg<T>(LSEntityWorld world, int msgId, T arg)
+        {
+            ProcessGameMsg(world, msgId, (object)arg);
+        }
+
+        /// <summary>one logic frame passes (unless the framework is paused)</summary>
+        public void Tick()
+        {
+            if (lsFramework.FrameTimeScale <= 0f || gameResult != GameOverResult.NULL)
+                return;
+            GameModel.CurFrameIndex++;
+            GameModel.FRAME_NO++;
+        }
+    }
+
+    /// <summary>what a fight starts from: the copy, the tower or city, the player's side</summary>
+    public partial class LSBattleSeedData
+    {
+        public CopyAndSceneType type;
+        public int copyID;
+        public int groupID;
+        public int towerID;
+        public int cityID;
+        public int challenge_type;
+        public int suppress;
+        public int timeLimitSecond = 180;
+        public RoomAngleOfView selfView = RoomAngleOfView.Self;
+        public LSLocalPlayerSeedData lsLocalPlayerSeedData = new LSLocalPlayerSeedData();
+    }
+
+    public partial class LSLocalPlayerSeedData
+    {
+        public int guild_help_num;
+    }
+
+    /// <summary>the fight's frame counters</summary>
+    public partial class LSGameModel
+    {
+        public int CurFrameIndex;
+        public uint FRAME_NO;
+    }
+
+    /// <summary>the fight's clock, from the frames passed and the copy's time limit</summary>
+    public partial class LSMatchFightTimer
+    {
+        private readonly LSGameModel m_model;
+        public int TimeLimitSecond;
+
+        public LSMatchFightTimer(LSGameModel model, int timeLimitSecond)
+        {
+            m_model = model;
+            TimeLimitSecond = timeLimitSecond;
+        }
+
+        public float GetPassingTimeToSecond()
+        {
+            return LSDefine.FrameToTime(m_model.CurFrameIndex);
+        }
+
+        public float GetRemainingTimeToSecond()
+        {
+            float left = TimeLimitSecond - GetPassingTimeToSecond();
+            return left > 0 ? left : 0;
+        }
+    }
+
+    /// <summary>how the fight ends and how the player leaves it</summary>
+    public partial class LSGameDelegate
+    {
+        public LSGame Game;
+        public bool bQuit;
+
+        public virtual void OnGameOver(LSGame.GameOverResult result)
+        {
+            if (Game != null && Game.gameResult == LSGame.GameOverResult.NULL)
+                Game.gameResult = result;
+        }
+
+        /// <summary>the player leaves the fight: it counts as lost when not yet over</summary>
+        public virtual void OnBtnQuitGame()
+        {
+            OnGameOver(LSGame.GameOverResult.YOURSIDE_LOSE);
+            bQuit = true;
+        }
+
+        /// <summary>the player leaves from the reward screen after the end</summary>
+        public virtual void OnBtnRewardUIQuitGame()
+        {
+            bQuit = true;
+        }
+    }
+
+    /// <summary>the practice fight: the player stops and starts the monsters' thinking</summary>
+    public partial class LSDelegate_Practice : LSGameDelegate
+    {
+        public bool bMonsterAiStopped;
+
+        public void OnStopMonsterAi(bool bStop)
+        {
+            bMonsterAiStopped = bStop;
+            if (Game != null)
+                Game.Main_EntityWorld.EntityCollection.SetAllEntityAIPause(bStop);
+        }
+    }
+
+    /// <summary>the plot scenes inside a fight</summary>
+    public partial class ScenarioManager
+    {
+        public bool bActive;
+        /// <summary>a scene is set to play when the copy ends</summary>
+        public bool bHasCopyEndScenario;
+
+        public bool IsScenarioActive()
+        {
+            return bActive;
+        }
+
+        /// <summary>true when a scene plays at the copy's end: it starts now</summary>
+        public bool CheckCopyEndScenario()
+        {
+            if (!bHasCopyEndScenario)
+                return false;
+            bHasCopyEndScenario = false;
+            bActive = true;
+            return true;
+        }
+    }
+
+    /// <summary>counts what the player did in a copy (settings opened, auto fight, escape ...)</summary>
+    public partial class DataRecordManager
+    {
+        public Dictionary<int, int> m_copyFuncCount = new Dictionary<int, int>();
+
+        public void AddCopyFuncData(int funcType)
+        {
+            int n;
+            m_copyFuncCount.TryGetValue(funcType, out n);
+            m_copyFuncCount[funcType] = n + 1;
+        }
+
+        public void AddCopyFuncData(FResultDataType type)
+        {
+            AddCopyFuncData((int)type);
+        }
+
+        public int GetCopyFuncCount(int funcType)
+        {
+            int n;
+            m_copyFuncCount.TryGetValue(funcType, out n);
+            return n;
+        }
+    }
+
+    /// <summary>the last heart beat's round trip, in milliseconds</summary>
+    public partial class NetworkStatus
+    {
+        public int HEART_BEAT_MS;
+    }
+
+    /// <summary>the last skill input the player clicked and the hero a switch goes to</summary>
+    public partial class LSGameInputHelper
+    {
+        public int lastClickSkillInputId;
+        public int inputSwitchHeroTemplate;
+    }
+
+    /// <summary>the frame each input was sent at (for the replay)</summary>
+    public partial class WatchDataManager
+    {
+        public Dictionary<int, uint> m_inputSendFrame = new Dictionary<int, uint>();
+
+        public void SetFrameNo_Send(int inputId, uint frameNo)
+        {
+            m_inputSendFrame[inputId] = frameNo;
+        }
+    }
+
+    /// <summary>the scene the fight runs in</summary>
+    public partial class LSScene
+    {
+        public int SceneID;
+    }
+
+    /// <summary>the copy a fight runs in: its id, its scene and its rewards</summary>
+    public partial class Copy
+    {
+        public int CopyID;
+        public int CurSceneID;
+        public int ExpLevelDropPrice;
+
+        public Copy(int copyId)
+        {
+            CopyID = copyId;
+        }
+
+        public int GetCurSceneID()
+        {
+            return CurSceneID;
+        }
+
+        public int GetExpLevelDropPrice()
+        {
+            return ExpLevelDropPrice;
+        }
+    }
+}

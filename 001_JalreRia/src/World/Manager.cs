@@ -1,0 +1,26 @@
+namespace JalreRia
+{
+    /// <summary>
+    /// A manager that WorldManager drives: made once, Initialized at start, Update and LateUpdate
+    /// each frame, Finalized at the end.
+    /// </summary>
+    public abstract partial class Manager
+    {
+        public virtual bool Initialized()
+        {
+            return true;
+        }
+
+        public virtual void Update()
+        {
+        }
+
+        public virtual void LateUpdate()
+        {
+        }
+
+        public virtual void Finalized()
+        {
+        }
+    }
+}
