@@ -1,27 +1,24 @@
-namespace JalreRia
+/// <summary>
+/// A lazily made single instance of T, shared by the battle and the screens
+/// (LSSingleton&lt;AudioManager&gt;.Instance).
+/// </summary>
+public partial class LSSingleton<T> where T : class, new()
 {
-    /// <summary>
-    /// A lazily made single instance of T, shared by the battle and the screens
-    /// (LSSingleton&lt;AudioManager&gt;.Instance).
-    /// </summary>
-    public partial class LSSingleton<T> where T : class, new()
+    private static T ms_instance;
+
+    public static T Instance
     {
-        private static T ms_instance;
-
-        public static T Instance
+        get
         {
-            get
-            {
-                if (ms_instance == null)
-                    ms_instance = new T();
-                return ms_instance;
-            }
+            if (ms_instance == null)
+                ms_instance = new T();
+            return ms_instance;
         }
+    }
 
-        /// <summary>drops the instance; the next Instance makes a new one</summary>
-        public static void Release()
-        {
-            ms_instance = null;
-        }
+    /// <summary>drops the instance; the next Instance makes a new one</summary>
+    public static void Release()
+    {
+        ms_instance = null;
     }
 }

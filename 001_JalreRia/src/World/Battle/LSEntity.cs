@@ -3,6 +3,13 @@ using System.Collections.Generic;
 
 namespace JalreRia
 {
+    /// <summary>what the player may not do now (move, skills), set by the guide</summary>
+    public partial class PlayerOperationLimitCom
+    {
+        public bool bLimitMove;
+        public bool bLimitSkill;
+    }
+
     /// <summary>a unit of the game (hero, monster, NPC) with its ids</summary>
     public partial class EntityBase
     {
@@ -13,6 +20,8 @@ namespace JalreRia
 
 namespace BattleLogic
 {
+    using JalreRia;
+
     /// <summary>
     /// A unit in a fight: its player, hero and template, its attributes (HP, energy, five
     /// elements), its skills, its components and behaviour flags. The screens read it.
@@ -64,6 +73,9 @@ namespace BattleLogic
         private int m_maxHpId = -1;
 
         public string HeroName = "";
+        /// <summary>the five element the unit has now, and the one it was made with</summary>
+        public int curFiveElements;
+        public int baseFiveElement;
         public bool bLeaveScene;
         public LSTeamAttr teamAttr = new LSTeamAttr();
         public int TeamCurCollectEnergy;
@@ -167,13 +179,6 @@ namespace BattleLogic
     {
         public bool IsInExplore;
         public int BeHitState;
-    }
-
-    /// <summary>what the player may not do now (move, skills), set by the guide</summary>
-    public partial class PlayerOperationLimitCom
-    {
-        public bool bLimitMove;
-        public bool bLimitSkill;
     }
 
     /// <summary>the auto fight switch and the commands it sent</summary>

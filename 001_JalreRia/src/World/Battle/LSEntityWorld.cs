@@ -13,7 +13,7 @@ namespace BattleLogic
 
         public LSEntityCollection EntityCollection = new LSEntityCollection();
         public LSPlayerTeamManager PlayerTeamManager = new LSPlayerTeamManager();
-        public LSMatchFightRecord MatchFightRecord = new LSMatchFightRecord();
+        public MatchFightRecord MatchFightRecord = new MatchFightRecord();
         public LSEntitySeekHelper EntitySeekHelper;
 
         public LSEntityWorld()
@@ -128,18 +128,18 @@ namespace BattleLogic
         }
     }
 
-    /// <summary>a player's score in a match fight</summary>
-    public partial class ScoreParam
-    {
-        public int nKill;
-        public int nDead;
-        public long nDamage;
-        public int nScore;
-    }
-
     /// <summary>the damage each unit did and the players' scores, and the hit record</summary>
-    public partial class LSMatchFightRecord
+    public partial class MatchFightRecord
     {
+        /// <summary>a player's score in a match fight</summary>
+        public partial class ScoreParam
+        {
+            public int nKill;
+            public int nDead;
+            public long nDamage;
+            public int nScore;
+        }
+
         private readonly Dictionary<string, long> m_damage = new Dictionary<string, long>();
         private readonly Dictionary<ulong, ScoreParam> m_scores = new Dictionary<ulong, ScoreParam>();
         private bool m_bRecordHit;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GameData;
+using JalreRia;
 
 namespace BattleLogic
 {
@@ -86,26 +87,6 @@ namespace BattleLogic
             GameModel.CurFrameIndex++;
             GameModel.FRAME_NO++;
         }
-    }
-
-    /// <summary>what a fight starts from: the copy, the tower or city, the player's side</summary>
-    public partial class LSBattleSeedData
-    {
-        public CopyAndSceneType type;
-        public int copyID;
-        public int groupID;
-        public int towerID;
-        public int cityID;
-        public int challenge_type;
-        public int suppress;
-        public int timeLimitSecond = 180;
-        public RoomAngleOfView selfView = RoomAngleOfView.Self;
-        public LSLocalPlayerSeedData lsLocalPlayerSeedData = new LSLocalPlayerSeedData();
-    }
-
-    public partial class LSLocalPlayerSeedData
-    {
-        public int guild_help_num;
     }
 
     /// <summary>the fight's frame counters</summary>
@@ -255,7 +236,33 @@ namespace BattleLogic
     {
         public int SceneID;
     }
+}
 
+namespace GameData
+{
+    /// <summary>what a fight starts from: the copy, the tower or city, the player's side</summary>
+    public partial class LSBattleSeedData
+    {
+        public BattleLogic.CopyAndSceneType type;
+        public int copyID;
+        public int groupID;
+        public int towerID;
+        public int cityID;
+        public int challenge_type;
+        public int suppress;
+        public int timeLimitSecond = 180;
+        public RoomAngleOfView selfView = RoomAngleOfView.Self;
+        public LSLocalPlayerSeedData lsLocalPlayerSeedData = new LSLocalPlayerSeedData();
+    }
+
+    public partial class LSLocalPlayerSeedData
+    {
+        public int guild_help_num;
+    }
+}
+
+namespace JalreRia
+{
     /// <summary>the copy a fight runs in: its id, its scene and its rewards</summary>
     public partial class Copy
     {
