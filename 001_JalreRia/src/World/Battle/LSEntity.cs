@@ -15,6 +15,24 @@ namespace JalreRia
     {
         public long NetID;
         public int TemplateID;
+        private readonly System.Collections.Generic.Dictionary<int, double> m_attrDouble = new System.Collections.Generic.Dictionary<int, double>();
+
+        public int nTemplateID
+        {
+            get { return TemplateID; }
+        }
+
+        public double GetAttrDouble(System.Enum id)
+        {
+            double v;
+            m_attrDouble.TryGetValue(System.Convert.ToInt32(id), out v);
+            return v;
+        }
+
+        public void SetAttrDouble(System.Enum id, double value)
+        {
+            m_attrDouble[System.Convert.ToInt32(id)] = value;
+        }
     }
 }
 
@@ -32,11 +50,16 @@ namespace BattleLogic
         public int BuddyID;
         public bool IsRobot;
         public LSAttribute Attribute = new LSAttribute();
-        public LSSkill LsSkill = new LSSkill();
+        public LSSkill LsSkill;
         public LSBehaviorComponentData BehaviorData = new LSBehaviorComponentData();
         public PlayerOperationLimitCom OperationLimitComp = new PlayerOperationLimitCom();
         public PlayerAutoFightComp PlayerAutoFightComp = new PlayerAutoFightComp();
         public bool bAIPause;
+
+        public LSEntity()
+        {
+            LsSkill = new LSSkill { Owner = this };
+        }
 
         private readonly List<object> m_components = new List<object>();
 
@@ -150,8 +173,11 @@ namespace BattleLogic
             return m_uniteMainSkill;
         }
 
+        public LSEntity Owner;
+
         public void AddSkill(LSBaseSkill skill)
         {
+            skill.Owner = Owner;
             m_skills[skill.SkillID] = skill;
         }
     }

@@ -5,6 +5,35 @@ namespace BattleLogic
     /// <summary>the units of a fight: the player's own unit, all units, the teams, the records</summary>
     public partial class LSEntityWorld
     {
+        /// <summary>the logic world decides; the visual world shows (a replay shows the same world)</summary>
+        public LSGame Game;
+        public bool bMainWorld = true;
+        public bool bVisualWorld = true;
+        public LSCollisionManager CollisionManager = new LSCollisionManager();
+
+        public bool IsMainWorld()
+        {
+            return bMainWorld;
+        }
+
+        public bool IsVisualWorld()
+        {
+            return bVisualWorld;
+        }
+
+        /// <summary>adds a unit to the world and to its side's team</summary>
+        public void AddEntity(LSEntity entity, LSPlayerTeam team, bool bMonster)
+        {
+            entity.EntityWorld = this;
+            entity.game = Game;
+            EntityCollection.Add(entity, bMonster);
+            if (team != null && !team.Members.Contains(entity))
+            {
+                team.Members.Add(entity);
+                if (team.CurEntity == null)
+                    team.CurEntity = entity;
+            }
+        }
         public LSEntity EntitySelf
         {
             get { return PlayerTeamManager.EntitySelf; }
@@ -70,8 +99,17 @@ namespace BattleLogic
     /// <summary>a side's team: its units in order</summary>
     public partial class LSPlayerTeam
     {
-        public ulong PlayerGUID;
+        public ulong PlayerGuid;
+        public string PlayerName = "";
+        public int SeatIndex;
         public List<LSEntity> Members = new List<LSEntity>();
+        /// <summary>the member in the field now</summary>
+        public LSEntity CurEntity;
+
+        public List<LSEntity> GetTeamMembers()
+        {
+            return Members;
+        }
 
         public int GetIndexByMember(LSEntity entity)
         {
@@ -207,6 +245,22 @@ namespace BattleLogic
             if (entity == null || !m_interactions.TryGetValue(entity, out kind))
                 return 0;
             return kind;
+        }
+    }
+
+    /// <summary>the hit boxes, and whether they are drawn</summary>
+    public partial class LSCollisionManager
+    {
+        public LSCollisionVisual Visual = new LSCollisionVisual();
+    }
+
+    public partial class LSCollisionVisual
+    {
+        public bool bShowBox;
+
+        public void SetBoxShowOrHide(bool bShow)
+        {
+            bShowBox = bShow;
         }
     }
 }

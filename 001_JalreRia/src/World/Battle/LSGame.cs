@@ -17,6 +17,7 @@ namespace BattleLogic
             NULL = 0,
             YOURSIDE_WIN,
             YOURSIDE_LOSE,
+            WIN = YOURSIDE_WIN,
             DRAW,
         }
 
@@ -40,6 +41,8 @@ namespace BattleLogic
         public bool EnableInputCommand = true;
         public bool m_bIsFreeFight = false;
         public GameOverResult gameResult = GameOverResult.NULL;
+        /// <summary>whether the frame now run is predicted, guessed or rolled back (lockstep)</summary>
+        public PredictUpdateType curUpdateType = PredictUpdateType.Normal;
 
         /// <summary>the game messages handed to the fight, oldest first</summary>
         public List<int> m_gameMsgs = new List<int>();
@@ -49,6 +52,7 @@ namespace BattleLogic
             BattleSeedData = seed ?? new LSBattleSeedData();
             seedType = BattleSeedData.type;
             Visual_EntityWorld = Main_EntityWorld;
+            Main_EntityWorld.Game = this;
             MatchFightTimer = new LSMatchFightTimer(GameModel, BattleSeedData.timeLimitSecond);
             GameDelegate = gameDelegate ?? new LSGameDelegate();
             GameDelegate.Game = this;
@@ -94,6 +98,14 @@ namespace BattleLogic
     {
         public int CurFrameIndex;
         public uint FRAME_NO;
+    }
+
+    public enum PredictUpdateType
+    {
+        Normal = 0,
+        Predict,
+        Guess,
+        Rollback,
     }
 
     /// <summary>the fight's clock, from the frames passed and the copy's time limit</summary>
@@ -253,10 +265,15 @@ namespace GameData
         public int timeLimitSecond = 180;
         public RoomAngleOfView selfView = RoomAngleOfView.Self;
         public LSLocalPlayerSeedData lsLocalPlayerSeedData = new LSLocalPlayerSeedData();
+        /// <summary>every player of the fight</summary>
+        public System.Collections.Generic.List<LSLocalPlayerSeedData> listPlayerSeeds = new System.Collections.Generic.List<LSLocalPlayerSeedData>();
     }
 
     public partial class LSLocalPlayerSeedData
     {
+        public ulong playerGuid;
+        public string playerName;
+        public int seatIndex;
         public int guild_help_num;
     }
 }
