@@ -10,17 +10,15 @@ namespace JalreRia
         public const int DESIGN_WIDTH = 960;
         public const int DESIGN_HEIGHT = 640;
 
-        /// <summary>the device's size in pixels, set when the screen is known or changes</summary>
-        public static int width = DESIGN_WIDTH;
-        public static int height = DESIGN_HEIGHT;
-
-        public void SetDeviceSize(int w, int h)
+        /// <summary>the device's size in pixels</summary>
+        public static int width
         {
-            if (w > 0 && h > 0)
-            {
-                width = w;
-                height = h;
-            }
+            get { return UnityEngine.Screen.width > 0 ? UnityEngine.Screen.width : DESIGN_WIDTH; }
+        }
+
+        public static int height
+        {
+            get { return UnityEngine.Screen.height > 0 ? UnityEngine.Screen.height : DESIGN_HEIGHT; }
         }
 
         public float GetScaleX()
@@ -47,6 +45,26 @@ namespace JalreRia
         public int GetDeviceFullWidth()
         {
             return width;
+        }
+    
+        /// <summary>the width of the UI root when the game started, in design units</summary>
+        public static float fInitRootWidth
+        {
+            get { return (float)width * DESIGN_HEIGHT / height; }
+        }
+
+        /// <summary>a point on the screen (pixels, origin bottom left) in UI units from the centre</summary>
+        public static UnityEngine.Vector2 ScreenPosToUGUIPos(float x, float y)
+        {
+            float scale = (float)DESIGN_HEIGHT / height;
+            return new UnityEngine.Vector2((x - width * 0.5f) * scale, (y - height * 0.5f) * scale);
+        }
+
+        /// <summary>a point in UI units from the centre on the screen (pixels)</summary>
+        public static UnityEngine.Vector2 UGUIPosToScreenPos(float x, float y)
+        {
+            float scale = (float)height / DESIGN_HEIGHT;
+            return new UnityEngine.Vector2(x * scale + width * 0.5f, y * scale + height * 0.5f);
         }
     }
 }

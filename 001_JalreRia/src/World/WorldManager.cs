@@ -44,7 +44,7 @@ namespace JalreRia
             m_tSingleton = null;
         }
 
-        private readonly List<object> m_layers = new List<object>();
+        private readonly List<BaseLayer> m_layers = new List<BaseLayer>();
         private readonly List<Manager> m_managers = new List<Manager>();
         private readonly Dictionary<GameStateType, FsmState> m_states = new Dictionary<GameStateType, FsmState>();
         private FsmState m_curState;
@@ -77,16 +77,19 @@ namespace JalreRia
 
         // ---- layers and managers ----
 
-        public void AddLayer(object layer)
+        /// <summary>adds a layer and initializes it</summary>
+        public bool AddLayer(BaseLayer layer)
         {
-            if (layer != null && !m_layers.Contains(layer))
-                m_layers.Add(layer);
+            if (layer == null || m_layers.Contains(layer))
+                return false;
+            m_layers.Add(layer);
+            return layer.Initialize();
         }
 
         /// <summary>the first layer of type T, null when there is none</summary>
         public T GetLayer<T>() where T : class
         {
-            foreach (object layer in m_layers)
+            foreach (BaseLayer layer in m_layers)
             {
                 T t = layer as T;
                 if (t != null)
@@ -106,14 +109,20 @@ namespace JalreRia
 
         public void Update()
         {
+            foreach (BaseLayer layer in m_layers.ToArray())
+                layer.Update();
             foreach (Manager manager in m_managers.ToArray())
                 manager.Update();
+            if (CurLSGame != null)
+                CurLSGame.Tick();
             WwiseManager.Instance.Update();
             LSSingleton<AudioManager>.Instance.Update();
         }
 
         public void LateUpdate()
         {
+            foreach (BaseLayer layer in m_layers.ToArray())
+                layer.LateUpdate();
             foreach (Manager manager in m_managers.ToArray())
                 manager.LateUpdate();
         }
@@ -122,6 +131,8 @@ namespace JalreRia
         {
             foreach (Manager manager in m_managers)
                 manager.Finalized();
+            foreach (BaseLayer layer in m_layers)
+                layer.Finalized();
             m_managers.Clear();
             m_layers.Clear();
         }
