@@ -22,6 +22,10 @@ namespace JalreRia
         /// <summary>the heroes of the player's team</summary>
         public static TeamManager ms_TeamMgr = new TeamManager();
 
+        /// <summary>the HTTP requests (server list, platform) and the connection quality</summary>
+        public static net.HttpManager manHttp = new net.HttpManager();
+        public static ConnectManager manConnect = new ConnectManager();
+
         /// <summary>the template id of the role made at the first sign-in</summary>
         public static int CreatRoleTplID = 0;
 
