@@ -92,4 +92,17 @@ namespace JalreRia
         public string Role_Id;
         public string Role_Name;
     }
+
+    /// <summary>a purchase as the SDK takes it: the product, its price and what it buys</summary>
+    public partial class SDKYapParam
+    {
+        public string Product_Id = "";
+        public string Product_Price = "";
+        public int Pay_Id;
+        public string Currency_Code = "";
+        public int Diamond;
+        public int Pay_Type;
+        public int Direct_Id;
+        public string Ext = "";
+    }
 }
