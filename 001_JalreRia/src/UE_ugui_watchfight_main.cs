@@ -1,7 +1,6 @@
 using System.Security.Cryptography;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.Profiling;
 using UEGUI;
 
 namespace JalreRia

@@ -10,7 +10,6 @@ using protocol;
 using UEGUI;
 using UnityEngine;
 using JalreRia;
-using UnityEngine.Rendering.VirtualTexturing;
 
 namespace JalreRia
 {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Assertions;
 using DG.Tweening;
 using Global;
 using protocol;
-using UnityEngine.Video;
 using UnityEngine.UI;
 
 namespace JalreRia

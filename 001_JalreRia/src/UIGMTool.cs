@@ -16,7 +16,6 @@ namespace JalreRia
     using UnityEngine.UI;
     using UnityEngine.EventSystems;
     
-    using UnityEngine.Rendering;
     
     using UEGUI;
     

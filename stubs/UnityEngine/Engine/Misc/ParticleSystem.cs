@@ -128,6 +128,7 @@ namespace UnityEngine
         public int particleCount { get { return isEmitting ? 1 : 0; } }
         public float duration { get { return m_Settings.duration; } }
         public bool loop { get { return m_Settings.loop; } set { m_Settings.loop = value; } }
+        [Obsolete] public Color startColor { get { return m_Settings.startColor.color; } set { MinMaxGradient g = m_Settings.startColor; g.color = value; m_Settings.startColor = g; } }
         public bool playOnAwake { get { return m_Settings.playOnAwake; } set { m_Settings.playOnAwake = value; } }
         public float playbackSpeed { get { return m_Settings.simulationSpeed; } set { m_Settings.simulationSpeed = value; } }
         public uint randomSeed { get; set; }
