@@ -1,5 +1,7 @@
 // Instantiate: deep copy of a GameObject tree with its components (serialized fields copied shallowly,
 // references inside the copied tree pointing to the copies), then Awake/OnEnable on the active copies.
+// [Serializable]/[NonSerialized] are the engine's serialization markers here
+#pragma warning disable SYSLIB0050
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,8 +37,13 @@ namespace UnityEngine
             Transform ct = copy.transform;
             if (parent != null)
             {
-                // keep the source's local values under the new parent unless asked for world space
-                ct.SetParentInternal(parent, worldStays && srcGo.transform.m_Parent != null);
+                // the source's local values under the new parent, or its world place when asked
+                ct.SetParentInternal(parent, false);
+                if (worldStays)
+                {
+                    ct.position = srcGo.transform.position;
+                    ct.rotation = srcGo.transform.rotation;
+                }
             }
             else
             {
