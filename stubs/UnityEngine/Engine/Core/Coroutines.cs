@@ -85,7 +85,6 @@ namespace UnityEngine
         public bool isDone { get { return m_IsDone; } }
         public float progress { get { return m_Progress; } }
         public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed
         {
             add { if (m_IsDone) value(this); else m_Completed += value; }

@@ -316,6 +316,5 @@ namespace UnityEngine
             }
         }
 
-        internal static bool InEndOfFrame { get { return s_InEndOfFrame; } }
     }
 }

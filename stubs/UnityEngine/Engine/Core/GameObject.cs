@@ -48,7 +48,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public bool isStatic { get; set; }
         public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public bool activeSelf { get { return m_ActiveSelf; } }
@@ -250,28 +249,7 @@ namespace UnityEngine
                     if (t.name == name && t.gameObject.activeInHierarchy) return t.gameObject;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> r = new List<GameObject>();
-            foreach (GameObject root in FrameLoop.SceneRoots())
-                foreach (Transform t in root.transform.SelfAndDescendants())
-                    if (t.gameObject.tag == tag && t.gameObject.activeInHierarchy) r.Add(t.gameObject);
-            return r.ToArray();
-        }
 
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            GameObject go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>();
-            go.AddComponent<MeshRenderer>();
-            return go;
-        }
 
         internal override void DestroyNow()
         {
@@ -289,5 +267,4 @@ namespace UnityEngine
         }
     }
 
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 }

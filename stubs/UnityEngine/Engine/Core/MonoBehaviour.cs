@@ -11,7 +11,6 @@ namespace UnityEngine
         [NonSerialized] internal bool m_Started;
         [NonSerialized] internal bool m_OnEnableCalled;
 
-        public bool useGUILayout { get; set; } = true;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -30,7 +29,6 @@ namespace UnityEngine
             IEnumerator e = r as IEnumerator;
             return e != null ? StartCoroutine(e) : null;
         }
-        [Obsolete] public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
         public void StopCoroutine(IEnumerator routine) { FrameLoop.StopCoroutine(this, routine); }
         public void StopCoroutine(Coroutine routine) { FrameLoop.StopCoroutine(routine); }
@@ -38,7 +36,6 @@ namespace UnityEngine
         public void StopAllCoroutines() { FrameLoop.StopAllCoroutines(this); }
 
         public void Invoke(string methodName, float time) { FrameLoop.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { FrameLoop.AddInvoke(this, methodName, time, repeatRate); }
         public void CancelInvoke() { FrameLoop.CancelInvoke(this, null); }
         public void CancelInvoke(string methodName) { FrameLoop.CancelInvoke(this, methodName); }
         public bool IsInvoking() { return FrameLoop.IsInvoking(this, null); }

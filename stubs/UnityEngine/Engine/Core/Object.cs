@@ -68,7 +68,6 @@ namespace UnityEngine
             if (ReferenceEquals(obj, null) || obj.m_Destroyed) return;
             obj.DestroyNow();
         }
-        public static void DestroyObject(Object obj) { Destroy(obj); }
 
         internal virtual void DestroyNow() { m_Destroyed = true; }
 

@@ -56,8 +56,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue) { return TryGet(key, 's', out string v) ? v : defaultValue; }
 
         public static bool HasKey(string key) { return key != null && Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (key != null && Values.Remove(key)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
 
         public static void Save()
         {

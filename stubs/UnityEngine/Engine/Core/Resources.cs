@@ -103,7 +103,5 @@ namespace UnityEngine
             return GameObject.CreateAsset(name, true);
         }
 
-        /// <summary>True for a node of a placeholder prefab (or of its instances).</summary>
-        public static bool IsPlaceholder(GameObject go) { return go != null && go.m_IsPlaceholder; }
     }
 }

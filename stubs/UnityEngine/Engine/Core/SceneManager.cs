@@ -15,9 +15,6 @@ namespace UnityEngine.SceneManagement
         public string path { get { return "Assets/Scenes/" + name + ".unity"; } }
         public int buildIndex { get { return m_BuildIndex; } }
         public bool isLoaded { get { return m_Name != null; } }
-        public bool isDirty { get { return false; } }
-        public int rootCount { get { return FrameLoop.SceneRoots().Count; } }
-        public bool IsValid() { return m_Name != null; }
         public GameObject[] GetRootGameObjects() { return FrameLoop.SceneRoots().ToArray(); }
         public void GetRootGameObjects(List<GameObject> rootGameObjects) { rootGameObjects.Clear(); rootGameObjects.AddRange(FrameLoop.SceneRoots()); }
         public override int GetHashCode() { return name.GetHashCode(); }
@@ -34,13 +31,7 @@ namespace UnityEngine.SceneManagement
         public static event Action<Scene> sceneUnloaded;
         public static event Action<Scene, Scene> activeSceneChanged;
 
-        public static int sceneCount { get { return 1; } }
-        public static int sceneCountInBuildSettings { get { return 1; } }
         public static Scene GetActiveScene() { return s_Active; }
-        public static bool SetActiveScene(Scene scene) { s_Active = scene; return true; }
-        public static Scene GetSceneAt(int index) { return s_Active; }
-        public static Scene GetSceneByName(string name) { return name == s_Active.name ? s_Active : default(Scene); }
-        public static Scene GetSceneByBuildIndex(int buildIndex) { return buildIndex == s_Active.buildIndex ? s_Active : default(Scene); }
 
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { Load(sceneName, -1, mode); }

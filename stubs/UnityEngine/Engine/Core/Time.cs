@@ -10,10 +10,7 @@ namespace UnityEngine
         static int s_FrameCount;
 
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float captureDeltaTime { get; set; }
-        public static int captureFramerate { get; set; }
 
         // the fixed step of one frame, unscaled
         public static float frameStep
@@ -27,19 +24,11 @@ namespace UnityEngine
         }
 
         public static float time { get { return s_Time; } }
-        public static float timeSinceLevelLoad { get { return s_Time; } }
         public static float unscaledTime { get { return s_UnscaledTime; } }
         public static float realtimeSinceStartup { get { return s_UnscaledTime; } }
-        public static double realtimeSinceStartupAsDouble { get { return s_UnscaledTime; } }
-        public static double timeAsDouble { get { return s_Time; } }
-        public static float fixedTime { get { return s_Time; } }
-        public static float fixedUnscaledTime { get { return s_UnscaledTime; } }
         public static float deltaTime { get { return s_DeltaTime; } }
         public static float unscaledDeltaTime { get { return s_UnscaledDeltaTime; } }
-        public static float smoothDeltaTime { get { return s_DeltaTime; } }
-        public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
         public static int frameCount { get { return s_FrameCount; } }
-        public static bool inFixedTimeStep { get { return false; } }
 
         internal static void Advance()
         {

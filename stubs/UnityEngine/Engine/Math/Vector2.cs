@@ -64,7 +64,6 @@ namespace UnityEngine
         {
             return v.sqrMagnitude > maxLength * maxLength ? v.normalized * maxLength : v;
         }
-        public static Vector2 Perpendicular(Vector2 d) { return new Vector2(-d.y, d.x); }
         public static Vector2 Reflect(Vector2 dir, Vector2 normal) { return -2f * Dot(normal, dir) * normal + dir; }
 
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }

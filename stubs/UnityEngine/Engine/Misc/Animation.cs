@@ -7,12 +7,9 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
-    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
     public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
 
     [Serializable]
     public struct Keyframe
@@ -51,9 +48,6 @@ namespace UnityEngine
             m_Keys.Add(key); Sort();
             return m_Keys.IndexOf(key);
         }
-        public int MoveKey(int index, Keyframe key) { m_Keys.RemoveAt(index); return AddKey(key); }
-        public void RemoveKey(int index) { m_Keys.RemoveAt(index); }
-        public void SmoothTangents(int index, float weight) { }
 
         // Hermite interpolation between keys, as the engine does
         public float Evaluate(float time)
@@ -91,11 +85,6 @@ namespace UnityEngine
             float tangent = (valueEnd - valueStart) / (timeEnd - timeStart);
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0f));
         }
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            if (timeStart == timeEnd) return new AnimationCurve(new Keyframe(timeStart, valueStart));
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
-        }
         public static AnimationCurve Constant(float timeStart, float timeEnd, float value) { return Linear(timeStart, value, timeEnd, value); }
     }
 
@@ -103,11 +92,6 @@ namespace UnityEngine
     public sealed class AnimationEvent
     {
         public float time { get; set; }
-        public string functionName { get; set; }
-        public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
-        public Object objectReferenceParameter { get; set; }
     }
 
     public class Motion : Object { public float averageDuration { get { return 0f; } } public bool isLooping { get { return false; } } }
@@ -117,7 +101,6 @@ namespace UnityEngine
         readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
         public AnimationClip() { }
         public float length { get; set; } = 1f;
-        public float frameRate { get; set; } = 30f;
         public bool legacy { get; set; }
         public WrapMode wrapMode { get; set; }
         public bool empty { get { return true; } }
@@ -125,10 +108,6 @@ namespace UnityEngine
         public new bool isLooping { get { return wrapMode == WrapMode.Loop; } }
         public AnimationEvent[] events { get { return m_Events.ToArray(); } set { m_Events.Clear(); if (value != null) m_Events.AddRange(value); } }
         public void AddEvent(AnimationEvent evt) { m_Events.Add(evt); }
-        public void SampleAnimation(GameObject go, float time) { }
-        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { }
-        public void ClearCurves() { }
-        public void EnsureQuaternionContinuity() { }
     }
 
     public class RuntimeAnimatorController : Object
@@ -146,30 +125,8 @@ namespace UnityEngine
         public int overridesCount { get { return m_Overrides.Count; } }
         public AnimationClip this[string name] { get { m_Overrides.TryGetValue(name, out AnimationClip c); return c; } set { m_Overrides[name] = value; } }
         public AnimationClip this[AnimationClip clip] { get { return clip != null ? this[clip.name] : null; } set { if (clip != null) this[clip.name] = value; } }
-        public void GetOverrides(List<KeyValuePair<AnimationClip, AnimationClip>> overrides) { overrides.Clear(); }
-        public void ApplyOverrides(IList<KeyValuePair<AnimationClip, AnimationClip>> overrides) { foreach (var kv in overrides) this[kv.Key] = kv.Value; }
     }
 
-    public struct AnimatorStateInfo
-    {
-        internal int m_Name;
-        internal int m_Path;
-        internal float m_NormalizedTime;
-        internal float m_Length;
-        internal bool m_Loop;
-        internal float m_Speed;
-        public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_Name || h == m_Path; }
-        public bool IsTag(string tag) { return false; }
-        public int fullPathHash { get { return m_Path; } }
-        [Obsolete] public int nameHash { get { return m_Path; } }
-        public int shortNameHash { get { return m_Name; } }
-        public float normalizedTime { get { return m_NormalizedTime; } }
-        public float length { get { return m_Length; } }
-        public float speed { get { return m_Speed; } }
-        public float speedMultiplier { get { return 1f; } }
-        public int tagHash { get { return 0; } }
-        public bool loop { get { return m_Loop; } }
-    }
 
     public struct AnimatorClipInfo
     {
@@ -177,16 +134,11 @@ namespace UnityEngine
         public float weight { get; internal set; }
     }
 
-    public struct AnimatorTransitionInfo { public float normalizedTime { get { return 0f; } } public bool IsName(string name) { return false; } }
 
     public class AnimatorControllerParameter
     {
         public string name { get; set; }
-        public int nameHash { get { return Animator.StringToHash(name); } }
         public AnimatorControllerParameterType type { get; set; }
-        public float defaultFloat { get; set; }
-        public int defaultInt { get; set; }
-        public bool defaultBool { get; set; }
     }
 
     // Keeps parameters and the current state per layer; a state runs for one second of frame time unless its clip says otherwise.
@@ -203,21 +155,9 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public Avatar avatar { get; set; }
-        public bool applyRootMotion { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-        public bool keepAnimatorControllerStateOnDisable { get; set; }
-        public bool isInitialized { get { return true; } }
-        public bool hasBoundPlayables { get { return false; } }
         public bool isHuman { get { return false; } }
-        public int layerCount { get { return 1; } }
-        public float playbackTime { get; set; }
-        public bool fireEvents { get; set; } = true;
-        public bool logWarnings { get; set; } = true;
         public AnimatorControllerParameter[] parameters { get { return new AnimatorControllerParameter[0]; } }
-        public int parameterCount { get { return 0; } }
         public Vector3 deltaPosition { get { return Vector3.zero; } }
-        public Quaternion deltaRotation { get { return Quaternion.identity; } }
 
         public static int StringToHash(string name) { return name == null ? 0 : StableHash(name); }
         static int StableHash(string s) { unchecked { int h = (int)2166136261; foreach (char c in s) h = (h ^ c) * 16777619; return h; } }
@@ -239,7 +179,6 @@ namespace UnityEngine
         public void SetTrigger(int id) { m_Triggers.Add(id); }
         public void ResetTrigger(string name) { m_Triggers.Remove(StringToHash(name)); }
         public void ResetTrigger(int id) { m_Triggers.Remove(id); }
-        public bool IsParameterControlledByCurve(string name) { return false; }
 
         public void Play(string stateName) { Play(StringToHash(stateName), -1, 0f); }
         public void Play(string stateName, int layer) { Play(StringToHash(stateName), layer, 0f); }
@@ -252,13 +191,10 @@ namespace UnityEngine
             m_LayerState[l] = stateNameHash;
             m_LayerStart[l] = Time.time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime) * StateLength();
         }
-        public void PlayInFixedTime(string stateName, int layer = -1, float fixedTime = 0f) { Play(stateName, layer, fixedTime / StateLength()); }
         public void CrossFade(string stateName, float normalizedTransitionDuration) { Play(stateName); }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { Play(stateName, layer); }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset) { Play(stateName, layer, normalizedTimeOffset); }
         public void CrossFade(int stateHashName, float normalizedTransitionDuration, int layer = -1, float normalizedTimeOffset = 0f) { Play(stateHashName, layer, normalizedTimeOffset); }
-        public void CrossFadeInFixedTime(string stateName, float fixedTransitionDuration, int layer = -1, float fixedTimeOffset = 0f) { Play(stateName, layer); }
-        public bool HasState(int layerIndex, int stateID) { return true; }
 
         float StateLength()
         {
@@ -266,41 +202,16 @@ namespace UnityEngine
             return 1f;
         }
 
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
-        {
-            m_LayerState.TryGetValue(layerIndex, out int state);
-            float start = m_LayerStart.TryGetValue(layerIndex, out float s) ? s : 0f;
-            float len = StateLength();
-            return new AnimatorStateInfo { m_Name = state, m_Path = state, m_Length = len, m_Speed = speed, m_NormalizedTime = (Time.time - start) * speed / len };
-        }
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return default(AnimatorStateInfo); }
-        public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layerIndex) { return default(AnimatorTransitionInfo); }
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
         {
             if (runtimeAnimatorController == null || runtimeAnimatorController.animationClips.Length == 0) return new AnimatorClipInfo[0];
             return new[] { new AnimatorClipInfo { clip = runtimeAnimatorController.animationClips[0], weight = 1f } };
         }
         public void GetCurrentAnimatorClipInfo(int layerIndex, List<AnimatorClipInfo> clips) { clips.Clear(); clips.AddRange(GetCurrentAnimatorClipInfo(layerIndex)); }
-        public AnimatorClipInfo[] GetNextAnimatorClipInfo(int layerIndex) { return new AnimatorClipInfo[0]; }
-        public int GetCurrentAnimatorClipInfoCount(int layerIndex) { return GetCurrentAnimatorClipInfo(layerIndex).Length; }
-        public bool IsInTransition(int layerIndex) { return false; }
-        public float GetLayerWeight(int layerIndex) { return m_LayerWeights.TryGetValue(layerIndex, out float w) ? w : (layerIndex == 0 ? 1f : 0f); }
-        public void SetLayerWeight(int layerIndex, float weight) { m_LayerWeights[layerIndex] = weight; }
-        public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : ""; }
-        public int GetLayerIndex(string layerName) { return layerName == "Base Layer" ? 0 : -1; }
-        public void Rebind() { m_LayerState.Clear(); m_LayerStart.Clear(); }
         public void Update(float deltaTime) { }
-        public void StartPlayback() { }
-        public void StopPlayback() { }
-        public void StartRecording(int frameCount) { }
-        public void StopRecording() { }
-        public Transform GetBoneTransform(HumanBodyBones humanBoneId) { return null; }
-        public void WriteDefaultValues() { }
-        public void ApplyBuiltinRootMotion() { }
     }
 
     public class Avatar : Object { public bool isValid { get { return true; } } public bool isHuman { get { return false; } } }
-    public enum HumanBodyBones { Hips = 0, Head = 10, LeftHand = 17, RightHand = 18, LastBone = 55 }
 
     public sealed class AnimationState : TrackedReference
     {
@@ -314,7 +225,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public float length { get { return clip != null ? clip.length : 0f; } }
         public int layer { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float time
         {
             get { return enabled ? (Time.time - m_Start) * speed : 0f; }
@@ -323,9 +233,7 @@ namespace UnityEngine
         public float normalizedTime { get { return length > 0f ? time / length : 1f; } set { time = value * length; } }
         public void AddMixingTransform(Transform mix) { }
         public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
     }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
 
     public class TrackedReference
     {
@@ -340,12 +248,8 @@ namespace UnityEngine
         AnimationClip m_Clip;
 
         public AnimationClip clip { get { return m_Clip; } set { m_Clip = value; if (value != null && GetState(value.name) == null) AddClip(value, value.name); } }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public AnimationCullingType cullingType { get; set; }
         public Bounds localBounds { get; set; }
-        public int GetClipCount() { return m_States.Count; }
 
         public AnimationState this[string name] { get { return GetState(name); } }
 
@@ -363,7 +267,6 @@ namespace UnityEngine
         public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame, bool addLoopFrame) { AddClip(clip, newName); }
         public void RemoveClip(AnimationClip clip) { m_States.RemoveAll(s => s.clip == clip); }
         public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
-        public AnimationClip GetClip(string name) { return GetState(name)?.clip; }
 
         public bool Play() { return m_Clip != null && Play(m_Clip.name); }
         public bool Play(PlayMode mode) { return Play(); }

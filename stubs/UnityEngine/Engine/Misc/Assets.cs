@@ -7,11 +7,9 @@ namespace UnityEngine
 {
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, R16 = 9, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, RHalf = 15, RGHalf = 16, RGBAHalf = 17, RFloat = 18, RGFloat = 19, RGBAFloat = 20, ETC_RGB4 = 34, ETC2_RGBA8 = 47, ASTC_4x4 = 48 }
     public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
     public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, DefaultHDR = 9, RFloat = 14, RHalf = 15, R8 = 16 }
     public enum RenderTextureReadWrite { Default = 0, Linear = 1, sRGB = 2 }
     public enum SpriteMeshType { FullRect = 0, Tight = 1 }
-    public enum SpritePackingMode { Tight = 0, Rectangle = 1 }
     public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
     public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
     public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
@@ -24,15 +22,6 @@ namespace UnityEngine
         public virtual int width { get { return m_Width; } set { m_Width = value; } }
         public virtual int height { get { return m_Height; } set { m_Height = value; } }
         public TextureWrapMode wrapMode { get; set; }
-        public TextureWrapMode wrapModeU { get; set; }
-        public TextureWrapMode wrapModeV { get; set; }
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
-        public int mipmapCount { get { return 1; } }
-        public Vector2 texelSize { get { return new Vector2(1f / width, 1f / height); } }
-        public bool isReadable { get { return true; } }
-        public IntPtr GetNativeTexturePtr() { return IntPtr.Zero; }
     }
 
     public sealed class Texture2D : Texture
@@ -46,8 +35,6 @@ namespace UnityEngine
 
         public TextureFormat format { get; private set; }
         static Texture2D s_White, s_Black;
-        public static Texture2D whiteTexture { get { if (s_White == null) { s_White = new Texture2D(4, 4); s_White.Fill(Color.white); } return s_White; } }
-        public static Texture2D blackTexture { get { if (s_Black == null) { s_Black = new Texture2D(4, 4); s_Black.Fill(Color.black); } return s_Black; } }
 
         void Fill(Color c) { for (int i = 0; i < m_Pixels.Length; i++) m_Pixels[i] = c; }
 
@@ -57,7 +44,6 @@ namespace UnityEngine
             x = Mathf.Clamp(x, 0, m_Width - 1); y = Mathf.Clamp(y, 0, m_Height - 1);
             return m_Pixels[y * m_Width + x];
         }
-        public Color GetPixelBilinear(float u, float v) { return GetPixel((int)(u * m_Width), (int)(v * m_Height)); }
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_Width && y < m_Height) m_Pixels[y * m_Width + x] = color; }
         public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
         public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
@@ -71,20 +57,15 @@ namespace UnityEngine
         {
             for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
         }
-        public Color32[] GetPixels32() { Color32[] r = new Color32[m_Pixels.Length]; for (int i = 0; i < r.Length; i++) r[i] = m_Pixels[i]; return r; }
-        public void SetPixels32(Color32[] colors) { for (int i = 0; i < colors.Length && i < m_Pixels.Length; i++) m_Pixels[i] = colors[i]; }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
         public bool Resize(int w, int h) { m_Width = w; m_Height = h; m_Pixels = new Color[w * h]; return true; }
-        public bool Reinitialize(int w, int h) { return Resize(w, h); }
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
         // image bytes are kept, not decoded: a loaded image is a blank texture
         public bool LoadImage(byte[] data) { m_Encoded = data; return data != null && data.Length > 0; }
         public bool LoadImage(byte[] data, bool markNonReadable) { return LoadImage(data); }
-        public void LoadRawTextureData(byte[] data) { m_Encoded = data; }
-        public byte[] GetRawTextureData() { return m_Encoded ?? new byte[0]; }
         public byte[] EncodeToPNG() { return m_Encoded ?? new byte[0]; }
         public byte[] EncodeToJPG() { return EncodeToPNG(); }
         public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
@@ -100,17 +81,11 @@ namespace UnityEngine
         public static RenderTexture active { get; set; }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public int antiAliasing { get; set; } = 1;
-        public bool useMipMap { get; set; }
-        public bool autoGenerateMips { get; set; }
-        public bool IsCreated() { return true; }
         public bool Create() { return true; }
         public void Release() { }
-        public void DiscardContents() { }
         public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return new RenderTexture(width, height, depthBuffer); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return new RenderTexture(width, height, depthBuffer, format); }
-        public static void ReleaseTemporary(RenderTexture temp) { s_Pool.Remove(temp); }
     }
 
     public sealed class Sprite : Object
@@ -140,15 +115,11 @@ namespace UnityEngine
         }
 
         public Texture2D texture { get { if (m_Texture == null) m_Texture = new Texture2D((int)m_Rect.width, (int)m_Rect.height) { name = name }; return m_Texture; } }
-        public Texture2D associatedAlphaSplitTexture { get { return null; } }
         public Rect rect { get { return m_Rect; } }
-        public Rect textureRect { get { return m_Rect; } }
-        public Vector2 textureRectOffset { get { return Vector2.zero; } }
         public Vector2 pivot { get { return m_Pivot; } }
         public float pixelsPerUnit { get { return m_PixelsPerUnit; } }
         public Vector4 border { get { return m_Border; } }
         public bool packed { get { return false; } }
-        public SpritePackingMode packingMode { get { return SpritePackingMode.Rectangle; } }
         public Bounds bounds { get { return new Bounds(new Vector3((m_Rect.width / 2f - m_Pivot.x) / m_PixelsPerUnit, (m_Rect.height / 2f - m_Pivot.y) / m_PixelsPerUnit, 0f), new Vector3(m_Rect.width / m_PixelsPerUnit, m_Rect.height / m_PixelsPerUnit, 0f)); } }
         public Vector2[] uv { get { return new[] { new Vector2(0f, 1f), new Vector2(1f, 1f), new Vector2(0f, 0f), new Vector2(1f, 0f) }; } }
         public Vector2[] vertices { get { return new Vector2[4]; } }
@@ -176,22 +147,15 @@ namespace UnityEngine
         }
         public bool isSupported { get { return true; } }
         public int renderQueue { get { return 2000; } }
-        public int maximumLOD { get; set; }
-        public static int globalMaximumLOD { get; set; }
         public static void SetGlobalFloat(string name, float value) { s_Globals[PropertyToID(name)] = value; }
         public static void SetGlobalFloat(int nameID, float value) { s_Globals[nameID] = value; }
-        public static void SetGlobalInt(string name, int value) { s_Globals[PropertyToID(name)] = value; }
         public static void SetGlobalColor(string name, Color value) { s_Globals[PropertyToID(name)] = value; }
         public static void SetGlobalColor(int nameID, Color value) { s_Globals[nameID] = value; }
         public static void SetGlobalVector(string name, Vector4 value) { s_Globals[PropertyToID(name)] = value; }
         public static void SetGlobalVector(int nameID, Vector4 value) { s_Globals[nameID] = value; }
-        public static void SetGlobalTexture(string name, Texture value) { s_Globals[PropertyToID(name)] = value; }
-        public static void SetGlobalMatrix(string name, Matrix4x4 value) { s_Globals[PropertyToID(name)] = value; }
-        public static float GetGlobalFloat(string name) { return s_Globals.TryGetValue(PropertyToID(name), out object v) && v is float f ? f : 0f; }
         public static void EnableKeyword(string keyword) { }
         public static void DisableKeyword(string keyword) { }
         public static bool IsKeywordEnabled(string keyword) { return false; }
-        public static void WarmupAllShaders() { }
     }
 
     public class Material : Object
@@ -214,13 +178,8 @@ namespace UnityEngine
 
         public Shader shader { get; set; }
         public int renderQueue { get; set; } = -1;
-        public int passCount { get { return 1; } }
-        public bool enableInstancing { get; set; }
-        public string[] shaderKeywords { get { return new List<string>(m_Keywords).ToArray(); } set { m_Keywords.Clear(); if (value != null) foreach (string k in value) m_Keywords.Add(k); } }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
         T Get<T>(int id, T def) { return m_Props.TryGetValue(id, out object v) && v is T t ? t : def; }
 
@@ -247,56 +206,24 @@ namespace UnityEngine
         public Texture GetTexture(string name) { return Get<Texture>(Shader.PropertyToID(name), null); }
         public Texture GetTexture(int nameID) { return Get<Texture>(nameID, null); }
         public void SetMatrix(string name, Matrix4x4 value) { m_Props[Shader.PropertyToID(name)] = value; }
-        public void SetTextureOffset(string name, Vector2 value) { m_Props[Shader.PropertyToID(name + "_ST_Offset")] = value; }
-        public Vector2 GetTextureOffset(string name) { return Get(Shader.PropertyToID(name + "_ST_Offset"), Vector2.zero); }
-        public void SetTextureScale(string name, Vector2 value) { m_Props[Shader.PropertyToID(name + "_ST_Scale")] = value; }
-        public Vector2 GetTextureScale(string name) { return Get(Shader.PropertyToID(name + "_ST_Scale"), Vector2.one); }
-        public void SetFloatArray(string name, float[] values) { m_Props[Shader.PropertyToID(name)] = values; }
-        public void SetVectorArray(string name, Vector4[] values) { m_Props[Shader.PropertyToID(name)] = values; }
         public void EnableKeyword(string keyword) { m_Keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { m_Keywords.Remove(keyword); }
         public bool IsKeywordEnabled(string keyword) { return m_Keywords.Contains(keyword); }
-        public void CopyPropertiesFromMaterial(Material mat) { if (mat != null) foreach (KeyValuePair<int, object> kv in mat.m_Props) m_Props[kv.Key] = kv.Value; }
-        public void SetPass(int pass) { }
-        public void SetOverrideTag(string tag, string val) { }
-        public string GetTag(string tag, bool searchFallbacks) { return ""; }
         public void Lerp(Material start, Material end, float t) { }
     }
 
-    public class MaterialPropertyBlock
-    {
-        readonly Dictionary<int, object> m_Props = new Dictionary<int, object>();
-        public bool isEmpty { get { return m_Props.Count == 0; } }
-        public void Clear() { m_Props.Clear(); }
-        public void SetFloat(string name, float value) { m_Props[Shader.PropertyToID(name)] = value; }
-        public void SetFloat(int nameID, float value) { m_Props[nameID] = value; }
-        public void SetColor(string name, Color value) { m_Props[Shader.PropertyToID(name)] = value; }
-        public void SetColor(int nameID, Color value) { m_Props[nameID] = value; }
-        public void SetVector(string name, Vector4 value) { m_Props[Shader.PropertyToID(name)] = value; }
-        public void SetTexture(string name, Texture value) { m_Props[Shader.PropertyToID(name)] = value; }
-        public void SetTexture(int nameID, Texture value) { m_Props[nameID] = value; }
-        public float GetFloat(string name) { return m_Props.TryGetValue(Shader.PropertyToID(name), out object v) && v is float f ? f : 0f; }
-    }
 
     public sealed class Mesh : Object
     {
         public Mesh() { }
         public Vector3[] vertices { get; set; } = new Vector3[0];
-        public Vector3[] normals { get; set; } = new Vector3[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
         public Color[] colors { get; set; } = new Color[0];
-        public Color32[] colors32 { get; set; } = new Color32[0];
         public int[] triangles { get; set; } = new int[0];
-        public int vertexCount { get { return vertices.Length; } }
         public Bounds bounds { get; set; }
         public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; colors = new Color[0]; }
-        public void RecalculateBounds() { }
-        public void RecalculateNormals() { }
-        public void MarkDynamic() { }
-        public void SetVertices(List<Vector3> inVertices) { vertices = inVertices.ToArray(); }
         public void SetTriangles(List<int> tris, int submesh) { triangles = tris.ToArray(); }
         public void SetTriangles(int[] tris, int submesh) { triangles = tris; }
-        public void SetUVs(int channel, List<Vector2> uvs) { if (channel == 0) uv = uvs.ToArray(); }
         public void SetColors(List<Color> inColors) { colors = inColors.ToArray(); }
     }
 
@@ -305,14 +232,7 @@ namespace UnityEngine
         public Font() { }
         public Font(string name) { this.name = name; }
         public Material material { get; set; }
-        public string[] fontNames { get; set; } = new string[0];
-        public bool dynamic { get { return true; } }
         public int fontSize { get { return 16; } }
-        public int lineHeight { get { return 16; } }
-        public static event Action<Font> textureRebuilt;
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname); }
-        public static string[] GetOSInstalledFontNames() { return new string[0]; }
-        public bool HasCharacter(char c) { return true; }
         public void RequestCharactersInTexture(string characters) { }
         public void RequestCharactersInTexture(string characters, int size) { }
         public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
@@ -331,12 +251,6 @@ namespace UnityEngine
         public int size;
         public FontStyle style;
         public int advance { get; set; }
-        public int glyphWidth { get; set; }
-        public int glyphHeight { get; set; }
-        public int minX { get; set; }
-        public int maxX { get; set; }
-        public int minY { get; set; }
-        public int maxY { get; set; }
     }
 
     public struct TextGenerationSettings
@@ -348,17 +262,13 @@ namespace UnityEngine
         public bool richText;
         public float scaleFactor;
         public FontStyle fontStyle;
-        public TextAnchor textAnchor;
         public bool alignByGeometry;
         public bool resizeTextForBestFit;
         public int resizeTextMinSize;
         public int resizeTextMaxSize;
-        public bool updateBounds;
         public VerticalWrapMode verticalOverflow;
         public HorizontalWrapMode horizontalOverflow;
-        public Vector2 generationExtents;
         public Vector2 pivot;
-        public bool generateOutOfBounds;
     }
 
     public struct UILineInfo { public int startCharIdx; public int height; public float topY; public float leading; }
@@ -371,10 +281,6 @@ namespace UnityEngine
         public TextGenerator() { }
         public TextGenerator(int initialCapacity) { }
         internal TextGenerator(string text) { m_Text = text ?? ""; }
-        public int characterCount { get { return m_Text.Length + 1; } }
-        public int characterCountVisible { get { return m_Text.Length; } }
-        public int lineCount { get { return m_Text.Split('\n').Length; } }
-        public int fontSizeUsedForBestFit { get { return 14; } }
         public IList<UILineInfo> lines
         {
             get
@@ -395,10 +301,6 @@ namespace UnityEngine
             }
         }
         public IList<UI.UIVertex> verts { get { return new List<UI.UIVertex>(); } }
-        public Rect rectExtents { get { return new Rect(0f, 0f, GetPreferredWidth(m_Text, default(TextGenerationSettings)), 16f * lineCount); } }
-        public bool Populate(string str, TextGenerationSettings settings) { m_Text = str ?? ""; return true; }
-        public bool PopulateWithErrors(string str, TextGenerationSettings settings, GameObject context) { return Populate(str, settings); }
-        public void Invalidate() { }
         public float GetPreferredWidth(string str, TextGenerationSettings settings)
         {
             float w = 0f; int size = settings.fontSize > 0 ? settings.fontSize : 14;

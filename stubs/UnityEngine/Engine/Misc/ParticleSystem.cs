@@ -59,8 +59,6 @@ namespace UnityEngine
             public ParticleSystemScalingMode scalingMode = ParticleSystemScalingMode.Local;
             public ParticleSystemSimulationSpace simulationSpace;
             public ParticleSystemStopAction stopAction;
-            public bool emissionEnabled = true;
-            public MinMaxCurve rateOverTime = 10f;
             public bool shapeEnabled = true;
             public float shapeRadius = 1f;
             public float shapeAngle = 25f;
@@ -79,11 +77,8 @@ namespace UnityEngine
             public bool loop { get { return s.loop; } set { s.loop = value; } }
             public bool playOnAwake { get { return s.playOnAwake; } set { s.playOnAwake = value; } }
             public MinMaxCurve startLifetime { get { return s.startLifetime; } set { s.startLifetime = value; } }
-            public float startLifetimeMultiplier { get { return s.startLifetime.constant; } set { MinMaxCurve c = s.startLifetime; c.constant = value; s.startLifetime = c; } }
             public MinMaxCurve startSpeed { get { return s.startSpeed; } set { s.startSpeed = value; } }
-            public float startSpeedMultiplier { get { return s.startSpeed.constant; } set { MinMaxCurve c = s.startSpeed; c.constant = value; s.startSpeed = c; } }
             public MinMaxCurve startSize { get { return s.startSize; } set { s.startSize = value; } }
-            public float startSizeMultiplier { get { return s.startSize.constant; } set { MinMaxCurve c = s.startSize; c.constant = value; s.startSize = c; } }
             public MinMaxCurve startRotation { get { return s.startRotation; } set { s.startRotation = value; } }
             public MinMaxCurve startDelay { get { return s.startDelay; } set { s.startDelay = value; } }
             public float startDelayMultiplier { get { return s.startDelay.constant; } set { MinMaxCurve c = s.startDelay; c.constant = value; s.startDelay = c; } }
@@ -97,13 +92,6 @@ namespace UnityEngine
             public ParticleSystemStopAction stopAction { get { return s.stopAction; } set { s.stopAction = value; } }
         }
 
-        public struct EmissionModule
-        {
-            internal Settings s;
-            public bool enabled { get { return s.emissionEnabled; } set { s.emissionEnabled = value; } }
-            public MinMaxCurve rateOverTime { get { return s.rateOverTime; } set { s.rateOverTime = value; } }
-            public float rateOverTimeMultiplier { get { return s.rateOverTime.constant; } set { MinMaxCurve c = s.rateOverTime; c.constant = value; s.rateOverTime = c; } }
-        }
 
         public struct ShapeModule
         {
@@ -115,24 +103,16 @@ namespace UnityEngine
         }
 
         public MainModule main { get { return new MainModule { s = m_Settings }; } }
-        public EmissionModule emission { get { return new EmissionModule { s = m_Settings }; } }
         public ShapeModule shape { get { return new ShapeModule { s = m_Settings }; } }
 
         float Elapsed { get { return m_StartTime < 0f ? 0f : (Time.time - m_StartTime) * m_Settings.simulationSpeed; } }
 
         public bool isPlaying { get { return m_StartTime >= 0f && !m_Paused && (m_Settings.loop || Elapsed < m_Settings.duration + m_Settings.startLifetime.constantMax); } }
-        public bool isEmitting { get { return isPlaying && m_Emitting && (m_Settings.loop || Elapsed < m_Settings.duration); } }
-        public bool isStopped { get { return !isPlaying && !m_Paused; } }
-        public bool isPaused { get { return m_Paused; } }
         public float time { get { return m_Settings.loop && m_Settings.duration > 0f ? Elapsed % m_Settings.duration : Mathf.Min(Elapsed, m_Settings.duration); } set { m_StartTime = Time.time - value; } }
-        public int particleCount { get { return isEmitting ? 1 : 0; } }
         public float duration { get { return m_Settings.duration; } }
         public bool loop { get { return m_Settings.loop; } set { m_Settings.loop = value; } }
         [Obsolete] public Color startColor { get { return m_Settings.startColor.color; } set { MinMaxGradient g = m_Settings.startColor; g.color = value; m_Settings.startColor = g; } }
         public bool playOnAwake { get { return m_Settings.playOnAwake; } set { m_Settings.playOnAwake = value; } }
-        public float playbackSpeed { get { return m_Settings.simulationSpeed; } set { m_Settings.simulationSpeed = value; } }
-        public uint randomSeed { get; set; }
-        public bool useAutoRandomSeed { get; set; } = true;
 
         ParticleSystem[] Self(bool withChildren) { return withChildren ? GetComponentsInChildren<ParticleSystem>() : new[] { this }; }
 
@@ -149,7 +129,6 @@ namespace UnityEngine
         public void Simulate(float t, bool withChildren) { Simulate(t, withChildren, true); }
         public void Simulate(float t, bool withChildren, bool restart) { Simulate(t, withChildren, restart, true); }
         public void Simulate(float t, bool withChildren, bool restart, bool fixedTimeStep) { foreach (ParticleSystem p in Self(withChildren)) { p.m_StartTime = Time.time - t; p.m_Paused = true; } }
-        public void Emit(int count) { }
         public bool IsAlive() { return IsAlive(true); }
         public bool IsAlive(bool withChildren) { foreach (ParticleSystem p in Self(withChildren)) if (p.isPlaying) return true; return false; }
     }
@@ -158,10 +137,5 @@ namespace UnityEngine
     {
         public ParticleSystemRenderMode renderMode { get; set; }
         public Mesh mesh { get; set; }
-        public float lengthScale { get; set; } = 2f;
-        public float velocityScale { get; set; }
-        public float minParticleSize { get; set; }
-        public float maxParticleSize { get; set; } = 0.5f;
-        public Material trailMaterial { get; set; }
     }
 }

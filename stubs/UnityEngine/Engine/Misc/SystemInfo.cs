@@ -5,11 +5,9 @@ namespace UnityEngine
 {
     public static class SystemInfo
     {
-        public const string unsupportedIdentifier = "n/a";
         static string s_DeviceId;
 
         public static string deviceModel { get { return "PC"; } }
-        public static string deviceName { get { return Environment.MachineName; } }
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         // a stable id for this machine and user
         public static string deviceUniqueIdentifier

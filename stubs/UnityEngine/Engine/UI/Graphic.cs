@@ -42,14 +42,12 @@ namespace UnityEngine.UI
 
         public virtual Color color { get { return m_Color; } set { if (m_Color == value) return; m_Color = value; SetVerticesDirty(); } }
         public virtual bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
-        public Vector4 raycastPadding { get { return m_RaycastPadding; } set { m_RaycastPadding = value; } }
         public int depth { get { return transform.GetSiblingIndex(); } }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
         public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
         public CanvasRenderer canvasRenderer { get { return GetComponent<CanvasRenderer>() ?? gameObject.AddComponent<CanvasRenderer>(); } }
         public virtual Material defaultMaterial { get { return defaultGraphicMaterial; } }
         public virtual Material material { get { return m_Material != null ? m_Material : defaultMaterial; } set { m_Material = value; SetMaterialDirty(); } }
-        public virtual Material materialForRendering { get { return material; } }
         public virtual Texture mainTexture { get { return s_WhiteTexture; } }
 
         protected Graphic() { }
@@ -70,10 +68,6 @@ namespace UnityEngine.UI
         public virtual void SetNativeSize() { }
         public virtual bool Raycast(Vector2 sp, Camera eventCamera) { return isActiveAndEnabled; }
         public Vector2 PixelAdjustPoint(Vector2 point) { return point; }
-        public Rect GetPixelAdjustedRect() { return rectTransform != null ? rectTransform.rect : new Rect(); }
-        public void OnCullingChanged() { }
-        protected virtual void UpdateGeometry() { }
-        protected virtual void UpdateMaterial() { }
         protected virtual void OnPopulateMesh(VertexHelper vh) { }
         [Obsolete] protected virtual void OnPopulateMesh(Mesh m) { }
 
@@ -88,12 +82,6 @@ namespace UnityEngine.UI
         }
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { canvasRenderer.SetAlpha(alpha); }
 
-        public void RegisterDirtyLayoutCallback(UnityAction action) { }
-        public void UnregisterDirtyLayoutCallback(UnityAction action) { }
-        public void RegisterDirtyVerticesCallback(UnityAction action) { }
-        public void UnregisterDirtyVerticesCallback(UnityAction action) { }
-        public void RegisterDirtyMaterialCallback(UnityAction action) { }
-        public void UnregisterDirtyMaterialCallback(UnityAction action) { }
 
         Transform ICanvasElement.transform { get { return transform; } }
     }
@@ -104,18 +92,11 @@ namespace UnityEngine.UI
 
         [SerializeField] bool m_Maskable = true;
         [SerializeField] CullStateChangedEvent m_OnCullStateChanged = new CullStateChangedEvent();
-        protected bool m_ShouldRecalculateStencil = true;
-        protected Material m_MaskMaterial;
-        [Obsolete] protected bool m_IncludeForMasking;
 
-        public CullStateChangedEvent onCullStateChanged { get { return m_OnCullStateChanged; } set { m_OnCullStateChanged = value; } }
-        public bool maskable { get { return m_Maskable; } set { m_Maskable = value; } }
-        public bool isMaskingGraphic { get; set; }
 
         public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
         public virtual void Cull(Rect clipRect, bool validRect) { }
         public virtual void SetClipRect(Rect clipRect, bool validRect) { }
-        public virtual void SetClipSoftness(Vector2 clipSoftness) { }
         public virtual void RecalculateClipping() { }
         public virtual void RecalculateMasking() { }
     }

@@ -43,35 +43,13 @@ namespace UnityEngine.UI
 
         protected InputField() { }
 
-        public Text textComponent { get { return m_TextComponent; } set { m_TextComponent = value; UpdateLabel(); } }
         public Graphic placeholder { get { return m_Placeholder; } set { m_Placeholder = value; UpdateLabel(); } }
-        public ContentType contentType { get { return m_ContentType; } set { m_ContentType = value; } }
-        public InputType inputType { get { return m_InputType; } set { m_InputType = value; } }
-        public LineType lineType { get { return m_LineType; } set { m_LineType = value; } }
-        public CharacterValidation characterValidation { get { return m_CharacterValidation; } set { m_CharacterValidation = value; } }
         public TouchScreenKeyboardType keyboardType { get { return m_KeyboardType; } set { m_KeyboardType = value; } }
-        public int characterLimit { get { return m_CharacterLimit; } set { m_CharacterLimit = Math.Max(0, value); if (m_CharacterLimit > 0 && m_Text.Length > m_CharacterLimit) text = m_Text.Substring(0, m_CharacterLimit); } }
-        public char asteriskChar { get { return m_AsteriskChar; } set { m_AsteriskChar = value; UpdateLabel(); } }
-        public bool hideMobileInput { get { return m_HideMobileInput; } set { m_HideMobileInput = value; } }
-        public bool shouldHideMobileInput { get { return m_HideMobileInput; } set { m_HideMobileInput = value; } }
-        public bool shouldActivateOnSelect { get { return m_ShouldActivateOnSelect; } set { m_ShouldActivateOnSelect = value; } }
-        public bool readOnly { get { return m_ReadOnly; } set { m_ReadOnly = value; } }
-        public bool multiLine { get { return m_LineType != LineType.SingleLine; } }
         public bool isFocused { get { return m_Focused; } }
-        public Color caretColor { get { return m_CaretColor; } set { m_CaretColor = value; } }
-        public bool customCaretColor { get { return m_CustomCaretColor; } set { m_CustomCaretColor = value; } }
-        public Color selectionColor { get { return m_SelectionColor; } set { m_SelectionColor = value; } }
-        public float caretBlinkRate { get { return m_CaretBlinkRate; } set { m_CaretBlinkRate = value; } }
-        public int caretWidth { get { return m_CaretWidth; } set { m_CaretWidth = value; } }
         public int caretPosition { get { return m_CaretPosition; } set { m_CaretPosition = Mathf.Clamp(value, 0, m_Text.Length); } }
-        public int selectionAnchorPosition { get { return m_CaretPosition; } set { } }
-        public int selectionFocusPosition { get { return m_CaretPosition; } set { } }
-        public bool wasCanceled { get; private set; }
         public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
         public SubmitEvent onSubmit { get { return m_OnSubmit; } set { m_OnSubmit = value; } }
         public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-        [Obsolete] public OnChangeEvent onValueChange { get { return onValueChanged; } set { onValueChanged = value; } }
-        public OnValidateInput onValidateInput { get { return m_OnValidateInput; } set { m_OnValidateInput = value; } }
 
         public string text { get { return m_Text; } set { SetText(value, true); } }
         public void SetTextWithoutNotify(string input) { SetText(input, false); }
@@ -133,9 +111,6 @@ namespace UnityEngine.UI
             m_Focused = false;
             m_OnEndEdit.Invoke(m_Text);
         }
-        public void ForceLabelUpdate() { UpdateLabel(); }
-        public void MoveTextEnd(bool shift) { m_CaretPosition = m_Text.Length; }
-        public void MoveTextStart(bool shift) { m_CaretPosition = 0; }
 
         /// <summary>Typing finished: the text is set with its change event, then end-edit and submit run (engine-side helper).</summary>
         public void SubmitText(string value)

@@ -33,20 +33,11 @@ namespace UnityEngine.UI
     [Serializable]
     public struct SpriteState
     {
-        public Sprite highlightedSprite { get; set; }
-        public Sprite pressedSprite { get; set; }
-        public Sprite selectedSprite { get; set; }
-        public Sprite disabledSprite { get; set; }
     }
 
     [Serializable]
     public class AnimationTriggers
     {
-        public string normalTrigger { get; set; } = "Normal";
-        public string highlightedTrigger { get; set; } = "Highlighted";
-        public string pressedTrigger { get; set; } = "Pressed";
-        public string selectedTrigger { get; set; } = "Selected";
-        public string disabledTrigger { get; set; } = "Disabled";
     }
 
     [Serializable]
@@ -54,11 +45,6 @@ namespace UnityEngine.UI
     {
         [Flags] public enum Mode { None = 0, Horizontal = 1, Vertical = 2, Automatic = 3, Explicit = 4 }
         public Mode mode { get; set; }
-        public bool wrapAround { get; set; }
-        public Selectable selectOnUp { get; set; }
-        public Selectable selectOnDown { get; set; }
-        public Selectable selectOnLeft { get; set; }
-        public Selectable selectOnRight { get; set; }
         public static Navigation defaultNavigation { get { return new Navigation { mode = Mode.Automatic }; } }
     }
 
@@ -81,15 +67,9 @@ namespace UnityEngine.UI
         [NonSerialized] bool m_IsPointerDown;
         [NonSerialized] bool m_HasSelection;
 
-        public static Selectable[] allSelectablesArray { get { return s_Selectables.ToArray(); } }
-        public static int allSelectableCount { get { return s_Selectables.Count; } }
 
         public Navigation navigation { get { return m_Navigation; } set { m_Navigation = value; } }
-        public Transition transition { get { return m_Transition; } set { m_Transition = value; } }
         public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
-        public SpriteState spriteState { get { return m_SpriteState; } set { m_SpriteState = value; } }
-        public AnimationTriggers animationTriggers { get { return m_AnimationTriggers; } set { m_AnimationTriggers = value; } }
-        public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
         public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
         public Animator animator { get { return GetComponent<Animator>(); } }
         public bool interactable
@@ -105,9 +85,6 @@ namespace UnityEngine.UI
             }
         }
 
-        protected bool isPointerInside { get { return m_IsPointerInside; } }
-        protected bool isPointerDown { get { return m_IsPointerDown; } }
-        protected bool hasSelection { get { return m_HasSelection; } }
 
         protected SelectionState currentSelectionState
         {
@@ -170,12 +147,6 @@ namespace UnityEngine.UI
 
         void OnSetProperty() { DoStateTransition(currentSelectionState, false); }
 
-        protected virtual void InstantClearState()
-        {
-            m_IsPointerInside = false;
-            m_IsPointerDown = false;
-            m_HasSelection = false;
-        }
 
         protected virtual void DoStateTransition(SelectionState state, bool instant)
         {
@@ -195,14 +166,7 @@ namespace UnityEngine.UI
             }
         }
 
-        protected bool IsHighlighted() { return IsActive() && IsInteractable() && m_IsPointerInside && !m_IsPointerDown && !m_HasSelection; }
-        protected bool IsPressed() { return IsActive() && IsInteractable() && m_IsPointerDown; }
 
-        public virtual Selectable FindSelectableOnLeft() { return m_Navigation.selectOnLeft; }
-        public virtual Selectable FindSelectableOnRight() { return m_Navigation.selectOnRight; }
-        public virtual Selectable FindSelectableOnUp() { return m_Navigation.selectOnUp; }
-        public virtual Selectable FindSelectableOnDown() { return m_Navigation.selectOnDown; }
-        public Selectable FindSelectable(Vector3 dir) { return null; }
 
         public virtual void OnMove(AxisEventData eventData) { }
 
@@ -394,7 +358,6 @@ namespace UnityEngine.UI
 
         public bool AnyTogglesOn() { return m_Toggles.Find(x => x.isOn) != null; }
         public IEnumerable<Toggle> ActiveToggles() { return m_Toggles.FindAll(x => x.isOn); }
-        public Toggle GetFirstActiveToggle() { return m_Toggles.Find(x => x.isOn); }
 
         public void SetAllTogglesOff() { SetAllTogglesOff(true); }
         public void SetAllTogglesOff(bool sendCallback)
