@@ -224,7 +224,7 @@ namespace UnityPlayer
             foreach (Component c in go.GetComponents<Component>())
             {
                 if (c is Behaviour b && !b.enabled) continue;
-                if (c is InputField) { sb.Append(" <input>"); continue; }
+                if (c is InputField input) { sb.Append(" <input \"").Append(input.text).Append("\">"); continue; }
                 PropertyInfo tp = TextProp(c.GetType());
                 if (tp != null)
                 {
