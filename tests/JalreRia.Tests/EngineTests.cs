@@ -63,6 +63,13 @@ namespace JalreRia.Tests
             Assert.False(copyFx.gameObject.activeSelf);
             Assert.True(original.transform.Find("fx").gameObject.activeSelf);
 
+            // the copied particle keeps its 1 s duration: auto mode hides the copy's effect after it
+            copy.Play(true);
+            for (int i = 0; i < 25; i++) FrameLoop.RunFrame();
+            Assert.True(copyFx.gameObject.activeSelf);
+            for (int i = 0; i < 10; i++) FrameLoop.RunFrame();
+            Assert.False(copyFx.gameObject.activeSelf);
+
             UnityEngine.Object.Destroy(original);
             Assert.False(original == null);   // gone at the end of the frame
             FrameLoop.RunFrame();

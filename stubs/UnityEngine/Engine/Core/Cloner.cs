@@ -109,7 +109,7 @@ namespace UnityEngine
                 bool engine = t.Assembly == s_EngineAssembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly && !engine) continue;
+                    if (f.IsNotSerialized || f.IsInitOnly) continue;
                     if (typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
                     bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), true) || engine;
                     if (serialized) list.Add(f);

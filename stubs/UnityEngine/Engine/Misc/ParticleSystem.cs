@@ -45,7 +45,8 @@ namespace UnityEngine
 
     public sealed class ParticleSystem : Component
     {
-        // module settings shared by the module structs
+        // module settings shared by the module structs (copied by Instantiate)
+        [Serializable]
         internal sealed class Settings
         {
             public float duration = 5f;
@@ -65,7 +66,7 @@ namespace UnityEngine
             public Vector3 shapeScale = Vector3.one;
         }
 
-        internal readonly Settings m_Settings = new Settings();
+        internal Settings m_Settings = new Settings();
         float m_StartTime = -1f;
         bool m_Paused;
         bool m_Emitting;
