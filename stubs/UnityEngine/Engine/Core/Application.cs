@@ -79,7 +79,6 @@ namespace UnityEngine
         }
     }
 
-
     public enum FullScreenMode { ExclusiveFullScreen = 0, FullScreenWindow = 1, MaximizedWindow = 2, Windowed = 3 }
 
     public struct Resolution
@@ -106,5 +105,4 @@ namespace UnityEngine
         public static void SetResolution(int w, int h, bool full, int preferredRefreshRate) { SetResolution(w, h, full); }
         public static void SetResolution(int w, int h, FullScreenMode mode) { s_Width = w; s_Height = h; fullScreenMode = mode; }
     }
-
 }

@@ -14,7 +14,6 @@ namespace UnityEngine
         /// <summary>When true, errors and exceptions are echoed to standard error (the player's default).</summary>
         public static bool echoErrors = true;
 
-
         static void Write(LogType type, object message, Object context)
         {
             string text = (message == null ? "Null" : message.ToString());

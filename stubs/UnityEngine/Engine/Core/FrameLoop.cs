@@ -315,6 +315,5 @@ namespace UnityEngine
                 Object.DestroyImmediate(kv.Key);
             }
         }
-
     }
 }

@@ -250,7 +250,6 @@ namespace UnityEngine
             return null;
         }
 
-
         internal override void DestroyNow()
         {
             if (m_Destroyed) return;
@@ -266,5 +265,4 @@ namespace UnityEngine
             base.DestroyNow();
         }
     }
-
 }

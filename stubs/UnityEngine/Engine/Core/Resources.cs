@@ -102,6 +102,5 @@ namespace UnityEngine
         {
             return GameObject.CreateAsset(name, true);
         }
-
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
     public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
-
     [Serializable]
     public abstract class UnityEventBase
     {
@@ -27,9 +26,7 @@ namespace UnityEngine.Events
 
         public void RemoveAllListeners() { m_Calls.Clear(); }
 
-
         internal Delegate[] Snapshot() { return m_Calls.ToArray(); }
-
 
         public override string ToString() { return base.ToString() + " " + GetType().FullName; }
     }

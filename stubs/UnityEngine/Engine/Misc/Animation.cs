@@ -127,13 +127,11 @@ namespace UnityEngine
         public AnimationClip this[AnimationClip clip] { get { return clip != null ? this[clip.name] : null; } set { if (clip != null) this[clip.name] = value; } }
     }
 
-
     public struct AnimatorClipInfo
     {
         public AnimationClip clip { get; internal set; }
         public float weight { get; internal set; }
     }
-
 
     public class AnimatorControllerParameter
     {

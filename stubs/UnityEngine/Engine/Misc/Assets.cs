@@ -212,7 +212,6 @@ namespace UnityEngine
         public void Lerp(Material start, Material end, float t) { }
     }
 
-
     public sealed class Mesh : Object
     {
         public Mesh() { }
@@ -314,4 +313,3 @@ namespace UnityEngine
         }
     }
 }
-

@@ -86,9 +86,6 @@ namespace UnityEngine
         public static bool pause { get; set; }
         public static void GetSpectrumData(float[] samples, int channel, FFTWindow window) { Array.Clear(samples, 0, samples.Length); }
     }
-
-
-
 }
 
 namespace UnityEngine.Audio

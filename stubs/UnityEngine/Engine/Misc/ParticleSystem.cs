@@ -93,7 +93,6 @@ namespace UnityEngine
             public ParticleSystemStopAction stopAction { get { return s.stopAction; } set { s.stopAction = value; } }
         }
 
-
         public struct ShapeModule
         {
             internal Settings s;

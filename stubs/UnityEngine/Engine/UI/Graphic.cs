@@ -82,7 +82,6 @@ namespace UnityEngine.UI
         }
         public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { canvasRenderer.SetAlpha(alpha); }
 
-
         Transform ICanvasElement.transform { get { return transform; } }
     }
 
@@ -92,7 +91,6 @@ namespace UnityEngine.UI
 
         [SerializeField] bool m_Maskable = true;
         [SerializeField] CullStateChangedEvent m_OnCullStateChanged = new CullStateChangedEvent();
-
 
         public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
         public virtual void Cull(Rect clipRect, bool validRect) { }

@@ -127,7 +127,6 @@ namespace UnityEngine.UI
         public virtual int layoutPriority { get { return 0; } }
         public virtual void CalculateLayoutInputHorizontal() { }
         public virtual void CalculateLayoutInputVertical() { }
-
     }
 
     [Serializable]

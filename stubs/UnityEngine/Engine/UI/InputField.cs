@@ -145,5 +145,4 @@ namespace UnityEngine.UI
         public virtual int layoutPriority { get { return 1; } }
         Transform ICanvasElement.transform { get { return transform; } }
     }
-
 }

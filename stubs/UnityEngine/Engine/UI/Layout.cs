@@ -153,7 +153,6 @@ namespace UnityEngine.UI
         protected void SetChildAlongAxisWithScale(RectTransform rect, int axis, float pos, float scaleFactor) { SetChildAlongAxis(rect, axis, pos); }
         protected void SetChildAlongAxisWithScale(RectTransform rect, int axis, float pos, float size, float scaleFactor) { SetChildAlongAxis(rect, axis, pos, size); }
 
-
         protected void SetDirty() { LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
         protected void SetProperty<T>(ref T currentValue, T newValue)
         {

@@ -82,7 +82,6 @@ namespace UnityEngine.UI
             if (old != value) m_OnValueChanged.Invoke(normalizedPosition);
         }
 
-
         public virtual void OnScroll(PointerEventData data) { }
         public virtual void OnInitializePotentialDrag(PointerEventData eventData) { m_Velocity = Vector2.zero; }
         public virtual void OnBeginDrag(PointerEventData eventData) { m_Dragging = true; }

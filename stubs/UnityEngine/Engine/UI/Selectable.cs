@@ -67,7 +67,6 @@ namespace UnityEngine.UI
         [NonSerialized] bool m_IsPointerDown;
         [NonSerialized] bool m_HasSelection;
 
-
         public Navigation navigation { get { return m_Navigation; } set { m_Navigation = value; } }
         public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; } }
         public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
@@ -84,7 +83,6 @@ namespace UnityEngine.UI
                 OnSetProperty();
             }
         }
-
 
         protected SelectionState currentSelectionState
         {
@@ -147,7 +145,6 @@ namespace UnityEngine.UI
 
         void OnSetProperty() { DoStateTransition(currentSelectionState, false); }
 
-
         protected virtual void DoStateTransition(SelectionState state, bool instant)
         {
             if (!gameObject.activeInHierarchy) return;
@@ -165,8 +162,6 @@ namespace UnityEngine.UI
                 m_TargetGraphic.CrossFadeColor(c * m_Colors.colorMultiplier, instant ? 0f : m_Colors.fadeDuration, true, true);
             }
         }
-
-
 
         public virtual void OnMove(AxisEventData eventData) { }
 
