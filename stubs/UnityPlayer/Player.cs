@@ -16,8 +16,18 @@ namespace UnityPlayer
 
         public Player(TextWriter output) { m_Out = output; }
 
-        /// <summary>Runs one command line; false on quit.</summary>
+        /// <summary>Runs one command line; false on quit. What the game throws is logged, as the engine does.</summary>
         public bool Run(string line)
+        {
+            try { return Execute(line); }
+            catch (Exception e)
+            {
+                UnityEngine.Debug.LogException(e);
+                return true;
+            }
+        }
+
+        bool Execute(string line)
         {
             line = line.Trim();
             if (line.Length == 0 || line.StartsWith("#")) return true;

@@ -14,7 +14,6 @@ namespace UnityEngine
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> s_LateDestroys = new List<KeyValuePair<Object, float>>();
-        static bool s_InEndOfFrame;
 
         sealed class InvokeEntry
         {
@@ -40,18 +39,25 @@ namespace UnityEngine
             RunStarts();
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Started && mb.isActiveAndEnabled) Messages.Send(mb, "Update");
-            Action onUpdate = OnUpdate;
-            onUpdate?.Invoke();
+            Raise(OnUpdate);
             RunInvokes();
             RunCoroutines(false);
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Started && mb.isActiveAndEnabled) Messages.Send(mb, "LateUpdate");
-            s_InEndOfFrame = true;
             RunCoroutines(true);
-            s_InEndOfFrame = false;
-            Action onEnd = OnEndOfFrame;
-            onEnd?.Invoke();
+            Raise(OnEndOfFrame);
             RunLateDestroys();
+        }
+
+        // each subscriber runs on its own: one that throws is logged, as the engine does
+        static void Raise(Action handlers)
+        {
+            if (handlers == null) return;
+            foreach (Action a in handlers.GetInvocationList())
+            {
+                try { a(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
         }
 
         /// <summary>Clears the scene and the loop state (tests, scene reload).</summary>

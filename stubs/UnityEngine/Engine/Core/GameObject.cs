@@ -118,7 +118,8 @@ namespace UnityEngine
         {
             foreach (Component c in m_Components)
                 if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
-            if (m_IsPlaceholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !m_Destroyed)
+            if (m_IsPlaceholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !m_Destroyed
+                && type != typeof(Component) && type != typeof(Behaviour) && type != typeof(MonoBehaviour))
                 return AddComponent(type);
             return null;
         }
