@@ -12,6 +12,7 @@ namespace TMPro
 
         string m_Text = "";
         int m_CaretPosition;
+        Graphic m_Placeholder;
 
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
@@ -32,6 +33,21 @@ namespace TMPro
             m_Text = value;
             if (m_CaretPosition > m_Text.Length) m_CaretPosition = m_Text.Length;
             if (notify) onValueChanged.Invoke(m_Text);
+        }
+
+        // the prefab's placeholder is the child "Text Area/Placeholder"
+        public Graphic placeholder
+        {
+            get
+            {
+                if (m_Placeholder == null && transform != null)
+                {
+                    Transform t = transform.Find("Text Area/Placeholder");
+                    if (t != null) m_Placeholder = t.GetComponent<TextMeshProUGUI>();
+                }
+                return m_Placeholder;
+            }
+            set { m_Placeholder = value; }
         }
 
         public int caretPosition

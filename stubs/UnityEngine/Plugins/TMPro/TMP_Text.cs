@@ -4,6 +4,8 @@ using UnityEngine.UI;
 
 namespace TMPro
 {
+    public enum TextAlignmentOptions { TopLeft = 257, Center = 514, MidlineLeft = 4097 }
+
     public class TMP_Text : MaskableGraphic
     {
         protected string m_text = "";
@@ -23,34 +25,35 @@ namespace TMPro
 
         public float characterSpacing { get; set; }
 
+        public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
+
+        public void SetText(string sourceText) { text = sourceText; }
+
+        public float preferredWidth { get { return GetPreferredValues(m_text).x; } }
+        public float preferredHeight { get { return GetPreferredValues(m_text).y; } }
+
         // Nothing is laid out: the size is estimated from the text, a full em for wide (CJK)
         // characters and half an em for the others, one line per line break.
-        public float preferredWidth
+        public Vector2 GetPreferredValues(string text)
         {
-            get
+            if (string.IsNullOrEmpty(text)) return Vector2.zero;
+            string[] lines = VisibleText(text).Split('\n');
+            float widest = 0f;
+            foreach (string line in lines)
             {
-                float widest = 0f;
-                foreach (string line in VisibleText().Split('\n'))
-                {
-                    float w = 0f;
-                    foreach (char c in line) w += (c >= 0x2E80 ? 1f : 0.5f) * m_fontSize + characterSpacing;
-                    if (w > widest) widest = w;
-                }
-                return widest;
+                float w = 0f;
+                foreach (char c in line) w += (c >= 0x2E80 ? 1f : 0.5f) * m_fontSize + characterSpacing;
+                if (w > widest) widest = w;
             }
-        }
-
-        public float preferredHeight
-        {
-            get { return m_text.Length == 0 ? 0f : VisibleText().Split('\n').Length * m_fontSize; }
+            return new Vector2(widest, lines.Length * m_fontSize);
         }
 
         // the text without its rich-text tags
-        string VisibleText()
+        static string VisibleText(string text)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             bool inTag = false;
-            foreach (char c in m_text)
+            foreach (char c in text)
             {
                 if (c == '<') inTag = true;
                 else if (c == '>' && inTag) inTag = false;

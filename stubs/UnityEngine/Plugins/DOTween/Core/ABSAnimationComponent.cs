@@ -6,6 +6,7 @@ namespace DG.Tweening.Core
     // Concrete here, so that a placeholder node can hand one back; without a tween the calls do nothing.
     public class ABSAnimationComponent : MonoBehaviour
     {
+        public bool hasOnPlay;
         [System.NonSerialized] public Tween tween;
 
         public virtual void DOPlayForward() { tween?.PlayForward(); }
