@@ -18,8 +18,13 @@ public class UIWidget : MonoBehaviour
     }
 }
 
+public interface INGUIAtlas
+{
+}
+
 public class UISprite : UIWidget
 {
+    public INGUIAtlas atlas { get; set; }
     public string spriteName { get; set; }
     public float fillAmount { get; set; } = 1f;
 }

@@ -55,13 +55,5 @@ namespace TMPro
             get { return m_CaretPosition; }
             set { m_CaretPosition = Mathf.Clamp(value, 0, m_Text.Length); }
         }
-
-        // what typing a text and leaving the field does: the new text, then the end of the edit
-        public void Type(string value)
-        {
-            text = value;
-            m_CaretPosition = m_Text.Length;
-            onEndEdit.Invoke(m_Text);
-        }
     }
 }
