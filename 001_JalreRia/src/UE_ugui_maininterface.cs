@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using UnityEngine.UI.Extensions;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using DarkTonic.MasterAudio;
-using Wwise;
 using UEGUI;
 using LitJson;
 

@@ -1,4 +1,3 @@
-using Cinemachine.Utility;
 using DG.Tweening;
 using GameData;
 using Global;

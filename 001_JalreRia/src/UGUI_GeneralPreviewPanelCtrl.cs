@@ -1,4 +1,3 @@
-using Cinemachine;
 using GameData;
 using UnityEngine;
 using UnityEngine.Playables;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameData;
-using FairyGUI;
 namespace JalreRia
 {
     /// <summary>

@@ -1,11 +1,15 @@
 // Stand-in for DOTween's static entry point: generic tweens and global settings.
 using DG.Tweening.Core;
+using DG.Tweening.Core.Enums;
 using UnityEngine;
+
+namespace DG.Tweening.Core.Enums
+{
+    public enum SafeModeLogBehaviour { None, Normal, Warning, Error }
+}
 
 namespace DG.Tweening
 {
-    public enum SafeModeLogBehaviour { None, Normal, Warning, Error }
-
     public static class DOTween
     {
         public static SafeModeLogBehaviour safeModeLogBehaviour = SafeModeLogBehaviour.Warning;

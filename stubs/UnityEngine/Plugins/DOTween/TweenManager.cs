@@ -1,6 +1,7 @@
 // Stand-in for DOTween's tween manager: the live tweens, stepped from the engine's frame loop.
 using System;
 using System.Collections.Generic;
+using DG.Tweening.Core.Enums;
 using UnityEngine;
 
 namespace DG.Tweening
