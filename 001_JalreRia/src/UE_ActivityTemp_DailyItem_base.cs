@@ -2,7 +2,6 @@ using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using UnityEngine.UI.Extensions;
 using UnityEngine.EventSystems;
 
 namespace JalreRia

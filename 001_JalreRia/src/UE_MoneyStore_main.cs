@@ -1,7 +1,6 @@
 using System;
 using Spine;
 using UEGUI;
-using Animation = Spine.Animation;
 using Math = System.Math;
 using String = System.String;
 

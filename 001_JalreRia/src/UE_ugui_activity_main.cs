@@ -7,7 +7,6 @@ using TMPro;
 using DG.Tweening;
 using Spine;
 using Spine.Unity;
-using AnimationState = Spine.AnimationState;
 
 namespace JalreRia
 {
