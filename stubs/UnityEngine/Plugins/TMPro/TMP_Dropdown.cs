@@ -55,10 +55,8 @@ namespace TMPro
 
         void Set(int input, bool notify)
         {
-            input = Mathf.Clamp(input, 0, m_Options.Count - 1);
-            if (input < 0) input = 0;
-            if (m_Value == input) return;
-            m_Value = input;
+            if (input == m_Value || m_Options.Count == 0) return;
+            m_Value = Mathf.Clamp(input, 0, m_Options.Count - 1);
             RefreshShownValue();
             if (notify) onValueChanged.Invoke(m_Value);
         }
