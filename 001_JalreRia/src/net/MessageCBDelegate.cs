@@ -6,10 +6,10 @@ namespace net.Controller
     public delegate void MessageCBDelegate(IExtensible request, IExtensible response, IExtensible error);
 
     /// <summary>What SetCallBack hands to a stub method: the callback and the server the request goes to.</summary>
-    public partial class CallBackInfo
+    public partial class CallBackInfo : protocol.IRpcController
     {
-        public MessageCBDelegate callBack;
-        public ServerType serverType;
+        public MessageCBDelegate callBack { get; private set; }
+        public ServerType serverType { get; private set; }
 
         public CallBackInfo(MessageCBDelegate cb, ServerType type)
         {

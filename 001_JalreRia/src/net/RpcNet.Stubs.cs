@@ -3,38 +3,69 @@ using net.Controller;
 
 namespace protocol
 {
+    public partial class C2SAchievementMissionService : RpcService
+    {
+        public C2SAchievementMissionService() : base("AchievementMission") { }
+
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SAchievementMissionService { }
+
+        public void GetAchievementMissionList(IRpcController controller, C2SGetAchievementMissionListRequest request, object userState = null)
+        {
+            Call("GetAchievementMissionList", controller, request, typeof(C2SGetAchievementMissionListResponse), userState);
+        }
+
+        public void SubmitAchievementMission(IRpcController controller, C2SSubmitAchievementMissionRequest request, object userState = null)
+        {
+            Call("SubmitAchievementMission", controller, request, typeof(C2SSubmitAchievementMissionResponse), userState);
+        }
+    }
+
     public partial class C2SActivityService : RpcService
     {
         public C2SActivityService() : base("Activity") { }
 
-        public void BuyMonthCard(CallBackInfo callBack, C2SBuyMonthCardRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SActivityService { }
+
+        public void BuyMonthCard(IRpcController controller, C2SBuyMonthCardRequest request, object userState = null)
         {
-            Call("BuyMonthCard", callBack, request, typeof(C2SBuyMonthCardResponse), userState);
+            Call("BuyMonthCard", controller, request, typeof(C2SBuyMonthCardResponse), userState);
         }
 
-        public void GetAllActOpenTime(CallBackInfo callBack, C2SGetAllActOpenTimeRequest request, object userState = null)
+        public void DailyThewActivityInfo(IRpcController controller, C2SDailyThewActivityInfoRequest request, object userState = null)
         {
-            Call("GetAllActOpenTime", callBack, request, typeof(C2SGetAllActOpenTimeResponse), userState);
+            Call("DailyThewActivityInfo", controller, request, typeof(C2SDailyThewActivityInfoResponse), userState);
         }
 
-        public void MonthCardInfo(CallBackInfo callBack, C2SMonthCardInfoRequest request, object userState = null)
+        public void DailyThewActivityReward(IRpcController controller, C2SDailyThewActivityRewardRequest request, object userState = null)
         {
-            Call("MonthCardInfo", callBack, request, typeof(C2SMonthCardInfoResponse), userState);
+            Call("DailyThewActivityReward", controller, request, typeof(C2SDailyThewActivityRewardResponse), userState);
         }
 
-        public void MonthCardReward(CallBackInfo callBack, C2SMonthCardRewardRequest request, object userState = null)
+        public void GetAllActOpenTime(IRpcController controller, C2SGetAllActOpenTimeRequest request, object userState = null)
         {
-            Call("MonthCardReward", callBack, request, typeof(C2SMonthCardRewardResponse), userState);
+            Call("GetAllActOpenTime", controller, request, typeof(C2SGetAllActOpenTimeResponse), userState);
         }
 
-        public void NewAdvanceRoutineActivityInfo(CallBackInfo callBack, C2SNewAdvanceRoutineActivityInfoRequest request, object userState = null)
+        public void MonthCardInfo(IRpcController controller, C2SMonthCardInfoRequest request, object userState = null)
         {
-            Call("NewAdvanceRoutineActivityInfo", callBack, request, typeof(C2SNewAdvanceRoutineActivityInfoResponse), userState);
+            Call("MonthCardInfo", controller, request, typeof(C2SMonthCardInfoResponse), userState);
         }
 
-        public void NewAdvanceRoutineActivityReward(CallBackInfo callBack, C2SNewAdvanceRoutineActivityRewardRequest request, object userState = null)
+        public void MonthCardReward(IRpcController controller, C2SMonthCardRewardRequest request, object userState = null)
         {
-            Call("NewAdvanceRoutineActivityReward", callBack, request, typeof(C2SNewAdvanceRoutineActivityRewardResponse), userState);
+            Call("MonthCardReward", controller, request, typeof(C2SMonthCardRewardResponse), userState);
+        }
+
+        public void NewAdvanceRoutineActivityInfo(IRpcController controller, C2SNewAdvanceRoutineActivityInfoRequest request, object userState = null)
+        {
+            Call("NewAdvanceRoutineActivityInfo", controller, request, typeof(C2SNewAdvanceRoutineActivityInfoResponse), userState);
+        }
+
+        public void NewAdvanceRoutineActivityReward(IRpcController controller, C2SNewAdvanceRoutineActivityRewardRequest request, object userState = null)
+        {
+            Call("NewAdvanceRoutineActivityReward", controller, request, typeof(C2SNewAdvanceRoutineActivityRewardResponse), userState);
         }
     }
 
@@ -42,24 +73,27 @@ namespace protocol
     {
         public C2SAsyncService() : base("Async") { }
 
-        public void AsyncBuyTimes(CallBackInfo callBack, C2SAsyncBuyTimesRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SAsyncService { }
+
+        public void AsyncBuyTimes(IRpcController controller, C2SAsyncBuyTimesRequest request, object userState = null)
         {
-            Call("AsyncBuyTimes", callBack, request, typeof(C2SAsyncBuyTimesResponse), userState);
+            Call("AsyncBuyTimes", controller, request, typeof(C2SAsyncBuyTimesResponse), userState);
         }
 
-        public void GetAsyncInfo(CallBackInfo callBack, C2SAsyncInfoRequest request, object userState = null)
+        public void GetAsyncInfo(IRpcController controller, C2SAsyncInfoRequest request, object userState = null)
         {
-            Call("GetAsyncInfo", callBack, request, typeof(C2SAsyncInfoResponse), userState);
+            Call("GetAsyncInfo", controller, request, typeof(C2SAsyncInfoResponse), userState);
         }
 
-        public void GetAsyncReport(CallBackInfo callBack, C2SAsyncReportRequest request, object userState = null)
+        public void GetAsyncReport(IRpcController controller, C2SAsyncReportRequest request, object userState = null)
         {
-            Call("GetAsyncReport", callBack, request, typeof(C2SAsyncReportResponse), userState);
+            Call("GetAsyncReport", controller, request, typeof(C2SAsyncReportResponse), userState);
         }
 
-        public void RefreshAsyncPlayer(CallBackInfo callBack, C2SRefreshAsyncPlayerRequest request, object userState = null)
+        public void RefreshAsyncPlayer(IRpcController controller, C2SRefreshAsyncPlayerRequest request, object userState = null)
         {
-            Call("RefreshAsyncPlayer", callBack, request, typeof(C2SRefreshAsyncPlayerResponse), userState);
+            Call("RefreshAsyncPlayer", controller, request, typeof(C2SRefreshAsyncPlayerResponse), userState);
         }
     }
 
@@ -67,44 +101,47 @@ namespace protocol
     {
         public C2SBattlePassService() : base("BattlePass") { }
 
-        public void BattlePassBuy(CallBackInfo callBack, C2SBattlePassBuyRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SBattlePassService { }
+
+        public void BattlePassBuy(IRpcController controller, C2SBattlePassBuyRequest request, object userState = null)
         {
-            Call("BattlePassBuy", callBack, request, typeof(C2SBattlePassBuyResponse), userState);
+            Call("BattlePassBuy", controller, request, typeof(C2SBattlePassBuyResponse), userState);
         }
 
-        public void BattlePassBuyLevel(CallBackInfo callBack, C2SBattlePassBuyLevelRequest request, object userState = null)
+        public void BattlePassBuyLevel(IRpcController controller, C2SBattlePassBuyLevelRequest request, object userState = null)
         {
-            Call("BattlePassBuyLevel", callBack, request, typeof(C2SBattlePassBuyLevelResponse), userState);
+            Call("BattlePassBuyLevel", controller, request, typeof(C2SBattlePassBuyLevelResponse), userState);
         }
 
-        public void BattlePassInfo(CallBackInfo callBack, C2SBattlePassInfoRequest request, object userState = null)
+        public void BattlePassInfo(IRpcController controller, C2SBattlePassInfoRequest request, object userState = null)
         {
-            Call("BattlePassInfo", callBack, request, typeof(C2SBattlePassInfoResponse), userState);
+            Call("BattlePassInfo", controller, request, typeof(C2SBattlePassInfoResponse), userState);
         }
 
-        public void BattlePassLevelReward(CallBackInfo callBack, C2SBattlePassLevelRewardRequest request, object userState = null)
+        public void BattlePassLevelReward(IRpcController controller, C2SBattlePassLevelRewardRequest request, object userState = null)
         {
-            Call("BattlePassLevelReward", callBack, request, typeof(C2SBattlePassLevelRewardResponse), userState);
+            Call("BattlePassLevelReward", controller, request, typeof(C2SBattlePassLevelRewardResponse), userState);
         }
 
-        public void BattlePassLikePlayer(CallBackInfo callBack, C2SBattlePassLikePlayerRequest request, object userState = null)
+        public void BattlePassLikePlayer(IRpcController controller, C2SBattlePassLikePlayerRequest request, object userState = null)
         {
-            Call("BattlePassLikePlayer", callBack, request, typeof(C2SBattlePassLikePlayerResponse), userState);
+            Call("BattlePassLikePlayer", controller, request, typeof(C2SBattlePassLikePlayerResponse), userState);
         }
 
-        public void BattlePassRefreshTask(CallBackInfo callBack, C2SBattlePassRefreshTaskRequest request, object userState = null)
+        public void BattlePassRefreshTask(IRpcController controller, C2SBattlePassRefreshTaskRequest request, object userState = null)
         {
-            Call("BattlePassRefreshTask", callBack, request, typeof(C2SBattlePassRefreshTaskResponse), userState);
+            Call("BattlePassRefreshTask", controller, request, typeof(C2SBattlePassRefreshTaskResponse), userState);
         }
 
-        public void BattlePassShopBuy(CallBackInfo callBack, C2SBattlePassShopBuyRequest request, object userState = null)
+        public void BattlePassShopBuy(IRpcController controller, C2SBattlePassShopBuyRequest request, object userState = null)
         {
-            Call("BattlePassShopBuy", callBack, request, typeof(C2SBattlePassShopBuyResponse), userState);
+            Call("BattlePassShopBuy", controller, request, typeof(C2SBattlePassShopBuyResponse), userState);
         }
 
-        public void BattlePassTaskReward(CallBackInfo callBack, C2SBattlePassTaskRewardRequest request, object userState = null)
+        public void BattlePassTaskReward(IRpcController controller, C2SBattlePassTaskRewardRequest request, object userState = null)
         {
-            Call("BattlePassTaskReward", callBack, request, typeof(C2SBattlePassTaskRewardResponse), userState);
+            Call("BattlePassTaskReward", controller, request, typeof(C2SBattlePassTaskRewardResponse), userState);
         }
     }
 
@@ -112,24 +149,27 @@ namespace protocol
     {
         public C2SBSService() : base("BS") { }
 
-        public void BuddySelect(CallBackInfo callBack, C2GBuddySelectRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SBSService { }
+
+        public void BuddySelect(IRpcController controller, C2GBuddySelectRequest request, object userState = null)
         {
-            Call("BuddySelect", callBack, request, typeof(G2CBuddySelectResponse), userState);
+            Call("BuddySelect", controller, request, typeof(G2CBuddySelectResponse), userState);
         }
 
-        public void BuddySelectFocusPos(CallBackInfo callBack, C2GBuddySelectFocusPosRequest request, object userState = null)
+        public void BuddySelectFocusPos(IRpcController controller, C2GBuddySelectFocusPosRequest request, object userState = null)
         {
-            Call("BuddySelectFocusPos", callBack, request, typeof(G2CBuddySelectFocusPosResponse), userState);
+            Call("BuddySelectFocusPos", controller, request, typeof(G2CBuddySelectFocusPosResponse), userState);
         }
 
-        public void BuddySelectRandom(CallBackInfo callBack, C2GBuddySelectRandomRequest request, object userState = null)
+        public void BuddySelectRandom(IRpcController controller, C2GBuddySelectRandomRequest request, object userState = null)
         {
-            Call("BuddySelectRandom", callBack, request, typeof(G2CBuddySelectRandomResponse), userState);
+            Call("BuddySelectRandom", controller, request, typeof(G2CBuddySelectRandomResponse), userState);
         }
 
-        public void LoadingProgressReq(CallBackInfo callBack, C2GLoadingProgressRequest request, object userState = null)
+        public void LoadingProgressReq(IRpcController controller, C2GLoadingProgressRequest request, object userState = null)
         {
-            Call("LoadingProgressReq", callBack, request, typeof(C2GLoadingProgressResponse), userState);
+            Call("LoadingProgressReq", controller, request, typeof(C2GLoadingProgressResponse), userState);
         }
     }
 
@@ -137,74 +177,82 @@ namespace protocol
     {
         public C2SBuddyService() : base("Buddy") { }
 
-        public void AssistanceUpdate(CallBackInfo callBack, C2SBuddyAssistanceUpdateRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SBuddyService { }
+
+        public void AssistanceUpdate(IRpcController controller, C2SBuddyAssistanceUpdateRequest request, object userState = null)
         {
-            Call("AssistanceUpdate", callBack, request, typeof(C2SBuddyAssistanceUpdateResponse), userState);
+            Call("AssistanceUpdate", controller, request, typeof(C2SBuddyAssistanceUpdateResponse), userState);
         }
 
-        public void BuddyAddStar(CallBackInfo callBack, C2SBuddyAddStarRequest request, object userState = null)
+        public void BuddyAddStar(IRpcController controller, C2SBuddyAddStarRequest request, object userState = null)
         {
-            Call("BuddyAddStar", callBack, request, typeof(C2SBuddyAddStarResponse), userState);
+            Call("BuddyAddStar", controller, request, typeof(C2SBuddyAddStarResponse), userState);
         }
 
-        public void BuddyBreakthrough(CallBackInfo callBack, C2SBuddyBreakthroughRequest request, object userState = null)
+        public void BuddyBreakthrough(IRpcController controller, C2SBuddyBreakthroughRequest request, object userState = null)
         {
-            Call("BuddyBreakthrough", callBack, request, typeof(C2SBuddyBreakthroughResponse), userState);
+            Call("BuddyBreakthrough", controller, request, typeof(C2SBuddyBreakthroughResponse), userState);
         }
 
-        public void BuddyInfo(CallBackInfo callBack, C2SBuddyInfoRequest request, object userState = null)
+        public void BuddyGetBreakStateTaskReward(IRpcController controller, C2SBuddyGetBreakStateTaskRewardRequest request, object userState = null)
         {
-            Call("BuddyInfo", callBack, request, typeof(C2SBuddyInfoResponse), userState);
+            Call("BuddyGetBreakStateTaskReward", controller, request, typeof(C2SBuddyGetBreakStateTaskRewardResponse), userState);
         }
 
-        public void BuddyList(CallBackInfo callBack, C2SBuddyListRequest request, object userState = null)
+        public void BuddyInfo(IRpcController controller, C2SBuddyInfoRequest request, object userState = null)
         {
-            Call("BuddyList", callBack, request, typeof(C2SBuddyListResponse), userState);
+            Call("BuddyInfo", controller, request, typeof(C2SBuddyInfoResponse), userState);
         }
 
-        public void BuddyOneKeySkillLevelUp(CallBackInfo callBack, C2SBuddyOneKeySkillLevelUpRequest request, object userState = null)
+        public void BuddyList(IRpcController controller, C2SBuddyListRequest request, object userState = null)
         {
-            Call("BuddyOneKeySkillLevelUp", callBack, request, typeof(C2SBuddyOneKeySkillLevelUpResponse), userState);
+            Call("BuddyList", controller, request, typeof(C2SBuddyListResponse), userState);
         }
 
-        public void BuddyPutOnInfo(CallBackInfo callBack, C2SBuddyPutOnInfoRequest request, object userState = null)
+        public void BuddyOneKeySkillLevelUp(IRpcController controller, C2SBuddyOneKeySkillLevelUpRequest request, object userState = null)
         {
-            Call("BuddyPutOnInfo", callBack, request, typeof(C2SBuddyPutOnInfoResponse), userState);
+            Call("BuddyOneKeySkillLevelUp", controller, request, typeof(C2SBuddyOneKeySkillLevelUpResponse), userState);
         }
 
-        public void BuddyRecruit(CallBackInfo callBack, C2SBuddyRecruitRequest request, object userState = null)
+        public void BuddyPutOnInfo(IRpcController controller, C2SBuddyPutOnInfoRequest request, object userState = null)
         {
-            Call("BuddyRecruit", callBack, request, typeof(C2SBuddyRecruitResponse), userState);
+            Call("BuddyPutOnInfo", controller, request, typeof(C2SBuddyPutOnInfoResponse), userState);
         }
 
-        public void BuddySkillLevelup(CallBackInfo callBack, C2SBuddySkillLevelUpRequest request, object userState = null)
+        public void BuddyRecruit(IRpcController controller, C2SBuddyRecruitRequest request, object userState = null)
         {
-            Call("BuddySkillLevelup", callBack, request, typeof(C2SBuddySkillLevelUpResponse), userState);
+            Call("BuddyRecruit", controller, request, typeof(C2SBuddyRecruitResponse), userState);
         }
 
-        public void BuyBuddy(CallBackInfo callBack, C2SBuddyBuyRequest request, object userState = null)
+        public void BuddySkillLevelup(IRpcController controller, C2SBuddySkillLevelUpRequest request, object userState = null)
         {
-            Call("BuyBuddy", callBack, request, typeof(C2SBuddyBuyResponse), userState);
+            Call("BuddySkillLevelup", controller, request, typeof(C2SBuddySkillLevelUpResponse), userState);
         }
 
-        public void ClickBuddy(CallBackInfo callBack, C2SClickBuddyRequest request, object userState = null)
+        public void BuyBuddy(IRpcController controller, C2SBuddyBuyRequest request, object userState = null)
         {
-            Call("ClickBuddy", callBack, request, typeof(C2SClickBuddyResponse), userState);
+            Call("BuyBuddy", controller, request, typeof(C2SBuddyBuyResponse), userState);
         }
 
-        public void ClickBuddyLiLian(CallBackInfo callBack, C2SBuddyClickLiLianRequest request, object userState = null)
+        public void ClickBuddy(IRpcController controller, C2SClickBuddyRequest request, object userState = null)
         {
-            Call("ClickBuddyLiLian", callBack, request, typeof(C2SBuddyClickLiLianResponse), userState);
+            Call("ClickBuddy", controller, request, typeof(C2SClickBuddyResponse), userState);
         }
 
-        public void DemonPutDown(CallBackInfo callBack, C2SBuddyDemonPutDownRequest request, object userState = null)
+        public void ClickBuddyLiLian(IRpcController controller, C2SBuddyClickLiLianRequest request, object userState = null)
         {
-            Call("DemonPutDown", callBack, request, typeof(C2SBuddyDemonPutDownResponse), userState);
+            Call("ClickBuddyLiLian", controller, request, typeof(C2SBuddyClickLiLianResponse), userState);
         }
 
-        public void DemonPutOn(CallBackInfo callBack, C2SBuddyDemonPutOnRequest request, object userState = null)
+        public void DemonPutDown(IRpcController controller, C2SBuddyDemonPutDownRequest request, object userState = null)
         {
-            Call("DemonPutOn", callBack, request, typeof(C2SBuddyDemonPutOnResponse), userState);
+            Call("DemonPutDown", controller, request, typeof(C2SBuddyDemonPutDownResponse), userState);
+        }
+
+        public void DemonPutOn(IRpcController controller, C2SBuddyDemonPutOnRequest request, object userState = null)
+        {
+            Call("DemonPutOn", controller, request, typeof(C2SBuddyDemonPutOnResponse), userState);
         }
     }
 
@@ -212,9 +260,12 @@ namespace protocol
     {
         public C2SBuddyTaskService() : base("BuddyTask") { }
 
-        public void GetBuddyTask(CallBackInfo callBack, C2SBuddyTaskRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SBuddyTaskService { }
+
+        public void GetBuddyTask(IRpcController controller, C2SBuddyTaskRequest request, object userState = null)
         {
-            Call("GetBuddyTask", callBack, request, typeof(C2SBuddyTaskResponse), userState);
+            Call("GetBuddyTask", controller, request, typeof(C2SBuddyTaskResponse), userState);
         }
     }
 
@@ -222,99 +273,102 @@ namespace protocol
     {
         public C2SCampaignService() : base("Campaign") { }
 
-        public void CampaignChallengeInfo(CallBackInfo callBack, C2SCampaignChallengeInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SCampaignService { }
+
+        public void CampaignChallengeInfo(IRpcController controller, C2SCampaignChallengeInfoRequest request, object userState = null)
         {
-            Call("CampaignChallengeInfo", callBack, request, typeof(C2SCampaignChallengeInfoResponse), userState);
+            Call("CampaignChallengeInfo", controller, request, typeof(C2SCampaignChallengeInfoResponse), userState);
         }
 
-        public void CampaignChallengeLevelReward(CallBackInfo callBack, C2SCampaignChallengeLevelRewardRequest request, object userState = null)
+        public void CampaignChallengeLevelReward(IRpcController controller, C2SCampaignChallengeLevelRewardRequest request, object userState = null)
         {
-            Call("CampaignChallengeLevelReward", callBack, request, typeof(C2SCampaignChallengeLevelRewardResponse), userState);
+            Call("CampaignChallengeLevelReward", controller, request, typeof(C2SCampaignChallengeLevelRewardResponse), userState);
         }
 
-        public void CampaignChallengeMissionReward(CallBackInfo callBack, C2SCampaignChallengeMissionRewardRequest request, object userState = null)
+        public void CampaignChallengeMissionReward(IRpcController controller, C2SCampaignChallengeMissionRewardRequest request, object userState = null)
         {
-            Call("CampaignChallengeMissionReward", callBack, request, typeof(C2SCampaignChallengeMissionRewardResponse), userState);
+            Call("CampaignChallengeMissionReward", controller, request, typeof(C2SCampaignChallengeMissionRewardResponse), userState);
         }
 
-        public void CampaignFundBuyDeluxe(CallBackInfo callBack, CampaignFundBuyDeluxeRequest request, object userState = null)
+        public void CampaignFundBuyDeluxe(IRpcController controller, CampaignFundBuyDeluxeRequest request, object userState = null)
         {
-            Call("CampaignFundBuyDeluxe", callBack, request, typeof(C2SCampaignFundBuyDeluxeResponse), userState);
+            Call("CampaignFundBuyDeluxe", controller, request, typeof(C2SCampaignFundBuyDeluxeResponse), userState);
         }
 
-        public void CampaignFundInfo(CallBackInfo callBack, C2SCampaignFundInfoRequest request, object userState = null)
+        public void CampaignFundInfo(IRpcController controller, C2SCampaignFundInfoRequest request, object userState = null)
         {
-            Call("CampaignFundInfo", callBack, request, typeof(C2SCampaignFundInfoResponse), userState);
+            Call("CampaignFundInfo", controller, request, typeof(C2SCampaignFundInfoResponse), userState);
         }
 
-        public void CampaignFundReward(CallBackInfo callBack, C2SCampaignFundRewardRequest request, object userState = null)
+        public void CampaignFundReward(IRpcController controller, C2SCampaignFundRewardRequest request, object userState = null)
         {
-            Call("CampaignFundReward", callBack, request, typeof(C2SCampaignFundRewardResponse), userState);
+            Call("CampaignFundReward", controller, request, typeof(C2SCampaignFundRewardResponse), userState);
         }
 
-        public void CampaignLoginInfo(CallBackInfo callBack, C2SCampaignLoginInfoRequest request, object userState = null)
+        public void CampaignLoginInfo(IRpcController controller, C2SCampaignLoginInfoRequest request, object userState = null)
         {
-            Call("CampaignLoginInfo", callBack, request, typeof(C2SCampaignLoginInfoResponse), userState);
+            Call("CampaignLoginInfo", controller, request, typeof(C2SCampaignLoginInfoResponse), userState);
         }
 
-        public void CampaignLoginReward(CallBackInfo callBack, C2SCampaignLoginRewardRequest request, object userState = null)
+        public void CampaignLoginReward(IRpcController controller, C2SCampaignLoginRewardRequest request, object userState = null)
         {
-            Call("CampaignLoginReward", callBack, request, typeof(C2SCampaignLoginRewardResponse), userState);
+            Call("CampaignLoginReward", controller, request, typeof(C2SCampaignLoginRewardResponse), userState);
         }
 
-        public void CampaignOnlineInfo(CallBackInfo callBack, C2SCampaignOnlineInfoRequest request, object userState = null)
+        public void CampaignOnlineInfo(IRpcController controller, C2SCampaignOnlineInfoRequest request, object userState = null)
         {
-            Call("CampaignOnlineInfo", callBack, request, typeof(C2SCampaignOnlineInfoResponse), userState);
+            Call("CampaignOnlineInfo", controller, request, typeof(C2SCampaignOnlineInfoResponse), userState);
         }
 
-        public void CampaignOnlineReward(CallBackInfo callBack, C2SCampaignOnlineRewardRequest request, object userState = null)
+        public void CampaignOnlineReward(IRpcController controller, C2SCampaignOnlineRewardRequest request, object userState = null)
         {
-            Call("CampaignOnlineReward", callBack, request, typeof(C2SCampaignOnlineRewardResponse), userState);
+            Call("CampaignOnlineReward", controller, request, typeof(C2SCampaignOnlineRewardResponse), userState);
         }
 
-        public void CampaignRankInfo(CallBackInfo callBack, C2SCampaignRankInfoRequest request, object userState = null)
+        public void CampaignRankInfo(IRpcController controller, C2SCampaignRankInfoRequest request, object userState = null)
         {
-            Call("CampaignRankInfo", callBack, request, typeof(C2SCampaignRankInfoResponse), userState);
+            Call("CampaignRankInfo", controller, request, typeof(C2SCampaignRankInfoResponse), userState);
         }
 
-        public void CampaignRankReward(CallBackInfo callBack, C2SCampaignRankRewardRequest request, object userState = null)
+        public void CampaignRankReward(IRpcController controller, C2SCampaignRankRewardRequest request, object userState = null)
         {
-            Call("CampaignRankReward", callBack, request, typeof(C2SCampaignRankRewardResponse), userState);
+            Call("CampaignRankReward", controller, request, typeof(C2SCampaignRankRewardResponse), userState);
         }
 
-        public void CampaignRankTopInfo(CallBackInfo callBack, C2SCampaignRankTopInfoRequest request, object userState = null)
+        public void CampaignRankTopInfo(IRpcController controller, C2SCampaignRankTopInfoRequest request, object userState = null)
         {
-            Call("CampaignRankTopInfo", callBack, request, typeof(C2SCampaignRankTopInfoResponse), userState);
+            Call("CampaignRankTopInfo", controller, request, typeof(C2SCampaignRankTopInfoResponse), userState);
         }
 
-        public void CampaignStoreConf(CallBackInfo callBack, C2SCampaignStoreConfRequest request, object userState = null)
+        public void CampaignStoreConf(IRpcController controller, C2SCampaignStoreConfRequest request, object userState = null)
         {
-            Call("CampaignStoreConf", callBack, request, typeof(C2SCampaignStoreConfResponse), userState);
+            Call("CampaignStoreConf", controller, request, typeof(C2SCampaignStoreConfResponse), userState);
         }
 
-        public void CampaignTaskInfo(CallBackInfo callBack, C2SCampaignTaskInfoRequest request, object userState = null)
+        public void CampaignTaskInfo(IRpcController controller, C2SCampaignTaskInfoRequest request, object userState = null)
         {
-            Call("CampaignTaskInfo", callBack, request, typeof(C2SCampaignTaskInfoResponse), userState);
+            Call("CampaignTaskInfo", controller, request, typeof(C2SCampaignTaskInfoResponse), userState);
         }
 
-        public void CampaignTaskReward(CallBackInfo callBack, C2SCampaignTaskRewardRequest request, object userState = null)
+        public void CampaignTaskReward(IRpcController controller, C2SCampaignTaskRewardRequest request, object userState = null)
         {
-            Call("CampaignTaskReward", callBack, request, typeof(C2SCampaignTaskRewardResponse), userState);
+            Call("CampaignTaskReward", controller, request, typeof(C2SCampaignTaskRewardResponse), userState);
         }
 
-        public void CampaignTurnDraw(CallBackInfo callBack, C2SCampaignTurnDrawRequest request, object userState = null)
+        public void CampaignTurnDraw(IRpcController controller, C2SCampaignTurnDrawRequest request, object userState = null)
         {
-            Call("CampaignTurnDraw", callBack, request, typeof(C2SCampaignTurnDrawResponse), userState);
+            Call("CampaignTurnDraw", controller, request, typeof(C2SCampaignTurnDrawResponse), userState);
         }
 
-        public void CampaignTurnInfo(CallBackInfo callBack, C2SCampaignTurnInfoRequest request, object userState = null)
+        public void CampaignTurnInfo(IRpcController controller, C2SCampaignTurnInfoRequest request, object userState = null)
         {
-            Call("CampaignTurnInfo", callBack, request, typeof(C2SCampaignTurnInfoResponse), userState);
+            Call("CampaignTurnInfo", controller, request, typeof(C2SCampaignTurnInfoResponse), userState);
         }
 
-        public void CampaignTurnReward(CallBackInfo callBack, C2SCampaignTurnRewardRequest request, object userState = null)
+        public void CampaignTurnReward(IRpcController controller, C2SCampaignTurnRewardRequest request, object userState = null)
         {
-            Call("CampaignTurnReward", callBack, request, typeof(C2SCampaignTurnRewardResponse), userState);
+            Call("CampaignTurnReward", controller, request, typeof(C2SCampaignTurnRewardResponse), userState);
         }
     }
 
@@ -322,24 +376,27 @@ namespace protocol
     {
         public C2SCardDrawService() : base("CardDraw") { }
 
-        public void CardDrawInfo(CallBackInfo callBack, C2SCardDrawInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SCardDrawService { }
+
+        public void CardDrawInfo(IRpcController controller, C2SCardDrawInfoRequest request, object userState = null)
         {
-            Call("CardDrawInfo", callBack, request, typeof(C2SCardDrawInfoResponse), userState);
+            Call("CardDrawInfo", controller, request, typeof(C2SCardDrawInfoResponse), userState);
         }
 
-        public void CardDrawTaskReward(CallBackInfo callBack, C2SCardDrawTaskRewardRequest request, object userState = null)
+        public void CardDrawTaskReward(IRpcController controller, C2SCardDrawTaskRewardRequest request, object userState = null)
         {
-            Call("CardDrawTaskReward", callBack, request, typeof(C2SCardDrawTaskRewardResponse), userState);
+            Call("CardDrawTaskReward", controller, request, typeof(C2SCardDrawTaskRewardResponse), userState);
         }
 
-        public void DrawCard(CallBackInfo callBack, C2SDrawCardRequest request, object userState = null)
+        public void DrawCard(IRpcController controller, C2SDrawCardRequest request, object userState = null)
         {
-            Call("DrawCard", callBack, request, typeof(C2SDrawCardResponse), userState);
+            Call("DrawCard", controller, request, typeof(C2SDrawCardResponse), userState);
         }
 
-        public void SetWishList(CallBackInfo callBack, C2SSetWishListRequest request, object userState = null)
+        public void SetWishList(IRpcController controller, C2SSetWishListRequest request, object userState = null)
         {
-            Call("SetWishList", callBack, request, typeof(C2SSetWishListResponse), userState);
+            Call("SetWishList", controller, request, typeof(C2SSetWishListResponse), userState);
         }
     }
 
@@ -347,99 +404,102 @@ namespace protocol
     {
         public C2SChallengeService() : base("Challenge") { }
 
-        public void BuyTimes(CallBackInfo callBack, C2SChallengeBuyTimesRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SChallengeService { }
+
+        public void BuyTimes(IRpcController controller, C2SChallengeBuyTimesRequest request, object userState = null)
         {
-            Call("BuyTimes", callBack, request, typeof(C2SChallengeBuyTimesResponse), userState);
+            Call("BuyTimes", controller, request, typeof(C2SChallengeBuyTimesResponse), userState);
         }
 
-        public void ChallengeInfo(CallBackInfo callBack, C2SChallengeAllInfoRequest request, object userState = null)
+        public void ChallengeInfo(IRpcController controller, C2SChallengeAllInfoRequest request, object userState = null)
         {
-            Call("ChallengeInfo", callBack, request, typeof(C2SChallengeAllInfoResponse), userState);
+            Call("ChallengeInfo", controller, request, typeof(C2SChallengeAllInfoResponse), userState);
         }
 
-        public void ChallengePerfectReward(CallBackInfo callBack, C2SChallengePerfectRewardRequest request, object userState = null)
+        public void ChallengePerfectReward(IRpcController controller, C2SChallengePerfectRewardRequest request, object userState = null)
         {
-            Call("ChallengePerfectReward", callBack, request, typeof(C2SChallengePerfectRewardResponse), userState);
+            Call("ChallengePerfectReward", controller, request, typeof(C2SChallengePerfectRewardResponse), userState);
         }
 
-        public void ContestInfo(CallBackInfo callBack, C2SContestAllInfoRequest request, object userState = null)
+        public void ContestInfo(IRpcController controller, C2SContestAllInfoRequest request, object userState = null)
         {
-            Call("ContestInfo", callBack, request, typeof(C2SContestAllInfoResponse), userState);
+            Call("ContestInfo", controller, request, typeof(C2SContestAllInfoResponse), userState);
         }
 
-        public void FairylandInfo(CallBackInfo callBack, C2SFairylandAllInfoRequest request, object userState = null)
+        public void FairylandInfo(IRpcController controller, C2SFairylandAllInfoRequest request, object userState = null)
         {
-            Call("FairylandInfo", callBack, request, typeof(C2SFairylandAllInfoResponse), userState);
+            Call("FairylandInfo", controller, request, typeof(C2SFairylandAllInfoResponse), userState);
         }
 
-        public void FiveTrialInfo(CallBackInfo callBack, C2SFiveTrialInfoRequest request, object userState = null)
+        public void FiveTrialInfo(IRpcController controller, C2SFiveTrialInfoRequest request, object userState = null)
         {
-            Call("FiveTrialInfo", callBack, request, typeof(C2SFiveTrialInfoResponse), userState);
+            Call("FiveTrialInfo", controller, request, typeof(C2SFiveTrialInfoResponse), userState);
         }
 
-        public void FiveTrialWipeout(CallBackInfo callBack, C2SFiveTrialWipeoutRequest request, object userState = null)
+        public void FiveTrialWipeout(IRpcController controller, C2SFiveTrialWipeoutRequest request, object userState = null)
         {
-            Call("FiveTrialWipeout", callBack, request, typeof(C2SFiveTrialWipeoutResponse), userState);
+            Call("FiveTrialWipeout", controller, request, typeof(C2SFiveTrialWipeoutResponse), userState);
         }
 
-        public void RunningHeroCopyReward(CallBackInfo callBack, C2SRunningHeroCopyRewardRequest request, object userState = null)
+        public void RunningHeroCopyReward(IRpcController controller, C2SRunningHeroCopyRewardRequest request, object userState = null)
         {
-            Call("RunningHeroCopyReward", callBack, request, typeof(C2SRunningHeroCopyRewardResponse), userState);
+            Call("RunningHeroCopyReward", controller, request, typeof(C2SRunningHeroCopyRewardResponse), userState);
         }
 
-        public void RunningHeroCopyWipeOut(CallBackInfo callBack, C2SWipeoutRunningHeroRequest request, object userState = null)
+        public void RunningHeroCopyWipeOut(IRpcController controller, C2SWipeoutRunningHeroRequest request, object userState = null)
         {
-            Call("RunningHeroCopyWipeOut", callBack, request, typeof(C2SWipeoutRunningHeroResponse), userState);
+            Call("RunningHeroCopyWipeOut", controller, request, typeof(C2SWipeoutRunningHeroResponse), userState);
         }
 
-        public void RunningHeroInfo(CallBackInfo callBack, C2SRunningHeroAllInfoRequest request, object userState = null)
+        public void RunningHeroInfo(IRpcController controller, C2SRunningHeroAllInfoRequest request, object userState = null)
         {
-            Call("RunningHeroInfo", callBack, request, typeof(C2SRunningHeroAllInfoResponse), userState);
+            Call("RunningHeroInfo", controller, request, typeof(C2SRunningHeroAllInfoResponse), userState);
         }
 
-        public void RunningHeroPerfectAreaReward(CallBackInfo callBack, C2SRunningHeroPerfectAreaRewardRequest request, object userState = null)
+        public void RunningHeroPerfectAreaReward(IRpcController controller, C2SRunningHeroPerfectAreaRewardRequest request, object userState = null)
         {
-            Call("RunningHeroPerfectAreaReward", callBack, request, typeof(C2SRunningHeroPerfectAreaRewardResponse), userState);
+            Call("RunningHeroPerfectAreaReward", controller, request, typeof(C2SRunningHeroPerfectAreaRewardResponse), userState);
         }
 
-        public void RunningHeroResetCopy(CallBackInfo callBack, C2SRunningHeroResetCopyRequest request, object userState = null)
+        public void RunningHeroResetCopy(IRpcController controller, C2SRunningHeroResetCopyRequest request, object userState = null)
         {
-            Call("RunningHeroResetCopy", callBack, request, typeof(C2SRunningHeroResetCopyResponse), userState);
+            Call("RunningHeroResetCopy", controller, request, typeof(C2SRunningHeroResetCopyResponse), userState);
         }
 
-        public void RunningHeroSetBuddy(CallBackInfo callBack, C2SRunningHeroSetBuddyRequest request, object userState = null)
+        public void RunningHeroSetBuddy(IRpcController controller, C2SRunningHeroSetBuddyRequest request, object userState = null)
         {
-            Call("RunningHeroSetBuddy", callBack, request, typeof(C2SRunningHeroSetBuddyResponse), userState);
+            Call("RunningHeroSetBuddy", controller, request, typeof(C2SRunningHeroSetBuddyResponse), userState);
         }
 
-        public void TowerGet(CallBackInfo callBack, C2STowerGetRequest request, object userState = null)
+        public void TowerGet(IRpcController controller, C2STowerGetRequest request, object userState = null)
         {
-            Call("TowerGet", callBack, request, typeof(C2STowerGetResponse), userState);
+            Call("TowerGet", controller, request, typeof(C2STowerGetResponse), userState);
         }
 
-        public void TowerReward(CallBackInfo callBack, C2STowerRewardRequest request, object userState = null)
+        public void TowerReward(IRpcController controller, C2STowerRewardRequest request, object userState = null)
         {
-            Call("TowerReward", callBack, request, typeof(C2STowerRewardResponse), userState);
+            Call("TowerReward", controller, request, typeof(C2STowerRewardResponse), userState);
         }
 
-        public void TreasureInfo(CallBackInfo callBack, C2STreasureAllInfoRequest request, object userState = null)
+        public void TreasureInfo(IRpcController controller, C2STreasureAllInfoRequest request, object userState = null)
         {
-            Call("TreasureInfo", callBack, request, typeof(C2STreasureAllInfoResponse), userState);
+            Call("TreasureInfo", controller, request, typeof(C2STreasureAllInfoResponse), userState);
         }
 
-        public void Visit(CallBackInfo callBack, C2SChallengeVisitRequest request, object userState = null)
+        public void Visit(IRpcController controller, C2SChallengeVisitRequest request, object userState = null)
         {
-            Call("Visit", callBack, request, typeof(C2SChallengeVisitResponse), userState);
+            Call("Visit", controller, request, typeof(C2SChallengeVisitResponse), userState);
         }
 
-        public void WipeOut(CallBackInfo callBack, C2SChallengeWipeoutRequest request, object userState = null)
+        public void WipeOut(IRpcController controller, C2SChallengeWipeoutRequest request, object userState = null)
         {
-            Call("WipeOut", callBack, request, typeof(C2SChallengeWipeoutResponse), userState);
+            Call("WipeOut", controller, request, typeof(C2SChallengeWipeoutResponse), userState);
         }
 
-        public void WorldBossInfo(CallBackInfo callBack, C2SWorldBossInfoRequest request, object userState = null)
+        public void WorldBossInfo(IRpcController controller, C2SWorldBossInfoRequest request, object userState = null)
         {
-            Call("WorldBossInfo", callBack, request, typeof(C2SWorldBossInfoResponse), userState);
+            Call("WorldBossInfo", controller, request, typeof(C2SWorldBossInfoResponse), userState);
         }
     }
 
@@ -447,14 +507,17 @@ namespace protocol
     {
         public C2SChatService() : base("Chat") { }
 
-        public void ChatMessage(CallBackInfo callBack, C2SChatMessageRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SChatService { }
+
+        public void ChatMessage(IRpcController controller, C2SChatMessageRequest request, object userState = null)
         {
-            Call("ChatMessage", callBack, request, typeof(C2SChatMessageResponse), userState);
+            Call("ChatMessage", controller, request, typeof(C2SChatMessageResponse), userState);
         }
 
-        public void GetTopMessage(CallBackInfo callBack, C2SGetTopMessageRequest request, object userState = null)
+        public void GetTopMessage(IRpcController controller, C2SGetTopMessageRequest request, object userState = null)
         {
-            Call("GetTopMessage", callBack, request, typeof(C2SGetTopMessageResponse), userState);
+            Call("GetTopMessage", controller, request, typeof(C2SGetTopMessageResponse), userState);
         }
     }
 
@@ -462,44 +525,47 @@ namespace protocol
     {
         public C2SCollectionService() : base("Collection") { }
 
-        public void ActivateBuddy(CallBackInfo callBack, C2SCollectionActivateBuddyRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SCollectionService { }
+
+        public void ActivateBuddy(IRpcController controller, C2SCollectionActivateBuddyRequest request, object userState = null)
         {
-            Call("ActivateBuddy", callBack, request, typeof(C2SCollectionActivateBuddyResponse), userState);
+            Call("ActivateBuddy", controller, request, typeof(C2SCollectionActivateBuddyResponse), userState);
         }
 
-        public void ActivateRelic(CallBackInfo callBack, C2SCollectionActivateRelicRequest request, object userState = null)
+        public void ActivateRelic(IRpcController controller, C2SCollectionActivateRelicRequest request, object userState = null)
         {
-            Call("ActivateRelic", callBack, request, typeof(C2SCollectionActivateRelicResponse), userState);
+            Call("ActivateRelic", controller, request, typeof(C2SCollectionActivateRelicResponse), userState);
         }
 
-        public void ActivateTies(CallBackInfo callBack, C2SCollectionActivateTiesRequest request, object userState = null)
+        public void ActivateTies(IRpcController controller, C2SCollectionActivateTiesRequest request, object userState = null)
         {
-            Call("ActivateTies", callBack, request, typeof(C2SCollectionActivateTiesResponse), userState);
+            Call("ActivateTies", controller, request, typeof(C2SCollectionActivateTiesResponse), userState);
         }
 
-        public void CollectionInfo(CallBackInfo callBack, C2SCollectionInfoRequest request, object userState = null)
+        public void CollectionInfo(IRpcController controller, C2SCollectionInfoRequest request, object userState = null)
         {
-            Call("CollectionInfo", callBack, request, typeof(C2SCollectionInfoResponse), userState);
+            Call("CollectionInfo", controller, request, typeof(C2SCollectionInfoResponse), userState);
         }
 
-        public void CollectionTaskReward(CallBackInfo callBack, C2SCollectionTaskRewardRequest request, object userState = null)
+        public void CollectionTaskReward(IRpcController controller, C2SCollectionTaskRewardRequest request, object userState = null)
         {
-            Call("CollectionTaskReward", callBack, request, typeof(C2SCollectionTaskRewardResponse), userState);
+            Call("CollectionTaskReward", controller, request, typeof(C2SCollectionTaskRewardResponse), userState);
         }
 
-        public void GetCollectionPoint(CallBackInfo callBack, C2SGetCollectionPointRequest request, object userState = null)
+        public void GetCollectionPoint(IRpcController controller, C2SGetCollectionPointRequest request, object userState = null)
         {
-            Call("GetCollectionPoint", callBack, request, typeof(C2SGetCollectionPointResponse), userState);
+            Call("GetCollectionPoint", controller, request, typeof(C2SGetCollectionPointResponse), userState);
         }
 
-        public void LevelUp(CallBackInfo callBack, C2SCollectionLevelUpRequest request, object userState = null)
+        public void LevelUp(IRpcController controller, C2SCollectionLevelUpRequest request, object userState = null)
         {
-            Call("LevelUp", callBack, request, typeof(C2SCollectionLevelUpResponse), userState);
+            Call("LevelUp", controller, request, typeof(C2SCollectionLevelUpResponse), userState);
         }
 
-        public void RelicReward(CallBackInfo callBack, C2SCollectionRelicRewardRequest request, object userState = null)
+        public void RelicReward(IRpcController controller, C2SCollectionRelicRewardRequest request, object userState = null)
         {
-            Call("RelicReward", callBack, request, typeof(C2SCollectionRelicRewardResponse), userState);
+            Call("RelicReward", controller, request, typeof(C2SCollectionRelicRewardResponse), userState);
         }
     }
 
@@ -507,9 +573,12 @@ namespace protocol
     {
         public C2SCommonService() : base("Common") { }
 
-        public void HotMisc(CallBackInfo callBack, C2SHotMiscRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SCommonService { }
+
+        public void HotMisc(IRpcController controller, C2SHotMiscRequest request, object userState = null)
         {
-            Call("HotMisc", callBack, request, typeof(C2SHotMiscResponse), userState);
+            Call("HotMisc", controller, request, typeof(C2SHotMiscResponse), userState);
         }
     }
 
@@ -517,29 +586,37 @@ namespace protocol
     {
         public C2SCopyService() : base("Copy") { }
 
-        public void CopyAllInfo(CallBackInfo callBack, C2SCopyAllInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SCopyService { }
+
+        public void CopyAllInfo(IRpcController controller, C2SCopyAllInfoRequest request, object userState = null)
         {
-            Call("CopyAllInfo", callBack, request, typeof(C2SCopyAllInfoResponse), userState);
+            Call("CopyAllInfo", controller, request, typeof(C2SCopyAllInfoResponse), userState);
         }
 
-        public void DrawGroupReward(CallBackInfo callBack, C2SCopyDrawGroupRewardRequest request, object userState = null)
+        public void DrawGroupReward(IRpcController controller, C2SCopyDrawGroupRewardRequest request, object userState = null)
         {
-            Call("DrawGroupReward", callBack, request, typeof(C2SCopyDrawGroupRewardResponse), userState);
+            Call("DrawGroupReward", controller, request, typeof(C2SCopyDrawGroupRewardResponse), userState);
         }
 
-        public void GroupPos(CallBackInfo callBack, C2SGroupPosRequest request, object userState = null)
+        public void GroupPos(IRpcController controller, C2SGroupPosRequest request, object userState = null)
         {
-            Call("GroupPos", callBack, request, typeof(C2SGroupPosResponse), userState);
+            Call("GroupPos", controller, request, typeof(C2SGroupPosResponse), userState);
         }
 
-        public void GroupUnlockAnimation(CallBackInfo callBack, C2SGroupUnlockAnimationRequest request, object userState = null)
+        public void GroupUnlockAnimation(IRpcController controller, C2SGroupUnlockAnimationRequest request, object userState = null)
         {
-            Call("GroupUnlockAnimation", callBack, request, typeof(C2SGroupUnlockAnimationResponse), userState);
+            Call("GroupUnlockAnimation", controller, request, typeof(C2SGroupUnlockAnimationResponse), userState);
         }
 
-        public void ThreeStarReward(CallBackInfo callBack, C2SCopyThreeStarRewardRequest request, object userState = null)
+        public void ThreeStarReward(IRpcController controller, C2SCopyThreeStarRewardRequest request, object userState = null)
         {
-            Call("ThreeStarReward", callBack, request, typeof(C2SCopyThreeStarRewardResponse), userState);
+            Call("ThreeStarReward", controller, request, typeof(C2SCopyThreeStarRewardResponse), userState);
+        }
+
+        public void WipeOut(IRpcController controller, C2SCopyWipeoutRequest request, object userState = null)
+        {
+            Call("WipeOut", controller, request, typeof(C2SCopyWipeoutResponse), userState);
         }
     }
 
@@ -547,24 +624,27 @@ namespace protocol
     {
         public C2SDynamicService() : base("Dynamic") { }
 
-        public void DrawSectionReward(CallBackInfo callBack, C2SDrawSectionRewardRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SDynamicService { }
+
+        public void DrawSectionReward(IRpcController controller, C2SDrawSectionRewardRequest request, object userState = null)
         {
-            Call("DrawSectionReward", callBack, request, typeof(C2SDrawSectionRewardResponse), userState);
+            Call("DrawSectionReward", controller, request, typeof(C2SDrawSectionRewardResponse), userState);
         }
 
-        public void LevelTeamAllInfo(CallBackInfo callBack, C2SLevelTeamAllInfoRequest request, object userState = null)
+        public void LevelTeamAllInfo(IRpcController controller, C2SLevelTeamAllInfoRequest request, object userState = null)
         {
-            Call("LevelTeamAllInfo", callBack, request, typeof(C2SLevelTeamAllInfoResponse), userState);
+            Call("LevelTeamAllInfo", controller, request, typeof(C2SLevelTeamAllInfoResponse), userState);
         }
 
-        public void PKAllInfo(CallBackInfo callBack, C2SPKAllInfoRequest request, object userState = null)
+        public void PKAllInfo(IRpcController controller, C2SPKAllInfoRequest request, object userState = null)
         {
-            Call("PKAllInfo", callBack, request, typeof(C2SPKAllInfoResponse), userState);
+            Call("PKAllInfo", controller, request, typeof(C2SPKAllInfoResponse), userState);
         }
 
-        public void TopSportsInfo(CallBackInfo callBack, C2STopSportsAllInfoRequest request, object userState = null)
+        public void TopSportsInfo(IRpcController controller, C2STopSportsAllInfoRequest request, object userState = null)
         {
-            Call("TopSportsInfo", callBack, request, typeof(C2STopSportsAllInfoResponse), userState);
+            Call("TopSportsInfo", controller, request, typeof(C2STopSportsAllInfoResponse), userState);
         }
     }
 
@@ -572,19 +652,22 @@ namespace protocol
     {
         public C2SGateChtService() : base("GateCht") { }
 
-        public void Auth(CallBackInfo callBack, C2ChtAuthRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SGateChtService { }
+
+        public void Auth(IRpcController controller, C2ChtAuthRequest request, object userState = null)
         {
-            Call("Auth", callBack, request, typeof(C2ChtAuthResponse), userState);
+            Call("Auth", controller, request, typeof(C2ChtAuthResponse), userState);
         }
 
-        public void EnterRoom(CallBackInfo callBack, C2ChtEnterRoomRequest request, object userState = null)
+        public void EnterRoom(IRpcController controller, C2ChtEnterRoomRequest request, object userState = null)
         {
-            Call("EnterRoom", callBack, request, typeof(C2ChtEnterRoomResponse), userState);
+            Call("EnterRoom", controller, request, typeof(C2ChtEnterRoomResponse), userState);
         }
 
-        public void LeaveRoom(CallBackInfo callBack, C2ChtLeaveRoomRequest request, object userState = null)
+        public void LeaveRoom(IRpcController controller, C2ChtLeaveRoomRequest request, object userState = null)
         {
-            Call("LeaveRoom", callBack, request, typeof(C2ChtLeaveRoomResponse), userState);
+            Call("LeaveRoom", controller, request, typeof(C2ChtLeaveRoomResponse), userState);
         }
     }
 
@@ -592,9 +675,12 @@ namespace protocol
     {
         public C2SGateService() : base("Gate") { }
 
-        public void CloseSession(CallBackInfo callBack, C2NCloseSessionRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SGateService { }
+
+        public void CloseSession(IRpcController controller, C2NCloseSessionRequest request, object userState = null)
         {
-            Call("CloseSession", callBack, request, typeof(C2NCloseSessionResponse), userState);
+            Call("CloseSession", controller, request, typeof(C2NCloseSessionResponse), userState);
         }
     }
 
@@ -602,9 +688,12 @@ namespace protocol
     {
         public C2SGMSService() : base("GMS") { }
 
-        public void GmCmd(CallBackInfo callBack, C2SGmCmdRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SGMSService { }
+
+        public void GmCmd(IRpcController controller, C2SGmCmdRequest request, object userState = null)
         {
-            Call("GmCmd", callBack, request, typeof(C2SGmCmdResponse), userState);
+            Call("GmCmd", controller, request, typeof(C2SGmCmdResponse), userState);
         }
     }
 
@@ -612,9 +701,12 @@ namespace protocol
     {
         public C2SGuideService() : base("Guide") { }
 
-        public void SettingsInfo(CallBackInfo callBack, C2SGuideSettingsInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SGuideService { }
+
+        public void SettingsInfo(IRpcController controller, C2SGuideSettingsInfoRequest request, object userState = null)
         {
-            Call("SettingsInfo", callBack, request, typeof(C2SGuideSettingsInfoResponse), userState);
+            Call("SettingsInfo", controller, request, typeof(C2SGuideSettingsInfoResponse), userState);
         }
     }
 
@@ -622,134 +714,187 @@ namespace protocol
     {
         public C2SGuildService() : base("Guild") { }
 
-        public void ApplyGuild(CallBackInfo callBack, C2SGuildApplyGuildRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SGuildService { }
+
+        public void ApplyGuild(IRpcController controller, C2SGuildApplyGuildRequest request, object userState = null)
         {
-            Call("ApplyGuild", callBack, request, typeof(C2SGuildApplyGuildResponse), userState);
+            Call("ApplyGuild", controller, request, typeof(C2SGuildApplyGuildResponse), userState);
         }
 
-        public void ApplyList(CallBackInfo callBack, C2SGuildApplyListRequest request, object userState = null)
+        public void ApplyList(IRpcController controller, C2SGuildApplyListRequest request, object userState = null)
         {
-            Call("ApplyList", callBack, request, typeof(C2SGuildApplyListResponse), userState);
+            Call("ApplyList", controller, request, typeof(C2SGuildApplyListResponse), userState);
         }
 
-        public void AppointMember(CallBackInfo callBack, C2SGuildAppointMemberRequest request, object userState = null)
+        public void AppointMember(IRpcController controller, C2SGuildAppointMemberRequest request, object userState = null)
         {
-            Call("AppointMember", callBack, request, typeof(C2SGuildAppointMemberResponse), userState);
+            Call("AppointMember", controller, request, typeof(C2SGuildAppointMemberResponse), userState);
         }
 
-        public void AuditList(CallBackInfo callBack, C2SGuildAuditListRequest request, object userState = null)
+        public void AuditList(IRpcController controller, C2SGuildAuditListRequest request, object userState = null)
         {
-            Call("AuditList", callBack, request, typeof(C2SGuildAuditListResponse), userState);
+            Call("AuditList", controller, request, typeof(C2SGuildAuditListResponse), userState);
         }
 
-        public void BattleTimesInfo(CallBackInfo callBack, C2SGuildBattleTimesInfoRequest request, object userState = null)
+        public void BattleTimesInfo(IRpcController controller, C2SGuildBattleTimesInfoRequest request, object userState = null)
         {
-            Call("BattleTimesInfo", callBack, request, typeof(C2SGuildBattleTimesInfoResponse), userState);
+            Call("BattleTimesInfo", controller, request, typeof(C2SGuildBattleTimesInfoResponse), userState);
         }
 
-        public void ChangeAnnouncement(CallBackInfo callBack, C2SGuildChangeAnnouncementRequest request, object userState = null)
+        public void BuildInfo(IRpcController controller, C2SGuildBuildInfoRequest request, object userState = null)
         {
-            Call("ChangeAnnouncement", callBack, request, typeof(C2SGuildChangeAnnouncementResponse), userState);
+            Call("BuildInfo", controller, request, typeof(C2SGuildBuildInfoResponse), userState);
         }
 
-        public void CopyAllInfo(CallBackInfo callBack, C2SGuildCopyAllInfoRequest request, object userState = null)
+        public void ChangeAnnouncement(IRpcController controller, C2SGuildChangeAnnouncementRequest request, object userState = null)
         {
-            Call("CopyAllInfo", callBack, request, typeof(C2SGuildCopyAllInfoResponse), userState);
+            Call("ChangeAnnouncement", controller, request, typeof(C2SGuildChangeAnnouncementResponse), userState);
         }
 
-        public void CreateGuild(CallBackInfo callBack, C2SGuildCreateGuildRequest request, object userState = null)
+        public void ClaimDonateCountReward(IRpcController controller, C2SGuildClaimDonateCountRewardRequest request, object userState = null)
         {
-            Call("CreateGuild", callBack, request, typeof(C2SGuildCreateGuildResponse), userState);
+            Call("ClaimDonateCountReward", controller, request, typeof(C2SGuildClaimDonateCountRewardResponse), userState);
         }
 
-        public void DamageRank(CallBackInfo callBack, C2SGuildDamageRankRequest request, object userState = null)
+        public void CopyAllInfo(IRpcController controller, C2SGuildCopyAllInfoRequest request, object userState = null)
         {
-            Call("DamageRank", callBack, request, typeof(C2SGuildDamageRankResponse), userState);
+            Call("CopyAllInfo", controller, request, typeof(C2SGuildCopyAllInfoResponse), userState);
         }
 
-        public void DamageRankThumbsUp(CallBackInfo callBack, C2SGuildDamageRankThumbsUpRequest request, object userState = null)
+        public void CreateGuild(IRpcController controller, C2SGuildCreateGuildRequest request, object userState = null)
         {
-            Call("DamageRankThumbsUp", callBack, request, typeof(C2SGuildDamageRankThumbsUpResponse), userState);
+            Call("CreateGuild", controller, request, typeof(C2SGuildCreateGuildResponse), userState);
         }
 
-        public void DismissMember(CallBackInfo callBack, C2SGuildDismissMemberRequest request, object userState = null)
+        public void DamageRank(IRpcController controller, C2SGuildDamageRankRequest request, object userState = null)
         {
-            Call("DismissMember", callBack, request, typeof(C2SGuildDismissMemberResponse), userState);
+            Call("DamageRank", controller, request, typeof(C2SGuildDamageRankResponse), userState);
         }
 
-        public void Donate(CallBackInfo callBack, C2SGuildDonateRequest request, object userState = null)
+        public void DamageRankThumbsUp(IRpcController controller, C2SGuildDamageRankThumbsUpRequest request, object userState = null)
         {
-            Call("Donate", callBack, request, typeof(C2SGuildDonateResponse), userState);
+            Call("DamageRankThumbsUp", controller, request, typeof(C2SGuildDamageRankThumbsUpResponse), userState);
         }
 
-        public void EventInfo(CallBackInfo callBack, C2SGuildEventInfoRequest request, object userState = null)
+        public void DismissMember(IRpcController controller, C2SGuildDismissMemberRequest request, object userState = null)
         {
-            Call("EventInfo", callBack, request, typeof(C2SGuildEventInfoResponse), userState);
+            Call("DismissMember", controller, request, typeof(C2SGuildDismissMemberResponse), userState);
         }
 
-        public void ExerciseSkillInfo(CallBackInfo callBack, C2SGuildExerciseSkillInfoRequest request, object userState = null)
+        public void Donate(IRpcController controller, C2SGuildDonateRequest request, object userState = null)
         {
-            Call("ExerciseSkillInfo", callBack, request, typeof(C2SGuildExerciseSkillInfoResponse), userState);
+            Call("Donate", controller, request, typeof(C2SGuildDonateResponse), userState);
         }
 
-        public void GuildChallengeInfo(CallBackInfo callBack, C2SGuildChallengeInfoRequest request, object userState = null)
+        public void DonateInfo(IRpcController controller, C2SGuildDonateInfoRequest request, object userState = null)
         {
-            Call("GuildChallengeInfo", callBack, request, typeof(C2SGuildChallengeInfoResponse), userState);
+            Call("DonateInfo", controller, request, typeof(C2SGuildDonateInfoResponse), userState);
         }
 
-        public void GuildChangeName(CallBackInfo callBack, C2SGuildChangeNameRequest request, object userState = null)
+        public void EventInfo(IRpcController controller, C2SGuildEventInfoRequest request, object userState = null)
         {
-            Call("GuildChangeName", callBack, request, typeof(C2SGuildChangeNameResponse), userState);
+            Call("EventInfo", controller, request, typeof(C2SGuildEventInfoResponse), userState);
         }
 
-        public void GuildInfo(CallBackInfo callBack, C2SGuildGuildInfoRequest request, object userState = null)
+        public void ExerciseSkillInfo(IRpcController controller, C2SGuildExerciseSkillInfoRequest request, object userState = null)
         {
-            Call("GuildInfo", callBack, request, typeof(C2SGuildGuildInfoResponse), userState);
+            Call("ExerciseSkillInfo", controller, request, typeof(C2SGuildExerciseSkillInfoResponse), userState);
         }
 
-        public void GuildList(CallBackInfo callBack, C2SGuildGuildListRequest request, object userState = null)
+        public void GuildChallengeInfo(IRpcController controller, C2SGuildChallengeInfoRequest request, object userState = null)
         {
-            Call("GuildList", callBack, request, typeof(C2SGuildGuildListResponse), userState);
+            Call("GuildChallengeInfo", controller, request, typeof(C2SGuildChallengeInfoResponse), userState);
         }
 
-        public void GuildTreasureReward(CallBackInfo callBack, C2SGuildTreasureRewardRequest request, object userState = null)
+        public void GuildChangeName(IRpcController controller, C2SGuildChangeNameRequest request, object userState = null)
         {
-            Call("GuildTreasureReward", callBack, request, typeof(C2SGuildTreasureRewardResponse), userState);
+            Call("GuildChangeName", controller, request, typeof(C2SGuildChangeNameResponse), userState);
         }
 
-        public void MarkHeroesWarCity(CallBackInfo callBack, C2SGuildMarkHeroesWarCityRequest request, object userState = null)
+        public void GuildInfo(IRpcController controller, C2SGuildGuildInfoRequest request, object userState = null)
         {
-            Call("MarkHeroesWarCity", callBack, request, typeof(C2SGuildMarkHeroesWarCityResponse), userState);
+            Call("GuildInfo", controller, request, typeof(C2SGuildGuildInfoResponse), userState);
         }
 
-        public void MemberList(CallBackInfo callBack, C2SGuildMemberListRequest request, object userState = null)
+        public void GuildList(IRpcController controller, C2SGuildGuildListRequest request, object userState = null)
         {
-            Call("MemberList", callBack, request, typeof(C2SGuildMemberListResponse), userState);
+            Call("GuildList", controller, request, typeof(C2SGuildGuildListResponse), userState);
         }
 
-        public void ProgressReward(CallBackInfo callBack, C2SGuildProgressRewardRequest request, object userState = null)
+        public void GuildSetCheckType(IRpcController controller, C2SGuildSetCheckTypeRequest request, object userState = null)
         {
-            Call("ProgressReward", callBack, request, typeof(C2SGuildProgressRewardResponse), userState);
+            Call("GuildSetCheckType", controller, request, typeof(C2SGuildSetCheckTypeResponse), userState);
         }
 
-        public void QuitGuild(CallBackInfo callBack, C2SGuildQuitGuildRequest request, object userState = null)
+        public void GuildTreasure(IRpcController controller, C2SGuildTreasureRequest request, object userState = null)
         {
-            Call("QuitGuild", callBack, request, typeof(C2SGuildQuitGuildResponse), userState);
+            Call("GuildTreasure", controller, request, typeof(C2SGuildTreasureResponse), userState);
         }
 
-        public void ReplyApply(CallBackInfo callBack, C2SGuildReplyApplyRequest request, object userState = null)
+        public void GuildTreasureDivide(IRpcController controller, C2SGuildTreasureDivideRequest request, object userState = null)
         {
-            Call("ReplyApply", callBack, request, typeof(C2SGuildReplyApplyResponse), userState);
+            Call("GuildTreasureDivide", controller, request, typeof(C2SGuildTreasureDivideResponse), userState);
         }
 
-        public void TransferLeader(CallBackInfo callBack, C2SGuildTransferLeaderRequest request, object userState = null)
+        public void GuildTreasureReward(IRpcController controller, C2SGuildTreasureRewardRequest request, object userState = null)
         {
-            Call("TransferLeader", callBack, request, typeof(C2SGuildTransferLeaderResponse), userState);
+            Call("GuildTreasureReward", controller, request, typeof(C2SGuildTreasureRewardResponse), userState);
         }
 
-        public void UpgradeExerciseSkill(CallBackInfo callBack, C2SGuildUpgradeExerciseSkillRequest request, object userState = null)
+        public void GuildTreasureSetUp(IRpcController controller, C2SGuildTreasureSetUpRequest request, object userState = null)
         {
-            Call("UpgradeExerciseSkill", callBack, request, typeof(C2SGuildUpgradeExerciseSkillResponse), userState);
+            Call("GuildTreasureSetUp", controller, request, typeof(C2SGuildTreasureSetUpResponse), userState);
+        }
+
+        public void MarkHeroesWarCity(IRpcController controller, C2SGuildMarkHeroesWarCityRequest request, object userState = null)
+        {
+            Call("MarkHeroesWarCity", controller, request, typeof(C2SGuildMarkHeroesWarCityResponse), userState);
+        }
+
+        public void MemberList(IRpcController controller, C2SGuildMemberListRequest request, object userState = null)
+        {
+            Call("MemberList", controller, request, typeof(C2SGuildMemberListResponse), userState);
+        }
+
+        public void ProgressReward(IRpcController controller, C2SGuildProgressRewardRequest request, object userState = null)
+        {
+            Call("ProgressReward", controller, request, typeof(C2SGuildProgressRewardResponse), userState);
+        }
+
+        public void QuitGuild(IRpcController controller, C2SGuildQuitGuildRequest request, object userState = null)
+        {
+            Call("QuitGuild", controller, request, typeof(C2SGuildQuitGuildResponse), userState);
+        }
+
+        public void ReplyApply(IRpcController controller, C2SGuildReplyApplyRequest request, object userState = null)
+        {
+            Call("ReplyApply", controller, request, typeof(C2SGuildReplyApplyResponse), userState);
+        }
+
+        public void SubmitMission(IRpcController controller, C2SGuildSubmitMissionRequest request, object userState = null)
+        {
+            Call("SubmitMission", controller, request, typeof(C2SGuildSubmitMissionResponse), userState);
+        }
+
+        public void TransferLeader(IRpcController controller, C2SGuildTransferLeaderRequest request, object userState = null)
+        {
+            Call("TransferLeader", controller, request, typeof(C2SGuildTransferLeaderResponse), userState);
+        }
+
+        public void UpgradeExerciseSkill(IRpcController controller, C2SGuildUpgradeExerciseSkillRequest request, object userState = null)
+        {
+            Call("UpgradeExerciseSkill", controller, request, typeof(C2SGuildUpgradeExerciseSkillResponse), userState);
+        }
+
+        public void UpgradeSkill(IRpcController controller, C2SGuildUpgradeSkillRequest request, object userState = null)
+        {
+            Call("UpgradeSkill", controller, request, typeof(C2SGuildUpgradeSkillResponse), userState);
+        }
+
+        public void UpgradeTech(IRpcController controller, C2SGuildUpgradeTechRequest request, object userState = null)
+        {
+            Call("UpgradeTech", controller, request, typeof(C2SGuildUpgradeTechResponse), userState);
         }
     }
 
@@ -757,69 +902,72 @@ namespace protocol
     {
         public C2SHeroesWarService() : base("HeroesWar") { }
 
-        public void GetHeroesWarInfo(CallBackInfo callBack, C2SHeroesWarInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SHeroesWarService { }
+
+        public void GetHeroesWarInfo(IRpcController controller, C2SHeroesWarInfoRequest request, object userState = null)
         {
-            Call("GetHeroesWarInfo", callBack, request, typeof(C2SHeroesWarInfoResponse), userState);
+            Call("GetHeroesWarInfo", controller, request, typeof(C2SHeroesWarInfoResponse), userState);
         }
 
-        public void HeroesWarBattle(CallBackInfo callBack, C2SHeroesWarBattleRequest request, object userState = null)
+        public void HeroesWarBattle(IRpcController controller, C2SHeroesWarBattleRequest request, object userState = null)
         {
-            Call("HeroesWarBattle", callBack, request, typeof(C2SHeroesWarBattleResponse), userState);
+            Call("HeroesWarBattle", controller, request, typeof(C2SHeroesWarBattleResponse), userState);
         }
 
-        public void HeroesWarBattleRecord(CallBackInfo callBack, C2SHeroesWarBattleRecordRequest request, object userState = null)
+        public void HeroesWarBattleRecord(IRpcController controller, C2SHeroesWarBattleRecordRequest request, object userState = null)
         {
-            Call("HeroesWarBattleRecord", callBack, request, typeof(C2SHeroesWarBattleRecordResponse), userState);
+            Call("HeroesWarBattleRecord", controller, request, typeof(C2SHeroesWarBattleRecordResponse), userState);
         }
 
-        public void HeroesWarBuyTimes(CallBackInfo callBack, C2SHeroesWarBuyTimesRequest request, object userState = null)
+        public void HeroesWarBuyTimes(IRpcController controller, C2SHeroesWarBuyTimesRequest request, object userState = null)
         {
-            Call("HeroesWarBuyTimes", callBack, request, typeof(C2SHeroesWarBuyTimesResponse), userState);
+            Call("HeroesWarBuyTimes", controller, request, typeof(C2SHeroesWarBuyTimesResponse), userState);
         }
 
-        public void HeroesWarChangeBuddy(CallBackInfo callBack, C2SHeroesWarChangeBuddyRequest request, object userState = null)
+        public void HeroesWarChangeBuddy(IRpcController controller, C2SHeroesWarChangeBuddyRequest request, object userState = null)
         {
-            Call("HeroesWarChangeBuddy", callBack, request, typeof(C2SHeroesWarChangeBuddyResponse), userState);
+            Call("HeroesWarChangeBuddy", controller, request, typeof(C2SHeroesWarChangeBuddyResponse), userState);
         }
 
-        public void HeroesWarCheckLock(CallBackInfo callBack, C2SHeroesWarCheckLockRequest request, object userState = null)
+        public void HeroesWarCheckLock(IRpcController controller, C2SHeroesWarCheckLockRequest request, object userState = null)
         {
-            Call("HeroesWarCheckLock", callBack, request, typeof(C2SHeroesWarCheckLockResponse), userState);
+            Call("HeroesWarCheckLock", controller, request, typeof(C2SHeroesWarCheckLockResponse), userState);
         }
 
-        public void HeroesWarCityInfo(CallBackInfo callBack, C2SHeroesWarCityInfoRequest request, object userState = null)
+        public void HeroesWarCityInfo(IRpcController controller, C2SHeroesWarCityInfoRequest request, object userState = null)
         {
-            Call("HeroesWarCityInfo", callBack, request, typeof(C2SHeroesWarCityInfoResponse), userState);
+            Call("HeroesWarCityInfo", controller, request, typeof(C2SHeroesWarCityInfoResponse), userState);
         }
 
-        public void HeroesWarClearCityCD(CallBackInfo callBack, C2SHeroesWarClearCityCdRequest request, object userState = null)
+        public void HeroesWarClearCityCD(IRpcController controller, C2SHeroesWarClearCityCdRequest request, object userState = null)
         {
-            Call("HeroesWarClearCityCD", callBack, request, typeof(C2SHeroesWarClearCityCdResponse), userState);
+            Call("HeroesWarClearCityCD", controller, request, typeof(C2SHeroesWarClearCityCdResponse), userState);
         }
 
-        public void HeroesWarCompareFight(CallBackInfo callBack, C2SHeroesWarCompareFightRequest request, object userState = null)
+        public void HeroesWarCompareFight(IRpcController controller, C2SHeroesWarCompareFightRequest request, object userState = null)
         {
-            Call("HeroesWarCompareFight", callBack, request, typeof(C2SHeroesWarCompareFightResponse), userState);
+            Call("HeroesWarCompareFight", controller, request, typeof(C2SHeroesWarCompareFightResponse), userState);
         }
 
-        public void HeroesWarIgnoreBattle(CallBackInfo callBack, C2SHeroesWarIgnoreBattleRequest request, object userState = null)
+        public void HeroesWarIgnoreBattle(IRpcController controller, C2SHeroesWarIgnoreBattleRequest request, object userState = null)
         {
-            Call("HeroesWarIgnoreBattle", callBack, request, typeof(C2SHeroesWarIgnoreBattleResponse), userState);
+            Call("HeroesWarIgnoreBattle", controller, request, typeof(C2SHeroesWarIgnoreBattleResponse), userState);
         }
 
-        public void HeroesWarPlayerBattleRecord(CallBackInfo callBack, C2SHeroesWarPlayerBattleRecordRequest request, object userState = null)
+        public void HeroesWarPlayerBattleRecord(IRpcController controller, C2SHeroesWarPlayerBattleRecordRequest request, object userState = null)
         {
-            Call("HeroesWarPlayerBattleRecord", callBack, request, typeof(C2SHeroesWarPlayerBattleRecordResponse), userState);
+            Call("HeroesWarPlayerBattleRecord", controller, request, typeof(C2SHeroesWarPlayerBattleRecordResponse), userState);
         }
 
-        public void HeroesWarRank(CallBackInfo callBack, C2SHeroesWarRankGetRequest request, object userState = null)
+        public void HeroesWarRank(IRpcController controller, C2SHeroesWarRankGetRequest request, object userState = null)
         {
-            Call("HeroesWarRank", callBack, request, typeof(C2SHeroesWarRankGetResponse), userState);
+            Call("HeroesWarRank", controller, request, typeof(C2SHeroesWarRankGetResponse), userState);
         }
 
-        public void HeroesWarTroopFight(CallBackInfo callBack, C2SHeroesWarTroopFightRequest request, object userState = null)
+        public void HeroesWarTroopFight(IRpcController controller, C2SHeroesWarTroopFightRequest request, object userState = null)
         {
-            Call("HeroesWarTroopFight", callBack, request, typeof(C2SHeroesWarTroopFightResponse), userState);
+            Call("HeroesWarTroopFight", controller, request, typeof(C2SHeroesWarTroopFightResponse), userState);
         }
     }
 
@@ -827,74 +975,107 @@ namespace protocol
     {
         public C2SItemService() : base("Item") { }
 
-        public void ClickItem(CallBackInfo callBack, C2SItemClickRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SItemService { }
+
+        public void BuyItem(IRpcController controller, C2SBuyItemRequest request, object userState = null)
         {
-            Call("ClickItem", callBack, request, typeof(C2SItemClickResponse), userState);
+            Call("BuyItem", controller, request, typeof(C2SBuyItemResponse), userState);
         }
 
-        public void CombieItem(CallBackInfo callBack, C2SItemCombieRequest request, object userState = null)
+        public void BuyItemInfo(IRpcController controller, C2SBuyItemInfoRequest request, object userState = null)
         {
-            Call("CombieItem", callBack, request, typeof(C2SItemCombieResponse), userState);
+            Call("BuyItemInfo", controller, request, typeof(C2SBuyItemInfoResponse), userState);
         }
 
-        public void DecomposeFightSoul(CallBackInfo callBack, C2SItemDecomposeFightSoulRequest request, object userState = null)
+        public void ClickItem(IRpcController controller, C2SItemClickRequest request, object userState = null)
         {
-            Call("DecomposeFightSoul", callBack, request, typeof(C2SItemDecomposeFightSoulResponse), userState);
+            Call("ClickItem", controller, request, typeof(C2SItemClickResponse), userState);
         }
 
-        public void DemonDecompose(CallBackInfo callBack, C2SDemonDecomposeRequest request, object userState = null)
+        public void CombieItem(IRpcController controller, C2SItemCombieRequest request, object userState = null)
         {
-            Call("DemonDecompose", callBack, request, typeof(C2SDemonDecomposeResponse), userState);
+            Call("CombieItem", controller, request, typeof(C2SItemCombieResponse), userState);
         }
 
-        public void DemonLevelUp(CallBackInfo callBack, C2SDemonLevelUpRequest request, object userState = null)
+        public void DecomposeFightSoul(IRpcController controller, C2SItemDecomposeFightSoulRequest request, object userState = null)
         {
-            Call("DemonLevelUp", callBack, request, typeof(C2SDemonLevelUpResponse), userState);
+            Call("DecomposeFightSoul", controller, request, typeof(C2SItemDecomposeFightSoulResponse), userState);
         }
 
-        public void FightSoulScoreLevelUp(CallBackInfo callBack, C2SFightSoulScoreLevelUpRequest request, object userState = null)
+        public void DemonAttrLock(IRpcController controller, C2SDemonAttrLockRequest request, object userState = null)
         {
-            Call("FightSoulScoreLevelUp", callBack, request, typeof(C2SFightSoulScoreLevelUpResponse), userState);
+            Call("DemonAttrLock", controller, request, typeof(C2SDemonAttrLockResponse), userState);
         }
 
-        public void FightSoulScoreStarUp(CallBackInfo callBack, C2SFightSoulScoreStarUpRequest request, object userState = null)
+        public void DemonDecompose(IRpcController controller, C2SDemonDecomposeRequest request, object userState = null)
         {
-            Call("FightSoulScoreStarUp", callBack, request, typeof(C2SFightSoulScoreStarUpResponse), userState);
+            Call("DemonDecompose", controller, request, typeof(C2SDemonDecomposeResponse), userState);
         }
 
-        public void FightSoulStarUp(CallBackInfo callBack, C2SFightSoulStarUpRequest request, object userState = null)
+        public void DemonLevelUp(IRpcController controller, C2SDemonLevelUpRequest request, object userState = null)
         {
-            Call("FightSoulStarUp", callBack, request, typeof(C2SFightSoulStarUpResponse), userState);
+            Call("DemonLevelUp", controller, request, typeof(C2SDemonLevelUpResponse), userState);
         }
 
-        public void ForgeInfo(CallBackInfo callBack, C2SItemForgeAllInfoRequest request, object userState = null)
+        public void DemonRefine(IRpcController controller, C2SDemonRefineRequest request, object userState = null)
         {
-            Call("ForgeInfo", callBack, request, typeof(C2SItemForgeAllInfoResponse), userState);
+            Call("DemonRefine", controller, request, typeof(C2SDemonRefineResponse), userState);
         }
 
-        public void OnekeyCombineStone(CallBackInfo callBack, C2SOnekeyCombineStoneRequest request, object userState = null)
+        public void DemonRefineResult(IRpcController controller, C2SDemonRefineResuleRequest request, object userState = null)
         {
-            Call("OnekeyCombineStone", callBack, request, typeof(C2SOnekeyConmbineStoneResponse), userState);
+            Call("DemonRefineResult", controller, request, typeof(C2SDemonRefineResuleResponse), userState);
         }
 
-        public void PutGateOnBattle(CallBackInfo callBack, C2SItemPutGateOnBattleRequest request, object userState = null)
+        public void DemonStarUp(IRpcController controller, C2SDemonStarUpRequest request, object userState = null)
         {
-            Call("PutGateOnBattle", callBack, request, typeof(C2SItemPutGateOnBattleResponse), userState);
+            Call("DemonStarUp", controller, request, typeof(C2SDemonStarUpResponse), userState);
         }
 
-        public void SellItem(CallBackInfo callBack, C2SItemSellRequest request, object userState = null)
+        public void FightSoulScoreLevelUp(IRpcController controller, C2SFightSoulScoreLevelUpRequest request, object userState = null)
         {
-            Call("SellItem", callBack, request, typeof(C2SItemSellResponse), userState);
+            Call("FightSoulScoreLevelUp", controller, request, typeof(C2SFightSoulScoreLevelUpResponse), userState);
         }
 
-        public void UpgradeFightSoul(CallBackInfo callBack, C2SItemUpgradeFightSoulRequest request, object userState = null)
+        public void FightSoulScoreStarUp(IRpcController controller, C2SFightSoulScoreStarUpRequest request, object userState = null)
         {
-            Call("UpgradeFightSoul", callBack, request, typeof(C2SItemUpgradeFightSoulResponse), userState);
+            Call("FightSoulScoreStarUp", controller, request, typeof(C2SFightSoulScoreStarUpResponse), userState);
         }
 
-        public void UseItem(CallBackInfo callBack, C2SItemUseRequest request, object userState = null)
+        public void FightSoulStarUp(IRpcController controller, C2SFightSoulStarUpRequest request, object userState = null)
         {
-            Call("UseItem", callBack, request, typeof(C2SItemUseResponse), userState);
+            Call("FightSoulStarUp", controller, request, typeof(C2SFightSoulStarUpResponse), userState);
+        }
+
+        public void ForgeInfo(IRpcController controller, C2SItemForgeAllInfoRequest request, object userState = null)
+        {
+            Call("ForgeInfo", controller, request, typeof(C2SItemForgeAllInfoResponse), userState);
+        }
+
+        public void OnekeyCombineStone(IRpcController controller, C2SOnekeyCombineStoneRequest request, object userState = null)
+        {
+            Call("OnekeyCombineStone", controller, request, typeof(C2SOnekeyConmbineStoneResponse), userState);
+        }
+
+        public void PutGateOnBattle(IRpcController controller, C2SItemPutGateOnBattleRequest request, object userState = null)
+        {
+            Call("PutGateOnBattle", controller, request, typeof(C2SItemPutGateOnBattleResponse), userState);
+        }
+
+        public void SellItem(IRpcController controller, C2SItemSellRequest request, object userState = null)
+        {
+            Call("SellItem", controller, request, typeof(C2SItemSellResponse), userState);
+        }
+
+        public void UpgradeFightSoul(IRpcController controller, C2SItemUpgradeFightSoulRequest request, object userState = null)
+        {
+            Call("UpgradeFightSoul", controller, request, typeof(C2SItemUpgradeFightSoulResponse), userState);
+        }
+
+        public void UseItem(IRpcController controller, C2SItemUseRequest request, object userState = null)
+        {
+            Call("UseItem", controller, request, typeof(C2SItemUseResponse), userState);
         }
     }
 
@@ -902,69 +1083,77 @@ namespace protocol
     {
         public C2SLobbyService() : base("Lobby") { }
 
-        public void CancelMatch(CallBackInfo callBack, C2SLobbyCancelMatchRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SLobbyService { }
+
+        public void CancelMatch(IRpcController controller, C2SLobbyCancelMatchRequest request, object userState = null)
         {
-            Call("CancelMatch", callBack, request, typeof(C2SLobbyCancelMatchResponse), userState);
+            Call("CancelMatch", controller, request, typeof(C2SLobbyCancelMatchResponse), userState);
         }
 
-        public void ChangeFightScoreLimit(CallBackInfo callBack, C2SLobbyChangeFightScoreLimitRequest request, object userState = null)
+        public void ChangeFightScoreLimit(IRpcController controller, C2SLobbyChangeFightScoreLimitRequest request, object userState = null)
         {
-            Call("ChangeFightScoreLimit", callBack, request, typeof(C2SLobbyChangeFightScoreLimitResponse), userState);
+            Call("ChangeFightScoreLimit", controller, request, typeof(C2SLobbyChangeFightScoreLimitResponse), userState);
         }
 
-        public void CreateLobbyRoom(CallBackInfo callBack, C2SLobbyCreateLobbyRoomRequest request, object userState = null)
+        public void CreateLobbyRoom(IRpcController controller, C2SLobbyCreateLobbyRoomRequest request, object userState = null)
         {
-            Call("CreateLobbyRoom", callBack, request, typeof(C2SLobbyCreateLobbyRoomResponse), userState);
+            Call("CreateLobbyRoom", controller, request, typeof(C2SLobbyCreateLobbyRoomResponse), userState);
         }
 
-        public void Invite(CallBackInfo callBack, C2SLobbyInviteRequest request, object userState = null)
+        public void Invite(IRpcController controller, C2SLobbyInviteRequest request, object userState = null)
         {
-            Call("Invite", callBack, request, typeof(C2SLobbyInviteResponse), userState);
+            Call("Invite", controller, request, typeof(C2SLobbyInviteResponse), userState);
         }
 
-        public void JoinLobbyRoom(CallBackInfo callBack, C2SLobbyJoinLobbyRoomRequest request, object userState = null)
+        public void JoinLobbyRoom(IRpcController controller, C2SLobbyJoinLobbyRoomRequest request, object userState = null)
         {
-            Call("JoinLobbyRoom", callBack, request, typeof(C2SLobbyJoinLobbyRoomResponse), userState);
+            Call("JoinLobbyRoom", controller, request, typeof(C2SLobbyJoinLobbyRoomResponse), userState);
         }
 
-        public void Kick(CallBackInfo callBack, C2SLobbyKickRequest request, object userState = null)
+        public void Kick(IRpcController controller, C2SLobbyKickRequest request, object userState = null)
         {
-            Call("Kick", callBack, request, typeof(C2SLobbyKickResponse), userState);
+            Call("Kick", controller, request, typeof(C2SLobbyKickResponse), userState);
         }
 
-        public void LeaveLobbyRoom(CallBackInfo callBack, C2SLobbyLeaveLobbyRoomRequest request, object userState = null)
+        public void LeaveLobbyRoom(IRpcController controller, C2SLobbyLeaveLobbyRoomRequest request, object userState = null)
         {
-            Call("LeaveLobbyRoom", callBack, request, typeof(C2SLobbyLeaveLobbyRoomResponse), userState);
+            Call("LeaveLobbyRoom", controller, request, typeof(C2SLobbyLeaveLobbyRoomResponse), userState);
         }
 
-        public void Ready(CallBackInfo callBack, C2SLobbyReadyRequest request, object userState = null)
+        public void QuickJoinLobbyRoom(IRpcController controller, C2SLobbyQuickJoinLobbyRoomRequest request, object userState = null)
         {
-            Call("Ready", callBack, request, typeof(C2SLobbyReadyResponse), userState);
+            Call("QuickJoinLobbyRoom", controller, request, typeof(C2SLobbyQuickJoinLobbyRoomResponse), userState);
         }
 
-        public void RemindReady(CallBackInfo callBack, C2SLobbyRemindReadyRequest request, object userState = null)
+        public void Ready(IRpcController controller, C2SLobbyReadyRequest request, object userState = null)
         {
-            Call("RemindReady", callBack, request, typeof(C2SLobbyRemindReadyResponse), userState);
+            Call("Ready", controller, request, typeof(C2SLobbyReadyResponse), userState);
         }
 
-        public void ReplyInvite(CallBackInfo callBack, C2SLobbyReplyInviteRequest request, object userState = null)
+        public void RemindReady(IRpcController controller, C2SLobbyRemindReadyRequest request, object userState = null)
         {
-            Call("ReplyInvite", callBack, request, typeof(C2SLobbyReplyInviteResponse), userState);
+            Call("RemindReady", controller, request, typeof(C2SLobbyRemindReadyResponse), userState);
         }
 
-        public void RoomInfoList(CallBackInfo callBack, C2SLobbyRoomInfoListRequest request, object userState = null)
+        public void ReplyInvite(IRpcController controller, C2SLobbyReplyInviteRequest request, object userState = null)
         {
-            Call("RoomInfoList", callBack, request, typeof(C2SLobbyRoomInfoListResponse), userState);
+            Call("ReplyInvite", controller, request, typeof(C2SLobbyReplyInviteResponse), userState);
         }
 
-        public void StartMatch(CallBackInfo callBack, C2SLobbyStartMatchRequest request, object userState = null)
+        public void RoomInfoList(IRpcController controller, C2SLobbyRoomInfoListRequest request, object userState = null)
         {
-            Call("StartMatch", callBack, request, typeof(C2SLobbyStartMatchResponse), userState);
+            Call("RoomInfoList", controller, request, typeof(C2SLobbyRoomInfoListResponse), userState);
         }
 
-        public void WatchEnter(CallBackInfo callBack, C2SLobbyWatchEnterRequest request, object userState = null)
+        public void StartMatch(IRpcController controller, C2SLobbyStartMatchRequest request, object userState = null)
         {
-            Call("WatchEnter", callBack, request, typeof(C2SLobbyWatchEnterResponse), userState);
+            Call("StartMatch", controller, request, typeof(C2SLobbyStartMatchResponse), userState);
+        }
+
+        public void WatchEnter(IRpcController controller, C2SLobbyWatchEnterRequest request, object userState = null)
+        {
+            Call("WatchEnter", controller, request, typeof(C2SLobbyWatchEnterResponse), userState);
         }
     }
 
@@ -972,14 +1161,17 @@ namespace protocol
     {
         public C2SLuckPackService() : base("LuckPack") { }
 
-        public void LuckPackBuy(CallBackInfo callBack, C2SLuckPackBuyRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SLuckPackService { }
+
+        public void LuckPackBuy(IRpcController controller, C2SLuckPackBuyRequest request, object userState = null)
         {
-            Call("LuckPackBuy", callBack, request, typeof(C2SLuckPackBuyResponse), userState);
+            Call("LuckPackBuy", controller, request, typeof(C2SLuckPackBuyResponse), userState);
         }
 
-        public void LuckPackFree(CallBackInfo callBack, C2SLuckPackFreeRequest request, object userState = null)
+        public void LuckPackFree(IRpcController controller, C2SLuckPackFreeRequest request, object userState = null)
         {
-            Call("LuckPackFree", callBack, request, typeof(C2SLuckPackFreeResponse), userState);
+            Call("LuckPackFree", controller, request, typeof(C2SLuckPackFreeResponse), userState);
         }
     }
 
@@ -987,24 +1179,27 @@ namespace protocol
     {
         public C2SMailService() : base("Mail") { }
 
-        public void DeleteMail(CallBackInfo callBack, C2SDeleteMailRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SMailService { }
+
+        public void DeleteMail(IRpcController controller, C2SDeleteMailRequest request, object userState = null)
         {
-            Call("DeleteMail", callBack, request, typeof(C2SDeleteMailResponse), userState);
+            Call("DeleteMail", controller, request, typeof(C2SDeleteMailResponse), userState);
         }
 
-        public void GetMailReward(CallBackInfo callBack, C2SGetMailRewardRequest request, object userState = null)
+        public void GetMailReward(IRpcController controller, C2SGetMailRewardRequest request, object userState = null)
         {
-            Call("GetMailReward", callBack, request, typeof(C2SGetMailRewardResponse), userState);
+            Call("GetMailReward", controller, request, typeof(C2SGetMailRewardResponse), userState);
         }
 
-        public void MailList(CallBackInfo callBack, C2SMailListRequest request, object userState = null)
+        public void MailList(IRpcController controller, C2SMailListRequest request, object userState = null)
         {
-            Call("MailList", callBack, request, typeof(C2SMailListResponse), userState);
+            Call("MailList", controller, request, typeof(C2SMailListResponse), userState);
         }
 
-        public void ReadMail(CallBackInfo callBack, C2SReadMailRequest request, object userState = null)
+        public void ReadMail(IRpcController controller, C2SReadMailRequest request, object userState = null)
         {
-            Call("ReadMail", callBack, request, typeof(C2SReadMailResponse), userState);
+            Call("ReadMail", controller, request, typeof(C2SReadMailResponse), userState);
         }
     }
 
@@ -1012,19 +1207,22 @@ namespace protocol
     {
         public C2SMallService() : base("Mall") { }
 
-        public void MallBuy(CallBackInfo callBack, C2SMallBuyRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SMallService { }
+
+        public void MallBuy(IRpcController controller, C2SMallBuyRequest request, object userState = null)
         {
-            Call("MallBuy", callBack, request, typeof(C2SMallBuyResponse), userState);
+            Call("MallBuy", controller, request, typeof(C2SMallBuyResponse), userState);
         }
 
-        public void MallInfo(CallBackInfo callBack, C2SMallInfoRequest request, object userState = null)
+        public void MallInfo(IRpcController controller, C2SMallInfoRequest request, object userState = null)
         {
-            Call("MallInfo", callBack, request, typeof(C2SMallInfoResponse), userState);
+            Call("MallInfo", controller, request, typeof(C2SMallInfoResponse), userState);
         }
 
-        public void MallList(CallBackInfo callBack, C2SMallListRequest request, object userState = null)
+        public void MallList(IRpcController controller, C2SMallListRequest request, object userState = null)
         {
-            Call("MallList", callBack, request, typeof(C2SMallListResponse), userState);
+            Call("MallList", controller, request, typeof(C2SMallListResponse), userState);
         }
     }
 
@@ -1032,104 +1230,112 @@ namespace protocol
     {
         public C2SMasterService() : base("Master") { }
 
-        public void EnableFightSoulScheme(CallBackInfo callBack, C2SMasterEnableFightSoulSchemeRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SMasterService { }
+
+        public void EnableFightSoulScheme(IRpcController controller, C2SMasterEnableFightSoulSchemeRequest request, object userState = null)
         {
-            Call("EnableFightSoulScheme", callBack, request, typeof(C2SMasterEnableFightSoulSchemeResponse), userState);
+            Call("EnableFightSoulScheme", controller, request, typeof(C2SMasterEnableFightSoulSchemeResponse), userState);
         }
 
-        public void EquipElevation(CallBackInfo callBack, C2SMasterEquipElevationRequest request, object userState = null)
+        public void EquipElevation(IRpcController controller, C2SMasterEquipElevationRequest request, object userState = null)
         {
-            Call("EquipElevation", callBack, request, typeof(C2SMasterEquipElevationResponse), userState);
+            Call("EquipElevation", controller, request, typeof(C2SMasterEquipElevationResponse), userState);
         }
 
-        public void GetAllItem(CallBackInfo callBack, C2SMasterGetAllRequest request, object userState = null)
+        public void GetAllItem(IRpcController controller, C2SMasterGetAllRequest request, object userState = null)
         {
-            Call("GetAllItem", callBack, request, typeof(C2SMasterGetAllResponse), userState);
+            Call("GetAllItem", controller, request, typeof(C2SMasterGetAllResponse), userState);
         }
 
-        public void HeadFrameActive(CallBackInfo callBack, C2SHeadFrameActiveRequest request, object userState = null)
+        public void HalidomStarUp(IRpcController controller, C2SMasterHalidomStarUpRequest request, object userState = null)
         {
-            Call("HeadFrameActive", callBack, request, typeof(C2SHeadFrameActiveResponse), userState);
+            Call("HalidomStarUp", controller, request, typeof(C2SMasterHalidomStarUpResponse), userState);
         }
 
-        public void HeadFramePutOff(CallBackInfo callBack, C2SHeadFramePutOffRequest request, object userState = null)
+        public void HeadFrameActive(IRpcController controller, C2SHeadFrameActiveRequest request, object userState = null)
         {
-            Call("HeadFramePutOff", callBack, request, typeof(C2SHeadFramePutOffResponse), userState);
+            Call("HeadFrameActive", controller, request, typeof(C2SHeadFrameActiveResponse), userState);
         }
 
-        public void HeadFramePutOn(CallBackInfo callBack, C2SHeadFramePutOnRequest request, object userState = null)
+        public void HeadFramePutOff(IRpcController controller, C2SHeadFramePutOffRequest request, object userState = null)
         {
-            Call("HeadFramePutOn", callBack, request, typeof(C2SHeadFramePutOnResponse), userState);
+            Call("HeadFramePutOff", controller, request, typeof(C2SHeadFramePutOffResponse), userState);
         }
 
-        public void InlayStone(CallBackInfo callBack, C2SMasterInlayStoneRequest request, object userState = null)
+        public void HeadFramePutOn(IRpcController controller, C2SHeadFramePutOnRequest request, object userState = null)
         {
-            Call("InlayStone", callBack, request, typeof(C2SMasterInlayStoneResponse), userState);
+            Call("HeadFramePutOn", controller, request, typeof(C2SHeadFramePutOnResponse), userState);
         }
 
-        public void IntensifyEquip(CallBackInfo callBack, C2SMasterIntensifyEquipRequest request, object userState = null)
+        public void InlayStone(IRpcController controller, C2SMasterInlayStoneRequest request, object userState = null)
         {
-            Call("IntensifyEquip", callBack, request, typeof(C2SMasterIntensifyEquipResponse), userState);
+            Call("InlayStone", controller, request, typeof(C2SMasterInlayStoneResponse), userState);
         }
 
-        public void OneKeyIntensifyEquip(CallBackInfo callBack, C2SMasterOneKeyIntensifyEquipRequest request, object userState = null)
+        public void IntensifyEquip(IRpcController controller, C2SMasterIntensifyEquipRequest request, object userState = null)
         {
-            Call("OneKeyIntensifyEquip", callBack, request, typeof(C2SMasterOneKeyIntensifyEquipResponse), userState);
+            Call("IntensifyEquip", controller, request, typeof(C2SMasterIntensifyEquipResponse), userState);
         }
 
-        public void OneKeyPutOnFightSoul(CallBackInfo callBack, C2SMasterOneKeyPutOnFightSoulRequest request, object userState = null)
+        public void OneKeyIntensifyEquip(IRpcController controller, C2SMasterOneKeyIntensifyEquipRequest request, object userState = null)
         {
-            Call("OneKeyPutOnFightSoul", callBack, request, typeof(C2SMasterOneKeyPutOnFightSoulResponse), userState);
+            Call("OneKeyIntensifyEquip", controller, request, typeof(C2SMasterOneKeyIntensifyEquipResponse), userState);
         }
 
-        public void PutDownFightSoul(CallBackInfo callBack, C2SMasterPutDownFightSoulRequest request, object userState = null)
+        public void OneKeyPutOnFightSoul(IRpcController controller, C2SMasterOneKeyPutOnFightSoulRequest request, object userState = null)
         {
-            Call("PutDownFightSoul", callBack, request, typeof(C2SMasterPutDownFightSoulResponse), userState);
+            Call("OneKeyPutOnFightSoul", controller, request, typeof(C2SMasterOneKeyPutOnFightSoulResponse), userState);
         }
 
-        public void PutOnFightSoul(CallBackInfo callBack, C2SMasterPutOnFightSoulRequest request, object userState = null)
+        public void PutDownFightSoul(IRpcController controller, C2SMasterPutDownFightSoulRequest request, object userState = null)
         {
-            Call("PutOnFightSoul", callBack, request, typeof(C2SMasterPutOnFightSoulResponse), userState);
+            Call("PutDownFightSoul", controller, request, typeof(C2SMasterPutDownFightSoulResponse), userState);
         }
 
-        public void TitleActive(CallBackInfo callBack, C2STitleActiveRequest request, object userState = null)
+        public void PutOnFightSoul(IRpcController controller, C2SMasterPutOnFightSoulRequest request, object userState = null)
         {
-            Call("TitleActive", callBack, request, typeof(C2STitleActiveResponse), userState);
+            Call("PutOnFightSoul", controller, request, typeof(C2SMasterPutOnFightSoulResponse), userState);
         }
 
-        public void TitlePutOff(CallBackInfo callBack, C2STitlePutOffRequest request, object userState = null)
+        public void TitleActive(IRpcController controller, C2STitleActiveRequest request, object userState = null)
         {
-            Call("TitlePutOff", callBack, request, typeof(C2STitlePutOffResponse), userState);
+            Call("TitleActive", controller, request, typeof(C2STitleActiveResponse), userState);
         }
 
-        public void TitlePutOn(CallBackInfo callBack, C2STitlePutOnRequest request, object userState = null)
+        public void TitlePutOff(IRpcController controller, C2STitlePutOffRequest request, object userState = null)
         {
-            Call("TitlePutOn", callBack, request, typeof(C2STitlePutOnResponse), userState);
+            Call("TitlePutOff", controller, request, typeof(C2STitlePutOffResponse), userState);
         }
 
-        public void UpgradeExpert(CallBackInfo callBack, C2SUpgradeExpertInfoRequest request, object userState = null)
+        public void TitlePutOn(IRpcController controller, C2STitlePutOnRequest request, object userState = null)
         {
-            Call("UpgradeExpert", callBack, request, typeof(C2SUpgradeExpertInfoResponse), userState);
+            Call("TitlePutOn", controller, request, typeof(C2STitlePutOnResponse), userState);
         }
 
-        public void UpgradeStone(CallBackInfo callBack, C2SMasterUpgradeStoneRequest request, object userState = null)
+        public void UpgradeExpert(IRpcController controller, C2SUpgradeExpertInfoRequest request, object userState = null)
         {
-            Call("UpgradeStone", callBack, request, typeof(C2SMasterUpgradeStoneResponse), userState);
+            Call("UpgradeExpert", controller, request, typeof(C2SUpgradeExpertInfoResponse), userState);
         }
 
-        public void WuXingLuLevelUp(CallBackInfo callBack, C2SMasterWuXingLuLevelUpRequest request, object userState = null)
+        public void UpgradeStone(IRpcController controller, C2SMasterUpgradeStoneRequest request, object userState = null)
         {
-            Call("WuXingLuLevelUp", callBack, request, typeof(C2SMasterWuXingLuLevelUpResponse), userState);
+            Call("UpgradeStone", controller, request, typeof(C2SMasterUpgradeStoneResponse), userState);
         }
 
-        public void WuXingLuStarUp(CallBackInfo callBack, C2SMasterWuXingLuStarUpRequest request, object userState = null)
+        public void WuXingLuLevelUp(IRpcController controller, C2SMasterWuXingLuLevelUpRequest request, object userState = null)
         {
-            Call("WuXingLuStarUp", callBack, request, typeof(C2SMasterWuXingLuStarUpResponse), userState);
+            Call("WuXingLuLevelUp", controller, request, typeof(C2SMasterWuXingLuLevelUpResponse), userState);
         }
 
-        public void WuXingLuStudyUp(CallBackInfo callBack, C2SMasterWuXingLuStudyUpRequest request, object userState = null)
+        public void WuXingLuStarUp(IRpcController controller, C2SMasterWuXingLuStarUpRequest request, object userState = null)
         {
-            Call("WuXingLuStudyUp", callBack, request, typeof(C2SMasterWuXingLuStudyUpResponse), userState);
+            Call("WuXingLuStarUp", controller, request, typeof(C2SMasterWuXingLuStarUpResponse), userState);
+        }
+
+        public void WuXingLuStudyUp(IRpcController controller, C2SMasterWuXingLuStudyUpRequest request, object userState = null)
+        {
+            Call("WuXingLuStudyUp", controller, request, typeof(C2SMasterWuXingLuStudyUpResponse), userState);
         }
     }
 
@@ -1137,24 +1343,27 @@ namespace protocol
     {
         public C2SMatrixService() : base("Matrix") { }
 
-        public void EnableMatrix(CallBackInfo callBack, EnableMatrixRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SMatrixService { }
+
+        public void EnableMatrix(IRpcController controller, EnableMatrixRequest request, object userState = null)
         {
-            Call("EnableMatrix", callBack, request, typeof(EnableMatrixResponse), userState);
+            Call("EnableMatrix", controller, request, typeof(EnableMatrixResponse), userState);
         }
 
-        public void GetMatrix(CallBackInfo callBack, C2SMatrixGetRequest request, object userState = null)
+        public void GetMatrix(IRpcController controller, C2SMatrixGetRequest request, object userState = null)
         {
-            Call("GetMatrix", callBack, request, typeof(C2SMatrixGetResponse), userState);
+            Call("GetMatrix", controller, request, typeof(C2SMatrixGetResponse), userState);
         }
 
-        public void Select(CallBackInfo callBack, C2SMatrixSelectRequest request, object userState = null)
+        public void Select(IRpcController controller, C2SMatrixSelectRequest request, object userState = null)
         {
-            Call("Select", callBack, request, typeof(C2SMatrixSelectResponse), userState);
+            Call("Select", controller, request, typeof(C2SMatrixSelectResponse), userState);
         }
 
-        public void UpdateMatrix(CallBackInfo callBack, UpdateMatrixRequest request, object userState = null)
+        public void UpdateMatrix(IRpcController controller, UpdateMatrixRequest request, object userState = null)
         {
-            Call("UpdateMatrix", callBack, request, typeof(UpdateMatrixResponse), userState);
+            Call("UpdateMatrix", controller, request, typeof(UpdateMatrixResponse), userState);
         }
     }
 
@@ -1162,9 +1371,12 @@ namespace protocol
     {
         public C2SMissionService() : base("Mission") { }
 
-        public void SubmitCommonMission(CallBackInfo callBack, C2SSubmitCommonMissionRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SMissionService { }
+
+        public void SubmitCommonMission(IRpcController controller, C2SSubmitCommonMissionRequest request, object userState = null)
         {
-            Call("SubmitCommonMission", callBack, request, typeof(C2SSubmitCommonMissionResponse), userState);
+            Call("SubmitCommonMission", controller, request, typeof(C2SSubmitCommonMissionResponse), userState);
         }
     }
 
@@ -1172,24 +1384,45 @@ namespace protocol
     {
         public C2SNpcService() : base("Npc") { }
 
-        public void GetNpcList(CallBackInfo callBack, C2SGetNpcListRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SNpcService { }
+
+        public void GetNpcList(IRpcController controller, C2SGetNpcListRequest request, object userState = null)
         {
-            Call("GetNpcList", callBack, request, typeof(C2SGetNpcListResponse), userState);
+            Call("GetNpcList", controller, request, typeof(C2SGetNpcListResponse), userState);
         }
 
-        public void GetScenarioPerformInfo(CallBackInfo callBack, C2SGetScenarioPerformRequest request, object userState = null)
+        public void GetScenarioPerformInfo(IRpcController controller, C2SGetScenarioPerformRequest request, object userState = null)
         {
-            Call("GetScenarioPerformInfo", callBack, request, typeof(C2SGetScenarioPerformResponse), userState);
+            Call("GetScenarioPerformInfo", controller, request, typeof(C2SGetScenarioPerformResponse), userState);
         }
     }
 
-    public partial class C2SPeriodService : RpcService
+    public partial class C2SPeriodMissionService : RpcService
     {
-        public C2SPeriodService() : base("Period") { }
+        public C2SPeriodMissionService() : base("PeriodMission") { }
 
-        public void ActivationReward(CallBackInfo callBack, C2SPeriodMissionActivationRewardRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SPeriodMissionService { }
+
+        public void ActivationReward(IRpcController controller, C2SPeriodMissionActivationRewardRequest request, object userState = null)
         {
-            Call("ActivationReward", callBack, request, typeof(C2SPeriodMissionActivationRewardResponse), userState);
+            Call("ActivationReward", controller, request, typeof(C2SPeriodMissionActivationRewardResponse), userState);
+        }
+
+        public void DailyTaskHub(IRpcController controller, C2SDailyTaskHubRequest request, object userState = null)
+        {
+            Call("DailyTaskHub", controller, request, typeof(C2SDailyTaskHubResponse), userState);
+        }
+
+        public void GetPeriodMissionList(IRpcController controller, C2SGetPeriodMissionListRequest request, object userState = null)
+        {
+            Call("GetPeriodMissionList", controller, request, typeof(C2SGetPeriodMissionListResponse), userState);
+        }
+
+        public void SubmitPeriodMission(IRpcController controller, C2SSubmitPeriodMissionRequest request, object userState = null)
+        {
+            Call("SubmitPeriodMission", controller, request, typeof(C2SSubmitPeriodMissionResponse), userState);
         }
     }
 
@@ -1197,34 +1430,37 @@ namespace protocol
     {
         public C2SPlayerService() : base("Player") { }
 
-        public void ChangeName(CallBackInfo callBack, C2SPlayerChangeNameRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SPlayerService { }
+
+        public void ChangeName(IRpcController controller, C2SPlayerChangeNameRequest request, object userState = null)
         {
-            Call("ChangeName", callBack, request, typeof(C2SPlayerChangeNameResponse), userState);
+            Call("ChangeName", controller, request, typeof(C2SPlayerChangeNameResponse), userState);
         }
 
-        public void ClientLanguage(CallBackInfo callBack, C2SPlayerClientLanguageRequest request, object userState = null)
+        public void ClientLanguage(IRpcController controller, C2SPlayerClientLanguageRequest request, object userState = null)
         {
-            Call("ClientLanguage", callBack, request, typeof(C2SPlayerClientLanguageResponse), userState);
+            Call("ClientLanguage", controller, request, typeof(C2SPlayerClientLanguageResponse), userState);
         }
 
-        public void HeadIconChange(CallBackInfo callBack, C2SHeadIconRequest request, object userState = null)
+        public void HeadIconChange(IRpcController controller, C2SHeadIconRequest request, object userState = null)
         {
-            Call("HeadIconChange", callBack, request, typeof(C2SHeadIconResponse), userState);
+            Call("HeadIconChange", controller, request, typeof(C2SHeadIconResponse), userState);
         }
 
-        public void ImageChange(CallBackInfo callBack, C2SImageRequest request, object userState = null)
+        public void ImageChange(IRpcController controller, C2SImageRequest request, object userState = null)
         {
-            Call("ImageChange", callBack, request, typeof(C2SImageResponse), userState);
+            Call("ImageChange", controller, request, typeof(C2SImageResponse), userState);
         }
 
-        public void Profile(CallBackInfo callBack, C2SPlayerProfileRequest request, object userState = null)
+        public void Profile(IRpcController controller, C2SPlayerProfileRequest request, object userState = null)
         {
-            Call("Profile", callBack, request, typeof(C2SPlayerProfileResponse), userState);
+            Call("Profile", controller, request, typeof(C2SPlayerProfileResponse), userState);
         }
 
-        public void RandName(CallBackInfo callBack, C2SPlayerRandNameRequest request, object userState = null)
+        public void RandName(IRpcController controller, C2SPlayerRandNameRequest request, object userState = null)
         {
-            Call("RandName", callBack, request, typeof(C2SPlayerRandNameResponse), userState);
+            Call("RandName", controller, request, typeof(C2SPlayerRandNameResponse), userState);
         }
     }
 
@@ -1232,19 +1468,22 @@ namespace protocol
     {
         public C2SProfileService() : base("Profile") { }
 
-        public void GetMasterIconInfo(CallBackInfo callBack, C2SGetMasterIconInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SProfileService { }
+
+        public void GetMasterIconInfo(IRpcController controller, C2SGetMasterIconInfoRequest request, object userState = null)
         {
-            Call("GetMasterIconInfo", callBack, request, typeof(C2SGetMasterIconInfoResponse), userState);
+            Call("GetMasterIconInfo", controller, request, typeof(C2SGetMasterIconInfoResponse), userState);
         }
 
-        public void GetMasterInfo(CallBackInfo callBack, C2SGetMasterInfoRequest request, object userState = null)
+        public void GetMasterInfo(IRpcController controller, C2SGetMasterInfoRequest request, object userState = null)
         {
-            Call("GetMasterInfo", callBack, request, typeof(C2SGetMasterInfoResponse), userState);
+            Call("GetMasterInfo", controller, request, typeof(C2SGetMasterInfoResponse), userState);
         }
 
-        public void GetProfiles(CallBackInfo callBack, C2SGetProfilesRequest request, object userState = null)
+        public void GetProfiles(IRpcController controller, C2SGetProfilesRequest request, object userState = null)
         {
-            Call("GetProfiles", callBack, request, typeof(C2SGetProfilesResponse), userState);
+            Call("GetProfiles", controller, request, typeof(C2SGetProfilesResponse), userState);
         }
     }
 
@@ -1252,9 +1491,12 @@ namespace protocol
     {
         public C2SRankService() : base("Rank") { }
 
-        public void GetRank2(CallBackInfo callBack, C2SGetRank2Request request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SRankService { }
+
+        public void GetRank2(IRpcController controller, C2SGetRank2Request request, object userState = null)
         {
-            Call("GetRank2", callBack, request, typeof(C2SGetRank2Response), userState);
+            Call("GetRank2", controller, request, typeof(C2SGetRank2Response), userState);
         }
     }
 
@@ -1262,9 +1504,12 @@ namespace protocol
     {
         public C2SRedPointService() : base("RedPoint") { }
 
-        public void RedPointGet(CallBackInfo callBack, C2SRedPointInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SRedPointService { }
+
+        public void RedPointGet(IRpcController controller, C2SRedPointInfoRequest request, object userState = null)
         {
-            Call("RedPointGet", callBack, request, typeof(C2SRedPointInfoResponse), userState);
+            Call("RedPointGet", controller, request, typeof(C2SRedPointInfoResponse), userState);
         }
     }
 
@@ -1272,24 +1517,27 @@ namespace protocol
     {
         public C2SSignService() : base("Sign") { }
 
-        public void DaysInfo(CallBackInfo callBack, C2SDaysInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SSignService { }
+
+        public void DaysInfo(IRpcController controller, C2SDaysInfoRequest request, object userState = null)
         {
-            Call("DaysInfo", callBack, request, typeof(C2SDaysInfoResponse), userState);
+            Call("DaysInfo", controller, request, typeof(C2SDaysInfoResponse), userState);
         }
 
-        public void DaysReward(CallBackInfo callBack, C2SDaysRewardRequest request, object userState = null)
+        public void DaysReward(IRpcController controller, C2SDaysRewardRequest request, object userState = null)
         {
-            Call("DaysReward", callBack, request, typeof(C2SDaysRewardResponse), userState);
+            Call("DaysReward", controller, request, typeof(C2SDaysRewardResponse), userState);
         }
 
-        public void EvalutionInfo(CallBackInfo callBack, C2SEvalutionInfoRequest request, object userState = null)
+        public void EvalutionInfo(IRpcController controller, C2SEvalutionInfoRequest request, object userState = null)
         {
-            Call("EvalutionInfo", callBack, request, typeof(C2SEvalutionInfoResponse), userState);
+            Call("EvalutionInfo", controller, request, typeof(C2SEvalutionInfoResponse), userState);
         }
 
-        public void ThewRewardInfo(CallBackInfo callBack, C2SThewRewardInfoRequest request, object userState = null)
+        public void ThewRewardInfo(IRpcController controller, C2SThewRewardInfoRequest request, object userState = null)
         {
-            Call("ThewRewardInfo", callBack, request, typeof(C2SThewRewardInfoResponse), userState);
+            Call("ThewRewardInfo", controller, request, typeof(C2SThewRewardInfoResponse), userState);
         }
     }
 
@@ -1297,24 +1545,27 @@ namespace protocol
     {
         public C2SSLBSService() : base("SLBS") { }
 
-        public void AdvertisementInfo(CallBackInfo callBack, C2SAdvertisementInfoRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SSLBSService { }
+
+        public void AdvertisementInfo(IRpcController controller, C2SAdvertisementInfoRequest request, object userState = null)
         {
-            Call("AdvertisementInfo", callBack, request, typeof(C2SAdvertisementInfoResponse), userState);
+            Call("AdvertisementInfo", controller, request, typeof(C2SAdvertisementInfoResponse), userState);
         }
 
-        public void CheckLogin(CallBackInfo callBack, C2SCheckLoginRequest request, object userState = null)
+        public void CheckLogin(IRpcController controller, C2SCheckLoginRequest request, object userState = null)
         {
-            Call("CheckLogin", callBack, request, typeof(C2SCheckLoginResponse), userState);
+            Call("CheckLogin", controller, request, typeof(C2SCheckLoginResponse), userState);
         }
 
-        public void Login(CallBackInfo callBack, C2SLoginRequest request, object userState = null)
+        public void Login(IRpcController controller, C2SLoginRequest request, object userState = null)
         {
-            Call("Login", callBack, request, typeof(C2SLoginResponse), userState);
+            Call("Login", controller, request, typeof(C2SLoginResponse), userState);
         }
 
-        public void SystemOpenIds(CallBackInfo callBack, C2SSystemOpenIdsRequest request, object userState = null)
+        public void SystemOpenIds(IRpcController controller, C2SSystemOpenIdsRequest request, object userState = null)
         {
-            Call("SystemOpenIds", callBack, request, typeof(C2SSystemOpenIdsResponse), userState);
+            Call("SystemOpenIds", controller, request, typeof(C2SSystemOpenIdsResponse), userState);
         }
     }
 
@@ -1322,24 +1573,27 @@ namespace protocol
     {
         public C2SSMBSService() : base("SMBS") { }
 
-        public void CancelMatch(CallBackInfo callBack, C2SMatchmakingCancelMatchRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SSMBSService { }
+
+        public void CancelMatch(IRpcController controller, C2SMatchmakingCancelMatchRequest request, object userState = null)
         {
-            Call("CancelMatch", callBack, request, typeof(S2CMatchmakingCancelMatchResponse), userState);
+            Call("CancelMatch", controller, request, typeof(S2CMatchmakingCancelMatchResponse), userState);
         }
 
-        public void CreateWaitingRoom(CallBackInfo callBack, C2SMatchmakingCreateWaitingRoomRequest request, object userState = null)
+        public void CreateWaitingRoom(IRpcController controller, C2SMatchmakingCreateWaitingRoomRequest request, object userState = null)
         {
-            Call("CreateWaitingRoom", callBack, request, typeof(C2SMatchmakingCreateWaitingRoomResponse), userState);
+            Call("CreateWaitingRoom", controller, request, typeof(C2SMatchmakingCreateWaitingRoomResponse), userState);
         }
 
-        public void RecentTeamers(CallBackInfo callBack, C2SRecentTeamersRequest request, object userState = null)
+        public void RecentTeamers(IRpcController controller, C2SRecentTeamersRequest request, object userState = null)
         {
-            Call("RecentTeamers", callBack, request, typeof(S2CRecentTeamersResponse), userState);
+            Call("RecentTeamers", controller, request, typeof(S2CRecentTeamersResponse), userState);
         }
 
-        public void StartMatch(CallBackInfo callBack, C2SMatchmakingStartMatchRequest request, object userState = null)
+        public void StartMatch(IRpcController controller, C2SMatchmakingStartMatchRequest request, object userState = null)
         {
-            Call("StartMatch", callBack, request, typeof(C2SMatchmakingStartMatchResponse), userState);
+            Call("StartMatch", controller, request, typeof(C2SMatchmakingStartMatchResponse), userState);
         }
     }
 
@@ -1347,14 +1601,17 @@ namespace protocol
     {
         public C2SStoreService() : base("Store") { }
 
-        public void BuyItem(CallBackInfo callBack, C2SStoreBuyItemRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SStoreService { }
+
+        public void BuyItem(IRpcController controller, C2SStoreBuyItemRequest request, object userState = null)
         {
-            Call("BuyItem", callBack, request, typeof(C2SStoreBuyItemResponse), userState);
+            Call("BuyItem", controller, request, typeof(C2SStoreBuyItemResponse), userState);
         }
 
-        public void StoreInfo(CallBackInfo callBack, C2SStoreInfoRequest request, object userState = null)
+        public void StoreInfo(IRpcController controller, C2SStoreInfoRequest request, object userState = null)
         {
-            Call("StoreInfo", callBack, request, typeof(C2SStoreInfoResponse), userState);
+            Call("StoreInfo", controller, request, typeof(C2SStoreInfoResponse), userState);
         }
     }
 
@@ -1362,49 +1619,52 @@ namespace protocol
     {
         public C2STopSportsFinalService() : base("TopSportsFinal") { }
 
-        public void TopSportsExchangeCamp(CallBackInfo callBack, C2STopSportsExchangeCampReqeust request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2STopSportsFinalService { }
+
+        public void TopSportsExchangeCamp(IRpcController controller, C2STopSportsExchangeCampReqeust request, object userState = null)
         {
-            Call("TopSportsExchangeCamp", callBack, request, typeof(C2STopSportsExchangeCampResponse), userState);
+            Call("TopSportsExchangeCamp", controller, request, typeof(C2STopSportsExchangeCampResponse), userState);
         }
 
-        public void TopSportsFinalEnter(CallBackInfo callBack, C2STopSportsFinalEnterRequest request, object userState = null)
+        public void TopSportsFinalEnter(IRpcController controller, C2STopSportsFinalEnterRequest request, object userState = null)
         {
-            Call("TopSportsFinalEnter", callBack, request, typeof(C2STopSportsFinalEnterResponse), userState);
+            Call("TopSportsFinalEnter", controller, request, typeof(C2STopSportsFinalEnterResponse), userState);
         }
 
-        public void TopSportsFinalInvite(CallBackInfo callBack, C2STopSportsFinalInviteRequest request, object userState = null)
+        public void TopSportsFinalInvite(IRpcController controller, C2STopSportsFinalInviteRequest request, object userState = null)
         {
-            Call("TopSportsFinalInvite", callBack, request, typeof(C2STopSportsFinalInviteResponse), userState);
+            Call("TopSportsFinalInvite", controller, request, typeof(C2STopSportsFinalInviteResponse), userState);
         }
 
-        public void TopSportsFinalKick(CallBackInfo callBack, C2STopSportsFinalKickRequest request, object userState = null)
+        public void TopSportsFinalKick(IRpcController controller, C2STopSportsFinalKickRequest request, object userState = null)
         {
-            Call("TopSportsFinalKick", callBack, request, typeof(C2STopSportsFinalKickResponse), userState);
+            Call("TopSportsFinalKick", controller, request, typeof(C2STopSportsFinalKickResponse), userState);
         }
 
-        public void TopSportsFinalLeave(CallBackInfo callBack, C2STopSportsFinalLeaveRequest request, object userState = null)
+        public void TopSportsFinalLeave(IRpcController controller, C2STopSportsFinalLeaveRequest request, object userState = null)
         {
-            Call("TopSportsFinalLeave", callBack, request, typeof(C2STopSportsFinalLeaveResponse), userState);
+            Call("TopSportsFinalLeave", controller, request, typeof(C2STopSportsFinalLeaveResponse), userState);
         }
 
-        public void TopSportsFinalModifyScore(CallBackInfo callBack, C2STopSportsFinalModifyScoreRequest request, object userState = null)
+        public void TopSportsFinalModifyScore(IRpcController controller, C2STopSportsFinalModifyScoreRequest request, object userState = null)
         {
-            Call("TopSportsFinalModifyScore", callBack, request, typeof(C2STopSportsFinalModifyScoreResponse), userState);
+            Call("TopSportsFinalModifyScore", controller, request, typeof(C2STopSportsFinalModifyScoreResponse), userState);
         }
 
-        public void TopSportsFinalPlayerList(CallBackInfo callBack, C2STopSportsFinalPlayersRequest request, object userState = null)
+        public void TopSportsFinalPlayerList(IRpcController controller, C2STopSportsFinalPlayersRequest request, object userState = null)
         {
-            Call("TopSportsFinalPlayerList", callBack, request, typeof(C2STopSportsFinalPlayersResponse), userState);
+            Call("TopSportsFinalPlayerList", controller, request, typeof(C2STopSportsFinalPlayersResponse), userState);
         }
 
-        public void TopSportsFinalReady(CallBackInfo callBack, C2STopSportsFinalReadyRequest request, object userState = null)
+        public void TopSportsFinalReady(IRpcController controller, C2STopSportsFinalReadyRequest request, object userState = null)
         {
-            Call("TopSportsFinalReady", callBack, request, typeof(C2STopSportsFinalReadyResponse), userState);
+            Call("TopSportsFinalReady", controller, request, typeof(C2STopSportsFinalReadyResponse), userState);
         }
 
-        public void TopSportsFinalStart(CallBackInfo callBack, C2STopSportsFinalStartRequest request, object userState = null)
+        public void TopSportsFinalStart(IRpcController controller, C2STopSportsFinalStartRequest request, object userState = null)
         {
-            Call("TopSportsFinalStart", callBack, request, typeof(C2STopSportsFinalStartResponse), userState);
+            Call("TopSportsFinalStart", controller, request, typeof(C2STopSportsFinalStartResponse), userState);
         }
     }
 
@@ -1412,9 +1672,12 @@ namespace protocol
     {
         public C2SVipService() : base("Vip") { }
 
-        public void VipPay(CallBackInfo callBack, C2SVipPayRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SVipService { }
+
+        public void VipPay(IRpcController controller, C2SVipPayRequest request, object userState = null)
         {
-            Call("VipPay", callBack, request, typeof(C2SVipPayResponse), userState);
+            Call("VipPay", controller, request, typeof(C2SVipPayResponse), userState);
         }
     }
 
@@ -1422,9 +1685,12 @@ namespace protocol
     {
         public C2SWatchCenterService() : base("WatchCenter") { }
 
-        public void GetReplyList(CallBackInfo callBack, C2WGetReplayListRequest request, object userState = null)
+        /// <summary>The client side of the service, as RpcNet holds it.</summary>
+        public partial class Stub : C2SWatchCenterService { }
+
+        public void GetReplyList(IRpcController controller, C2WGetReplayListRequest request, object userState = null)
         {
-            Call("GetReplyList", callBack, request, typeof(C2WGetReplayListResponse), userState);
+            Call("GetReplyList", controller, request, typeof(C2WGetReplayListResponse), userState);
         }
     }
 }
@@ -1433,46 +1699,47 @@ namespace net.Controller
 {
     public partial class RpcNet
     {
-        public static readonly protocol.C2SActivityService stubActivityS = new protocol.C2SActivityService();
-        public static readonly protocol.C2SAsyncService stubAsyncS = new protocol.C2SAsyncService();
-        public static readonly protocol.C2SBattlePassService stubBattlePassS = new protocol.C2SBattlePassService();
-        public static readonly protocol.C2SBSService stubBS = new protocol.C2SBSService();
-        public static readonly protocol.C2SBuddyService stubBuddyS = new protocol.C2SBuddyService();
-        public static readonly protocol.C2SBuddyTaskService stubBuddyTask = new protocol.C2SBuddyTaskService();
-        public static readonly protocol.C2SCampaignService stubCampainService = new protocol.C2SCampaignService();
-        public static readonly protocol.C2SCardDrawService stubCardDrawS = new protocol.C2SCardDrawService();
-        public static readonly protocol.C2SChallengeService stubChallenge = new protocol.C2SChallengeService();
-        public static readonly protocol.C2SChatService stubChat = new protocol.C2SChatService();
-        public static readonly protocol.C2SCollectionService stubCollectionS = new protocol.C2SCollectionService();
-        public static readonly protocol.C2SCommonService stubCommonS = new protocol.C2SCommonService();
-        public static readonly protocol.C2SCopyService stubCopyS = new protocol.C2SCopyService();
-        public static readonly protocol.C2SDynamicService stubDynamicS = new protocol.C2SDynamicService();
-        public static readonly protocol.C2SGateChtService stubGateCht = new protocol.C2SGateChtService();
-        public static readonly protocol.C2SGateService stubGateS = new protocol.C2SGateService();
-        public static readonly protocol.C2SGMSService stubGMS = new protocol.C2SGMSService();
-        public static readonly protocol.C2SGuideService stubGuideS = new protocol.C2SGuideService();
-        public static readonly protocol.C2SGuildService stubGuild = new protocol.C2SGuildService();
-        public static readonly protocol.C2SHeroesWarService stubHeroesWar = new protocol.C2SHeroesWarService();
-        public static readonly protocol.C2SItemService stubItemS = new protocol.C2SItemService();
-        public static readonly protocol.C2SLobbyService stubLobby = new protocol.C2SLobbyService();
-        public static readonly protocol.C2SLuckPackService stubLuckPack = new protocol.C2SLuckPackService();
-        public static readonly protocol.C2SMailService stubMailS = new protocol.C2SMailService();
-        public static readonly protocol.C2SMallService stubMallS = new protocol.C2SMallService();
-        public static readonly protocol.C2SMasterService stubMasterS = new protocol.C2SMasterService();
-        public static readonly protocol.C2SMatrixService stubMatrixS = new protocol.C2SMatrixService();
-        public static readonly protocol.C2SMissionService stubMission = new protocol.C2SMissionService();
-        public static readonly protocol.C2SNpcService stubNpc = new protocol.C2SNpcService();
-        public static readonly protocol.C2SPeriodService stubPeriodS = new protocol.C2SPeriodService();
-        public static readonly protocol.C2SPlayerService stubPlayerS = new protocol.C2SPlayerService();
-        public static readonly protocol.C2SProfileService stubProfileService = new protocol.C2SProfileService();
-        public static readonly protocol.C2SRankService stubRankS = new protocol.C2SRankService();
-        public static readonly protocol.C2SRedPointService stubRedPoint = new protocol.C2SRedPointService();
-        public static readonly protocol.C2SSignService stubSignS = new protocol.C2SSignService();
-        public static readonly protocol.C2SSLBSService stubSLBS = new protocol.C2SSLBSService();
-        public static readonly protocol.C2SSMBSService stubSMBS = new protocol.C2SSMBSService();
-        public static readonly protocol.C2SStoreService stubStoreS = new protocol.C2SStoreService();
-        public static readonly protocol.C2STopSportsFinalService stubTopSportsFinalS = new protocol.C2STopSportsFinalService();
-        public static readonly protocol.C2SVipService stubVIPS = new protocol.C2SVipService();
-        public static readonly protocol.C2SWatchCenterService stubWatchCenterS = new protocol.C2SWatchCenterService();
+        public static readonly protocol.C2SAchievementMissionService.Stub stubAchieve = new protocol.C2SAchievementMissionService.Stub();
+        public static readonly protocol.C2SActivityService.Stub stubActivityS = new protocol.C2SActivityService.Stub();
+        public static readonly protocol.C2SAsyncService.Stub stubAsyncS = new protocol.C2SAsyncService.Stub();
+        public static readonly protocol.C2SBattlePassService.Stub stubBattlePassS = new protocol.C2SBattlePassService.Stub();
+        public static readonly protocol.C2SBSService.Stub stubBS = new protocol.C2SBSService.Stub();
+        public static readonly protocol.C2SBuddyService.Stub stubBuddyS = new protocol.C2SBuddyService.Stub();
+        public static readonly protocol.C2SBuddyTaskService.Stub stubBuddyTask = new protocol.C2SBuddyTaskService.Stub();
+        public static readonly protocol.C2SCampaignService.Stub stubCampainService = new protocol.C2SCampaignService.Stub();
+        public static readonly protocol.C2SCardDrawService.Stub stubCardDrawS = new protocol.C2SCardDrawService.Stub();
+        public static readonly protocol.C2SChallengeService.Stub stubChallenge = new protocol.C2SChallengeService.Stub();
+        public static readonly protocol.C2SChatService.Stub stubChat = new protocol.C2SChatService.Stub();
+        public static readonly protocol.C2SCollectionService.Stub stubCollectionS = new protocol.C2SCollectionService.Stub();
+        public static readonly protocol.C2SCommonService.Stub stubCommonS = new protocol.C2SCommonService.Stub();
+        public static readonly protocol.C2SCopyService.Stub stubCopyS = new protocol.C2SCopyService.Stub();
+        public static readonly protocol.C2SDynamicService.Stub stubDynamicS = new protocol.C2SDynamicService.Stub();
+        public static readonly protocol.C2SGateChtService.Stub stubGateCht = new protocol.C2SGateChtService.Stub();
+        public static readonly protocol.C2SGateService.Stub stubGateS = new protocol.C2SGateService.Stub();
+        public static readonly protocol.C2SGMSService.Stub stubGMS = new protocol.C2SGMSService.Stub();
+        public static readonly protocol.C2SGuideService.Stub stubGuideS = new protocol.C2SGuideService.Stub();
+        public static readonly protocol.C2SGuildService.Stub stubGuild = new protocol.C2SGuildService.Stub();
+        public static readonly protocol.C2SHeroesWarService.Stub stubHeroesWar = new protocol.C2SHeroesWarService.Stub();
+        public static readonly protocol.C2SItemService.Stub stubItemS = new protocol.C2SItemService.Stub();
+        public static readonly protocol.C2SLobbyService.Stub stubLobby = new protocol.C2SLobbyService.Stub();
+        public static readonly protocol.C2SLuckPackService.Stub stubLuckPack = new protocol.C2SLuckPackService.Stub();
+        public static readonly protocol.C2SMailService.Stub stubMailS = new protocol.C2SMailService.Stub();
+        public static readonly protocol.C2SMallService.Stub stubMallS = new protocol.C2SMallService.Stub();
+        public static readonly protocol.C2SMasterService.Stub stubMasterS = new protocol.C2SMasterService.Stub();
+        public static readonly protocol.C2SMatrixService.Stub stubMatrixS = new protocol.C2SMatrixService.Stub();
+        public static readonly protocol.C2SMissionService.Stub stubMission = new protocol.C2SMissionService.Stub();
+        public static readonly protocol.C2SNpcService.Stub stubNpc = new protocol.C2SNpcService.Stub();
+        public static readonly protocol.C2SPeriodMissionService.Stub stubPeriodS = new protocol.C2SPeriodMissionService.Stub();
+        public static readonly protocol.C2SPlayerService.Stub stubPlayerS = new protocol.C2SPlayerService.Stub();
+        public static readonly protocol.C2SProfileService.Stub stubProfileService = new protocol.C2SProfileService.Stub();
+        public static readonly protocol.C2SRankService.Stub stubRankS = new protocol.C2SRankService.Stub();
+        public static readonly protocol.C2SRedPointService.Stub stubRedPoint = new protocol.C2SRedPointService.Stub();
+        public static readonly protocol.C2SSignService.Stub stubSignS = new protocol.C2SSignService.Stub();
+        public static readonly protocol.C2SSLBSService.Stub stubSLBS = new protocol.C2SSLBSService.Stub();
+        public static readonly protocol.C2SSMBSService.Stub stubSMBS = new protocol.C2SSMBSService.Stub();
+        public static readonly protocol.C2SStoreService.Stub stubStoreS = new protocol.C2SStoreService.Stub();
+        public static readonly protocol.C2STopSportsFinalService.Stub stubTopSportsFinalS = new protocol.C2STopSportsFinalService.Stub();
+        public static readonly protocol.C2SVipService.Stub stubVIPS = new protocol.C2SVipService.Stub();
+        public static readonly protocol.C2SWatchCenterService.Stub stubWatchCenterS = new protocol.C2SWatchCenterService.Stub();
     }
 }

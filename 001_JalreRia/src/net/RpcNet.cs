@@ -30,7 +30,7 @@ namespace net.Controller
 
         private class PendingCall
         {
-            public CallBackInfo callBack;
+            public protocol.IRpcController callBack;
             public IExtensible request;
             public Type responseType;
             public object userState;
@@ -39,7 +39,7 @@ namespace net.Controller
         private class QueuedSend
         {
             public string route;
-            public CallBackInfo callBack;
+            public protocol.IRpcController callBack;
             public IExtensible request;
             public Type responseType;
             public object userState;
@@ -176,7 +176,7 @@ namespace net.Controller
             return null;
         }
 
-        internal void Send(string route, CallBackInfo callBack, IExtensible request, Type responseType, object userState)
+        internal void Send(string route, protocol.IRpcController callBack, IExtensible request, Type responseType, object userState)
         {
             RpcConnection conn = ConnectionFor(callBack != null ? callBack.serverType : ServerType.Default);
             if (conn == null)

@@ -16,7 +16,7 @@ namespace net.Controller
             ServiceName = serviceName;
         }
 
-        protected void Call(string method, CallBackInfo callBack, IExtensible request, Type responseType, object userState)
+        protected void Call(string method, protocol.IRpcController callBack, IExtensible request, Type responseType, object userState)
         {
             RpcNet.Instance.Send(ServiceName + "." + method, callBack, request, responseType, userState);
         }

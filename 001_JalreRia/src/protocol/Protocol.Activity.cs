@@ -33,6 +33,47 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SDailyThewActivityInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int item_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDailyThewActivityRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
     public partial class C2SGetAllActOpenTimeRequest : IExtensible
     {
         private IExtension __pbn__extensionData;

@@ -200,6 +200,34 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SBuddyGetBreakStateTaskRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long buddy_guid { get; set; }
+
+        [ProtoMember(2)]
+        public int task_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuddyGetBreakStateTaskRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int breakthrough { get; set; }
+
+        [ProtoMember(2)]
+        public ShowItemsInfo show_items { get; set; }
+    }
+
+    [ProtoContract]
     public partial class C2SBuddyInfoRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -394,6 +422,20 @@ namespace protocol
 
         [ProtoMember(3)]
         public string str_value { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class ShowItemsInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int prize_show_item { get; set; }
+
+        [ProtoMember(2)]
+        public int show_convert_items { get; set; }
     }
 
     [ProtoContract]

@@ -742,7 +742,7 @@ namespace protocol
         public int cur_process { get; set; }
 
         [ProtoMember(7)]
-        public string buddy_info { get; set; } = "";
+        public BuddyInfo buddy_info { get; set; }
     }
 
     [ProtoContract]
@@ -891,7 +891,7 @@ namespace protocol
         public int rank { get; set; }
 
         [ProtoMember(2)]
-        public PlayerProfile profile { get; set; }
+        public int profile { get; set; }
 
         [ProtoMember(3)]
         public int score1 { get; set; }

@@ -453,23 +453,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class ConvertItem : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int item_id { get; set; }
-
-        [ProtoMember(2)]
-        public int count { get; set; }
-
-        [ProtoMember(3)]
-        public List<ConvertItem> convert_items { get; } = new List<ConvertItem>();
-    }
-
-    [ProtoContract]
     public partial class RunningHeroCopyInfo : IExtensible
     {
         private IExtension __pbn__extensionData;

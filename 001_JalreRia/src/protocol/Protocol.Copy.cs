@@ -104,6 +104,65 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SCopyWipeoutRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+
+        [ProtoMember(2)]
+        public int copylevel { get; set; }
+
+        [ProtoMember(3)]
+        public int item_template_id { get; set; }
+
+        [ProtoMember(4)]
+        public int wipeout_count { get; set; }
+
+        [ProtoMember(5)]
+        public int item_count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SCopyWipeoutResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyinfo { get; set; }
+
+        [ProtoMember(2)]
+        public int elite_team { get; set; }
+
+        [ProtoMember(3)]
+        public PlayerProfile profile { get; set; }
+
+        [ProtoMember(4)]
+        public C2SCopyWipeoutResponse.EndReason end_reason { get; set; }
+
+        [ProtoMember(5)]
+        public int real_wipe_count { get; set; }
+
+        [ProtoMember(6)]
+        public List<PrizeInfo> prize_show { get; } = new List<PrizeInfo>();
+
+        [ProtoContract]
+        public enum EndReason
+        {
+            EnergyShortage = 0,
+            FinishTimes = 1,
+            LeftItem = 2,
+            BagFull = 3,
+        }
+
+    }
+
+    [ProtoContract]
     public partial class C2SGroupPosRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -139,5 +198,22 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class PrizeInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(2)]
+        public int item_id { get; set; }
+
+        [ProtoMember(3)]
+        public int count { get; set; }
     }
 }

@@ -108,7 +108,29 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public CampaignFundInfo info { get; set; }
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildBuildInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildBuildInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string tech_info { get; set; } = "";
+
+        [ProtoMember(2)]
+        public string skill_info { get; set; } = "";
     }
 
     [ProtoContract]
@@ -169,6 +191,34 @@ namespace protocol
 
         [ProtoMember(1)]
         public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildClaimDonateCountRewardRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildClaimDonateCountRewardResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int claimed_count_rewards { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
     }
 
     [ProtoContract]
@@ -293,6 +343,22 @@ namespace protocol
 
     [ProtoContract]
     public partial class C2SGuildDismissMemberResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDonateInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildDonateInfoResponse : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -538,6 +604,59 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SGuildSetCheckTypeRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int check_type { get; set; }
+
+        [ProtoMember(2)]
+        public int check_param { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSetCheckTypeResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string guild_info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSubmitMissionRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int mission_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildSubmitMissionResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int guild_coin { get; set; }
+
+        [ProtoMember(3)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    [ProtoContract]
     public partial class C2SGuildTransferLeaderRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -557,6 +676,50 @@ namespace protocol
 
         [ProtoMember(1)]
         public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureDivideRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<GuildTreasureDivede> divide_list { get; } = new List<GuildTreasureDivede>();
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureDivideResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public GlobalInfo global_info { get; set; }
+
+        [ProtoMember(2)]
+        public PlayerInfo player_info { get; set; }
     }
 
     [ProtoContract]
@@ -588,6 +751,31 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SGuildTreasureSetUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int treasure_rule { get; set; }
+
+        [ProtoMember(2)]
+        public int active_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildTreasureSetUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
     public partial class C2SGuildUpgradeExerciseSkillRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -607,6 +795,81 @@ namespace protocol
 
         [ProtoMember(1)]
         public string info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeSkillRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeSkillResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int guild { get; set; }
+
+        [ProtoMember(2)]
+        public int skill { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeTechRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SGuildUpgradeTechResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int guild { get; set; }
+
+        [ProtoMember(2)]
+        public int tech { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class GlobalInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
+    }
+
+    [ProtoContract]
+    public partial class GuildTreasureDivede : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
     }
 
     [ProtoContract]

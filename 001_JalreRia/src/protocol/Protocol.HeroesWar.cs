@@ -57,7 +57,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string response { get; set; } = "";
+        public int response { get; set; }
 
         [ProtoMember(2)]
         public int self { get; set; }

@@ -5,6 +5,104 @@ using ProtoBuf;
 namespace protocol
 {
     [ProtoContract]
+    public partial class BuyItemInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<BuyItemInfo> buy_item_list { get; } = new List<BuyItemInfo>();
+
+        [ProtoMember(2)]
+        public int template_id { get; set; }
+
+        [ProtoMember(3)]
+        public int count { get; set; }
+
+        [ProtoMember(4)]
+        public int max_count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemInfoRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemInfoResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuyItemInfo buy_item_info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SBuyItemResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public PrizeShowItem prize_show_items { get; set; }
+
+        [ProtoMember(2)]
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+
+        [ProtoMember(3)]
+        public BuyItemInfo buy_item_info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonAttrLockRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(2)]
+        public int index { get; set; }
+
+        [ProtoMember(3)]
+        public int state { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonAttrLockResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
     public partial class C2SDemonDecomposeRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -39,6 +137,81 @@ namespace protocol
 
     [ProtoContract]
     public partial class C2SDemonLevelUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineResuleRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(2)]
+        public bool save { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonRefineResuleResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public DemonInfo demon { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonStarUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(2)]
+        public List<ulong> consume_guids { get; } = new List<ulong>();
+    }
+
+    [ProtoContract]
+    public partial class C2SDemonStarUpResponse : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -367,6 +540,23 @@ namespace protocol
 
         [ProtoMember(1)]
         public PrizeShowItem prize_show_items { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ConvertItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int item_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
+
+        [ProtoMember(3)]
+        public List<ConvertItem> convert_items { get; } = new List<ConvertItem>();
     }
 
     [ProtoContract]

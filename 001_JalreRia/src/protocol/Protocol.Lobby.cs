@@ -183,6 +183,28 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SLobbyQuickJoinLobbyRoomRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int matchmaking_id { get; set; }
+
+        [ProtoMember(2)]
+        public uint room_type { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SLobbyQuickJoinLobbyRoomResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class C2SLobbyReadyRequest : IExtensible
     {
         private IExtension __pbn__extensionData;

@@ -149,6 +149,31 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class C2SMasterHalidomStarUpRequest : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class C2SMasterHalidomStarUpResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int profile { get; set; }
+
+        [ProtoMember(2)]
+        public int halidom { get; set; }
+    }
+
+    [ProtoContract]
     public partial class C2SMasterInlayStoneRequest : IExtensible
     {
         private IExtension __pbn__extensionData;

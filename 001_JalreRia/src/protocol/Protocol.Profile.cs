@@ -52,7 +52,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public CampaignFundInfo info { get; set; }
+        public string info { get; set; } = "";
     }
 
     [ProtoContract]

@@ -46,7 +46,7 @@ namespace protocol
         public PkInfo pk { get; set; }
 
         [ProtoMember(3)]
-        public GuildInfo guild { get; set; }
+        public int guild { get; set; }
 
         [ProtoMember(4)]
         public WorldbossInfo worldboss { get; set; }
@@ -114,7 +114,7 @@ namespace protocol
         public int rank { get; set; }
 
         [ProtoMember(4)]
-        public PlayerProfile profile { get; set; }
+        public int profile { get; set; }
 
         [ProtoMember(5)]
         public int score { get; set; }

@@ -43,7 +43,7 @@ namespace protocol
         public int server_id { get; set; }
 
         [ProtoMember(5)]
-        public int channel { get; set; }
+        public string channel { get; set; } = "";
 
         [ProtoMember(6)]
         public string uid { get; set; } = "";
@@ -104,7 +104,7 @@ namespace protocol
         public int channel { get; set; }
 
         [ProtoMember(11)]
-        public int device_lang { get; set; }
+        public string device_lang { get; set; } = "";
 
         [ProtoMember(12)]
         public int game_lang { get; set; }
@@ -137,7 +137,7 @@ namespace protocol
         public int mobile_brand { get; set; }
 
         [ProtoMember(22)]
-        public int device_resolution { get; set; }
+        public string device_resolution { get; set; } = "";
     }
 
     [ProtoContract]
