@@ -134,16 +134,16 @@ namespace protocol
         public int id { get; set; }
 
         [ProtoMember(2)]
-        public int fight_score { get; set; }
-
-        [ProtoMember(3)]
         public MasterInfo.Buddy matrix_main { get; set; }
 
-        [ProtoMember(4)]
+        [ProtoMember(3)]
         public MasterInfo.Buddy matrix_left { get; set; }
 
-        [ProtoMember(5)]
+        [ProtoMember(4)]
         public MasterInfo.Buddy matrix_right { get; set; }
+
+        [ProtoMember(5)]
+        public int fight_score { get; set; }
 
         [ProtoMember(6)]
         public int fight { get; set; }

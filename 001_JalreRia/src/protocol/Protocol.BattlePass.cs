@@ -236,25 +236,25 @@ namespace protocol
         public int id { get; set; }
 
         [ProtoMember(2)]
-        public long player_id { get; set; }
-
-        [ProtoMember(3)]
-        public int nickName { get; set; }
-
-        [ProtoMember(4)]
         public bool is_treasure_reward { get; set; }
 
+        [ProtoMember(3)]
+        public long player_id { get; set; }
+
+        [ProtoMember(4)]
+        public int nickName { get; set; }
+
         [ProtoMember(5)]
-        public MasterShowInfo master_show_info { get; set; }
-
-        [ProtoMember(6)]
-        public int user_id { get; set; }
-
-        [ProtoMember(7)]
         public TopSportsInfo top_sports_info { get; set; }
 
-        [ProtoMember(8)]
+        [ProtoMember(6)]
         public int profile { get; set; }
+
+        [ProtoMember(7)]
+        public MasterShowInfo master_show_info { get; set; }
+
+        [ProtoMember(8)]
+        public long user_id { get; set; }
     }
 
     [ProtoContract]
@@ -265,9 +265,15 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int item_id { get; set; }
+        public List<ConvertItem> show_convert_items { get; } = new List<ConvertItem>();
 
         [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public int item_id { get; set; }
+
+        [ProtoMember(4)]
         public int count { get; set; }
     }
 

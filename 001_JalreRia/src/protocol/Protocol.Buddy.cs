@@ -5,6 +5,32 @@ using ProtoBuf;
 namespace protocol
 {
     [ProtoContract]
+    public partial class AssistanceInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long id { get; set; }
+
+        [ProtoMember(2)]
+        public int pos { get; set; }
+
+        [ProtoMember(3)]
+        public List<AssistanceInfo> assistance_list { get; } = new List<AssistanceInfo>();
+
+        [ProtoMember(4)]
+        public PropInfo prop_info { get; set; }
+
+        [ProtoMember(5)]
+        public int value { get; set; }
+
+        [ProtoMember(6)]
+        public BuddyInfo buddy { get; set; }
+    }
+
+    [ProtoContract]
     public partial class BuddyInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -12,16 +38,16 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_attrs { get; set; }
-
-        [ProtoMember(2)]
-        public SkillDetailInfo buddy_skills { get; set; }
-
-        [ProtoMember(3)]
         public int template_id { get; set; }
 
+        [ProtoMember(2)]
+        public long guid { get; set; }
+
+        [ProtoMember(3)]
+        public int buddy_attrs { get; set; }
+
         [ProtoMember(4)]
-        public int guid { get; set; }
+        public SkillDetailInfo buddy_skills { get; set; }
     }
 
     [ProtoContract]
@@ -71,7 +97,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public string info { get; set; } = "";
+        public List<AssistanceInfo> info { get; } = new List<AssistanceInfo>();
     }
 
     [ProtoContract]
@@ -265,7 +291,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> new_guid { get; } = new List<int>();
+        public List<long> new_guid { get; } = new List<long>();
 
         [ProtoMember(2)]
         public int buddy_attrs { get; set; }

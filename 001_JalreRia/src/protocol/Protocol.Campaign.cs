@@ -563,19 +563,19 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public MainTextInfo main_text { get; set; }
-
-        [ProtoMember(2)]
-        public DescInfo desc { get; set; }
-
-        [ProtoMember(3)]
-        public string picture { get; set; } = "";
-
-        [ProtoMember(4)]
         public List<CampaignTaskConf.TaskInfo> task_infos { get; } = new List<CampaignTaskConf.TaskInfo>();
 
-        [ProtoMember(5)]
+        [ProtoMember(2)]
         public List<CampaignChallengeConf.LevelInfo> level_infos { get; } = new List<CampaignChallengeConf.LevelInfo>();
+
+        [ProtoMember(3)]
+        public string main_text { get; set; } = "";
+
+        [ProtoMember(4)]
+        public string desc { get; set; } = "";
+
+        [ProtoMember(5)]
+        public string picture { get; set; } = "";
 
         [ProtoContract]
         public partial class LevelInfo : IExtensible
@@ -588,10 +588,10 @@ namespace protocol
             public int exp { get; set; }
 
             [ProtoMember(2)]
-            public string reward { get; set; } = "";
+            public int level { get; set; }
 
             [ProtoMember(3)]
-            public int level { get; set; }
+            public string reward { get; set; } = "";
 
             [ProtoMember(4)]
             public bool is_key { get; set; }
@@ -756,7 +756,7 @@ namespace protocol
         public List<int> login_infos { get; } = new List<int>();
 
         [ProtoMember(2)]
-        public int tips { get; set; }
+        public string tips { get; set; } = "";
 
         [ProtoMember(3)]
         public int buddy_id { get; set; }
@@ -908,19 +908,19 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int my_rank { get; set; }
+        public int status { get; set; }
 
         [ProtoMember(2)]
-        public string reward { get; set; } = "";
+        public int unit_id { get; set; }
 
         [ProtoMember(3)]
-        public int unit_id { get; set; }
+        public string reward { get; set; } = "";
 
         [ProtoMember(4)]
         public bool rewarded { get; set; }
 
         [ProtoMember(5)]
-        public int status { get; set; }
+        public int my_rank { get; set; }
 
         [ProtoMember(6)]
         public List<CampaignRankItem> rank_items { get; } = new List<CampaignRankItem>();
@@ -953,7 +953,7 @@ namespace protocol
             public string condition { get; set; } = "";
 
             [ProtoMember(3)]
-            public DescInfo desc { get; set; }
+            public string desc { get; set; } = "";
 
             [ProtoMember(4)]
             public string reward { get; set; } = "";
@@ -1029,13 +1029,13 @@ namespace protocol
                 => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
             [ProtoMember(1)]
-            public int item_id { get; set; }
+            public int big_drop { get; set; }
 
             [ProtoMember(2)]
-            public int count { get; set; }
+            public int item_id { get; set; }
 
             [ProtoMember(3)]
-            public int big_drop { get; set; }
+            public int count { get; set; }
 
             [ProtoMember(4)]
             public string title { get; set; } = "";
@@ -1088,14 +1088,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class DescInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
     public partial class DrawItemInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1119,14 +1111,6 @@ namespace protocol
 
     [ProtoContract]
     public partial class JumpInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class MainTextInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -427,7 +427,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public string runing_hero_info { get; set; } = "";
+        public RunningHeroInfo runing_hero_info { get; set; }
 
         [ProtoMember(3)]
         public List<RunningHeroWipeReward> rewards { get; } = new List<RunningHeroWipeReward>();
@@ -498,19 +498,31 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int difficult { get; set; }
-
-        [ProtoMember(2)]
         public List<RunningHeroCopyInfo> copy_list { get; } = new List<RunningHeroCopyInfo>();
 
+        [ProtoMember(2)]
+        public int difficult { get; set; }
+
         [ProtoMember(3)]
-        public List<RunningHeroPerfectCopy> perfect_copies { get; } = new List<RunningHeroPerfectCopy>();
+        public long last_times_recover_time { get; set; }
 
         [ProtoMember(4)]
-        public List<RunningHeroPerfectArea> perfect_area { get; } = new List<RunningHeroPerfectArea>();
+        public List<RunningHeroPerfectCopy> perfect_copies { get; } = new List<RunningHeroPerfectCopy>();
 
         [ProtoMember(5)]
+        public int free_buddy_list { get; set; }
+
+        [ProtoMember(6)]
+        public int max_pass_difficult { get; set; }
+
+        [ProtoMember(7)]
+        public List<RunningHeroPerfectArea> perfect_area { get; } = new List<RunningHeroPerfectArea>();
+
+        [ProtoMember(8)]
         public List<int> buddy_list { get; } = new List<int>();
+
+        [ProtoMember(9)]
+        public BuddyInfo buddy_info { get; set; }
     }
 
     [ProtoContract]

@@ -12,7 +12,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public TaskDescInfo task_desc { get; set; }
+        public string task_desc { get; set; } = "";
 
         [ProtoMember(2)]
         public string task_reward { get; set; } = "";
@@ -41,7 +41,7 @@ namespace protocol
         public int change_rank { get; set; }
 
         [ProtoMember(2)]
-        public int battle_time { get; set; }
+        public long battle_time { get; set; }
 
         [ProtoMember(3)]
         public int method { get; set; }
@@ -170,7 +170,7 @@ namespace protocol
             public int can_refresh { get; set; }
 
             [ProtoMember(6)]
-            public int reward { get; set; }
+            public long reward { get; set; }
 
             [ProtoMember(7)]
             public JumpInfo jump { get; set; }
@@ -189,7 +189,7 @@ namespace protocol
         public List<PlayerInfo> players { get; } = new List<PlayerInfo>();
 
         [ProtoMember(2)]
-        public int timestamp { get; set; }
+        public long timestamp { get; set; }
 
         [ProtoContract]
         public partial class PlayerInfo : IExtensible
@@ -217,6 +217,20 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class BuddysInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int buddy_attrs { get; set; }
+
+        [ProtoMember(2)]
+        public SkillDetailInfo buddy_skills { get; set; }
+    }
+
+    [ProtoContract]
     public partial class C2GEnterDynamicBattleResponse : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -235,28 +249,28 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public GuildTeamScoreInfo guild_team_score { get; set; }
-
-        [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-
-        [ProtoMember(3)]
-        public HeroesWarInfo heroes_war_info { get; set; }
-
-        [ProtoMember(4)]
-        public int response { get; set; }
-
-        [ProtoMember(5)]
-        public HeroesWarScoreInfo heroes_war_score { get; set; }
-
-        [ProtoMember(6)]
-        public List<TopSportsInfo> top_sports_info { get; } = new List<TopSportsInfo>();
-
-        [ProtoMember(7)]
         public AsyncInfo async_info { get; set; }
 
-        [ProtoMember(8)]
+        [ProtoMember(2)]
+        public int response { get; set; }
+
+        [ProtoMember(3)]
         public AsyncScoreInfo async_score { get; set; }
+
+        [ProtoMember(4)]
+        public GuildTeamScoreInfo guild_team_score { get; set; }
+
+        [ProtoMember(5)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(6)]
+        public HeroesWarInfo heroes_war_info { get; set; }
+
+        [ProtoMember(7)]
+        public HeroesWarScoreInfo heroes_war_score { get; set; }
+
+        [ProtoMember(8)]
+        public List<TopSportsInfo> top_sports_info { get; } = new List<TopSportsInfo>();
     }
 
     [ProtoContract]
@@ -318,7 +332,7 @@ namespace protocol
             public string title { get; set; } = "";
 
             [ProtoMember(2)]
-            public DescInfo desc { get; set; }
+            public string desc { get; set; } = "";
 
             [ProtoMember(3)]
             public string condition { get; set; } = "";
@@ -349,7 +363,7 @@ namespace protocol
         public List<int> heroes { get; } = new List<int>();
 
         [ProtoMember(4)]
-        public int reset_timestamp { get; set; }
+        public long reset_timestamp { get; set; }
 
         [ProtoMember(5)]
         public int city_id { get; set; }
@@ -420,7 +434,23 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class ConditionInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class DeluxeAwardInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class DescInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -439,29 +469,6 @@ namespace protocol
 
         [ProtoMember(2)]
         public string info { get; set; } = "";
-    }
-
-    [ProtoContract]
-    public partial class FightSoulScheme : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public List<FightSoulScheme.SchemeHoleInfo> scheme_holes_info { get; } = new List<FightSoulScheme.SchemeHoleInfo>();
-
-        [ProtoContract]
-        public partial class SchemeHoleInfo : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-            [ProtoMember(1)]
-            public ulong guid { get; set; }
-        }
-
     }
 
     [ProtoContract]
@@ -574,6 +581,14 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class MainTextInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class MallConfigInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -588,17 +603,6 @@ namespace protocol
 
         [ProtoMember(3)]
         public int mall_type { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class MasterHalidomInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int star { get; set; }
     }
 
     [ProtoContract]
@@ -813,6 +817,20 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class RankInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public RankItem2 rank_item_me { get; set; }
+
+        [ProtoMember(2)]
+        public List<RankItem2> rank_items { get; } = new List<RankItem2>();
+    }
+
+    [ProtoContract]
     public partial class ReplayPlayer : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -870,10 +888,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int hp_percent { get; set; }
+        public int template_id { get; set; }
 
         [ProtoMember(2)]
-        public int template_id { get; set; }
+        public int hp_percent { get; set; }
     }
 
     [ProtoContract]
@@ -922,7 +940,7 @@ namespace protocol
         public int sub_id { get; set; }
 
         [ProtoMember(2)]
-        public int end_time { get; set; }
+        public long end_time { get; set; }
 
         [ProtoMember(3)]
         public List<int> product_groups { get; } = new List<int>();

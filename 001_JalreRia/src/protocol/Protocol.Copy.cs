@@ -140,7 +140,7 @@ namespace protocol
         public int elite_team { get; set; }
 
         [ProtoMember(3)]
-        public PlayerProfile profile { get; set; }
+        public ProfileInfo profile { get; set; }
 
         [ProtoMember(4)]
         public C2SCopyWipeoutResponse.EndReason end_reason { get; set; }
@@ -214,6 +214,17 @@ namespace protocol
         public int item_id { get; set; }
 
         [ProtoMember(3)]
-        public int count { get; set; }
+        public long count { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class ProfileInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int user_id { get; set; }
     }
 }

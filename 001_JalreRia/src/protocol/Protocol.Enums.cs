@@ -7,8 +7,8 @@ namespace protocol
     [ProtoContract]
     public enum AttrID
     {
-        HERO_LEVEL = 0,
-        STAR = 1,
+        STAR = 0,
+        HERO_LEVEL = 1,
         eDef_Buddy_OrangeStarMax = 2,
         STAR_LEVEL = 3,
         LEVEL = 4,

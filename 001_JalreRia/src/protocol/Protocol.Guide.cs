@@ -20,6 +20,6 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> info { get; } = new List<int>();
+        public List<AssistanceInfo> info { get; } = new List<AssistanceInfo>();
     }
 }

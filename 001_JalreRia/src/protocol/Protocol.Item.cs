@@ -517,10 +517,10 @@ namespace protocol
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(2)]
-        public PlayerlevelchangeInfo playerlevelchange { get; set; }
+        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
 
         [ProtoMember(3)]
-        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+        public PlayerlevelchangeInfo playerlevelchange { get; set; }
     }
 
     [ProtoContract]
@@ -567,16 +567,16 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int id { get; set; }
+        public int locked { get; set; }
 
         [ProtoMember(2)]
-        public double value { get; set; }
+        public int id { get; set; }
 
         [ProtoMember(3)]
-        public int quality { get; set; }
+        public double value { get; set; }
 
         [ProtoMember(4)]
-        public int locked { get; set; }
+        public int quality { get; set; }
     }
 
     [ProtoContract]
@@ -613,31 +613,31 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int item_id { get; set; }
-
-        [ProtoMember(2)]
-        public int expire_time { get; set; }
-
-        [ProtoMember(3)]
         public string title { get; set; } = "";
 
-        [ProtoMember(4)]
+        [ProtoMember(2)]
         public Item head_frame { get; set; }
 
-        [ProtoMember(5)]
-        public int count { get; set; }
+        [ProtoMember(3)]
+        public int item_id { get; set; }
 
-        [ProtoMember(6)]
-        public Item fight_soul { get; set; }
-
-        [ProtoMember(7)]
-        public ulong guid { get; set; }
-
-        [ProtoMember(8)]
+        [ProtoMember(4)]
         public DemonInfo demon { get; set; }
 
-        [ProtoMember(9)]
+        [ProtoMember(5)]
+        public ulong guid { get; set; }
+
+        [ProtoMember(6)]
+        public long count { get; set; }
+
+        [ProtoMember(7)]
         public int type { get; set; }
+
+        [ProtoMember(8)]
+        public Item fight_soul { get; set; }
+
+        [ProtoMember(9)]
+        public int expire_time { get; set; }
 
         [ProtoMember(10)]
         public bool is_new { get; set; }
@@ -646,19 +646,19 @@ namespace protocol
         public int active_time { get; set; }
 
         [ProtoMember(12)]
-        public int template_id { get; set; }
-
-        [ProtoMember(13)]
         public int level { get; set; }
 
-        [ProtoMember(14)]
+        [ProtoMember(13)]
         public int star { get; set; }
 
-        [ProtoMember(15)]
+        [ProtoMember(14)]
         public int score_star { get; set; }
 
-        [ProtoMember(16)]
+        [ProtoMember(15)]
         public int score_level { get; set; }
+
+        [ProtoMember(16)]
+        public int template_id { get; set; }
     }
 
     [ProtoContract]

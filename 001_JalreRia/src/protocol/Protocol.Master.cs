@@ -51,7 +51,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public string master_show_info { get; set; } = "";
+        public MasterShowInfo master_show_info { get; set; }
     }
 
     [ProtoContract]
@@ -76,7 +76,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public string master_show_info { get; set; } = "";
+        public MasterShowInfo master_show_info { get; set; }
     }
 
     [ProtoContract]
@@ -170,7 +170,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public int halidom { get; set; }
+        public MasterHalidomInfo halidom { get; set; }
     }
 
     [ProtoContract]
@@ -294,7 +294,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public int scheme { get; set; }
+        public FightSoulScheme scheme { get; set; }
     }
 
     [ProtoContract]
@@ -322,7 +322,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public int scheme { get; set; }
+        public FightSoulScheme scheme { get; set; }
     }
 
     [ProtoContract]
@@ -353,7 +353,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public int scheme { get; set; }
+        public FightSoulScheme scheme { get; set; }
     }
 
     [ProtoContract]
@@ -506,7 +506,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public string master_show_info { get; set; } = "";
+        public MasterShowInfo master_show_info { get; set; }
     }
 
     [ProtoContract]
@@ -531,7 +531,7 @@ namespace protocol
         public int profile { get; set; }
 
         [ProtoMember(2)]
-        public string master_show_info { get; set; } = "";
+        public MasterShowInfo master_show_info { get; set; }
     }
 
     [ProtoContract]
@@ -573,6 +573,29 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class FightSoulScheme : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<FightSoulScheme.SchemeHoleInfo> scheme_holes_info { get; } = new List<FightSoulScheme.SchemeHoleInfo>();
+
+        [ProtoContract]
+        public partial class SchemeHoleInfo : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public ulong guid { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
     public partial class FightSoulSchemeHoleItem : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -605,19 +628,50 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int fight { get; set; }
-
-        [ProtoMember(2)]
         public List<MasterInfo.Equip> equip_list { get; } = new List<MasterInfo.Equip>();
 
-        [ProtoMember(3)]
+        [ProtoMember(2)]
         public EquipPropInfo equip_prop_info { get; set; }
 
-        [ProtoMember(4)]
+        [ProtoMember(3)]
         public int intensify_master_level { get; set; }
 
-        [ProtoMember(5)]
+        [ProtoMember(4)]
         public IntensifyMasterPropInfo intensify_master_prop_info { get; set; }
+
+        [ProtoMember(5)]
+        public int fight { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class MasterHalidomInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int star { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class MasterShowInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int title_id { get; set; }
+
+        [ProtoMember(2)]
+        public int head_frame { get; set; }
+
+        [ProtoMember(3)]
+        public int image { get; set; }
+
+        [ProtoMember(4)]
+        public int head_icon { get; set; }
     }
 
     [ProtoContract]

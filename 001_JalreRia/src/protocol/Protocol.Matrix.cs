@@ -23,7 +23,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int matrix_list { get; set; }
+        public List<MatrixInfo> matrix_list { get; } = new List<MatrixInfo>();
 
         [ProtoMember(2)]
         public int copy_type_matrix { get; set; }
@@ -32,7 +32,7 @@ namespace protocol
         public int base_matrix_id { get; set; }
 
         [ProtoMember(4)]
-        public int matrix { get; set; }
+        public MatrixInfo matrix { get; set; }
     }
 
     [ProtoContract]
@@ -60,7 +60,7 @@ namespace protocol
         public MatrixInfo matrix { get; set; }
 
         [ProtoMember(3)]
-        public PlayerProfile profile { get; set; }
+        public ProfileInfo profile { get; set; }
     }
 
     [ProtoContract]

@@ -12,7 +12,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public MessageType type { get; set; }
+        public int type { get; set; }
 
         [ProtoMember(2)]
         public PlayerInfo player_info { get; set; }
@@ -30,13 +30,13 @@ namespace protocol
         public List<int> language_items { get; } = new List<int>();
 
         [ProtoMember(7)]
-        public int timestamp { get; set; }
+        public long timestamp { get; set; }
 
         [ProtoMember(8)]
-        public int template_id { get; set; }
+        public bool top { get; set; }
 
         [ProtoMember(9)]
-        public bool top { get; set; }
+        public int template_id { get; set; }
 
         [ProtoMember(10)]
         public LobbyRoomUnitInfo lobby_room_info { get; set; }

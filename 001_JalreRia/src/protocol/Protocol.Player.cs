@@ -111,7 +111,7 @@ namespace protocol
         public int response { get; set; }
 
         [ProtoMember(2)]
-        public PlayerProfile profile { get; set; }
+        public ProfileInfo profile { get; set; }
 
         [ProtoMember(3)]
         public int guide_list { get; set; }

@@ -5,29 +5,6 @@ using ProtoBuf;
 namespace protocol
 {
     [ProtoContract]
-    public partial class AssistanceInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public long id { get; set; }
-
-        [ProtoMember(2)]
-        public int pos { get; set; }
-
-        [ProtoMember(3)]
-        public List<AssistanceInfo> assistance_list { get; } = new List<AssistanceInfo>();
-
-        [ProtoMember(4)]
-        public PropInfo prop_info { get; set; }
-
-        [ProtoMember(5)]
-        public BuddyInfo buddy { get; set; }
-    }
-
-    [ProtoContract]
     public partial class C2SGetMasterIconInfoRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -110,13 +87,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int fight { get; set; }
-
-        [ProtoMember(2)]
         public List<long> buddies { get; } = new List<long>();
 
-        [ProtoMember(3)]
+        [ProtoMember(2)]
         public PropInfo prop_info { get; set; }
+
+        [ProtoMember(3)]
+        public int fight { get; set; }
     }
 
     [ProtoContract]
@@ -135,13 +112,19 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int fight { get; set; }
+        public int item_id { get; set; }
 
         [ProtoMember(2)]
-        public List<MasterInfo.FightSoul> fight_soul_list { get; } = new List<MasterInfo.FightSoul>();
+        public Item fight_soul { get; set; }
 
         [ProtoMember(3)]
+        public List<MasterInfo.FightSoul> fight_soul_list { get; } = new List<MasterInfo.FightSoul>();
+
+        [ProtoMember(4)]
         public PropInfo prop_info { get; set; }
+
+        [ProtoMember(5)]
+        public int fight { get; set; }
     }
 
     [ProtoContract]
@@ -197,13 +180,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int fight { get; set; }
+        public HalidomInfo halidom_info { get; set; }
 
         [ProtoMember(2)]
         public StoneInfo stone_info { get; set; }
 
         [ProtoMember(3)]
-        public HalidomInfo halidom_info { get; set; }
+        public int fight { get; set; }
     }
 
     [ProtoContract]
@@ -214,6 +197,9 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
+        public int item_id { get; set; }
+
+        [ProtoMember(2)]
         public List<int> head_frame_list { get; } = new List<int>();
     }
 
@@ -236,55 +222,55 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public MasterShowInfo master_show { get; set; }
-
-        [ProtoMember(2)]
-        public string name { get; set; } = "";
-
-        [ProtoMember(3)]
-        public int level { get; set; }
-
-        [ProtoMember(4)]
-        public int fight { get; set; }
-
-        [ProtoMember(5)]
-        public GuildInfo guild_info { get; set; }
-
-        [ProtoMember(6)]
         public MatrixInfo matrix_info { get; set; }
 
-        [ProtoMember(7)]
-        public CollectionInfo collection_info { get; set; }
-
-        [ProtoMember(8)]
-        public MasterShowCollectInfo master_show_collect_info { get; set; }
-
-        [ProtoMember(9)]
-        public MasterEquipInfo equip_info { get; set; }
-
-        [ProtoMember(10)]
-        public HalidomStoneInfo halidom_stone_info { get; set; }
-
-        [ProtoMember(11)]
-        public WuxinluInfo wuxinlu_info { get; set; }
-
-        [ProtoMember(12)]
-        public FightSoulInfo fight_soul_info { get; set; }
-
-        [ProtoMember(13)]
-        public int exp { get; set; }
-
-        [ProtoMember(14)]
+        [ProtoMember(2)]
         public long user_id { get; set; }
 
+        [ProtoMember(3)]
+        public MasterEquipInfo equip_info { get; set; }
+
+        [ProtoMember(4)]
+        public AssistanceInfo assistance_info { get; set; }
+
+        [ProtoMember(5)]
+        public CollectionInfo collection_info { get; set; }
+
+        [ProtoMember(6)]
+        public HalidomStoneInfo halidom_stone_info { get; set; }
+
+        [ProtoMember(7)]
+        public WuxinluInfo wuxinlu_info { get; set; }
+
+        [ProtoMember(8)]
+        public FightSoulInfo fight_soul_info { get; set; }
+
+        [ProtoMember(9)]
+        public MasterShowCollectInfo master_show_collect_info { get; set; }
+
+        [ProtoMember(10)]
+        public MasterShowInfo master_show { get; set; }
+
+        [ProtoMember(11)]
+        public string name { get; set; } = "";
+
+        [ProtoMember(12)]
+        public int level { get; set; }
+
+        [ProtoMember(13)]
+        public int fight { get; set; }
+
+        [ProtoMember(14)]
+        public GuildInfo guild_info { get; set; }
+
         [ProtoMember(15)]
-        public VipCardInfo vip_card_info { get; set; }
+        public int exp { get; set; }
 
         [ProtoMember(16)]
-        public PkInfo pk_info { get; set; }
+        public VipCardInfo vip_card_info { get; set; }
 
         [ProtoMember(17)]
-        public AssistanceInfo assistance_info { get; set; }
+        public PkInfo pk_info { get; set; }
 
         [ProtoMember(18)]
         public MasterPropInfo master_prop_info { get; set; }
@@ -402,10 +388,10 @@ namespace protocol
                 => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
             [ProtoMember(1)]
-            public int id { get; set; }
+            public int value { get; set; }
 
             [ProtoMember(2)]
-            public int value { get; set; }
+            public int id { get; set; }
         }
 
 
@@ -459,39 +445,19 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int fight { get; set; }
-
-        [ProtoMember(2)]
-        public HeadIconInfo head_icon_info { get; set; }
-
-        [ProtoMember(3)]
         public HeadFrameInfo head_frame_info { get; set; }
 
-        [ProtoMember(4)]
+        [ProtoMember(2)]
         public TitleInfo title_info { get; set; }
 
-        [ProtoMember(5)]
-        public PropInfo prop_info { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class MasterShowInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int title_id { get; set; }
-
-        [ProtoMember(2)]
-        public int image { get; set; }
-
         [ProtoMember(3)]
-        public int head_frame { get; set; }
+        public PropInfo prop_info { get; set; }
 
         [ProtoMember(4)]
-        public int head_icon { get; set; }
+        public int fight { get; set; }
+
+        [ProtoMember(5)]
+        public HeadIconInfo head_icon_info { get; set; }
     }
 
     [ProtoContract]
@@ -609,18 +575,18 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int fight { get; set; }
+        public int study_level { get; set; }
 
         [ProtoMember(2)]
         public List<MasterInfo.WuXingLu> wuxinglu_list { get; } = new List<MasterInfo.WuXingLu>();
 
         [ProtoMember(3)]
-        public int study_level { get; set; }
-
-        [ProtoMember(4)]
         public StudyPropInfo study_prop_info { get; set; }
 
-        [ProtoMember(5)]
+        [ProtoMember(4)]
         public WuxingluPropInfo wuxinglu_prop_info { get; set; }
+
+        [ProtoMember(5)]
+        public int fight { get; set; }
     }
 }

@@ -15,10 +15,10 @@ namespace protocol
         public int rank_type { get; set; }
 
         [ProtoMember(2)]
-        public int page { get; set; }
+        public int param { get; set; }
 
         [ProtoMember(3)]
-        public int param { get; set; }
+        public int page { get; set; }
     }
 
     [ProtoContract]
@@ -108,22 +108,22 @@ namespace protocol
         public long id { get; set; }
 
         [ProtoMember(2)]
-        public int belike { get; set; }
-
-        [ProtoMember(3)]
         public int rank { get; set; }
 
-        [ProtoMember(4)]
-        public int profile { get; set; }
-
-        [ProtoMember(5)]
+        [ProtoMember(3)]
         public int score { get; set; }
 
-        [ProtoMember(6)]
+        [ProtoMember(4)]
         public ExtraInfo extra { get; set; }
 
-        [ProtoMember(7)]
+        [ProtoMember(5)]
         public int score1 { get; set; }
+
+        [ProtoMember(6)]
+        public int belike { get; set; }
+
+        [ProtoMember(7)]
+        public int profile { get; set; }
     }
 
     [ProtoContract]

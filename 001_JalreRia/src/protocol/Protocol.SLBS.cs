@@ -31,10 +31,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int appkey { get; set; }
+        public string appkey { get; set; } = "";
 
         [ProtoMember(2)]
-        public int tdid { get; set; }
+        public string tdid { get; set; } = "";
 
         [ProtoMember(3)]
         public int can_realname { get; set; }
@@ -83,37 +83,37 @@ namespace protocol
         public string token { get; set; } = "";
 
         [ProtoMember(4)]
-        public int device_model { get; set; }
+        public string device_model { get; set; } = "";
 
         [ProtoMember(5)]
-        public int operating_system { get; set; }
+        public string operating_system { get; set; } = "";
 
         [ProtoMember(6)]
         public int network_type { get; set; }
 
         [ProtoMember(7)]
-        public int version { get; set; }
+        public string version { get; set; } = "";
 
         [ProtoMember(8)]
-        public int device_id { get; set; }
+        public string device_id { get; set; } = "";
 
         [ProtoMember(9)]
-        public int signature { get; set; }
+        public string signature { get; set; } = "";
 
         [ProtoMember(10)]
-        public int channel { get; set; }
+        public string channel { get; set; } = "";
 
         [ProtoMember(11)]
         public string device_lang { get; set; } = "";
 
         [ProtoMember(12)]
-        public int game_lang { get; set; }
+        public string game_lang { get; set; } = "";
 
         [ProtoMember(13)]
-        public int cpu_model { get; set; }
+        public string cpu_model { get; set; } = "";
 
         [ProtoMember(14)]
-        public int gpu_model { get; set; }
+        public string gpu_model { get; set; } = "";
 
         [ProtoMember(15)]
         public int device_level { get; set; }
@@ -134,7 +134,7 @@ namespace protocol
         public string package_bits { get; set; } = "";
 
         [ProtoMember(21)]
-        public int mobile_brand { get; set; }
+        public string mobile_brand { get; set; } = "";
 
         [ProtoMember(22)]
         public string device_resolution { get; set; } = "";
@@ -148,13 +148,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int player_id { get; set; }
+        public long player_id { get; set; }
 
         [ProtoMember(2)]
-        public int timestamp { get; set; }
+        public long timestamp { get; set; }
 
         [ProtoMember(3)]
-        public int open_server_timestamp { get; set; }
+        public long open_server_timestamp { get; set; }
 
         [ProtoMember(4)]
         public int server_id { get; set; }

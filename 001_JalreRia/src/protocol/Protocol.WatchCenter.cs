@@ -15,7 +15,7 @@ namespace protocol
         public int replay_list_type { get; set; }
 
         [ProtoMember(2)]
-        public int client_version { get; set; }
+        public string client_version { get; set; } = "";
     }
 
     [ProtoContract]
