@@ -21,6 +21,8 @@ namespace JalreRia
         protected bool m_bLocal = true;
         protected Type m_typeViewer;
         protected bool m_bDelayHide;
+        /// <summary>True while the screen is shown.</summary>
+        protected bool m_bIsShow;
 
         private UIBase m_viewer;
 
@@ -71,6 +73,7 @@ namespace JalreRia
                 m_viewer.Show(arg);
                 m_viewer.CheckResBundleFinished();
             }
+            m_bIsShow = m_viewer != null && m_viewer.IsShow;
             if (m_uiSystem != null)
                 m_uiSystem.RecoredShow(strCtrl);
             if (m_bDelayHide)
@@ -82,6 +85,7 @@ namespace JalreRia
 
         public virtual void Hide()
         {
+            m_bIsShow = false;
             if (m_viewer != null && m_viewer.IsShow)
                 m_viewer.Hide();
         }
