@@ -1,7 +1,6 @@
 namespace JalreRia
 {
 using UnityEngine;
-using Tools;
 using UEGUI;
 using Global;
 
