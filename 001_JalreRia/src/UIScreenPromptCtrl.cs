@@ -1,5 +1,4 @@
 using UnityEngine;
-using ExcelConfig;
 using DG.Tweening;
 using Global;
 using UnityEngine.UI;    // Added by Unity Tools.
