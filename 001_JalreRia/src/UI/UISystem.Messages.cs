@@ -140,8 +140,17 @@ namespace JalreRia
             DgMsgID.UIVIEW_DESTROY, DgMsgID.UI_DeInit, DgMsgID.UNLOAD_VIEW
         };
 
+        // The layer's own open and close messages carry the name only; sent with an argument
+        // as well, they are handled here.
+        private static readonly Enum[] s_arrShowMsgWithArg = { DgMsgID.ShowUI };
+        private static readonly Enum[] s_arrHideMsgWithArg = { DgMsgID.HideUI };
+
         private void AddUIMessages()
         {
+            foreach (Enum id in s_arrShowMsgWithArg)
+                AddUIListener<string, object>(id, ShowByMsg);
+            foreach (Enum id in s_arrHideMsgWithArg)
+                AddUIListener<string, object>(id, OnHideMsg);
             foreach (Enum id in s_arrShowMsg)
             {
                 AddUIListener<string>(id, OnShowMsg);
