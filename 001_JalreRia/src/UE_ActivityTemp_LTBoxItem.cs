@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UEGUI;
 using UnityEngine.Events;
 
-using UEGUI.Tween;
 namespace JalreRia
 {
 			/// <summary>

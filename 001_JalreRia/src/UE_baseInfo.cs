@@ -1,5 +1,4 @@
 using UEGUI;
-using UEGUI.SmoothScroll;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -1,9 +1,7 @@
 namespace JalreRia
 {
     using UEGUI;
-    using UEUI;
     using UnityEngine;
-    using UEGUI.TMPro;
     using UnityEngine.UI;
 
     /// <summary>
