@@ -1,8 +1,8 @@
 namespace UEGUI
 {
     /// <summary>
-    /// Text of a language key for the widgets' labels. A string that is no key of the language
-    /// table is shown as it is.
+    /// Text of a language key for the widgets' labels, from the game's language table; a string
+    /// that is no key there is shown as it is.
     /// </summary>
     public static partial class UELanguage
     {
@@ -12,22 +12,12 @@ namespace UEGUI
             {
                 return "";
             }
-            string text = key;
-            if (!Lookup(key, ref text))
-            {
-                return key;
-            }
-            return text;
+            return GameData.DataLayer.Instance.languageData.GetLanguageText(key);
         }
 
-        // filled in by the language table (UELanguage.data.cs)
-        static partial void LookupKey(string key, ref string text, ref bool found);
-
-        private static bool Lookup(string key, ref string text)
+        public static string Format(string key, params object[] args)
         {
-            bool found = false;
-            LookupKey(key, ref text, ref found);
-            return found;
+            return GameData.DataLayer.Instance.languageData.FormatLabel(key, args);
         }
     }
 }
