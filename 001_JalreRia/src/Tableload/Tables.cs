@@ -500,4 +500,10 @@ namespace Tableload
         public CTblBuddyDevelop() : base("BuddyDevelop") { }
         public Dictionary<int, List<StrucCTblBuddyDevelop>> m_hTblBuddyDevelop { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblAttrExchange : CTable<StrucCTblAttrExchange>
+    {
+        public CTblAttrExchange() : base("AttrExchange") { }
+        public Dictionary<int, StrucCTblAttrExchange> m_hTblAttrExchange { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

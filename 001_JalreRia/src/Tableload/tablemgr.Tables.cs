@@ -88,4 +88,5 @@ public partial class tablemgr
     public CTblCopyGroup g_oTblCopyGroup = new CTblCopyGroup();
     public CTblBuddyTalent g_oTblBuddyTalent = new CTblBuddyTalent();
     public CTblBuddyDevelop g_oTblBuddyDevelop = new CTblBuddyDevelop();
+    public CTblAttrExchange g_oTblAttrExchange = new CTblAttrExchange();
 }
