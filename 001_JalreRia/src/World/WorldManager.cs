@@ -71,6 +71,7 @@ namespace JalreRia
         public CityGame m_CityGame = new CityGame();
         public GuideManager GuideManager = new GuideManager();
         public ScreenUnit screenUnit = new ScreenUnit();
+        public UISceneManager uiSceneManager = new UISceneManager();
 
         public WorldManager()
         {
