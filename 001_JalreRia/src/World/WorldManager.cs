@@ -72,6 +72,7 @@ namespace JalreRia
         public GuideManager GuideManager = new GuideManager();
         public ScreenUnit screenUnit = new ScreenUnit();
         public UISceneManager uiSceneManager = new UISceneManager();
+        public UIEntityManager uiEntityManager = new UIEntityManager();
 
         public WorldManager()
         {
@@ -120,6 +121,7 @@ namespace JalreRia
                 manager.Update();
             if (CurLSGame != null)
                 CurLSGame.Tick();
+            m_CityGame.Update();
             WwiseManager.Instance.Update();
             LSSingleton<AudioManager>.Instance.Update();
         }

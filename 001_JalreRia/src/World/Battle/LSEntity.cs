@@ -17,6 +17,14 @@ namespace JalreRia
         public int TemplateID;
         private readonly System.Collections.Generic.Dictionary<int, double> m_attrDouble = new System.Collections.Generic.Dictionary<int, double>();
 
+        /// <summary>where the unit stands in the shown world</summary>
+        public UnityEngine.Vector3 Position;
+
+        public UnityEngine.Vector3 GetPos()
+        {
+            return Position;
+        }
+
         public int nTemplateID
         {
             get { return TemplateID; }
@@ -59,6 +67,7 @@ namespace BattleLogic
         public LSEntity()
         {
             LsSkill = new LSSkill { Owner = this };
+            Visual.Transform = Transform;
         }
 
         private readonly List<object> m_components = new List<object>();

@@ -76,6 +76,7 @@ namespace BattleLogic
     /// <summary>where a unit stands and whether it is off the ground</summary>
     public partial class LSEntityTransform
     {
+        public LSVector Pos = LSVector.Zero;
         public bool InAir;
         public float fScale = 1f;
 
@@ -88,6 +89,15 @@ namespace BattleLogic
     /// <summary>the unit's model in the scene</summary>
     public partial class LSEntityVisual
     {
+        /// <summary>the unit's model node (null until the model is made)</summary>
+        public UnityEngine.GameObject MainObj;
+        public LSEntityTransform Transform;
+
+        /// <summary>where the model stands in the shown world</summary>
+        public LVector3 GetU3DPos()
+        {
+            return Transform != null ? Transform.Pos.LSVector2U3DVector() : LVector3.zero;
+        }
     }
 
     public partial class LSAISystem
