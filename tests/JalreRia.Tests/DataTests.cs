@@ -9,6 +9,18 @@ namespace JalreRia.Tests
     public class DataTests
     {
         [Fact]
+        public void TaskConditionReadsItsTaskRowsFromTheShippedTables()
+        {
+            // Task 1003 waits for task 1001: "11;1001", detail "Finish the task {0}" with a task name.
+            CompletedTaskTaskCondition condition = new CompletedTaskTaskCondition();
+            condition.Create("11;1001", 1003, 1);
+
+            Assert.Equal(11, condition.getConditionType());
+            Assert.Equal("Finish the task First steps", condition.dealDetailName());
+            Assert.Equal("(0/1)", condition.dealShowNumCondition(new System.Collections.Generic.List<int> { 0 }));
+        }
+
+        [Fact]
         public void RewardStringGivesItemsFilledFromTheItemTable()
         {
             List<ItemData> items = RewardData.GetListItems("\"1;500|2001;2\"");
