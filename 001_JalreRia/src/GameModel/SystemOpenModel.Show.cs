@@ -18,8 +18,8 @@ namespace GameModel
         }
 
         /// <summary>
-        /// The closed system that opens next (the lowest id among the systems the tables know that
-        /// is not open yet); false when every known system is open.
+        /// The closed system that opens next (the lowest id among the systems of the system open
+        /// settings that is not open yet); false when every known system is open.
         /// </summary>
         public bool GetNextOpenSysID(ref int sysId)
         {
@@ -29,7 +29,7 @@ namespace GameModel
                 int n = (int)id;
                 if (n <= 0 || m_openIds.Contains(n))
                     continue;
-                if (string.IsNullOrEmpty(DataLayer.Instance.systemOpenData.GetNameBySystemID(id)))
+                if (!DataLayer.Instance.systemOpenData.HasSystem(id))
                     continue;
                 if (n < best)
                     best = n;
