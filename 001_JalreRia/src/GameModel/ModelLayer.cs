@@ -106,6 +106,8 @@ namespace GameModel
             foreach (System.Action undo in s_unlisten)
                 undo();
             s_unlisten.Clear();
+            LoginProtocolData.Reset();
+            GuildMyModelData.bHasGuild = false;
             s_instance = null;
         }
     }
