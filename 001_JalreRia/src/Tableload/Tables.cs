@@ -476,4 +476,28 @@ namespace Tableload
         public CTblWorldBoss() : base("WorldBoss") { }
         public Dictionary<int, List<StrucCTblWorldBoss>> m_hTblWorldBoss { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblJump : CTable<StrucCTblJump>
+    {
+        public CTblJump() : base("Jump") { }
+        public Dictionary<int, StrucCTblJump> m_hTblJump { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblCopyGroup : CTable<StrucCTblCopyGroup>
+    {
+        public CTblCopyGroup() : base("CopyGroup") { }
+        public Dictionary<int, StrucCTblCopyGroup> m_hTblCopyGroup { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblBuddyTalent : CTable<StrucCTblBuddyTalent>
+    {
+        public CTblBuddyTalent() : base("BuddyTalent") { }
+        public Dictionary<int, StrucCTblBuddyTalent> m_hTblBuddyTalent { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblBuddyDevelop : CMultiTable<StrucCTblBuddyDevelop>
+    {
+        public CTblBuddyDevelop() : base("BuddyDevelop") { }
+        public Dictionary<int, List<StrucCTblBuddyDevelop>> m_hTblBuddyDevelop { get { EnsureLoaded(); return m_hRows; } }
+    }
 }
