@@ -12,6 +12,7 @@ namespace TMPro
 
         string m_Text = "";
         int m_CaretPosition;
+        Graphic m_Placeholder;
 
         public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
         public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
@@ -34,18 +35,25 @@ namespace TMPro
             if (notify) onValueChanged.Invoke(m_Text);
         }
 
+        // the prefab's placeholder is the child "Text Area/Placeholder"
+        public Graphic placeholder
+        {
+            get
+            {
+                if (m_Placeholder == null && transform != null)
+                {
+                    Transform t = transform.Find("Text Area/Placeholder");
+                    if (t != null) m_Placeholder = t.GetComponent<TextMeshProUGUI>();
+                }
+                return m_Placeholder;
+            }
+            set { m_Placeholder = value; }
+        }
+
         public int caretPosition
         {
             get { return m_CaretPosition; }
             set { m_CaretPosition = Mathf.Clamp(value, 0, m_Text.Length); }
-        }
-
-        // what typing a text and leaving the field does: the new text, then the end of the edit
-        public void Type(string value)
-        {
-            text = value;
-            m_CaretPosition = m_Text.Length;
-            onEndEdit.Invoke(m_Text);
         }
     }
 }
