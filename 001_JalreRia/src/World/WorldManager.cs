@@ -71,6 +71,8 @@ namespace JalreRia
         public CityGame m_CityGame = new CityGame();
         public GuideManager GuideManager = new GuideManager();
         public ScreenUnit screenUnit = new ScreenUnit();
+        public UISceneManager uiSceneManager = new UISceneManager();
+        public UIEntityManager uiEntityManager = new UIEntityManager();
 
         public WorldManager()
         {
@@ -119,6 +121,7 @@ namespace JalreRia
                 manager.Update();
             if (CurLSGame != null)
                 CurLSGame.Tick();
+            m_CityGame.Update();
             WwiseManager.Instance.Update();
             LSSingleton<AudioManager>.Instance.Update();
         }
