@@ -48,6 +48,8 @@ namespace UnityPlayer
             {
                 if (!player.Run(line)) break;
             }
+            // the game hears that it is closing (Application.quitting), as when the engine quits
+            if (!Application.quitRequested) Application.Quit();
             return 0;
         }
 
