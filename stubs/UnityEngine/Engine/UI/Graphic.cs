@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Graphic, MaskableGraphic, Image, RawImage and Text: they hold their state; nothing is drawn.
+// Stand-in for UnityEngine.UI.Graphic and MaskableGraphic: colour, material and raycast state; nothing is drawn.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
