@@ -1,39 +1,19 @@
-// Stand-in for DOTween's Tween: the play state, delay, loops and callbacks shared by every tween, stepped once a frame.
-using System;
-
+// Stand-in for DOTween's Tween and Tweener: the play state and callbacks of a tween, stepped once a frame.
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
 
-    public enum LoopType { Restart, Yoyo }
-
     public abstract class Tween
     {
         public object target;
-        public object id;
-        public TweenCallback onPlay;
-        public TweenCallback onPause;
-        public TweenCallback onUpdate;
-        public TweenCallback onStepComplete;
         public TweenCallback onComplete;
-        public TweenCallback onKill;
-        internal TweenCallback onStart;
 
         internal float duration;
-        internal float delay;
-        internal float elapsedDelay;
-        internal float position;          // time inside the current loop
-        internal int loops = 1;           // -1: endless
-        internal int completedLoops;
-        internal LoopType loopType = LoopType.Restart;
-        internal Ease easeType = Ease.OutQuad;
-        internal bool autoKill = true;
-        internal bool ignoreTimeScale;
-        internal bool active = true;
+        internal float position;          // seconds played, 0..duration
+        internal bool active = true;      // false once killed
         internal bool isPlaying = true;
         internal bool isBackwards;
-        internal bool isComplete;
-        internal bool started;
+        bool m_Started;
 
         protected Tween()
         {
@@ -45,152 +25,82 @@ namespace DG.Tweening
         // sets the target to the eased time t (0 = start, 1 = end)
         internal abstract void Apply(float t);
 
-        internal void Render(int loopIndex)
+        void Render()
         {
             float t = duration > 0f ? position / duration : 1f;
-            if (loopType == LoopType.Yoyo && loopIndex % 2 == 1) t = 1f - t;
-            Apply(EaseManager.Evaluate(easeType, t));
+            Apply(1f - (1f - t) * (1f - t)); // OutQuad, DOTween's default ease
         }
 
-        internal void EnsureStarted()
+        void EnsureStarted()
         {
-            if (started) return;
-            started = true;
+            if (m_Started) return;
+            m_Started = true;
             Startup();
-            onStart?.Invoke();
         }
 
-        // advances the tween by dt seconds of its own time
+        // advances the tween by dt seconds
         internal void Step(float dt)
         {
             if (!active || !isPlaying) return;
-            if (!isBackwards && elapsedDelay < delay)
-            {
-                elapsedDelay += dt;
-                if (elapsedDelay < delay) return;
-                dt = elapsedDelay - delay;
-                elapsedDelay = delay;
-            }
             EnsureStarted();
-            if (!active) return;
             if (isBackwards)
             {
                 position -= dt;
-                if (position > 0f) { Render(completedLoops); onUpdate?.Invoke(); return; }
-                position = 0f;
-                Render(completedLoops);
-                isPlaying = false;
-                onUpdate?.Invoke();
+                if (position <= 0f) { position = 0f; isPlaying = false; }
+                Render();
                 return;
             }
             position += dt;
-            while (active && position >= duration)
-            {
-                completedLoops++;
-                if (duration <= 0f || (loops >= 0 && completedLoops >= loops))
-                {
-                    position = duration;
-                    Render(completedLoops - 1);
-                    onUpdate?.Invoke();
-                    onStepComplete?.Invoke();
-                    Finish();
-                    return;
-                }
-                position -= duration;
-                onStepComplete?.Invoke();
-            }
-            if (!active) return;
-            Render(completedLoops);
-            onUpdate?.Invoke();
+            if (position < duration) { Render(); return; }
+            Complete();
         }
 
-        // the last loop has ended
-        void Finish()
+        // to the end value, with onComplete; a completed tween is killed (DOTween's autoKill)
+        public void Complete()
         {
-            isComplete = true;
+            if (!active) return;
+            EnsureStarted();
+            position = duration;
+            Render();
+            if (!active) return;
             isPlaying = false;
             onComplete?.Invoke();
-            if (autoKill) Kill();
+            Kill();
         }
 
-        // ---- control ----
         public void Kill(bool complete = false)
         {
             if (!active) return;
-            if (complete) Complete(false);
-            if (!active) return;
+            if (complete) { Complete(); return; }
             active = false;
             isPlaying = false;
             TweenManager.Remove(this);
-            onKill?.Invoke();
-        }
-
-        public void Complete() { Complete(true); }
-
-        void Complete(bool allowKill)
-        {
-            if (!active || isComplete) return;
-            EnsureStarted();
-            position = duration;
-            completedLoops = loops < 0 ? completedLoops + 1 : loops;
-            Render(completedLoops - 1);
-            onUpdate?.Invoke();
-            isComplete = true;
-            isPlaying = false;
-            onComplete?.Invoke();
-            if (allowKill && autoKill) Kill();
-        }
-
-        public void Play()
-        {
-            if (!active || isPlaying || isComplete) return;
-            isPlaying = true;
-            onPlay?.Invoke();
-        }
-
-        public void Pause()
-        {
-            if (!active || !isPlaying) return;
-            isPlaying = false;
-            onPause?.Invoke();
         }
 
         public void PlayForward()
         {
             if (!active) return;
             isBackwards = false;
-            Play();
+            isPlaying = true;
         }
 
         public void PlayBackwards()
         {
             if (!active) return;
             isBackwards = true;
-            isComplete = false;
-            if (completedLoops > 0 && position >= duration) completedLoops--;
-            Play();
+            isPlaying = true;
         }
 
-        // back to the start, including the delay, and playing again
-        public void Restart(bool includeDelay = true)
+        // back to the start value, playing forward again
+        public void Restart()
         {
             if (!active) return;
             EnsureStarted();
             position = 0f;
-            completedLoops = 0;
-            if (includeDelay) elapsedDelay = 0f;
             isBackwards = false;
-            isComplete = false;
-            Render(0);
             isPlaying = true;
-            onPlay?.Invoke();
+            Render();
         }
-
-        public bool IsActive() { return active; }
-        public bool IsPlaying() { return active && isPlaying; }
-        public bool IsComplete() { return isComplete; }
-        public float Duration(bool includeLoops = true) { return includeLoops && loops > 1 ? duration * loops : duration; }
-        public float Elapsed(bool includeLoops = true) { return includeLoops ? completedLoops * duration + position : position; }
     }
 
     // a tween that moves a value; see TweenerCore

@@ -26,16 +26,7 @@ namespace DG.Tweening
         static void Update()
         {
             foreach (Tween t in s_Tweens.ToArray())
-                t.Step(t.ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime);
-        }
-
-        // tweens whose target or id is the given object
-        internal static List<Tween> Find(object targetOrId)
-        {
-            List<Tween> r = new List<Tween>();
-            foreach (Tween t in s_Tweens)
-                if (Equals(t.target, targetOrId) || Equals(t.id, targetOrId)) r.Add(t);
-            return r;
+                t.Step(Time.deltaTime);
         }
 
         internal static void ReportSafeMode(Exception e)

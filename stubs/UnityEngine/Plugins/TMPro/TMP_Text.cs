@@ -1,4 +1,4 @@
-// Stand-in for TextMesh Pro's TMP_Text, TextMeshProUGUI and TextMeshPro: text components that hold their text and style.
+// Stand-in for TextMesh Pro's TMP_Text and TextMeshProUGUI: text components that hold their text and style.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -64,10 +64,6 @@ namespace TMPro
     }
 
     public class TextMeshProUGUI : TMP_Text
-    {
-    }
-
-    public class TextMeshPro : TMP_Text
     {
     }
 }

@@ -9,10 +9,10 @@ namespace DG.Tweening.Core
         public bool hasOnPlay;
         [System.NonSerialized] public Tween tween;
 
-        public virtual void DOPlayForward() { tween?.PlayForward(); }
-        public virtual void DOPlayBackwards() { tween?.PlayBackwards(); }
-        public virtual void DORestart() { tween?.Restart(); }
-        public virtual void DOComplete() { tween?.Complete(); }
-        public virtual void DOKill() { tween?.Kill(); tween = null; }
+        public void DOPlayForward() { tween?.PlayForward(); }
+        public void DOPlayBackwards() { tween?.PlayBackwards(); }
+        public void DORestart() { tween?.Restart(); }
+        public void DOComplete() { tween?.Complete(); }
+        public void DOKill() { tween?.Kill(); tween = null; }
     }
 }
