@@ -12,7 +12,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public TaskDescInfo task_desc { get; set; }
+        public string task_desc { get; set; } = "";
 
         [ProtoMember(2)]
         public string task_reward { get; set; } = "";
@@ -41,7 +41,7 @@ namespace protocol
         public int change_rank { get; set; }
 
         [ProtoMember(2)]
-        public int battle_time { get; set; }
+        public long battle_time { get; set; }
 
         [ProtoMember(3)]
         public int method { get; set; }
@@ -170,7 +170,7 @@ namespace protocol
             public int can_refresh { get; set; }
 
             [ProtoMember(6)]
-            public int reward { get; set; }
+            public long reward { get; set; }
 
             [ProtoMember(7)]
             public JumpInfo jump { get; set; }
@@ -189,7 +189,7 @@ namespace protocol
         public List<PlayerInfo> players { get; } = new List<PlayerInfo>();
 
         [ProtoMember(2)]
-        public int timestamp { get; set; }
+        public long timestamp { get; set; }
 
         [ProtoContract]
         public partial class PlayerInfo : IExtensible
@@ -217,23 +217,17 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class BuyItemInfo : IExtensible
+    public partial class BuddysInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<BuyItemInfo> buy_item_list { get; } = new List<BuyItemInfo>();
+        public int buddy_attrs { get; set; }
 
         [ProtoMember(2)]
-        public int template_id { get; set; }
-
-        [ProtoMember(3)]
-        public int count { get; set; }
-
-        [ProtoMember(4)]
-        public int max_count { get; set; }
+        public SkillDetailInfo buddy_skills { get; set; }
     }
 
     [ProtoContract]
@@ -248,23 +242,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class C2SAchievementMissionService : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoContract]
-        public partial class Stub : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-        }
-
-    }
-
-    [ProtoContract]
     public partial class C2SBattleGetScoreResponse : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -272,386 +249,28 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public GuildTeamScoreInfo guild_team_score { get; set; }
-
-        [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-
-        [ProtoMember(3)]
-        public HeroesWarInfo heroes_war_info { get; set; }
-
-        [ProtoMember(4)]
-        public string response { get; set; } = "";
-
-        [ProtoMember(5)]
-        public HeroesWarScoreInfo heroes_war_score { get; set; }
-
-        [ProtoMember(6)]
-        public List<TopSportsInfo> top_sports_info { get; } = new List<TopSportsInfo>();
-
-        [ProtoMember(7)]
         public AsyncInfo async_info { get; set; }
 
-        [ProtoMember(8)]
+        [ProtoMember(2)]
+        public int response { get; set; }
+
+        [ProtoMember(3)]
         public AsyncScoreInfo async_score { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SBuddyGetBreakStateTaskRewardRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public long buddy_guid { get; set; }
-
-        [ProtoMember(2)]
-        public int task_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SBuddyGetBreakStateTaskRewardResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int breakthrough { get; set; }
-
-        [ProtoMember(2)]
-        public ShowItemsInfo show_items { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SBuyItemInfoRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SBuyItemInfoResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public BuyItemInfo buy_item_info { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SBuyItemRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int template_id { get; set; }
-
-        [ProtoMember(2)]
-        public int count { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SBuyItemResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public PrizeShowItem prize_show_items { get; set; }
-
-        [ProtoMember(2)]
-        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
-
-        [ProtoMember(3)]
-        public BuyItemInfo buy_item_info { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SCopyWipeoutRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int copyid { get; set; }
-
-        [ProtoMember(2)]
-        public int copylevel { get; set; }
-
-        [ProtoMember(3)]
-        public int item_template_id { get; set; }
 
         [ProtoMember(4)]
-        public int wipeout_count { get; set; }
+        public GuildTeamScoreInfo guild_team_score { get; set; }
 
         [ProtoMember(5)]
-        public int item_count { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SCopyWipeoutResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int copyinfo { get; set; }
-
-        [ProtoMember(2)]
-        public int elite_team { get; set; }
-
-        [ProtoMember(3)]
-        public PlayerProfile profile { get; set; }
-
-        [ProtoMember(4)]
-        public C2SCopyWipeoutResponse.EndReason end_reason { get; set; }
-
-        [ProtoMember(5)]
-        public int real_wipe_count { get; set; }
-
-        [ProtoMember(6)]
-        public List<PrizeInfo> prize_show { get; } = new List<PrizeInfo>();
-
-        [ProtoContract]
-        public enum EndReason
-        {
-            EnergyShortage = 0,
-            FinishTimes = 1,
-            LeftItem = 2,
-            BagFull = 3,
-        }
-
-    }
-
-    [ProtoContract]
-    public partial class C2SDailyTaskHubRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SDailyTaskHubResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int period_mission { get; set; }
-
-        [ProtoMember(2)]
-        public int achievement_mission { get; set; }
-
-        [ProtoMember(3)]
-        public int daily_thew { get; set; }
-
-        [ProtoMember(4)]
-        public int guild_mission { get; set; }
-
-        [ProtoContract]
-        public partial class DailyThew : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-            [ProtoContract]
-            public partial class Item : IExtensible
-            {
-                private IExtension __pbn__extensionData;
-                IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                    => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-                [ProtoMember(1)]
-                public int status { get; set; }
-
-                [ProtoMember(2)]
-                public int id { get; set; }
-
-                [ProtoMember(3)]
-                public string prize { get; set; } = "";
-
-                [ProtoMember(4)]
-                public int start_time { get; set; }
-
-                [ProtoMember(5)]
-                public int end_time { get; set; }
-            }
-
-        }
-
-    }
-
-    [ProtoContract]
-    public partial class C2SDailyThewActivityInfoRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SDailyThewActivityInfoResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SDailyThewActivityRewardRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int item_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDailyThewActivityRewardResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
-        [ProtoMember(2)]
-        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
-    }
+        [ProtoMember(6)]
+        public HeroesWarInfo heroes_war_info { get; set; }
 
-    [ProtoContract]
-    public partial class C2SDemonAttrLockRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        [ProtoMember(7)]
+        public HeroesWarScoreInfo heroes_war_score { get; set; }
 
-        [ProtoMember(1)]
-        public ulong guid { get; set; }
-
-        [ProtoMember(2)]
-        public int index { get; set; }
-
-        [ProtoMember(3)]
-        public int state { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonAttrLockResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public DemonInfo demon { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonRefineRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public ulong guid { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonRefineResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public DemonInfo demon { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonRefineResuleRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public ulong guid { get; set; }
-
-        [ProtoMember(2)]
-        public bool save { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonRefineResuleResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public DemonInfo demon { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonStarUpRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public ulong guid { get; set; }
-
-        [ProtoMember(2)]
-        public List<ulong> consume_guids { get; } = new List<ulong>();
-    }
-
-    [ProtoContract]
-    public partial class C2SDemonStarUpResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int profile { get; set; }
-
-        [ProtoMember(2)]
-        public DemonInfo demon { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGetAchievementMissionListRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGetAchievementMissionListResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        [ProtoMember(8)]
+        public List<TopSportsInfo> top_sports_info { get; } = new List<TopSportsInfo>();
     }
 
     [ProtoContract]
@@ -663,260 +282,6 @@ namespace protocol
 
         [ProtoMember(1)]
         public List<MissionInfo> missions { get; } = new List<MissionInfo>();
-    }
-
-    [ProtoContract]
-    public partial class C2SGetPeriodMissionListRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGetPeriodMissionListResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildBuildInfoRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildBuildInfoResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public string tech_info { get; set; } = "";
-
-        [ProtoMember(2)]
-        public string skill_info { get; set; } = "";
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildClaimDonateCountRewardRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int count { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildClaimDonateCountRewardResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int profile { get; set; }
-
-        [ProtoMember(2)]
-        public int claimed_count_rewards { get; set; }
-
-        [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildDonateInfoRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildDonateInfoResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildSetCheckTypeRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int check_type { get; set; }
-
-        [ProtoMember(2)]
-        public int check_param { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildSetCheckTypeResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public string guild_info { get; set; } = "";
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildSubmitMissionRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int mission_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildSubmitMissionResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int profile { get; set; }
-
-        [ProtoMember(2)]
-        public int guild_coin { get; set; }
-
-        [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildTreasureDivideRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public List<GuildTreasureDivede> divide_list { get; } = new List<GuildTreasureDivede>();
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildTreasureDivideResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public string info { get; set; } = "";
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildTreasureRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildTreasureResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public GlobalInfo global_info { get; set; }
-
-        [ProtoMember(2)]
-        public PlayerInfo player_info { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildTreasureSetUpRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int treasure_rule { get; set; }
-
-        [ProtoMember(2)]
-        public int active_type { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildTreasureSetUpResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public string info { get; set; } = "";
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildUpgradeSkillRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildUpgradeSkillResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int guild { get; set; }
-
-        [ProtoMember(2)]
-        public int skill { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildUpgradeTechRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int type { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SGuildUpgradeTechResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int guild { get; set; }
-
-        [ProtoMember(2)]
-        public int tech { get; set; }
     }
 
     [ProtoContract]
@@ -939,62 +304,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class C2SLobbyQuickJoinLobbyRoomRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int matchmaking_id { get; set; }
-
-        [ProtoMember(2)]
-        public uint room_type { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SMasterHalidomStarUpRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int template_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SMasterHalidomStarUpResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int profile { get; set; }
-
-        [ProtoMember(2)]
-        public int halidom { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SPeriodMissionService : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoContract]
-        public partial class Stub : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-        }
-
-    }
-
-    [ProtoContract]
     public partial class C2SStartTimeResponse : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1003,65 +312,6 @@ namespace protocol
 
         [ProtoMember(1)]
         public int response { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SSubmitAchievementMissionRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int mission_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SSubmitAchievementMissionResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int profile { get; set; }
-
-        [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-
-        [ProtoMember(3)]
-        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
-    }
-
-    [ProtoContract]
-    public partial class C2SSubmitPeriodMissionRequest : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int mission_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class C2SSubmitPeriodMissionResponse : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int activationInfo { get; set; }
-
-        [ProtoMember(2)]
-        public int profile { get; set; }
-
-        [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-
-        [ProtoMember(4)]
-        public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
     }
 
     [ProtoContract]
@@ -1082,7 +332,7 @@ namespace protocol
             public string title { get; set; } = "";
 
             [ProtoMember(2)]
-            public DescInfo desc { get; set; }
+            public string desc { get; set; } = "";
 
             [ProtoMember(3)]
             public string condition { get; set; } = "";
@@ -1113,7 +363,7 @@ namespace protocol
         public List<int> heroes { get; } = new List<int>();
 
         [ProtoMember(4)]
-        public int reset_timestamp { get; set; }
+        public long reset_timestamp { get; set; }
 
         [ProtoMember(5)]
         public int city_id { get; set; }
@@ -1184,7 +434,23 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class ConditionInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class DeluxeAwardInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class DescInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -1203,29 +469,6 @@ namespace protocol
 
         [ProtoMember(2)]
         public string info { get; set; } = "";
-    }
-
-    [ProtoContract]
-    public partial class FightSoulScheme : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public List<FightSoulScheme.SchemeHoleInfo> scheme_holes_info { get; } = new List<FightSoulScheme.SchemeHoleInfo>();
-
-        [ProtoContract]
-        public partial class SchemeHoleInfo : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-            [ProtoMember(1)]
-            public ulong guid { get; set; }
-        }
-
     }
 
     [ProtoContract]
@@ -1260,17 +503,6 @@ namespace protocol
                 => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
         }
 
-    }
-
-    [ProtoContract]
-    public partial class GlobalInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
     }
 
     [ProtoContract]
@@ -1318,20 +550,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class GuildTreasureDivede : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public long player_id { get; set; }
-
-        [ProtoMember(2)]
-        public int count { get; set; }
-    }
-
-    [ProtoContract]
     public partial class HeroesWarScoreInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1363,7 +581,7 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class IRpcController : IExtensible
+    public partial class MainTextInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -1385,17 +603,6 @@ namespace protocol
 
         [ProtoMember(3)]
         public int mall_type { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class MasterHalidomInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int star { get; set; }
     }
 
     [ProtoContract]
@@ -1547,23 +754,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class PrizeInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-
-        [ProtoMember(2)]
-        public int item_id { get; set; }
-
-        [ProtoMember(3)]
-        public int count { get; set; }
-    }
-
-    [ProtoContract]
     public partial class ProductBuyInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1627,6 +817,20 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class RankInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public RankItem2 rank_item_me { get; set; }
+
+        [ProtoMember(2)]
+        public List<RankItem2> rank_items { get; } = new List<RankItem2>();
+    }
+
+    [ProtoContract]
     public partial class ReplayPlayer : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1684,10 +888,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int hp_percent { get; set; }
+        public int template_id { get; set; }
 
         [ProtoMember(2)]
-        public int template_id { get; set; }
+        public int hp_percent { get; set; }
     }
 
     [ProtoContract]
@@ -1726,20 +930,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class ShowItemsInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int prize_show_item { get; set; }
-
-        [ProtoMember(2)]
-        public int show_convert_items { get; set; }
-    }
-
-    [ProtoContract]
     public partial class SubMallConfigInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1750,7 +940,7 @@ namespace protocol
         public int sub_id { get; set; }
 
         [ProtoMember(2)]
-        public int end_time { get; set; }
+        public long end_time { get; set; }
 
         [ProtoMember(3)]
         public List<int> product_groups { get; } = new List<int>();
