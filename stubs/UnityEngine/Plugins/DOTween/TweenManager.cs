@@ -26,10 +26,14 @@ namespace DG.Tweening
         static void Update()
         {
             foreach (Tween t in s_Tweens.ToArray())
-                t.Step(Time.deltaTime);
+            {
+                // DOTween's safe mode: a tween that throws is logged and killed, the others go on
+                try { t.Step(Time.deltaTime); }
+                catch (Exception e) { ReportSafeMode(e); t.Kill(); }
+            }
         }
 
-        internal static void ReportSafeMode(Exception e)
+        static void ReportSafeMode(Exception e)
         {
             switch (DOTween.safeModeLogBehaviour)
             {

@@ -32,15 +32,7 @@ namespace DG.Tweening.Core
         {
             // a destroyed target ends its tweens (DOTween's safe mode)
             if (target is UnityEngine.Object o && o == null) { Kill(); return; }
-            try
-            {
-                m_Setter(m_Lerp(startValue, endValue, t));
-            }
-            catch (Exception e)
-            {
-                TweenManager.ReportSafeMode(e);
-                Kill();
-            }
+            m_Setter(m_Lerp(startValue, endValue, t));
         }
     }
 }

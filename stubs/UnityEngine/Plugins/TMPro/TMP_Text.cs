@@ -8,10 +8,10 @@ namespace TMPro
 
     public class TMP_Text : MaskableGraphic
     {
-        protected string m_text = "";
-        protected float m_fontSize = 36f;
+        string m_text = "";
+        float m_fontSize = 36f;
 
-        public virtual string text
+        public string text
         {
             get { return m_text; }
             set { m_text = value ?? ""; }
