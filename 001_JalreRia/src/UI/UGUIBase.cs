@@ -67,6 +67,15 @@ namespace JalreRia
             return node != null ? node.gameObject : null;
         }
 
+        /// <summary>The Wwise event of a standard button's click.</summary>
+        public const string STANDARD_BUTTON_SOUND = "Play_UI_Button";
+
+        /// <summary>Plays the standard button sound (the argument is the clicked object, unused).</summary>
+        public void PlayStandardButtonSound(object arg = null)
+        {
+            WwiseManager.Instance.PlayAudio(STANDARD_BUTTON_SOUND);
+        }
+
         public override void Destroy()
         {
             base.Destroy();
