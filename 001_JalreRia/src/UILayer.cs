@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GameData;
 using DG.Tweening.Core;
-using protocol.match;
 
 namespace JalreRia
 {
