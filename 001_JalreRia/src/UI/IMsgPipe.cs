@@ -50,6 +50,15 @@ namespace JalreRia
                 pipe.m_parentPipe = null;
         }
 
+        /// <summary>Takes the pipe out of the tree and drops its handlers.</summary>
+        public virtual void Destroy()
+        {
+            if (m_parentPipe != null)
+                m_parentPipe.PlugOutMsgPipe(this);
+            if (m_dictMsgHandler != null)
+                m_dictMsgHandler.Clear();
+        }
+
         protected void RegisterMsg(int msgId, Callback handler)
         {
             AddHandler(msgId, handler);

@@ -87,9 +87,10 @@ namespace JalreRia
         }
 
         /// <summary>Destroys the view's object; OnDestroy runs first.</summary>
-        public virtual void Destroy()
+        public override void Destroy()
         {
             OnDestroy();
+            base.Destroy();
             IsShow = false;
             if (m_objUI != null)
                 Object.Destroy(m_objUI);

@@ -52,9 +52,10 @@ namespace JalreRia
         }
 
         /// <summary>Runs after Finalized, at the very end: the view goes.</summary>
-        public virtual void Destroy()
+        public override void Destroy()
         {
             FinalViewer();
+            base.Destroy();
         }
 
         /// <summary>
