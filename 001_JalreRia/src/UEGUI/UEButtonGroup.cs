@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 
 namespace UEGUI
@@ -14,14 +13,6 @@ namespace UEGUI
         [SerializeField] private int m_currentIndex = -1;
         private readonly List<Transform> m_hooked = new List<Transform>();
 
-        /// <summary>Runs with the index of a newly selected child.</summary>
-        public UnityEvent<int> onSelectChanged = new UnityEvent<int>();
-
-        public int buttonCount
-        {
-            get { return transform.childCount; }
-        }
-
         /// <summary>Index of the selected child, -1 for none.</summary>
         public int currentIndex
         {
@@ -29,14 +20,13 @@ namespace UEGUI
             set { Select(value); }
         }
 
-        public void Select(int index)
+        private void Select(int index)
         {
             HookChildren();
             if (index < -1 || index >= transform.childCount)
             {
                 index = -1;
             }
-            bool changed = index != m_currentIndex;
             m_currentIndex = index;
             for (int i = 0; i < transform.childCount; i++)
             {
@@ -45,10 +35,6 @@ namespace UEGUI
                 {
                     toggles[0].SetIsOnWithoutNotify(i == index);
                 }
-            }
-            if (changed && index >= 0)
-            {
-                onSelectChanged.Invoke(index);
             }
         }
 

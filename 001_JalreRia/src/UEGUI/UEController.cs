@@ -7,21 +7,12 @@ namespace UEGUI
     /// </summary>
     public partial class UEController : MonoBehaviour
     {
-        private string m_state = "";
-
-        /// <summary>The state last played.</summary>
-        public string currentState
-        {
-            get { return m_state; }
-        }
-
         public void Play(string stateName)
         {
             if (string.IsNullOrEmpty(stateName))
             {
                 return;
             }
-            m_state = stateName;
             Animator animator = GetComponent<Animator>();
             if (animator != null)
             {

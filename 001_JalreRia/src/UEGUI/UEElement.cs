@@ -18,7 +18,7 @@ namespace UEGUI
         public string soundKey;
 
         /// <summary>Seconds a pointer must stay down before the long press actions run.</summary>
-        public float longPressTime = 0.5f;
+        private const float LongPressTime = 0.5f;
 
         protected bool m_isGray;
 
@@ -130,12 +130,6 @@ namespace UEGUI
             RemoveClickListener(action);
         }
 
-        public void RemoveAllClickAction()
-        {
-            m_clickActions.Clear();
-            clickHandler.clickEvent.RemoveAllListeners();
-        }
-
         private void AddClickListener(Delegate key, UnityAction<BaseEventData> listener)
         {
             m_clickActions.Add(new KeyValuePair<Delegate, UnityAction<BaseEventData>>(key, listener));
@@ -154,12 +148,6 @@ namespace UEGUI
                     return;
                 }
             }
-        }
-
-        /// <summary>Clicks the node as a tap would.</summary>
-        public void Click()
-        {
-            clickHandler.Fire(null);
         }
         #endregion
 
@@ -214,7 +202,7 @@ namespace UEGUI
                 return;
             }
             m_pressTime += Time.unscaledDeltaTime;
-            if (m_pressTime >= longPressTime)
+            if (m_pressTime >= LongPressTime)
             {
                 m_longPressDone = true;
                 Run(m_longPressActions);

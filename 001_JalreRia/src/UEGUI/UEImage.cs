@@ -20,18 +20,6 @@ namespace UEGUI
             }
         }
 
-        public Sprite sprite
-        {
-            get { return image.sprite; }
-            set { image.sprite = value; }
-        }
-
-        public Color color
-        {
-            get { return image.color; }
-            set { image.color = value; }
-        }
-
         /// <summary>Looks the node's Image up again (after the node's components changed).</summary>
         public void RefreshImage()
         {

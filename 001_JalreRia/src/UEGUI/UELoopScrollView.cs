@@ -13,7 +13,7 @@ namespace UEGUI
         /// <summary>The grid that lays the cells out.</summary>
         public GridLayoutGroup layoutGroup
         {
-            get { return UnityExtensions.GetOrAddComponent<GridLayoutGroup>(content.gameObject); }
+            get { return UnityExtensions.GetOrAddComponent<GridLayoutGroup>(ContentTransform().gameObject); }
         }
     }
 }

@@ -36,13 +36,5 @@ namespace UEGUI
                 ps.Play();
             }
         }
-
-        public void Stop()
-        {
-            foreach (ParticleSystem ps in particles)
-            {
-                ps.Stop();
-            }
-        }
     }
 }

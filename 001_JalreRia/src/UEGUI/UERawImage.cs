@@ -19,11 +19,5 @@ namespace UEGUI
                 return m_rawImage;
             }
         }
-
-        public Texture texture
-        {
-            get { return rawImage.texture; }
-            set { rawImage.texture = value; }
-        }
     }
 }

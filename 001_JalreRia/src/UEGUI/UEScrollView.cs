@@ -34,12 +34,6 @@ namespace UEGUI
             }
         }
 
-        /// <summary>The node that holds the cells.</summary>
-        public RectTransform content
-        {
-            get { return ContentTransform(); }
-        }
-
         /// <summary>The number of items; the content holds one active cell for each.</summary>
         public int itemCount
         {
@@ -49,18 +43,6 @@ namespace UEGUI
                 m_itemCount = Mathf.Max(0, value);
                 BuildCells();
             }
-        }
-
-        /// <summary>The item shown first after the last RefillCells or MoveToIndex.</summary>
-        public int scrollIndex
-        {
-            get { return m_scrollIndex; }
-        }
-
-        /// <summary>The cells in item order.</summary>
-        public IList<GameObject> cells
-        {
-            get { return m_cells.AsReadOnly(); }
         }
 
         /// <summary>call(cell, index) fills a cell with the item at index.</summary>

@@ -52,10 +52,5 @@ namespace UEGUI
                 slider.onValueChanged.AddListener(action);
             }
         }
-
-        public void RemoveValueChangedAction(UnityAction<float> action)
-        {
-            slider.onValueChanged.RemoveListener(action);
-        }
     }
 }

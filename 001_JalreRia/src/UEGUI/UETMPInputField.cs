@@ -35,13 +35,5 @@ namespace UEGUI
                 inputField.onValueChanged.AddListener(action);
             }
         }
-
-        public void AddEndEditAction(UnityAction<string> action)
-        {
-            if (action != null)
-            {
-                inputField.onEndEdit.AddListener(action);
-            }
-        }
     }
 }

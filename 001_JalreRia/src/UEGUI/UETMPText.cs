@@ -47,11 +47,6 @@ namespace UEGUI
             }
         }
 
-        public void SetText(string value)
-        {
-            text = value;
-        }
-
         /// <summary>Shows the text of textKey again (nothing when there is no key).</summary>
         public void RefreshText()
         {

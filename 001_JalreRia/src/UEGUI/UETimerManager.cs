@@ -42,11 +42,6 @@ namespace UEGUI
             m_timers.Add(new Timer { remain = delay, action = action });
         }
 
-        public void CancelAll()
-        {
-            m_timers.Clear();
-        }
-
         private void Update()
         {
             float delta = Time.deltaTime;

@@ -27,12 +27,6 @@ namespace UEGUI
             set { toggle.isOn = value; }
         }
 
-        public bool interactable
-        {
-            get { return toggle.interactable; }
-            set { toggle.interactable = value; }
-        }
-
         /// <summary>action runs with the new state each time the toggle changes.</summary>
         public void AddToggleAction(UnityAction<bool> action)
         {
@@ -40,16 +34,6 @@ namespace UEGUI
             {
                 toggle.onValueChanged.AddListener(action);
             }
-        }
-
-        public void RemoveToggleAction(UnityAction<bool> action)
-        {
-            toggle.onValueChanged.RemoveListener(action);
-        }
-
-        public void AddValueChangedAction(UnityAction<bool> action)
-        {
-            AddToggleAction(action);
         }
     }
 }

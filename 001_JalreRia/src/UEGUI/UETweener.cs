@@ -6,21 +6,12 @@ namespace UEGUI
     /// <summary>
     /// Base of the widget tweens: while enabled it moves its factor from 0 to 1 (or back) over
     /// duration seconds after delay, samples its value at each frame, and at the end disables
-    /// itself and runs onFinished. Loop and PingPong styles never finish.
+    /// itself and runs onFinished.
     /// </summary>
     public abstract partial class UETweener : MonoBehaviour
     {
-        public enum Style
-        {
-            Once,
-            Loop,
-            PingPong,
-        }
-
-        public Style style = Style.Once;
         public float delay = 0f;
         public float duration = 1f;
-        public bool ignoreTimeScale = true;
         public List<UEEventDelegate> onFinished = new List<UEEventDelegate>();
 
         private float m_factor;
@@ -28,22 +19,9 @@ namespace UEGUI
         private float m_waited;
         private bool m_started;
 
-        /// <summary>Where the tween is, from 0 (start) to 1 (end).</summary>
-        public float tweenFactor
-        {
-            get { return m_factor; }
-            set { m_factor = Mathf.Clamp01(value); }
-        }
-
-        /// <summary>1 while playing forward, -1 while playing in reverse.</summary>
-        public float direction
-        {
-            get { return m_direction; }
-        }
-
         protected virtual void Update()
         {
-            float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+            float delta = Time.unscaledDeltaTime;
             if (!m_started)
             {
                 m_waited += delta;
@@ -58,26 +36,7 @@ namespace UEGUI
             float step = duration > 0f ? delta / duration : 1f;
             m_factor += step * m_direction;
 
-            if (style == Style.Loop)
-            {
-                if (m_factor > 1f) m_factor -= Mathf.Floor(m_factor);
-                else if (m_factor < 0f) m_factor += Mathf.Ceil(-m_factor);
-            }
-            else if (style == Style.PingPong)
-            {
-                if (m_factor > 1f)
-                {
-                    m_factor = 1f - (m_factor - 1f);
-                    m_direction = -m_direction;
-                }
-                else if (m_factor < 0f)
-                {
-                    m_factor = -m_factor;
-                    m_direction = -m_direction;
-                }
-            }
-
-            if (style == Style.Once && (m_factor >= 1f || m_factor <= 0f))
+            if (m_direction > 0f ? m_factor >= 1f : m_factor <= 0f)
             {
                 m_factor = Mathf.Clamp01(m_factor);
                 Sample(m_factor, true);
@@ -163,15 +122,5 @@ namespace UEGUI
             UEEventDelegate.Add(onFinished, del);
         }
 
-        public void RemoveOnFinished(UEEventDelegate del)
-        {
-            onFinished.Remove(del);
-        }
-
-        public void SetOnFinished(UEEventDelegate.Callback call)
-        {
-            onFinished.Clear();
-            UEEventDelegate.Add(onFinished, call);
-        }
     }
 }
