@@ -129,10 +129,10 @@ namespace Tableload
         public Dictionary<int, StrucCTblCollectionTask> m_hTblCollectionTask { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblCollectionTies : CTable<StrucCTblCollectionTies>
+    public partial class CTblCollectionTies : CMultiTable<StrucCTblCollectionTies>
     {
         public CTblCollectionTies() : base("CollectionTies") { }
-        public Dictionary<int, StrucCTblCollectionTies> m_hTblCollectionTies { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblCollectionTies>> m_hTblCollectionTies { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblCopy : CTable<StrucCTblCopy>
@@ -505,5 +505,11 @@ namespace Tableload
     {
         public CTblAttrExchange() : base("AttrExchange") { }
         public Dictionary<int, StrucCTblAttrExchange> m_hTblAttrExchange { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblCollectionBuddy : CMultiTable<StrucCTblCollectionBuddy>
+    {
+        public CTblCollectionBuddy() : base("CollectionBuddy") { }
+        public Dictionary<int, List<StrucCTblCollectionBuddy>> m_hTblCollectionBuddy { get { EnsureLoaded(); return m_hRows; } }
     }
 }

@@ -89,4 +89,5 @@ public partial class tablemgr
     public CTblBuddyTalent g_oTblBuddyTalent = new CTblBuddyTalent();
     public CTblBuddyDevelop g_oTblBuddyDevelop = new CTblBuddyDevelop();
     public CTblAttrExchange g_oTblAttrExchange = new CTblAttrExchange();
+    public CTblCollectionBuddy g_oTblCollectionBuddy = new CTblCollectionBuddy();
 }

@@ -4,5 +4,7 @@ namespace Tableload
     public partial class StrucCTblCollectionLevel
     {
         public int m_nID;
+        public string m_strConsume;
+        public string m_strAttr;
     }
 }

@@ -11,5 +11,6 @@ namespace Tableload
         public string m_strConsume;
         public string m_strDesc;
         public string m_strName;
+        public int m_nType;
     }
 }

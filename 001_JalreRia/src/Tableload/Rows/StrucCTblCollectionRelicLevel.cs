@@ -7,5 +7,6 @@ namespace Tableload
         public int m_nLevel;
         public string m_strDesc;
         public string m_strReward;
+        public int m_nPoint;
     }
 }

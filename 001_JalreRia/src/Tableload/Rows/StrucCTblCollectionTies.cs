@@ -1,6 +1,6 @@
 namespace Tableload
 {
-    /// <summary>A row of the CollectionTies table, keyed by m_nID.</summary>
+    /// <summary>A row of the CollectionTies table (several rows, one a level, share one m_nID).</summary>
     public partial class StrucCTblCollectionTies
     {
         public int m_nID;
