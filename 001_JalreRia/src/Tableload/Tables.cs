@@ -512,4 +512,40 @@ namespace Tableload
         public CTblCollectionBuddy() : base("CollectionBuddy") { }
         public Dictionary<int, List<StrucCTblCollectionBuddy>> m_hTblCollectionBuddy { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblMasterStone : CTable<StrucCTblMasterStone>
+    {
+        public CTblMasterStone() : base("MasterStone") { }
+        public Dictionary<int, StrucCTblMasterStone> m_hTblMasterStone { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildLevel : CTable<StrucCTblGuildLevel>
+    {
+        public CTblGuildLevel() : base("GuildLevel") { }
+        public Dictionary<int, StrucCTblGuildLevel> m_hTblGuildLevel { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildDonate : CTable<StrucCTblGuildDonate>
+    {
+        public CTblGuildDonate() : base("GuildDonate") { }
+        public Dictionary<int, StrucCTblGuildDonate> m_hTblGuildDonate { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildIcon : CTable<StrucCTblGuildIcon>
+    {
+        public CTblGuildIcon() : base("GuildIcon") { }
+        public Dictionary<int, StrucCTblGuildIcon> m_hTblGuildIcon { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildPlayerSkill : CMultiTable<StrucCTblGuildPlayerSkill>
+    {
+        public CTblGuildPlayerSkill() : base("GuildPlayerSkill") { }
+        public Dictionary<int, List<StrucCTblGuildPlayerSkill>> m_hTblGuildPlayerSkill { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildSkill : CMultiTable<StrucCTblGuildSkill>
+    {
+        public CTblGuildSkill() : base("GuildSkill") { }
+        public Dictionary<int, List<StrucCTblGuildSkill>> m_hTblGuildSkill { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

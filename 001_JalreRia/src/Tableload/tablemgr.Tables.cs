@@ -90,4 +90,10 @@ public partial class tablemgr
     public CTblBuddyDevelop g_oTblBuddyDevelop = new CTblBuddyDevelop();
     public CTblAttrExchange g_oTblAttrExchange = new CTblAttrExchange();
     public CTblCollectionBuddy g_oTblCollectionBuddy = new CTblCollectionBuddy();
+    public CTblMasterStone g_oTblMasterStone = new CTblMasterStone();
+    public CTblGuildLevel g_oTblGuildLevel = new CTblGuildLevel();
+    public CTblGuildDonate g_oTblGuildDonate = new CTblGuildDonate();
+    public CTblGuildIcon g_oTblGuildIcon = new CTblGuildIcon();
+    public CTblGuildPlayerSkill g_oTblGuildPlayerSkill = new CTblGuildPlayerSkill();
+    public CTblGuildSkill g_oTblGuildSkill = new CTblGuildSkill();
 }

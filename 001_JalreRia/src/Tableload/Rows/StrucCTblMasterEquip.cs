@@ -5,5 +5,13 @@ namespace Tableload
     {
         public int m_nID;
         public int m_nEquipPos;
+        public int m_nQuality;
+        public int m_nMaxLevel;
+        public int m_nPreID;
+        public string m_strName;
+        public string m_strDesc;
+        public string m_strIcon;
+        public string m_strBaseAttr;
+        public string m_strQhAttr;
     }
 }

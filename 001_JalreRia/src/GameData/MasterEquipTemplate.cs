@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Tableload;
+
+namespace GameData
+{
+    /// <summary>An equipment: a row of the MasterEquip table (keyed by its item id).</summary>
+    public partial class MasterEquipTemplate
+    {
+        public int ID;
+        public int EquipPos;
+        public int Quality;
+        public int MaxLevel;
+        public int PreID;
+        public string Name = "";
+        public string Desc = "";
+        public string Icon = "";
+        /// <summary>Attribute id to value, and the value each strengthening level adds.</summary>
+        public Dictionary<int, int> baseAttr = new Dictionary<int, int>();
+        public Dictionary<int, int> qhAttr = new Dictionary<int, int>();
+
+        public MasterEquipTemplate()
+        {
+        }
+
+        public MasterEquipTemplate(StrucCTblMasterEquip row)
+        {
+            ID = row.m_nID;
+            EquipPos = row.m_nEquipPos;
+            Quality = row.m_nQuality;
+            MaxLevel = row.m_nMaxLevel;
+            PreID = row.m_nPreID;
+            Name = row.m_strName ?? "";
+            Desc = row.m_strDesc ?? "";
+            Icon = row.m_strIcon ?? "";
+            baseAttr = EquipTplData.AttrDic(row.m_strBaseAttr);
+            qhAttr = EquipTplData.AttrDic(row.m_strQhAttr);
+        }
+    }
+}
