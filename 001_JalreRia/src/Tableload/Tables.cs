@@ -129,10 +129,10 @@ namespace Tableload
         public Dictionary<int, StrucCTblCollectionTask> m_hTblCollectionTask { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblCollectionTies : CTable<StrucCTblCollectionTies>
+    public partial class CTblCollectionTies : CMultiTable<StrucCTblCollectionTies>
     {
         public CTblCollectionTies() : base("CollectionTies") { }
-        public Dictionary<int, StrucCTblCollectionTies> m_hTblCollectionTies { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblCollectionTies>> m_hTblCollectionTies { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblCopy : CTable<StrucCTblCopy>
@@ -505,5 +505,47 @@ namespace Tableload
     {
         public CTblAttrExchange() : base("AttrExchange") { }
         public Dictionary<int, StrucCTblAttrExchange> m_hTblAttrExchange { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblCollectionBuddy : CMultiTable<StrucCTblCollectionBuddy>
+    {
+        public CTblCollectionBuddy() : base("CollectionBuddy") { }
+        public Dictionary<int, List<StrucCTblCollectionBuddy>> m_hTblCollectionBuddy { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblMasterStone : CTable<StrucCTblMasterStone>
+    {
+        public CTblMasterStone() : base("MasterStone") { }
+        public Dictionary<int, StrucCTblMasterStone> m_hTblMasterStone { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildLevel : CTable<StrucCTblGuildLevel>
+    {
+        public CTblGuildLevel() : base("GuildLevel") { }
+        public Dictionary<int, StrucCTblGuildLevel> m_hTblGuildLevel { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildDonate : CTable<StrucCTblGuildDonate>
+    {
+        public CTblGuildDonate() : base("GuildDonate") { }
+        public Dictionary<int, StrucCTblGuildDonate> m_hTblGuildDonate { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildIcon : CTable<StrucCTblGuildIcon>
+    {
+        public CTblGuildIcon() : base("GuildIcon") { }
+        public Dictionary<int, StrucCTblGuildIcon> m_hTblGuildIcon { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildPlayerSkill : CMultiTable<StrucCTblGuildPlayerSkill>
+    {
+        public CTblGuildPlayerSkill() : base("GuildPlayerSkill") { }
+        public Dictionary<int, List<StrucCTblGuildPlayerSkill>> m_hTblGuildPlayerSkill { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblGuildSkill : CMultiTable<StrucCTblGuildSkill>
+    {
+        public CTblGuildSkill() : base("GuildSkill") { }
+        public Dictionary<int, List<StrucCTblGuildSkill>> m_hTblGuildSkill { get { EnsureLoaded(); return m_hRows; } }
     }
 }
