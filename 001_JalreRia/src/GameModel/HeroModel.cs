@@ -4,13 +4,23 @@ using protocol;
 
 namespace GameModel
 {
-    /// <summary>Where an owned hero stands for a given team (matrix).</summary>
+    /// <summary>Where a hero stands for a given team (matrix); the files name the states several ways.</summary>
     public enum EHeroPosState
     {
         /// <summary>Owned, not in the team.</summary>
         Idle = 0,
+        Plan = Idle,
+        EPOST_STATE_OPEN = Idle,
         /// <summary>In the team.</summary>
         OnMatrix = 1,
+        IN_TEAM = OnMatrix,
+        BattleState = OnMatrix,
+        Use = OnMatrix,
+        /// <summary>Not owned: only its fragments are.</summary>
+        Chip = 2,
+        /// <summary>Cannot fight now (fell in the expedition).</summary>
+        DIE = 3,
+        Disabled = DIE,
     }
 
     /// <summary>One owned hero as a hero list shows it.</summary>
