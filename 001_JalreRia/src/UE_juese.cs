@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UEGUI;
 using GameData;
-using AK;
 
 namespace JalreRia
 {
