@@ -16,6 +16,12 @@ public partial class LSSingleton<T> where T : class, new()
         }
     }
 
+    /// <summary>sets the instance (a subclass of T made by the game's start)</summary>
+    public static void SetInstance(T instance)
+    {
+        ms_instance = instance;
+    }
+
     /// <summary>drops the instance; the next Instance makes a new one</summary>
     public static void Release()
     {

@@ -1,4 +1,4 @@
-namespace BattleLogic
+namespace JalreRia
 {
     /// <summary>the fight's fixed frame rate and the conversions between frames and seconds</summary>
     public static partial class LSDefine
@@ -21,7 +21,10 @@ namespace BattleLogic
             return (int)(seconds * LS_FRAME_RATE);
         }
     }
+}
 
+namespace BattleLogic
+{
     /// <summary>the kind of copy (scene) a fight runs in</summary>
     public enum CopyAndSceneType
     {
