@@ -1,8 +1,5 @@
-using Framework.Module;
 using GameData;
 using GameModel;
-using Protocol;
-using SoyEngine;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
-using GameClient;
 using GameModel;
 using UnityEngine;
-using UEGUIManager;
 using GameData;
 using UnityEngine.UI;
 

@@ -3,7 +3,6 @@ using UnityEngine;
 using GameModel;   
 using GameData;
 using Tableload;
-using Module.Log;
 namespace JalreRia  
 {  
     //装备精炼

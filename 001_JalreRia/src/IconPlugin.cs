@@ -1,6 +1,4 @@
 using UnityEngine;
-using BRIRATOR;
-using UI;
 using GameData;
 using GameModel;
 using UnityEngine.UI;

@@ -1,16 +1,8 @@
 using GameModel;
 using System;
-using CSCommon;
-using CSCommon.netWar;
-using Protocols;
 using GameData;
-using Engine.Utility;
 using UEGUI;
 using UnityEngine;
-using TableTool;
-using Protocols.Define;
-using Table;
-using fastJSON;
 using LitJson;
 
 namespace JalreRia

@@ -1,10 +1,7 @@
 using UnityEngine;
-using BRIRATOR;
-using UI;
 using GameData;
 using GameModel;
 using UnityEngine.UI;
-using ProtoObject;
 
 namespace JalreRia
 {

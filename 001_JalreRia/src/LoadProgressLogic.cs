@@ -1,22 +1,9 @@
 namespace JalreRia
 {
 using UnityEngine;
-using Tools.Resource;
-using Tools;
 using GameModel;
-using GameLogic;
-using SkillEvent;
-using StateChange;
 using Global;
-using Protocol;
 using GameData;
-using Tools.Cached;
-using Tools.Cached.NPC;
-using Tools.AudioPlay;
-using Tools.Audio;
-using Tools.Action;
-using Tools.Action.Move;
-using HSGameLogic.HSBattleLogic;
 
 /// <summary>
 /// Smooths the bar. Each update moves the shown count toward the loaded count by one twentieth of

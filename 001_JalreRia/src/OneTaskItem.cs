@@ -8,7 +8,6 @@ using UnityEngine;
 using protocol;
 using GameModel;
 using UnityEngine.UI;
-using TableTool;
 using net;
 using Tableload;
 using TMPro;

@@ -2,7 +2,6 @@ using Cinemachine;
 using GameData;
 using UnityEngine;
 using UnityEngine.UI;
-using UnitySceneryMaterialTool;
 using UnityEngine.Rendering;
 using Tableload;
 

@@ -1,4 +1,3 @@
-using protobuf;
 using GameData;
 using GameModel;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using protobuf;
 using GameData;
 using GameModel;
 

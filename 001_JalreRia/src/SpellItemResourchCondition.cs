@@ -1,15 +1,12 @@
 using System.Collections.Generic;
-using cmd;
 using Cinemachine;
 using GameData;
 using GameModel;
 using UnityEngine;
 using UnityEngine.UI;
-using UnitySceneryMaterialTool;
 using UnityEngine.Rendering;
 using System.Linq;
 using protocol;
-using CourseSystem;
 using Tableload;
 
 namespace JalreRia

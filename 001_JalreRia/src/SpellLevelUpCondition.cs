@@ -6,7 +6,6 @@ using protocol;
 using Tableload;
 using UnityEngine;
 using UnityEngine.UI;
-using UnitySceneryMaterialTool;
 using UnityEngine.Rendering;
 
 namespace JalreRia

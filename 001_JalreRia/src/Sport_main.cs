@@ -1,12 +1,10 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using GobalDefine;
 
 using Global;
 using GameData;
 using GameModel;
-using PegasusClient;
 using net;
 using protocol;
 using ProtoBuf;

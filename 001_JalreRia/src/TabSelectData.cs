@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using BRIRATOR;
-using UI;
 using GameData;
 using GameModel;
 using UnityEngine.UI;

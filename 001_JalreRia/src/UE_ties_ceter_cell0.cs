@@ -5,13 +5,8 @@ using UEGUI;
 using TMPro;
 using DG.Tweening;
 using DG;
-using BRIRATORFramework;
-using BRIRATORFramework.TSMessage;
-using BRIRATORFramework.TSMessage.Event;
 using static BRIRATORFramework.TSMessage.TSMessageJunction;
-using BRIRATORFramework.UI;
 using System.Security.Cryptography;
-using EventMsg;
 
 namespace JalreRia
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using pk;
 using System.Security.Cryptography;
 using Spine.Unity;
 using DG.Tweening;
@@ -9,7 +8,6 @@ using GameModel;
 using ProtoBuf;
 using protocol;
 using GameData;
-using table;
 
 namespace JalreRia
 {

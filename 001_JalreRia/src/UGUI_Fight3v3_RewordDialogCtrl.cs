@@ -1,5 +1,4 @@
 using protocol;
-using protocol1;
 using UEGUI;
 using UEGUI.Table;
 using UnityEngine;

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using GameUtils;
 using System.Linq;
 using EventDispatcher = GameUtils.EventDispatcher;
 using Object = UnityEngine.Object;
-using UnitySDN;
-using GameProtocol;
 using UEGUI;
 using DG.Tweening;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GameModel;
 using System;
-using ExternEngine;
 using Global;
 using GameData;
 /**此类是用户接口控制*/

@@ -1,11 +1,9 @@
 using System;
-using Framework;
 using Global;
 using GameData;
 using GameModel;
 using ProtoBuf;
 using protocol;
-using RPCCommon;
 using UnityEngine;
 using protocol.partner;
 using GameModel.DemonSpirit;

@@ -3,7 +3,6 @@ using UnityEngine;
 using UEGUI;
 using GameData;
 using Global;
-using UGUI;
 using SDK;
 using Tableload;
 using GameModel;

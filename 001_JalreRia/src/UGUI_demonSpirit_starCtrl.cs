@@ -4,7 +4,6 @@ using UEGUI;
 using GameData;
 using System.Collections.Generic;
 using Global;
-using UGUI;
 using SDK;
 using Tableload;
 using GameModel;

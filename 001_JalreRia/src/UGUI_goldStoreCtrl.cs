@@ -1,11 +1,9 @@
-using pk;
 using System;
 using System.Collections.Generic;
 using Global;
 using GameModel;
 using ProtoBuf;
 using protocol;
-using table;
 using GameData;
 
 namespace JalreRia

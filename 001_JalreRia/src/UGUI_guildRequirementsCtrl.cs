@@ -4,7 +4,6 @@ using protocol;
 using ProtoBuf;
 using net.Controller;
 using System;
-using clientHelper;
 using GameData;
 using GameModel;
 using net.Message;

@@ -7,7 +7,6 @@ using protocol;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
-using Framework;
 
 
 namespace JalreRia

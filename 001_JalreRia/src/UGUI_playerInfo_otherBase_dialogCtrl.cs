@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UEGUI;
-using LitJson.Extension;
-using DarkTonic.MasterAudio;
-using JalreRia.Framework;
 
 namespace JalreRia
 {

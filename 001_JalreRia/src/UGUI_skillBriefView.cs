@@ -5,10 +5,8 @@ using GameModel;
 using GameData;
 using Global;
 using protocol;
-using tbl;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using Shared;
 using UnityEngine.UI;
 
 namespace JalreRia

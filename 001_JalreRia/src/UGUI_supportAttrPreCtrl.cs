@@ -1,13 +1,9 @@
 using UnityEngine;
 using Global;
-using ElvaLio;
-using Elvalio.ElvalioT3.Tools;
-using Game;
 using Spine.Unity;
 using GameModel;
 using GameData;
 using UnityEngine.UI;
-using Elvalio.ElvalioT3;
 
 
 namespace JalreRia

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Global;
-using ElvaLio;
-using Elvalio.ElvalioT3.Tools;
-using Game;
 using Spine.Unity;
 using GameModel;
 using GameData;
 using UnityEngine.UI;
-using Elvalio.ElvalioT3;
 
 
 namespace JalreRia

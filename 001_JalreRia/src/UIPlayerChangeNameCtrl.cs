@@ -1,8 +1,4 @@
-using Framework;
 using UnityEngine.Events;
-using GFrame.GUI.UGUI;
-using GFrame;
-using GFrame.GUI;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

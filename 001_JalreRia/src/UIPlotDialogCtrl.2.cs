@@ -10,9 +10,6 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using TMPro;
-using LSCore;
-using LSCore.Res;
-using Logic;
 
 namespace JalreRia
 {

@@ -1,10 +1,6 @@
 using UnityEngine;
 using Global;
-using Game;
-using Network;
-using ShareProtocol;
 using GameData;
-using Framework;
 using UnityEngine.EventSystems;
 using GameModel;
 using Tableload;

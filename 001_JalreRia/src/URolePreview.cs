@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Global;
-using Game;
-using ShareProtocol;
 using GameData;
-using Framework;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UEGUI;

@@ -8,7 +8,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UEGUI;
 using GameModel;
-using Game;
 
 
 namespace JalreRia

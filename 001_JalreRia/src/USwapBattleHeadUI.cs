@@ -1,6 +1,4 @@
 using BattleLogic;
-using Engine;
-using Framework;
 using GameData;
 using protocol.communication;
 using UnityEngine;

@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
-using CombatUtil;
 using UnityEngine.UI;
 using BattleLogic;
 using GameData;
-using Battle;
 using Global;
 using TMPro;
 using UEGUI;

@@ -2,12 +2,8 @@ using System;
 using GameData;
 using UnityEngine;
 using UEGUI;
-using UEPhysics;
 using UnityEngine.UI;
-using Uegame_Framework;
-using Game_MessageID;
 using Global;
-using PathologicalGames;
 
 namespace JalreRia
 {
