@@ -19,10 +19,12 @@ namespace UnityEngine.EventSystems
         readonly EventSystem m_EventSystem;
         public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
         public BaseInputModule currentInputModule { get { return m_EventSystem != null ? m_EventSystem.currentInputModule : null; } }
+        // without an EventSystem (the scene that held it is missing) the event keeps the selection itself
+        GameObject m_Selected;
         public GameObject selectedObject
         {
-            get { return m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : null; }
-            set { if (m_EventSystem != null) m_EventSystem.SetSelectedGameObject(value, this); }
+            get { return m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : m_Selected; }
+            set { if (m_EventSystem != null) m_EventSystem.SetSelectedGameObject(value, this); else m_Selected = value; }
         }
     }
 
