@@ -1,4 +1,4 @@
-// Stand-in for TextMesh Pro's TMP_Text, TextMeshProUGUI and TextMeshPro: text components that hold their text and style.
+// Stand-in for TextMesh Pro's TMP_Text and TextMeshProUGUI: text components that hold their text and style.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -8,10 +8,10 @@ namespace TMPro
 
     public class TMP_Text : MaskableGraphic
     {
-        protected string m_text = "";
-        protected float m_fontSize = 36f;
+        string m_text = "";
+        float m_fontSize = 36f;
 
-        public virtual string text
+        public string text
         {
             get { return m_text; }
             set { m_text = value ?? ""; }
@@ -64,10 +64,6 @@ namespace TMPro
     }
 
     public class TextMeshProUGUI : TMP_Text
-    {
-    }
-
-    public class TextMeshPro : TMP_Text
     {
     }
 }
