@@ -42,12 +42,10 @@ namespace UnityPlayer
                     for (int i = 0; i < n && !Application.quitRequested; i++) FrameLoop.RunFrame();
                     return !Application.quitRequested;
                 case "click":
-                    Click(rest);
+                    Click(SplitPath(rest, out _));
                     return true;
                 case "type":
-                    int sp2 = rest.IndexOf(' ');
-                    string path = sp2 < 0 ? rest : rest.Substring(0, sp2);
-                    string text = sp2 < 0 ? "" : rest.Substring(sp2 + 1);
+                    string path = SplitPath(rest, out string text);
                     TypeText(path, text);
                     return true;
                 case "show":
@@ -56,12 +54,30 @@ namespace UnityPlayer
                 case "quit":
                     return false;
                 default:
-                    m_Out.WriteLine("unknown command: " + cmd + " (frames N, click PATH, type PATH TEXT, show, quit)");
+                    m_Out.WriteLine("unknown command: " + cmd + " (frames N, click PATH, type PATH TEXT, show, quit; a PATH with spaces goes in double quotes)");
                     return true;
             }
         }
 
         // ---- finding nodes ----
+
+        // a path up to the first space, or in double quotes when its names hold spaces; the rest after it
+        static string SplitPath(string args, out string rest)
+        {
+            args = args.Trim();
+            if (args.StartsWith("\""))
+            {
+                int end = args.IndexOf('"', 1);
+                if (end > 0)
+                {
+                    rest = args.Substring(end + 1).TrimStart();
+                    return args.Substring(1, end - 1);
+                }
+            }
+            int sp = args.IndexOf(' ');
+            rest = sp < 0 ? "" : args.Substring(sp + 1);
+            return sp < 0 ? args : args.Substring(0, sp);
+        }
 
         // child by name, without creating placeholder children
         static Transform Child(Transform t, string name)
