@@ -144,7 +144,7 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
-            Component own = activeInHierarchy || includeInactive ? Lookup(type) : null;
+            Component own = includeInactive || ActiveChain ? Lookup(type) : null;
             if (own != null) return own;
             List<Component> r = Collect(type, true, includeInactive, false);
             return r.Count > 0 ? r[0] : null;
@@ -182,16 +182,26 @@ namespace UnityEngine
             if (parents)
             {
                 for (Transform t = m_Transform; t != null; t = t.parentInternal)
-                    if (includeInactive || t.gameObject.activeInHierarchy || !t.gameObject.m_InSceneTree)
+                    if (includeInactive || t.gameObject.ActiveChain)
                         AddMatching(t.gameObject, type, r);
                 return r;
             }
             if (!children) { AddMatching(this, type, r); return r; }
+            if (!includeInactive && !ActiveChain) return r;
             CollectChildren(m_Transform, type, includeInactive, r);
             return r;
         }
 
-        bool m_InSceneTree { get { return m_Transform.root.gameObject.m_InScene; } }
+        // active itself and under active parents (an asset's nodes count by their own flags, as prefabs do)
+        bool ActiveChain
+        {
+            get
+            {
+                for (Transform t = m_Transform; t != null; t = t.parentInternal)
+                    if (!t.gameObject.m_ActiveSelf) return false;
+                return true;
+            }
+        }
 
         static void CollectChildren(Transform t, Type type, bool includeInactive, List<Component> r)
         {
