@@ -1,4 +1,4 @@
-// Stand-in for TextMesh Pro's TMP_InputField: holds its text and calls its change, end-edit and submit listeners.
+// Stand-in for TextMesh Pro's TMP_InputField: holds its text and calls its change listeners; the player's typing calls its end-edit and submit listeners.
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -21,18 +21,14 @@ namespace TMPro
         public string text
         {
             get { return m_Text; }
-            set { SetText(value, true); }
-        }
-
-        public void SetTextWithoutNotify(string input) { SetText(input, false); }
-
-        void SetText(string value, bool notify)
-        {
-            value = value ?? "";
-            if (value == m_Text) return;
-            m_Text = value;
-            if (m_CaretPosition > m_Text.Length) m_CaretPosition = m_Text.Length;
-            if (notify) onValueChanged.Invoke(m_Text);
+            set
+            {
+                value = value ?? "";
+                if (value == m_Text) return;
+                m_Text = value;
+                if (m_CaretPosition > m_Text.Length) m_CaretPosition = m_Text.Length;
+                onValueChanged.Invoke(m_Text);
+            }
         }
 
         // the prefab's placeholder is the child "Text Area/Placeholder"
