@@ -3,13 +3,9 @@ using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement { Horizontal, Vertical }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool hideInactive = true;
     // lays the children out at the next frame
     public bool repositionNow;
 
@@ -20,20 +16,17 @@ public class UIGrid : MonoBehaviour
         Reposition();
     }
 
-    // child i goes to cell i: along the arrangement, wrapping after maxPerLine cells
+    // the i-th active child goes to cell i: left to right, a new row after maxPerLine cells
     public void Reposition()
     {
         int i = 0;
         for (int c = 0; c < transform.childCount; c++)
         {
             Transform t = transform.GetChild(c);
-            if (hideInactive && !t.gameObject.activeSelf) continue;
-            int along = maxPerLine > 0 ? i % maxPerLine : i;
-            int across = maxPerLine > 0 ? i / maxPerLine : 0;
-            float z = t.localPosition.z;
-            t.localPosition = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * along, -cellHeight * across, z)
-                : new Vector3(cellWidth * across, -cellHeight * along, z);
+            if (!t.gameObject.activeSelf) continue;
+            int column = maxPerLine > 0 ? i % maxPerLine : i;
+            int row = maxPerLine > 0 ? i / maxPerLine : 0;
+            t.localPosition = new Vector3(cellWidth * column, -cellHeight * row, t.localPosition.z);
             i++;
         }
     }

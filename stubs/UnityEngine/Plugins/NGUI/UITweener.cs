@@ -1,44 +1,22 @@
 // Stand-in for NGUI's UITweener with TweenPosition and TweenScale: a factor moved from 0 to 1 over the duration, one step a frame.
-using System.Collections.Generic;
 using UnityEngine;
 
 // Concrete here, so that a placeholder node can hand one back; the base tweens nothing.
 public class UITweener : MonoBehaviour
 {
-    public enum Style { Once, Loop, PingPong }
-
-    public Style style = Style.Once;
     public float delay;
     public float duration = 1f;
-    public bool ignoreTimeScale = true;
-    public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     // play state, not copied by Instantiate
     [System.NonSerialized] bool m_Started;
     [System.NonSerialized] float m_StartTime;
     [System.NonSerialized] float m_Factor;
-    [System.NonSerialized] float m_AmountPerDelta = 1000f;
 
-    public float tweenFactor
-    {
-        get { return m_Factor; }
-        set { m_Factor = Mathf.Clamp01(value); }
-    }
-
-    float amountPerDelta
-    {
-        get
-        {
-            float a = duration > 0f ? 1f / duration : 1000f;
-            if (m_AmountPerDelta != a) m_AmountPerDelta = m_AmountPerDelta < 0f ? -a : a;
-            return m_AmountPerDelta;
-        }
-    }
-
+    // NGUI tweens run on real time, whatever the time scale
     void Update()
     {
-        float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-        float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
+        float time = Time.unscaledTime;
+        float delta = Time.unscaledDeltaTime;
         if (!m_Started)
         {
             delta = 0f;
@@ -47,48 +25,30 @@ public class UITweener : MonoBehaviour
         }
         if (time < m_StartTime) return;
 
-        m_Factor += amountPerDelta * delta;
-        if (style == Style.Loop)
+        m_Factor += duration > 0f ? delta / duration : 1f;
+        if (duration == 0f || m_Factor >= 1f)
         {
-            if (m_Factor > 1f) m_Factor -= Mathf.Floor(m_Factor);
-        }
-        else if (style == Style.PingPong)
-        {
-            if (m_Factor > 1f) { m_Factor = 1f - (m_Factor - Mathf.Floor(m_Factor)); m_AmountPerDelta = -m_AmountPerDelta; }
-            else if (m_Factor < 0f) { m_Factor = -m_Factor; m_Factor -= Mathf.Floor(m_Factor); m_AmountPerDelta = -m_AmountPerDelta; }
-        }
-
-        if (style == Style.Once && (duration == 0f || m_Factor > 1f || m_Factor < 0f))
-        {
-            m_Factor = Mathf.Clamp01(m_Factor);
-            Sample(m_Factor, true);
+            m_Factor = 1f;
+            OnUpdate(m_Factor);
             enabled = false;
-            EventDelegate.Execute(onFinished);
         }
-        else Sample(m_Factor, false);
+        else OnUpdate(m_Factor);
     }
 
-    void Sample(float factor, bool isFinished) { OnUpdate(factor, isFinished); }
-
     // sets the target for the factor (0 = from, 1 = to)
-    protected virtual void OnUpdate(float factor, bool isFinished) { }
+    protected virtual void OnUpdate(float factor) { }
 
-    public void PlayForward() { Play(true); }
-    public void PlayReverse() { Play(false); }
-
-    public void Play(bool forward)
+    public void PlayForward()
     {
-        m_AmountPerDelta = Mathf.Abs(amountPerDelta);
-        if (!forward) m_AmountPerDelta = -m_AmountPerDelta;
         enabled = true;
     }
 
-    // back to the start of the direction it plays in, shown at once
+    // back to the start, shown at once; the delay counts again
     public void ResetToBeginning()
     {
         m_Started = false;
-        m_Factor = amountPerDelta < 0f ? 1f : 0f;
-        Sample(m_Factor, false);
+        m_Factor = 0f;
+        OnUpdate(m_Factor);
     }
 }
 
@@ -97,7 +57,7 @@ public class TweenPosition : UITweener
     public Vector3 from;
     public Vector3 to;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         transform.localPosition = from * (1f - factor) + to * factor;
     }
@@ -108,7 +68,7 @@ public class TweenScale : UITweener
     public Vector3 from = Vector3.one;
     public Vector3 to = Vector3.one;
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         transform.localScale = from * (1f - factor) + to * factor;
     }
