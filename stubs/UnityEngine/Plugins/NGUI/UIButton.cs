@@ -17,8 +17,6 @@ public class UIButtonColor : MonoBehaviour
         set { m_DefaultColor = value; if (m_State == State.Normal) Show(State.Normal); }
     }
 
-    public State state { get { return m_State; } }
-
     // the widget on the same node takes the state's colour
     public void SetState(State state, bool instant)
     {
