@@ -39,10 +39,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();

@@ -23,13 +23,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public int card_list { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -67,7 +67,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(2)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
@@ -127,7 +127,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int card_list { get; set; }
+        public List<MonthCardInfo> card_list { get; } = new List<MonthCardInfo>();
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -174,12 +174,73 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(3)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
+    }
+
+    [ProtoContract]
+    public partial class MonthCardInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int type { get; set; }
+
+        [ProtoMember(2)]
+        public List<RewardInfo> renew_reward { get; } = new List<RewardInfo>();
+
+        [ProtoMember(3)]
+        public int buy_type { get; set; }
+
+        [ProtoMember(4)]
+        public int direct_buy_id { get; set; }
+
+        [ProtoMember(5)]
+        public int price { get; set; }
+
+        [ProtoMember(6)]
+        public int expire_at { get; set; }
+
+        [ProtoMember(7)]
+        public bool first_reward_can_receive { get; set; }
+
+        [ProtoMember(8)]
+        public List<RewardInfo> first_reward { get; } = new List<RewardInfo>();
+
+        [ProtoMember(9)]
+        public List<RewardInfo> reward_list { get; } = new List<RewardInfo>();
+
+        [ProtoMember(10)]
+        public int daily_reward_count { get; set; }
+
+        [ProtoMember(11)]
+        public List<RewardInfo> daily_reward { get; } = new List<RewardInfo>();
+
+        [ProtoMember(12)]
+        public List<int> reward_total { get; } = new List<int>();
+
+        [ProtoMember(13)]
+        public long expire_time { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class RewardInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public long count { get; set; }
     }
 }

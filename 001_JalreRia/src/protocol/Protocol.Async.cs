@@ -28,6 +28,14 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class AsyncPlayer : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class Buddy : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -51,10 +59,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public string async_info { get; set; } = "";
+        public AsyncInfo async_info { get; set; }
     }
 
     [ProtoContract]
@@ -117,7 +125,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int async_player_list { get; set; }
+        public List<AsyncPlayer> async_player_list { get; } = new List<AsyncPlayer>();
 
         [ProtoMember(2)]
         public AsyncInfo async_info { get; set; }
@@ -147,5 +155,36 @@ namespace protocol
 
         [ProtoMember(6)]
         public int fight { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class PlayerProfile : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long user_id { get; set; }
+
+        [ProtoMember(2)]
+        public List<ProfileItem> profile_items { get; } = new List<ProfileItem>();
+    }
+
+    [ProtoContract]
+    public partial class ProfileItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int ID { get; set; }
+
+        [ProtoMember(2)]
+        public long int_value { get; set; }
+
+        [ProtoMember(3)]
+        public string str_value { get; set; } = "";
     }
 }

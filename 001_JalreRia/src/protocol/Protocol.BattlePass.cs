@@ -26,10 +26,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public PlayerInfo player_info { get; set; }
@@ -101,7 +101,7 @@ namespace protocol
         public PlayerInfo player_info { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -197,7 +197,7 @@ namespace protocol
         public PlayerInfo player_info { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -248,7 +248,7 @@ namespace protocol
         public TopSportsInfo top_sports_info { get; set; }
 
         [ProtoMember(6)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(7)]
         public MasterShowInfo master_show_info { get; set; }
@@ -258,7 +258,7 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class PrizeShowItem : IExtensible
+    public partial class PrizeShowItemInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -269,12 +269,6 @@ namespace protocol
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
-
-        [ProtoMember(3)]
-        public int item_id { get; set; }
-
-        [ProtoMember(4)]
-        public int count { get; set; }
     }
 
     [ProtoContract]

@@ -94,7 +94,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public List<AssistanceInfo> info { get; } = new List<AssistanceInfo>();
@@ -122,7 +122,7 @@ namespace protocol
         public BuddyInfo buddy { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]
@@ -144,7 +144,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public BuddyInfo buddys { get; set; }
@@ -175,7 +175,7 @@ namespace protocol
         public BuddyInfo buddy { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]
@@ -272,7 +272,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddys { get; set; }
+        public List<BuddyInfo> buddys { get; } = new List<BuddyInfo>();
     }
 
     [ProtoContract]
@@ -325,7 +325,7 @@ namespace protocol
         public BuddyInfo buddy { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]
@@ -394,7 +394,7 @@ namespace protocol
         public BuddyInfo buddys { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]
@@ -420,37 +420,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class PlayerProfile : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public long user_id { get; set; }
-
-        [ProtoMember(2)]
-        public List<ProfileItem> profile_items { get; } = new List<ProfileItem>();
-    }
-
-    [ProtoContract]
-    public partial class ProfileItem : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int ID { get; set; }
-
-        [ProtoMember(2)]
-        public long int_value { get; set; }
-
-        [ProtoMember(3)]
-        public string str_value { get; set; } = "";
-    }
-
-    [ProtoContract]
     public partial class ShowItemsInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -458,10 +427,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(2)]
-        public int show_convert_items { get; set; }
+        public List<ConvertItem> show_convert_items { get; } = new List<ConvertItem>();
     }
 
     [ProtoContract]

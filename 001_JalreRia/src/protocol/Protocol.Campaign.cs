@@ -54,10 +54,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public int rewarded_level { get; set; }
@@ -88,10 +88,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public MissionInfo mission { get; set; }
@@ -161,10 +161,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public CampaignFundInfo info { get; set; }
@@ -223,10 +223,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public MissionInfo mission { get; set; }
@@ -282,10 +282,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public CampaignOnlineInfo info { get; set; }
@@ -341,10 +341,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -447,10 +447,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public MissionInfo mission { get; set; }
@@ -481,10 +481,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public CampaignTurnInfo info { get; set; }
@@ -546,10 +546,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public CampaignTurnInfo info { get; set; }
@@ -680,13 +680,13 @@ namespace protocol
         public List<CampaignTurnConf.ItemInfo> item_infos { get; } = new List<CampaignTurnConf.ItemInfo>();
 
         [ProtoMember(5)]
-        public int picture { get; set; }
+        public string picture { get; set; } = "";
 
         [ProtoMember(6)]
         public int icon { get; set; }
 
         [ProtoMember(7)]
-        public int title_image { get; set; }
+        public string title_image { get; set; } = "";
 
         [ProtoMember(8)]
         public string desc { get; set; } = "";
@@ -775,7 +775,7 @@ namespace protocol
             public int id { get; set; }
 
             [ProtoMember(3)]
-            public int reward { get; set; }
+            public string reward { get; set; } = "";
         }
 
     }
@@ -818,7 +818,7 @@ namespace protocol
             public int online_seconds { get; set; }
 
             [ProtoMember(2)]
-            public int reward { get; set; }
+            public string reward { get; set; } = "";
         }
 
     }
@@ -891,7 +891,7 @@ namespace protocol
         public int rank { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(3)]
         public int score1 { get; set; }
@@ -1085,6 +1085,12 @@ namespace protocol
 
         [ProtoMember(2)]
         public List<int> awarded_count { get; } = new List<int>();
+
+        [ProtoMember(3)]
+        public long last_times_recover_time { get; set; }
+
+        [ProtoMember(4)]
+        public BuddyInfo buddy_info { get; set; }
     }
 
     [ProtoContract]

@@ -42,7 +42,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -70,13 +70,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string draw_info { get; set; } = "";
+        public CardDrawInfo draw_info { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]
@@ -102,5 +102,51 @@ namespace protocol
 
         [ProtoMember(1)]
         public string draw_info { get; set; } = "";
+    }
+
+    [ProtoContract]
+    public partial class CardDrawInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public RecruitCenterType draw_type { get; set; }
+
+        [ProtoMember(2)]
+        public int s_left_num { get; set; }
+
+        [ProtoMember(3)]
+        public List<CardDrawInfo.WishItem> wish_list { get; } = new List<CardDrawInfo.WishItem>();
+
+        [ProtoMember(4)]
+        public int activity_id { get; set; }
+
+        [ProtoContract]
+        public partial class WishItem : IExtensible
+        {
+            private IExtension __pbn__extensionData;
+            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+            [ProtoMember(1)]
+            public int wish_id { get; set; }
+
+            [ProtoMember(2)]
+            public int wish_percent { get; set; }
+        }
+
+    }
+
+    [ProtoContract]
+    public enum RecruitCenterType
+    {
+        NewUser = 0,
+        Normal = 1,
+        HighLevel = 2,
+        LimitTime = 3,
+        Permanent = 4,
+        TimeLimited = 5,
     }
 }

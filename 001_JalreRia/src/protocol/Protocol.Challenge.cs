@@ -39,10 +39,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public string worldboss_info { get; set; } = "";
+        public WorldBossInfo worldboss_info { get; set; }
     }
 
     [ProtoContract]
@@ -64,7 +64,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -120,7 +120,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -202,7 +202,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -283,7 +283,7 @@ namespace protocol
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
 
         [ProtoMember(2)]
-        public int prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(3)]
         public string info { get; set; } = "";
@@ -377,7 +377,7 @@ namespace protocol
         public int reward_list { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(3)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -424,7 +424,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public RunningHeroInfo runing_hero_info { get; set; }
@@ -504,22 +504,22 @@ namespace protocol
         public int difficult { get; set; }
 
         [ProtoMember(3)]
-        public long last_times_recover_time { get; set; }
-
-        [ProtoMember(4)]
         public List<RunningHeroPerfectCopy> perfect_copies { get; } = new List<RunningHeroPerfectCopy>();
 
-        [ProtoMember(5)]
+        [ProtoMember(4)]
         public int free_buddy_list { get; set; }
 
-        [ProtoMember(6)]
+        [ProtoMember(5)]
         public int max_pass_difficult { get; set; }
 
-        [ProtoMember(7)]
+        [ProtoMember(6)]
         public List<RunningHeroPerfectArea> perfect_area { get; } = new List<RunningHeroPerfectArea>();
 
-        [ProtoMember(8)]
+        [ProtoMember(7)]
         public List<int> buddy_list { get; } = new List<int>();
+
+        [ProtoMember(8)]
+        public long last_times_recover_time { get; set; }
 
         [ProtoMember(9)]
         public BuddyInfo buddy_info { get; set; }

@@ -12,7 +12,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int channel { get; set; }
+        public string channel { get; set; } = "";
 
         [ProtoMember(2)]
         public string chat_message { get; set; } = "";

@@ -199,7 +199,7 @@ namespace protocol
                 => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
             [ProtoMember(1)]
-            public int profile { get; set; }
+            public PlayerProfile profile { get; set; }
 
             [ProtoMember(2)]
             public int fight_score { get; set; }
@@ -252,7 +252,7 @@ namespace protocol
         public AsyncInfo async_info { get; set; }
 
         [ProtoMember(2)]
-        public int response { get; set; }
+        public string response { get; set; } = "";
 
         [ProtoMember(3)]
         public AsyncScoreInfo async_score { get; set; }
@@ -311,7 +311,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int response { get; set; }
+        public TimeInfo response { get; set; }
     }
 
     [ProtoContract]
@@ -596,21 +596,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string mall_name { get; set; } = "";
+        public int mall_type { get; set; }
 
         [ProtoMember(2)]
         public int mall_id { get; set; }
 
         [ProtoMember(3)]
-        public int mall_type { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class MasterStoneInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+        public string mall_name { get; set; } = "";
     }
 
     [ProtoContract]
@@ -731,7 +723,7 @@ namespace protocol
         public List<int> buddy_list { get; } = new List<int>();
 
         [ProtoMember(4)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(5)]
         public int fight_score { get; set; }
@@ -970,6 +962,14 @@ namespace protocol
 
     [ProtoContract]
     public partial class team : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class TimeInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -54,16 +54,16 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(2)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
 
         [ProtoMember(3)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(4)]
-        public int copyallinfo { get; set; }
+        public List<PlayerCopyInfo> copyallinfo { get; } = new List<PlayerCopyInfo>();
     }
 
     [ProtoContract]
@@ -100,7 +100,7 @@ namespace protocol
         public int elite_team { get; set; }
 
         [ProtoMember(4)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]
@@ -201,6 +201,14 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class PlayerCopyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class PrizeInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -225,6 +233,9 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int user_id { get; set; }
+        public long user_id { get; set; }
+
+        [ProtoMember(2)]
+        public List<ProfileItem> profile_items { get; } = new List<ProfileItem>();
     }
 }

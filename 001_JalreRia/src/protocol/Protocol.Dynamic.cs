@@ -29,7 +29,7 @@ namespace protocol
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
 
         [ProtoMember(3)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(4)]
         public PKInfo pkinfo { get; set; }
@@ -51,7 +51,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int level_team { get; set; }
+        public LevelTeamInfo level_team { get; set; }
     }
 
     [ProtoContract]
@@ -70,7 +70,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int pkinfo { get; set; }
+        public PKInfo pkinfo { get; set; }
 
         [ProtoMember(2)]
         public string free_fight_1v1_info { get; set; } = "";
@@ -93,6 +93,20 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class LevelTeamInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copy_id { get; set; }
+
+        [ProtoMember(2)]
+        public int pass_time { get; set; }
     }
 
     [ProtoContract]

@@ -5,6 +5,14 @@ using ProtoBuf;
 namespace protocol
 {
     [ProtoContract]
+    public partial class AuditInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class C2SGuildApplyGuildRequest : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -89,7 +97,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int audit_list { get; set; }
+        public List<AuditInfo> audit_list { get; } = new List<AuditInfo>();
     }
 
     [ProtoContract]
@@ -168,7 +176,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int announcement { get; set; }
+        public string announcement { get; set; } = "";
     }
 
     [ProtoContract]
@@ -212,13 +220,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public int claimed_count_rewards { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -265,7 +273,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GuildDetailInfo info { get; set; }
 
         [ProtoMember(2)]
         public string copy_times_info { get; set; } = "";
@@ -384,13 +392,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public int guild_donate_player_count { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -409,7 +417,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int events { get; set; }
+        public List<EventInfo> events { get; } = new List<EventInfo>();
     }
 
     [ProtoContract]
@@ -447,10 +455,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GuildInfo info { get; set; }
 
         [ProtoMember(2)]
-        public string self_title { get; set; } = "";
+        public int self_title { get; set; }
 
         [ProtoMember(3)]
         public string copy_times_info { get; set; } = "";
@@ -531,7 +539,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int member_list { get; set; }
+        public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
     }
 
     [ProtoContract]
@@ -556,10 +564,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public List<ProgressRewardInfo> rewards { get; } = new List<ProgressRewardInfo>();
@@ -647,13 +655,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public int guild_coin { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -744,10 +752,10 @@ namespace protocol
         public string info { get; set; } = "";
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -848,6 +856,14 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class EventInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
     public partial class GlobalInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -856,6 +872,43 @@ namespace protocol
 
         [ProtoMember(1)]
         public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
+    }
+
+    [ProtoContract]
+    public partial class GuildDetailInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long last_times_recover_time { get; set; }
+
+        [ProtoMember(2)]
+        public BuddyInfo buddy_info { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class GuildInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string name { get; set; } = "";
+
+        [ProtoMember(2)]
+        public int level { get; set; }
+
+        [ProtoMember(3)]
+        public int fight_score { get; set; }
+
+        [ProtoMember(4)]
+        public int team_copy_id { get; set; }
+
+        [ProtoMember(5)]
+        public string nick_name { get; set; } = "";
     }
 
     [ProtoContract]

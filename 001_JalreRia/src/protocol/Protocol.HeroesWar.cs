@@ -57,7 +57,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int response { get; set; }
+        public string response { get; set; } = "";
 
         [ProtoMember(2)]
         public int self { get; set; }
@@ -223,10 +223,10 @@ namespace protocol
         public string city_info { get; set; } = "";
 
         [ProtoMember(3)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(4)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]

@@ -121,7 +121,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -143,7 +143,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public DemonInfo demon { get; set; }
@@ -218,7 +218,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public DemonInfo demon { get; set; }
@@ -246,13 +246,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public Item fight_soul { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -277,13 +277,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public Item fight_soul { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
     }
 
     [ProtoContract]
@@ -305,7 +305,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public Item fight_soul { get; set; }
@@ -371,7 +371,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -421,10 +421,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int matrix { get; set; }
+        public MatrixInfo matrix { get; set; }
     }
 
     [ProtoContract]
@@ -477,7 +477,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public Item fight_soul { get; set; }
@@ -643,22 +643,22 @@ namespace protocol
         public bool is_new { get; set; }
 
         [ProtoMember(11)]
-        public int active_time { get; set; }
-
-        [ProtoMember(12)]
         public int level { get; set; }
 
-        [ProtoMember(13)]
+        [ProtoMember(12)]
         public int star { get; set; }
 
-        [ProtoMember(14)]
+        [ProtoMember(13)]
         public int score_star { get; set; }
 
-        [ProtoMember(15)]
+        [ProtoMember(14)]
         public int score_level { get; set; }
 
-        [ProtoMember(16)]
+        [ProtoMember(15)]
         public int template_id { get; set; }
+
+        [ProtoMember(16)]
+        public int active_time { get; set; }
     }
 
     [ProtoContract]
@@ -695,6 +695,26 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class PrizeShowItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<ConvertItem> show_convert_items { get; } = new List<ConvertItem>();
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(3)]
+        public int item_id { get; set; }
+
+        [ProtoMember(4)]
+        public int count { get; set; }
     }
 }

@@ -82,16 +82,16 @@ namespace protocol
         public int matchmaking_id { get; set; }
 
         [ProtoMember(2)]
-        public int room_id { get; set; }
+        public long room_id { get; set; }
 
         [ProtoMember(3)]
-        public int channel { get; set; }
+        public string channel { get; set; } = "";
 
         [ProtoMember(4)]
-        public int passport { get; set; }
+        public long passport { get; set; }
 
         [ProtoMember(5)]
-        public int passport_ex { get; set; }
+        public long passport_ex { get; set; }
 
         [ProtoMember(6)]
         public string room_info { get; set; } = "";
@@ -168,7 +168,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int room_id { get; set; }
+        public long room_id { get; set; }
 
         [ProtoMember(2)]
         public int room_type { get; set; }
@@ -256,7 +256,7 @@ namespace protocol
         public int matchmaking_id { get; set; }
 
         [ProtoMember(4)]
-        public int room_id { get; set; }
+        public long room_id { get; set; }
     }
 
     [ProtoContract]

@@ -26,10 +26,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
         public string info { get; set; } = "";
@@ -57,6 +57,6 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int mail_id { get; set; }
+        public List<long> mail_id { get; } = new List<long>();
     }
 
     [ProtoContract]
@@ -51,7 +51,7 @@ namespace protocol
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
 
         [ProtoMember(3)]
-        public int mail_id { get; set; }
+        public List<long> mail_id { get; } = new List<long>();
     }
 
     [ProtoContract]
@@ -70,7 +70,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> maillist { get; } = new List<int>();
+        public List<MailInfo> maillist { get; } = new List<MailInfo>();
     }
 
     [ProtoContract]
@@ -86,6 +86,14 @@ namespace protocol
 
     [ProtoContract]
     public partial class C2SReadMailResponse : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class MailInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -12,34 +12,34 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int type { get; set; }
+        public long timestamp { get; set; }
 
         [ProtoMember(2)]
-        public PlayerInfo player_info { get; set; }
+        public bool top { get; set; }
 
         [ProtoMember(3)]
-        public string voice_key { get; set; } = "";
+        public List<int> language_items { get; } = new List<int>();
 
         [ProtoMember(4)]
         public int sub_type { get; set; }
 
         [ProtoMember(5)]
-        public string chat_message { get; set; } = "";
+        public LobbyRoomUnitInfo lobby_room_info { get; set; }
 
         [ProtoMember(6)]
-        public List<int> language_items { get; } = new List<int>();
+        public string voice_key { get; set; } = "";
 
         [ProtoMember(7)]
-        public long timestamp { get; set; }
+        public int type { get; set; }
 
         [ProtoMember(8)]
-        public bool top { get; set; }
+        public string chat_message { get; set; } = "";
 
         [ProtoMember(9)]
-        public int template_id { get; set; }
+        public PlayerInfo player_info { get; set; }
 
         [ProtoMember(10)]
-        public LobbyRoomUnitInfo lobby_room_info { get; set; }
+        public int template_id { get; set; }
     }
 
     [ProtoContract]

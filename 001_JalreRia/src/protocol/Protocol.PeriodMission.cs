@@ -106,7 +106,7 @@ namespace protocol
         public int activationInfo { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(3)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
@@ -137,10 +137,10 @@ namespace protocol
         public int activationInfo { get; set; }
 
         [ProtoMember(2)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(3)]
-        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+        public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(4)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();

@@ -128,29 +128,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class GuildInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public string name { get; set; } = "";
-
-        [ProtoMember(2)]
-        public int level { get; set; }
-
-        [ProtoMember(3)]
-        public int fight_score { get; set; }
-
-        [ProtoMember(4)]
-        public int team_copy_id { get; set; }
-
-        [ProtoMember(5)]
-        public string nick_name { get; set; } = "";
-    }
-
-    [ProtoContract]
     public partial class Halidom : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -211,7 +188,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> head_icon_list { get; } = new List<int>();
+        public List<HeadIconInfo> head_icon_list { get; } = new List<HeadIconInfo>();
     }
 
     [ProtoContract]
@@ -545,7 +522,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> card_list { get; } = new List<int>();
+        public List<MonthCardInfo> card_list { get; } = new List<MonthCardInfo>();
     }
 
     [ProtoContract]

@@ -46,7 +46,7 @@ namespace protocol
         public PkInfo pk { get; set; }
 
         [ProtoMember(3)]
-        public int guild { get; set; }
+        public GuildInfo guild { get; set; }
 
         [ProtoMember(4)]
         public WorldbossInfo worldboss { get; set; }
@@ -67,20 +67,6 @@ namespace protocol
 
         [ProtoMember(2)]
         public List<int> buddy_list { get; } = new List<int>();
-    }
-
-    [ProtoContract]
-    public partial class LevelTeamInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int copy_id { get; set; }
-
-        [ProtoMember(2)]
-        public int pass_time { get; set; }
     }
 
     [ProtoContract]
@@ -123,7 +109,7 @@ namespace protocol
         public int belike { get; set; }
 
         [ProtoMember(7)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
     }
 
     [ProtoContract]

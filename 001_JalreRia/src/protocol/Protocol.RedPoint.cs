@@ -20,6 +20,6 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int red_points { get; set; }
+        public List<int> red_points { get; } = new List<int>();
     }
 }

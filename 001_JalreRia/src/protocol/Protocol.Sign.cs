@@ -42,7 +42,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int profile { get; set; }
+        public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
