@@ -621,7 +621,7 @@ namespace protocol
             public string task_reward { get; set; } = "";
 
             [ProtoMember(6)]
-            public TaskJumpInfo task_jump { get; set; }
+            public string task_jump { get; set; } = "";
         }
 
     }
@@ -959,7 +959,7 @@ namespace protocol
             public string reward { get; set; } = "";
 
             [ProtoMember(5)]
-            public JumpInfo jump { get; set; }
+            public string jump { get; set; } = "";
 
             [ProtoMember(6)]
             public int day { get; set; }
@@ -1116,14 +1116,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class JumpInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    [ProtoContract]
     public partial class MissionInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -1149,13 +1141,5 @@ namespace protocol
 
         [ProtoMember(1)]
         public List<int> counts { get; } = new List<int>();
-    }
-
-    [ProtoContract]
-    public partial class TaskJumpInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
     }
 }

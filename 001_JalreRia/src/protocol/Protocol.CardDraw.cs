@@ -112,7 +112,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public RecruitCenterType draw_type { get; set; }
+        public int draw_type { get; set; }
 
         [ProtoMember(2)]
         public int s_left_num { get; set; }
@@ -137,16 +137,5 @@ namespace protocol
             public int wish_percent { get; set; }
         }
 
-    }
-
-    [ProtoContract]
-    public enum RecruitCenterType
-    {
-        NewUser = 0,
-        Normal = 1,
-        HighLevel = 2,
-        LimitTime = 3,
-        Permanent = 4,
-        TimeLimited = 5,
     }
 }

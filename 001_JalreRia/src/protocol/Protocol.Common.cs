@@ -173,7 +173,7 @@ namespace protocol
             public long reward { get; set; }
 
             [ProtoMember(7)]
-            public JumpInfo jump { get; set; }
+            public string jump { get; set; } = "";
         }
 
     }
@@ -954,6 +954,14 @@ namespace protocol
 
     [ProtoContract]
     public partial class TaskDescInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    [ProtoContract]
+    public partial class TaskJumpInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)

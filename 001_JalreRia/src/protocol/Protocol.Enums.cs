@@ -31,21 +31,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public enum MessageType
-    {
-        LOCALHALLCHAT = 0,
-        SYSTEM = 1,
-        HELP = 2,
-        world = 3,
-        house = 4,
-        lobby = 5,
-        GUILD = 6,
-        SEEKPLAYER = 7,
-        MATCHROOM = 8,
-        WHISPER = 9,
-    }
-
-    [ProtoContract]
     public enum NumericProperty
     {
         ProfileMasterTitle = 0,
