@@ -52,6 +52,30 @@ namespace JalreRia
         {
         }
 
+        /// <summary>The node at this path under the view, or null (logged when bLogMissing).</summary>
+        public Transform GetTransform(string path, bool bLogMissing = false)
+        {
+            Transform node = m_uiTrans != null ? m_uiTrans.Find(path) : null;
+            if (node == null && bLogMissing)
+                Debug.LogWarning(GetType().Name + ": no child " + path);
+            return node;
+        }
+
+        public GameObject GetChild(string path, bool bLogMissing = false)
+        {
+            Transform node = GetTransform(path, bLogMissing);
+            return node != null ? node.gameObject : null;
+        }
+
+        /// <summary>The Wwise event of a standard button's click.</summary>
+        public const string STANDARD_BUTTON_SOUND = "Play_UI_Button";
+
+        /// <summary>Plays the standard button sound (the argument is the clicked object, unused).</summary>
+        public void PlayStandardButtonSound(object arg = null)
+        {
+            WwiseManager.Instance.PlayAudio(STANDARD_BUTTON_SOUND);
+        }
+
         public override void Destroy()
         {
             base.Destroy();

@@ -1,5 +1,7 @@
 // Instantiate: deep copy of a GameObject tree with its components (serialized fields copied shallowly,
 // references inside the copied tree pointing to the copies), then Awake/OnEnable on the active copies.
+// [Serializable]/[NonSerialized] are the engine's serialization markers here
+#pragma warning disable SYSLIB0050
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,8 +37,13 @@ namespace UnityEngine
             Transform ct = copy.transform;
             if (parent != null)
             {
-                // keep the source's local values under the new parent unless asked for world space
-                ct.SetParentInternal(parent, worldStays && srcGo.transform.m_Parent != null);
+                // the source's local values under the new parent, or its world place when asked
+                ct.SetParentInternal(parent, false);
+                if (worldStays)
+                {
+                    ct.position = srcGo.transform.position;
+                    ct.rotation = srcGo.transform.rotation;
+                }
             }
             else
             {
@@ -102,7 +109,7 @@ namespace UnityEngine
                 bool engine = t.Assembly == s_EngineAssembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly && !engine) continue;
+                    if (f.IsNotSerialized || f.IsInitOnly) continue;
                     if (typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
                     bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), true) || engine;
                     if (serialized) list.Add(f);
@@ -141,8 +148,25 @@ namespace UnityEngine
                 foreach (object e in src) nl.Add(CopyValue(e, map));
                 return nl;
             }
+            // serializable plain classes are copied by value, as the engine's serializer does
+            if (t.IsClass && t != typeof(string) && t.IsSerializable && !t.FullName.StartsWith("System.") && s_Depth < 8)
+            {
+                object copy = s_MemberwiseClone.Invoke(v, null);
+                s_Depth++;
+                try
+                {
+                    for (Type ft = t; ft != null && ft != typeof(object); ft = ft.BaseType)
+                        foreach (FieldInfo f in ft.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                            if (!f.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(copy, CopyValue(f.GetValue(v), map));
+                }
+                finally { s_Depth--; }
+                return copy;
+            }
             return v;
         }
+
+        static readonly MethodInfo s_MemberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+        [ThreadStatic] static int s_Depth;
 
         sealed class ReferenceComparer : IEqualityComparer<Object>
         {

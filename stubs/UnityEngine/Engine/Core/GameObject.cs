@@ -48,7 +48,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-        public bool isStatic { get; set; }
         public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
 
         public bool activeSelf { get { return m_ActiveSelf; } }
@@ -119,7 +118,8 @@ namespace UnityEngine
         {
             foreach (Component c in m_Components)
                 if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
-            if (m_IsPlaceholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !m_Destroyed)
+            if (m_IsPlaceholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !m_Destroyed
+                && type != typeof(Component) && type != typeof(Behaviour) && type != typeof(MonoBehaviour))
                 return AddComponent(type);
             return null;
         }
@@ -250,28 +250,6 @@ namespace UnityEngine
                     if (t.name == name && t.gameObject.activeInHierarchy) return t.gameObject;
             return null;
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> r = new List<GameObject>();
-            foreach (GameObject root in FrameLoop.SceneRoots())
-                foreach (Transform t in root.transform.SelfAndDescendants())
-                    if (t.gameObject.tag == tag && t.gameObject.activeInHierarchy) r.Add(t.gameObject);
-            return r.ToArray();
-        }
-
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            GameObject go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>();
-            go.AddComponent<MeshRenderer>();
-            return go;
-        }
 
         internal override void DestroyNow()
         {
@@ -288,6 +266,4 @@ namespace UnityEngine
             base.DestroyNow();
         }
     }
-
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 }

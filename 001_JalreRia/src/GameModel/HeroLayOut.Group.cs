@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using GameData;
+
+namespace GameModel
+{
+    public partial class HeroLayOut
+    {
+        /// <summary>The heroes of the team in use (the group type names which layout asks).</summary>
+        public List<LiteEntity> GetLiteEntities(eGroupType group)
+        {
+            return GetLiteEntities(CurrentMatrixIndex);
+        }
+    }
+}
