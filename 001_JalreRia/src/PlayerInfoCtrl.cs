@@ -1,6 +1,5 @@
 using Global;
 using System.Collections.Generic;
-using dataTable;
 using UnityEngine;
 using UnityEngine.UI;
 using protocol;

@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using Config;
 using LSCore;
 using GameData;
-using LSCore.Res;
 
 namespace JalreRia
 {   

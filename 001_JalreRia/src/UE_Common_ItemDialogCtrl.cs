@@ -1,5 +1,4 @@
 using UnityEngine;
-using UE_GUI;
 using JalreRia;
 
 namespace JalreRia

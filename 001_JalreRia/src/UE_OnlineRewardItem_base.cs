@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using BRIRATORCommon;
 using TMPro;
 using protocol.game;
-using Framework;
 using GFramework;
 using JalreRia;
 using UnityEngine.Events;

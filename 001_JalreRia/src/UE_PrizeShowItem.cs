@@ -1,4 +1,3 @@
-using Framework.UI;
 using GameData;
 using System;
 using Tableload;

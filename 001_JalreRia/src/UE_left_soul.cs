@@ -4,7 +4,6 @@ using UEGUI;
 using JalreRia;
 using UnityEngine.UI;
 using UnityEngine.Assertions;
-using BattleLogic.SkillEffects;
 
 // auto generate by script!
 

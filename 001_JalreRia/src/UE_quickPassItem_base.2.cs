@@ -1,12 +1,9 @@
 using DG.Tweening;
-using TableCfg;
 using UnityEngine;
 using UnityEngine.UI;
 using JalreRia;
 
-using Script.GameLogic;
 using UEGUI;
-using ClientCommon.UI.Components;
 
 /// <summary>
 /// Binds a result row's widgets. The scroll view and both headers sit under cont_node, so scaling

@@ -5,7 +5,6 @@ using UEGUI;
 using UnityEngine.EventSystems;
 using protocol.role_data_basic;
 using protobuf_msg_id = protocol.MSG_ID.Types.ID;
-using Util_sprite;
 
 namespace JalreRia
 {

@@ -1,19 +1,13 @@
 using System;
 using System.ComponentModel;
-using IL;
-using JalreRia.Debug;
 using SText = System.String;
 using SInt = System.Int32;
 using SName = System.String;
 using SBool = System.Boolean;
-using Framework.Data;
-using Framework.State;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
-using Framework.Misc;
-using Framework.Event;
 using UEGUI;
 using UnityEngine.SceneManagement;    // work around for ambiguity btw UE and Unity.            
 

@@ -7,11 +7,8 @@ using DG.Tweening;
 using DG;
 using BRIRATORFramework;
 using BRIRATORFramework.TSMessage;
-using BRIRATORFramework.TSMessage.Event;
 using static BRIRATORFramework.TSMessage.TSMessageJunction;
-using BRIRATORFramework.UI;
 using System.Security.Cryptography;
-using EventMsg;
 
 namespace JalreRia
 {

@@ -1,8 +1,6 @@
 using Cinemachine;
 using GFrame;
-using GFrame.GUI.UGUI;
 using protocol;
-using Framework;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;

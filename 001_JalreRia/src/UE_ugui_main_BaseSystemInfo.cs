@@ -3,8 +3,6 @@ using GameModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TinyEngine.Platform;
-using BRIRATOR;
 using UEGUI;
 using UnityEngine;
 

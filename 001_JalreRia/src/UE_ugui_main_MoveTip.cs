@@ -1,6 +1,5 @@
 using GameData;
 using GameModel;
-using Systems.GameNotice;
 using System;
 using System.Collections.Generic;
 using UEGUI;

@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using ArabicSupport;
-using ClientUI.UI;
 using Global;
 using protocol;
 using GameData;
 using GameModel;
 using BattleLogic;
-using SceneBridge;
-using UE;
 
 namespace JalreRia
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UEGUI;
 using GameModel;
 using GameData;
-using Protocol;
 
 namespace JalreRia
 {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UEGUI;
 using UnityEngine.Rendering;
 using UnityEngine.Events; 
-using NetProto;
 namespace JalreRia
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using Global;
 using GameData;
-using GameLogic;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,4 @@
 using BattleLogic;
-using Engine;
-using Framework;
 using GameData;
 using System.Collections.Generic;
 using protocol.communication;

@@ -1,8 +1,5 @@
 using UnityEngine;
-using FairyScene;
-using FairySceneData;
 using DG.Tweening;
-using FairyGUI;
 using GameData;
 namespace JalreRia
 {

@@ -2,7 +2,6 @@ using UEGUI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using RedPoint;
 using System;
 
 namespace JalreRia

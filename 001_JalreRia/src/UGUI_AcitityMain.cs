@@ -1,6 +1,4 @@
-using BoolStruct;
 using DG.Tweening;
-using FrameWork;
 using GameData;
 using GameModel;
 using Global;

@@ -1,9 +1,4 @@
-using FrameWork;
-using GameCmd;
-using GfGame;
 using Global;
-using GlobalModule;
-using Message;
 using UEGUI;
 using UnityEngine;
 

@@ -10,9 +10,6 @@ using GameModel;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UEGUI;
-using cs;
-using Common;
-using Coffee.UIExtensions;
 
 namespace JalreRia
 {

@@ -5,7 +5,6 @@ using UnityEngine.EventSystems;
 using UEGUI;
 using System.Collections.Generic;
 using GameData;
-using DarkTonic.MasterAudio;
 using protocol;
 
 namespace JalreRia

@@ -6,7 +6,6 @@ using ProtoBuf;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Framework;
 
 namespace JalreRia
 {

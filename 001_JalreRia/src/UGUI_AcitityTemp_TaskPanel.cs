@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using Global;
 using DG.Tweening;
 using GameData;
-using Framework;
 using protocol;
 using UEGUI;
 using GameModel;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ClientUI.Logic;
 using ProtoBuf;
 using Global;
 using System.Collections.Generic;

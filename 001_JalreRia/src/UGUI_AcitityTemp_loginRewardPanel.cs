@@ -1,8 +1,5 @@
-using ClientUI.BaseClass;
 using DG.Tweening;
-using ClientUI.Logic;
 using Global;
-using RedPointSystem;
 using UnityEngine;
 using System.Collections.Generic;
 using UEGUI;

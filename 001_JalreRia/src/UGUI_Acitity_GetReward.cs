@@ -7,7 +7,6 @@ using net.Controller;
 using protocol;
 using GFramework;
 using GameModel;
-using RPGNet;
 
 namespace JalreRia
 {

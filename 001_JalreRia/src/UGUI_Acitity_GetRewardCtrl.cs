@@ -3,7 +3,6 @@ using GameModel;
 using GFramework;
 using net.Controller;
 using protocol;
-using RPGNet;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

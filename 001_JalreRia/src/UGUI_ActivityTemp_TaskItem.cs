@@ -7,7 +7,6 @@ using Global;
 using DG.Tweening;
 using GameData;
 using System.Linq;
-using Framework;
 using UEGUI;
 using protocol;
 using net.Controller;

@@ -1,19 +1,11 @@
-using com.tencent.wow;
-using Data;
 using GameData;
 using GFarm;
-using GFarm.Common;
-using GFarm.Core;
-using GFarm.DataCenter;
-using GFarm.EventSystem;
-using Main;
 using protocol;
 using System;
 using System.Collections.Generic;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngineInternal;
 
 namespace JalreRia
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using pk;
 using System.Security.Cryptography;
 using Spine.Unity;
 using DG.Tweening;

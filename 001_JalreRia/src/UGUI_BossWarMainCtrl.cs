@@ -4,10 +4,8 @@ using System.Linq;
 using UnityEngine;
 using ProtoBuf;
 using protocol;
-using MG;
 using UEGUI;
 using GameData;
-using Metis;
 using Global;
 
 namespace JalreRia 

@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
-using ClientData;
 using DG.Tweening;
 using Global;
 using GameData;
 using GameModel;
 using protocol;
-using TableTool;
 using Tableload;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using strikeParam;
 
 namespace JalreRia
 {

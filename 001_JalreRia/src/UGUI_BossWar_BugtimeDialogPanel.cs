@@ -1,5 +1,4 @@
 using GameModel;
-using Framework.UI;
 using Global;
 using GameData;
 using protocol;

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using GameData;
 using UEGUI;
-using FightSys;
 using DG.Tweening;
 using Spine.Unity;
 using DG.Tweening.Core;

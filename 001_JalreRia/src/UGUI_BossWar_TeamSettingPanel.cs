@@ -10,7 +10,6 @@ using DG.Tweening;
 using protocol.game;
 using Global;
 using protocol;
-using Module.Log;
 namespace JalreRia
 {
     /// <summary>

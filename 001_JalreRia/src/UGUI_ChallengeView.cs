@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using GameModel;
 using GameData;
 using Global;
-using UEDataBinding;
 using Cinemachine;
 using TMPro;
 

@@ -1,11 +1,6 @@
-using ClientBattle;
-using Dxx.Guide;
 using GameData;
 using GameModel;
 using LitJson;
-using Logic;
-using LZ4;
-using RedPointExtensions;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using GameData;
 using GameModel;
 using net;
-using Logic;
 using protocol;
 using System;
 using ProtoBuf;

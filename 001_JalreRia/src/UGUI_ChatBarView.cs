@@ -1,9 +1,7 @@
-using Framework;
 using GameData;
 using GameModel;
 using protocol;
 using TMPro;
-using BriratorTools.Core.Extension.PanelInterface;
 using UnityEngine;
 using UnityEngine.UI;
 

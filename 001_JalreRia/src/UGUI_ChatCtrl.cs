@@ -4,15 +4,11 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using ClientTransitionMgr;
 using protocol;
 using Global;
 using GameData;
-using LS.Client.Application.NetPackHandler;
-using Sdk.ErrorHelper.Logger;
 using GameModel;
 using UEGUI;
-using LS.Lib;
 
 namespace JalreRia
 {

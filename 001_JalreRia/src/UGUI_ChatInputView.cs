@@ -1,11 +1,8 @@
 using System;
 using System.Text;
-using DungHero;
-using Framework;
 using GameModel;
 using protocol;
 using TMPro;
-using BriratorTools.Core.Extension.PanelInterface;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.EventSystems;

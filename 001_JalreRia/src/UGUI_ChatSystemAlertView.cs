@@ -2,7 +2,6 @@ using System;
 using GameModel;
 using protocol;
 using TMPro;
-using BriratorTools.Core.Extension.PanelInterface;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

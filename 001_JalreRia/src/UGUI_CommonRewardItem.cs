@@ -1,6 +1,5 @@
 using GameData;
 using Global;
-using Role;
 using Tableload;
 using UnityEngine;
 using UnityEngine.UI;

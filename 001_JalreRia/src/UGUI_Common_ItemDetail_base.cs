@@ -8,7 +8,6 @@ using GameModel;
 using ProtoBuf;
 using protocol;
 using LitJson;
-using LogicSystem;
 using System.IO;
 using DG.Tweening;
 using Global;

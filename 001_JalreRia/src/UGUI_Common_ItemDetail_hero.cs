@@ -4,7 +4,6 @@ using System.Linq;
 using GameData;
 using GameModel;
 using protocol.MasterInfo;
-using BRIRATORCommon;
 
 namespace JalreRia
 {

@@ -1,12 +1,10 @@
 using DG.Tweening;
-using Framework;
 using GameData;
 using GameModel;
 using LitJson;
 using protocol;
 using System;
 using UEGUI;
-using UELib;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

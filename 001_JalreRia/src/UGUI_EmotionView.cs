@@ -1,8 +1,6 @@
-using Framework;
 using GameModel;
 using Tableload;
 using TMPro;
-using BriratorTools.Core.Extension.PanelInterface;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,7 +3,6 @@ using DG.Tweening;
 using GameData;
 using GameModel;
 using UEGUI;
-using UEGUI.Spine;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,5 @@
 using protocol;
-using protocol1;
 using UEGUI;
-using UEGUI.Table;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using GameData;
-using IL.GameData;
 using protocol;
-using Google.ProtocolBuffers;
 using JalreRia;
 
 namespace JalreRia

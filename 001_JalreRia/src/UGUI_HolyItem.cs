@@ -2,7 +2,6 @@ using UnityEngine;
 using GameData;
 using GameModel;
 using DG.Tweening;
-using ClientCommon;
 using protocol;
 using Tableload;
 using System;

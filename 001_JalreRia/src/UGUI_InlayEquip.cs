@@ -1,6 +1,5 @@
 using System.Linq;
 using UE;
-using UE.Text;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UEGUI;
 using GameData;
 using GameModel;
-using GDBase.UIFramework;
 using protocol;
 
 

@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
-using Framework;
-using Cross;
 using System.Collections.Generic;
-using Utility;
 using Global;
 using GameData;
 using GameModel;

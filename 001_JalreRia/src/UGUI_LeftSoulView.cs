@@ -1,10 +1,8 @@
 using UnityEngine;
 using UEGUI;
-using NGUI;
 using GameModel;
 using GameData;
 using Global;
-using Net;
 using protocol;
 using DG;
 using UnityEngine.UI;

@@ -4,7 +4,6 @@ using Tableload;
 using GameData;
 using UnityEngine.UI;
 using static Tableload.DRBuddy;
-using GameProtocol;
 
 namespace JalreRia
 {

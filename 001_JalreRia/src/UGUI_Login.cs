@@ -3,11 +3,7 @@ using System.Collections.Generic;
 
 using GameData;
 using GameModel;
-using DataConfig;
-using AvalonGame;
 using GFramework;
-using SocialPlatform;
-using AntiAddictionServices;
 using TMPro;
 using LitJson;
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Framework;
 using GameData;
 using GameModel;
 using protocol;
 using Tableload;
 using TMPro;
-using BriratorTools.Core.Extension.PanelInterface;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using Framework;
 using GameData;
 using Global;
 using net;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Cinemachine.Utility;
 using DG.Tweening.Plugins;
-using DgNetwork.protocol;
 using GameData;
 using GameModel;
 using Global;

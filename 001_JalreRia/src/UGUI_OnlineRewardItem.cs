@@ -6,7 +6,6 @@ using UnityEngine;
 using UEGUI;
 using protocol;
 using System;
-using Framework;
 
 namespace JalreRia
 {

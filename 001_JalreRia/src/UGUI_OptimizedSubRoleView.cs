@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UEGUI;
-using NGUI;
 using GameData;
 using Tableload;
 

@@ -1,9 +1,7 @@
 using System;
-using Framework;
 using GameData;
 using GameModel;
 using protocol;
-using TableTool;
 using UnityEngine;
 using UnityEngine.UI;
 

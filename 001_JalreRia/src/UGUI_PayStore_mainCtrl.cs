@@ -1,5 +1,4 @@
 using net;
-using Framework;
 using UnityEngine;
 
 using protocol;

@@ -7,7 +7,6 @@ using GameUtils;
 using System.Linq;
 using EventDispatcher = GameUtils.EventDispatcher;
 using Object = UnityEngine.Object;
-using UnitySDN;
 using GameProtocol;
 using UEGUI;
 using DG.Tweening;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UEGUI;
 using Tableload;
 using GameData;
-using BRIRATORCommon;
 using DG.Tweening;
 using UnityEngine.UI;
 

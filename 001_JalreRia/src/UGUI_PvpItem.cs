@@ -2,9 +2,6 @@ using System;
 using GameModel;
 using UnityEngine;
 using UEGUI;
-using Coroutine;
-using UE_GUI;
-using BRIRATOR;
 
 namespace JalreRia
 {

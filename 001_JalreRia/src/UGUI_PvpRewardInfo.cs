@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using Global;
-using Framework;
-using Cross;
 using GameData;
 using UnityEngine;
 using ProtoBuf;
 using System;
 using Spine.Unity;
-using RS.Effects;
 using protocol;
 namespace JalreRia
 {

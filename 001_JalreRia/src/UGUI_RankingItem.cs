@@ -1,5 +1,4 @@
 using UnityEngine;
-using NGUI;
 using System;
 using UEGUI;
 using GameModel;

@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 using Global;
 using GFrame;
-using GFrame.Scene;
 using GameData;
 using GameModel;
-using GFramework.Core.Ctrls;
 using protocol;
 using UEGUI;
 using UnityEngine;
-using Utils;
 using Vector3 = UnityEngine.Vector3;
 
 namespace JalreRia

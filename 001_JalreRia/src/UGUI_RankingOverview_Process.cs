@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GFrame;
 using protocol;
 using Spine;
 using UEGUI;

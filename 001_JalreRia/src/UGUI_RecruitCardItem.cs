@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using EUIAnimation;
 using protocol;
 using GameData;
 

@@ -7,7 +7,6 @@ using Tableload;
 using GameModel;
 using UnityEngine;
 using UnityEngine.UI;
-using SceneBridge;
 
 namespace JalreRia
 {

@@ -1,12 +1,9 @@
-using ActivityLimitedTime.DataLayer;
 using Cinemachine.Utility;
 using DG.Tweening.Plugins;
-using DgNetwork.protocol;
 using GameData;
 using GameModel;
 using Global;
 using LitJson;
-using NetWork;
 
 namespace JalreRia
 {

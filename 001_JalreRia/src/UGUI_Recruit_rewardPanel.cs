@@ -1,11 +1,9 @@
-using Framework;
 using GameData;
 using GameModel;
 using Global;
 using protocol;
 using System;
 using System.Collections.Generic;
-using TSSGCommon;
 using UnityEngine;
 using UnityEngine.Playables;
 using UnityEngine.UI;

@@ -2,9 +2,7 @@ using System;
 using Global;
 using UnityEngine;
 using UnityEngine.UI;
-using Game.UI.UGUI;
 using GameData;
-using Game.Scene.View;
 using LitJson;
 
 namespace JalreRia

@@ -3,7 +3,6 @@ using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using UEGUI;
-using Framework;
 using Spine.Unity;
 using Tableload;
 using UnityEngine.UI;

@@ -1,7 +1,4 @@
 using UnityEngine;
-using Framework;
-using Cross;
-using Utility;
 using Global;
 using GameData;
 using GameModel;

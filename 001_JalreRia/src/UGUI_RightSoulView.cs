@@ -1,5 +1,4 @@
 using GameData;
-using GameMain;
 using System;
 using System.Collections.Generic;
 using UEGUI;

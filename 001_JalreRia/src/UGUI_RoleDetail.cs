@@ -1,9 +1,6 @@
 using UnityEngine;
 using Global;
-using Game;
-using ShareProtocol;
 using GameData;
-using Framework;
 using DG.Tweening;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Global;
 using Object = UnityEngine.Object;
 using GameModel;
-using GameModel.Interface;
 using ProtoBuf;
 using protocol;
 

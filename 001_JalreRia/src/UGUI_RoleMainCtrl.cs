@@ -1,4 +1,3 @@
-using UEngine;
 using UnityEngine;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using UEGUI;
 using DG.Tweening;
 using Random = UnityEngine.Random;
 using GameData;
-using TableConfig;
 
 namespace JalreRia
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GameData;
-using TableConfig;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

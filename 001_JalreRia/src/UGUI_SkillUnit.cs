@@ -1,4 +1,3 @@
-using Framework.Core;
 using GameData;
 using GameModel;
 using UnityEngine;

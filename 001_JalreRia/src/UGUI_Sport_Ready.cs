@@ -5,7 +5,6 @@ using UnityEngine.EventSystems;
 using UE;
 using System.Collections.Generic;
 using protocol;
-using UE.NGUITools;
 using Global;
 using GameModel;
 using GameData;

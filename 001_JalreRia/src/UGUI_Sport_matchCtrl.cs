@@ -6,7 +6,6 @@ using protocol.hotdata.sports;
 using protobuf_msg_id = protocol.MSG_ID.Types.ID;
 using UnityEngine.EventSystems;
 using UEGUI;
-using cameraCtrl;
 namespace JalreRia
 {
     /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using GameModel;
-using SGame;
 using System.Collections.Generic;
 using DG.Tweening;
 using GameData;

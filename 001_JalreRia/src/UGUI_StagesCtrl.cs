@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GameData;
 using UnityEngine;
-using WorldLogicDefine;
 using protocol;
 
 namespace JalreRia

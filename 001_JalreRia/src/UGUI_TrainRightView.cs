@@ -8,7 +8,6 @@ using Global;
 using DG.Tweening;
 using System.Collections.Generic;
 using GameModel;
-using Framework;
 using GameData;
 using Tableload;
 using protocol;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GameData;
-using GameStatistical;
 using GFramework;
 using Tableload;
 using JalreRia;

@@ -1,6 +1,5 @@
 using GameData;
 using GameModel;
-using GameStatistical;
 using GFramework;
 using Tableload;
 using JalreRia;

@@ -10,8 +10,6 @@ using GameModel;
 using Global;
 using DG.Tweening;
 using Tableload;
-using BRIRATOR;
-using consts;
 
 namespace JalreRia
 {

@@ -4,10 +4,8 @@ using GameModel;
 using protocol;
 using Tableload;
 using UnityEngine;
-using blz.command;
 using UnityEngine.UI;
 using UEGUI;
-using BRIRATOR;
 
 namespace JalreRia
 {

@@ -3,9 +3,7 @@ using GameModel;
 using net;
 using protocol;
 using Tableload;
-using BRIRATOR;
 using ProtoBuf;
-using SPorts;
 using UnityEngine;
 
 namespace JalreRia

@@ -2,7 +2,6 @@ using BattleLogic;
 using GameData;
 using System.Collections.Generic;
 using Tableload;
-using BRIRATOR;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

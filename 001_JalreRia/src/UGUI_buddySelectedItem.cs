@@ -2,7 +2,6 @@ using System;
 using UnityEngine.UI;
 using GameModel;
 using GameData;
-using Framework.UI;
 using Global;
 using UnityEngine;
 

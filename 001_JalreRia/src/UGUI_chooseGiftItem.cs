@@ -3,7 +3,6 @@ using GameData;
 using UnityEngine.UI;
 using UnityEngine;
 using UEGUI;
-using Framework;
 using Global;
 using JalreRia;
 

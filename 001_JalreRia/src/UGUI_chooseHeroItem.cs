@@ -1,6 +1,5 @@
 using Global;
 using GameData;
-using UEngine.UGUI;
 using System.Collections.Generic;
 using GameModel;
 namespace JalreRia

@@ -1,8 +1,5 @@
 using Global;
-using Framework;
 using UnityEngine;
-using Cross;
-using Utility;
 using GameData;
 using UEGUI;
 

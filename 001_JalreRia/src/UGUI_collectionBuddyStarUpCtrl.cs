@@ -1,13 +1,10 @@
 using Global;
-using Framework;
 using UnityEngine;
-using Cross;
 using ProtoBuf;
 using Tableload;
 using GameData;
 using protocol;
 using GameModel;
-using Utility;
 
 namespace JalreRia
 {

@@ -1,10 +1,6 @@
-using Npc;
 using Global;
 using System.Collections.Generic;
-using Framework;
 using UnityEngine;
-using Cross;
-using Utility;
 using GameData;
 using GameModel;
 using UEGUI;

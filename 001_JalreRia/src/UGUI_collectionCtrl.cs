@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Global;
-using Framework;
 using UnityEngine;
 using System.Collections.Generic;
-using Cross;
 using ProtoBuf;
 using Tableload;
 using GameData;
 using protocol;
 using GameModel;
-using Utility;
 
 namespace JalreRia
 {

@@ -1,14 +1,11 @@
 using System;
 using Global;
-using Framework;
 using UnityEngine;
-using Cross;
 using ProtoBuf;
 using Tableload;
 using GameData;
 using protocol;
 using GameModel;
-using Utility;
 
 namespace JalreRia
 {

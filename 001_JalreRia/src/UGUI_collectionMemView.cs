@@ -1,11 +1,7 @@
 using System;
-using Npc;
 using Global;
 using System.Collections.Generic;
-using Framework;
 using UnityEngine;
-using Cross;
-using Utility;
 using GameData;
 using GameModel;
 using UnityEngine.UI;

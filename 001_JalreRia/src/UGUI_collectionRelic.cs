@@ -7,10 +7,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Rendering;
 using UnityEngine.UI;
-using UBB;
-using PlayerInfo;
-using profile;
-using RuleComponent;
 using protocol;
 using System.Security.Cryptography;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Framework;
 using Global;
 using GameData;
 using GameModel;
 using Spine;
-using Table;
 using Tableload;
 using UnityEngine;
 using UnityEngine.UI;

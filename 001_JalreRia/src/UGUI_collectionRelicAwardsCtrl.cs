@@ -3,13 +3,8 @@ using UnityEngine;
 using GameData;
 using System.Collections.Generic;
 using Tableload;
-using UBB;
-using PlayerInfo;
-using profile;
-using RuleComponent;
 using ProtoBuf;
 using protocol;
-using RpcImpl;
 using GameModel;
 namespace JalreRia
 {

@@ -1,16 +1,12 @@
 using System;
 using Spine.Unity;
 using UnityEngine;
-using UBB;
 using GameData;
 using DG.Tweening;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Tableload;
-using PlayerInfo;
-using profile;
-using RuleComponent;
 using UEGUI;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -1,8 +1,6 @@
 using GameData;
 using ProtoBuf;
 using protocol;
-using RpcImpl;
-using SceneBridge;
 using System;
 
 namespace JalreRia

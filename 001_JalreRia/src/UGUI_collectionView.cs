@@ -3,7 +3,6 @@ using GameData;
 using UnityEngine;
 using UEGUI;
 using UnityEngine.UI;
-using Framework;
 using protocol;
 using System.Collections.Generic;
 using UnityEngine.Events;

@@ -1,4 +1,3 @@
-using FAT.Mgr;
 using GameData;
 using System;
 using System.Collections.Generic;

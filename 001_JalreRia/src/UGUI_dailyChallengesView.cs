@@ -4,7 +4,6 @@ using UEGUI;
 using Global;
 using GameModel;
 using GameData;
-using Protocol;
 using System.Collections.Generic;
 using System;
 using Tableload;

@@ -1,6 +1,5 @@
 using GameData;
 using GameModel;
-using TableTool;
 using protocol;
 using System.Collections.Generic;
 using System;

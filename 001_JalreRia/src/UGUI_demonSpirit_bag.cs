@@ -3,9 +3,7 @@ using System.Linq;
 using GameData;
 using GameModel;
 using protocol;
-using DashFire;
 using Global;
-using Framework;
 using Tab = Tableload;
 
 namespace JalreRia

@@ -1,14 +1,11 @@
 using System;
-using Framework;
 using Global;
 using GameData;
 using GameModel;
 using ProtoBuf;
 using protocol;
-using RPCCommon;
 using UnityEngine;
 using protocol.partner;
-using GameModel.DemonSpirit;
 
 namespace JalreRia
 {

@@ -5,8 +5,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UEGUI;
 using Global;
-using UGUI;
-using Client;
 using Tableload;
 using System.Linq;
 using GameData;

@@ -1,11 +1,9 @@
 using DG.Tweening;
-using Framework;
 using GameData;
 using GameModel;
 using protocol;
 using System.Collections.Generic;
 using UEGUI;
-using UELib;
 using UnityEngine;
 using UnityEngine.UI;
 

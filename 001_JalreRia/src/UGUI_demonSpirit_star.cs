@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TMPro;
 using UEGUI;
-using UEMessenger;
 using UnityEngine;
 using UnityEngine.UI;
 using static GameData.ItemData;

@@ -3,7 +3,6 @@ using GameData;
 using GameModel;
 using Tableload;
 using Global;
-using UGUI;
 using UnityEngine.UI;
 
 namespace JalreRia

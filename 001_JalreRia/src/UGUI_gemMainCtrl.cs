@@ -2,12 +2,10 @@ using System;
 using UnityEngine;
 using GameData;
 using protocol;
-using GameUtils;
 using net;
 using ProtoBuf;
 using GameModel;
 using UnityEngine.Profiling;
-using Framework;
 
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using protocol;
 using GameData;
 using GameModel;
-using Framework;
 using UnityEngine;
 using UnityEngine.UI;
 

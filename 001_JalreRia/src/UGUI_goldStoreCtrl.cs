@@ -1,4 +1,3 @@
-using pk;
 using System;
 using System.Collections.Generic;
 using Global;

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Global;
 using System;
-using TEngine;
 using UnityEngine.UI;
 using GameData;
 using GameModel;

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using GameData;
 using GameModel;
 using UEGUI;
-using TEngine;
 
 namespace JalreRia
 {

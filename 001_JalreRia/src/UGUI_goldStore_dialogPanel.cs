@@ -1,10 +1,6 @@
 using UnityEngine;
 using GameData;
 using UnityEngine.EventSystems;
-using Dungeon;
-using Tables;
-using UI.ActiveConsume;
-using UI.Active.Misc;
 using UnityEngine.UI;
 
 namespace JalreRia

@@ -1,11 +1,9 @@
-using Framework;
 using GameData;
 using GameModel;
 using protocol;
 using System;
 using System.Collections.Generic;
 using UEGUI;
-using UEPathologyLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 

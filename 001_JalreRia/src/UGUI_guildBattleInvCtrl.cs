@@ -1,6 +1,4 @@
-using Framework;
 using System;
-using UEPathologyLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 

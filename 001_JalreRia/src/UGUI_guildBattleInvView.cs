@@ -1,9 +1,7 @@
-using Framework;
 using GameData;
 using GameModel;
 using System;
 using System.Collections.Generic;
-using UEPathologyLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;

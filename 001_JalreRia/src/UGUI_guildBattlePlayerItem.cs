@@ -1,8 +1,6 @@
-using Framework;
 using GameData;
 using GameModel;
 using protocol;
-using UEPathologyLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 

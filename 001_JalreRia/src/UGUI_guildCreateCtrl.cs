@@ -1,5 +1,4 @@
 using System;
-using GCGame;
 using ProtoBuf;
 using protocol;
 using UnityEngine;
@@ -9,7 +8,6 @@ using UnityEngine.UI;
 using UEGUI;
 using GameData;
 using GameModel;
-using RedDotData;
 
 namespace JalreRia
 {

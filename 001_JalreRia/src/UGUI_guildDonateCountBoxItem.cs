@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GameData;
 using UnityEngine;
 using Global;
-using Framework;
 using GameModel;
 
 namespace JalreRia

@@ -5,7 +5,6 @@ using System.Reflection;
 using DG.Tweening;
 using GameData;
 using GameModel;
-using UE;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -4,10 +4,8 @@ using protocol;
 using ProtoBuf;
 using net.Controller;
 using System;
-using clientHelper;
 using GameData;
 using GameModel;
-using net.Message;
 using UnityEngine.UI;
 
 namespace JalreRia

@@ -1,7 +1,6 @@
 using Global;
 using UnityEngine;
 using GameData;
-using GameManager;
 using GameModel;
 using Tableload;
 

@@ -1,6 +1,5 @@
 using Global;
 using GameData;
-using GFrameWork;
 using protocol;
 using net;
 using Tableload;

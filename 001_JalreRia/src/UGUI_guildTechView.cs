@@ -1,15 +1,11 @@
 using GameModel;
 using System;
 using System.Collections.Generic;
-using UEngineModule;
 using GameData;
 using protocol;
-using GCFocusCanvasRendererModule;
-using UExtensionModule;
 using Tableload;
 using UEGUI;
 using Global;
-using GFrameWork;
 using DG.Tweening;
 using UnityEngine;
 

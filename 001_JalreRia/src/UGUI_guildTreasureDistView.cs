@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using GameData;
 using DG;
 using protocol;
-using UseCase;
 using Tableload;
-using GameService;
-using Framework.UI;
 using Framework;
 using UnityEngine.UI;
 

@@ -2,9 +2,6 @@ using UnityEngine;
 using GameData;
 using DG;
 using protocol;
-using UseCase;
-using GameService;
-using Framework.UI;
 using Framework;
 
 namespace JalreRia

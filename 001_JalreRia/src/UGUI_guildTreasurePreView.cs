@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using GameData;
 using DG;
 using protocol;
-using UseCase;
-using GameService;
-using Framework.UI;
 using Framework;
 using Tableload;
 

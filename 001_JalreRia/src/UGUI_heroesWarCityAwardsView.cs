@@ -2,10 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Global;
-using Zaldara;
 using DG.Tweening;
-using TsRender;
-using GameCmd;
 using GameData;
 using GameModel;
 

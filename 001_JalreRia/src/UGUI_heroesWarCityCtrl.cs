@@ -1,6 +1,5 @@
 using Global;
 using GameData;
-using GameCmd;
 using GameModel;
 using protocol;
 using System;

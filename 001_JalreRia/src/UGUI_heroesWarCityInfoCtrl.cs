@@ -1,6 +1,5 @@
 using Global;
 using GameData;
-using GameCmd;
 
 namespace JalreRia
 {

@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using Global;
-using Zaldara;
 using DG.Tweening;
-using TsRender;
-using GameCmd;
 using GameData;
 using GameModel;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System;
-using BRIRATORGameEffects;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;

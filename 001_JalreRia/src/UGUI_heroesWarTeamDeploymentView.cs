@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Framework;
 using Global;
 using GameData;
 using GameModel;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameData;
-using GameLogic;
 using GameModel;
 
 namespace JalreRia

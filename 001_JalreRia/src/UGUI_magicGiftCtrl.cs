@@ -10,9 +10,7 @@ using UnityEngine.UI;
 
 using protocol;
 using DG;
-using GameLogic;
 
-using GameBiz;
 using GameModel;
 
 namespace JalreRia

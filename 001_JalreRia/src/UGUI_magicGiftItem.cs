@@ -6,10 +6,8 @@ using GameData;
 using GameModel;
 using Tableload;
 using Global;
-using UGUI;
 using UnityEngine.UI;
 using UEGUI;
-using GfxBinder;
 
 namespace JalreRia
 {

@@ -5,10 +5,7 @@ using UEGUI;
 using UnityEngine.UI;
 using DG;
 using GameModel;
-using ProtoTable;
 using protocol;
-using GameBiz;
-using GameLogic;
 
 namespace JalreRia
 {

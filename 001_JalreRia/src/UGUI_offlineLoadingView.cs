@@ -2,12 +2,10 @@ using Global;
 using GameData;
 using GameModel;
 using UEGUI;
-using UEGUI.Root;
 using protocol;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
-using Framework;
 
 
 namespace JalreRia

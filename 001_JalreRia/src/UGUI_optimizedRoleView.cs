@@ -8,7 +8,6 @@ using GameModel;
 using UnityEngine.UI;
 using Global;
 using UEGUI;
-using DebugHelper;
 
 namespace JalreRia
 {

@@ -1,6 +1,5 @@
 using GameData;
 using GameModel;
-using Logic;
 using net;
 using protocol;
 using ProtoBuf;

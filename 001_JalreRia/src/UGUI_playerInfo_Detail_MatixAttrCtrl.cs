@@ -1,17 +1,8 @@
 using GameData;
 using GameModel;
-using HSGameEngine.Base;
-using HSGameLogic.Data;
-using HSGameLogic.UIManagement;
-using HSGameLogic.Utils;
-using LS;
-using Pathfinding;
 using protocol;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using HSGameEngine.Service;
-using HSGameEngine.Sound;
-using HSGameEngine.Resource;
 
 namespace JalreRia
 {

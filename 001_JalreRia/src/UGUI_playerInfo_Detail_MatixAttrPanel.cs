@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using Global;
 using GameModel;
 using protocol;
-using Framework;
 
 namespace JalreRia
 {

@@ -1,5 +1,3 @@
-using Client;
-using Framework;
 using Global;
 using GameData;
 using GameModel;

@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using UEGUI;
 using LitJson.Extension;
-using DarkTonic.MasterAudio;
-using JalreRia.Framework;
 namespace JalreRia
 {
     public class UGUI_playerInfo_compareCtrl : UGUIController

@@ -3,8 +3,6 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using UEGUI;
 using LitJson.Extension;
-using DarkTonic.MasterAudio;
-using JalreRia.Framework;
 
 namespace JalreRia
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using GameData;
 using GameModel;
 using Global;
-using TableTool;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

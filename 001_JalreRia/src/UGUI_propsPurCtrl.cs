@@ -3,7 +3,6 @@ using GameData;
 using Global;
 using System;
 using System.Collections.Generic;
-using cmd;
 using Tableload;
 using protocol;
 using GameModel;

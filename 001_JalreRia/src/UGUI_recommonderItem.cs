@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UEGUI;
 using UnityEngine;
-using BRIRATOR;
 
 namespace JalreRia
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using GameData;
-using Packet;
 using protocol;
 using UEGUI;
 using UnityEngine.UI;

@@ -3,7 +3,6 @@ using UnityEngine;
 using protocol;
 using ProtoBuf;
 using Global;
-using tablename;
 using Tableload;
 using GameData;
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using GameData;
-using Packet;
-using JalreRia.Model;
 using GameModel;
-using Net;
 using UEGUI;
 
 namespace JalreRia

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GameData;
 using GameModel;
-using Packet;
 using protocol;
 using UEGUI;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using GameData;
 using GameModel;
-using Packet;
 using protocol;
 using UEGUI;
 using UnityEngine.UI;

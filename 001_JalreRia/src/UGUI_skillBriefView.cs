@@ -8,7 +8,6 @@ using protocol;
 using tbl;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using Shared;
 using UnityEngine.UI;
 
 namespace JalreRia

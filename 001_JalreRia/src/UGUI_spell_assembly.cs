@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using UEGUI;
 using System;
 using GameModel;
-using UnityHashEngine;
 using Tableload;
 using protocol;
 using GameData;

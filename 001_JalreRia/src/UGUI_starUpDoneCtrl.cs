@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameData;
 using Spine.Unity;
-using Config;
 
 namespace JalreRia
 {

@@ -3,7 +3,6 @@ using GameModel;
 using System.Collections.Generic;
 using Tableload;
 using UnityEngine;
-using UDBaseCtrl;
 using UEGUI;
 
 namespace JalreRia

@@ -1,8 +1,5 @@
 using UnityEngine;
 using Global;
-using ElvaLio;
-using Elvalio.ElvalioT3.Tools;
-using Game;
 using Spine.Unity;
 using GameModel;
 using GameData;

@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using DG.Tweening;
-using TableConfig;
-using ProtoTable;
 using System.Collections.Concurrent;
 using LitJson;
 namespace JalreRia

@@ -1,4 +1,3 @@
-using GDBase.UIFramework;
 using GameData;
 using GameModel;
 using protocol;

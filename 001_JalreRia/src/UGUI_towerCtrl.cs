@@ -4,10 +4,8 @@ using Global;
 using GameData;
 using GameModel;
 using net;
-using Better;
 using ProtoBuf;
 using protocol;
-using MOBADefine;
 
 namespace JalreRia
 {

@@ -1,6 +1,5 @@
 using GameData;
 using Tableload;
-using UDBaseCtrl;
 using UnityEngine;
 namespace JalreRia
 {

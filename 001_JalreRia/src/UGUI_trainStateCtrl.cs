@@ -2,7 +2,6 @@ using GameModel;
 using Global;
 using ProtoBuf;
 using protocol;
-using UDBaseCtrl;
 using UnityEngine;
 namespace JalreRia
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Framework;
 using Global;
 using Tableload;
 using UnityEngine;

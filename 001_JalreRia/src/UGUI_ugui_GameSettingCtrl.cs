@@ -1,13 +1,8 @@
 using UnityEngine;
 using JalreRia;
 using Global;
-using GameSetting;
-using LSLib;
 using protocol;
-using UCNetwork;
-using GameLogic;
 using GameData;
-using SdkData;
 
 namespace JalreRia
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using GameData;
-using UGUITMPEx;
 using Global;
 using System.Collections.Generic;
 using UEGUI;

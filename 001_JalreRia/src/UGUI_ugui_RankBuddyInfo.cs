@@ -1,6 +1,5 @@
 using UnityEngine;
 using UE = UEGUI;
-using WXB;
 using protocol;
 
 namespace JalreRia

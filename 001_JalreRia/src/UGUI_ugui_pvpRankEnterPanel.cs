@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using PureMVC.Patterns;
 using GameData;
 using GameModel;
 using Global;

@@ -1,5 +1,4 @@
 using net.Controller;
-using RpcNetUtils2;
 using protocol;
 using GameData;
 using GameModel;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GameData;
-using BRIRATOR;
 using GameModel;
 
 namespace JalreRia

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Cinemachine.Utility;
-using Framework;
 using GameData;
 using UnityEngine;
 using UnityEngine.UI;

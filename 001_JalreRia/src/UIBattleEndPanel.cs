@@ -2,9 +2,6 @@ using BattleLogic;
 using DG.Tweening.Core;
 using Global;
 using protocol;
-using ClientUI.UI;
-using SceneBridge;
-using UE;
 using UnityEngine;
 
 namespace JalreRia

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BattleLogic;
 using DG.Tweening;
-using Framework;
 using GameData;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,4 @@
-using Framework;
 using UnityEngine.Events;
-using GFrame.GUI.UGUI;
 using GFrame;
 using GFrame.GUI;
 using UEGUI;

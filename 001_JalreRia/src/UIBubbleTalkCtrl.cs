@@ -1,8 +1,6 @@
 using UnityEngine;
-using ExcelConfig;
 using DG.Tweening;
 using Global;
-using TLBB_Server;
 namespace JalreRia
 {
     //气泡窗口

@@ -3,7 +3,6 @@ using Global;
 using UnityEngine;
 using UnityEngine.UI;
 using protocol;
-using RpcService;
 using ProtoBuf;
 using UEGUI;
 using GameData;

@@ -1,5 +1,4 @@
 using Cinemachine;
-using Framework.Module;
 using Global;
 using GameData;
 

@@ -1,13 +1,9 @@
-using cmd;
-using DSS;
 using Global;
 using GameData;
 using GameModel;
 using LitJson;
 using System.Collections.Generic;
 using UEGUI;
-using UEMOBANew;
-using UEProto;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,11 +1,7 @@
 using DG.Tweening;
-using Framework;
 using GameData;
-using GameFramework;
-using GameLogic;
 using GameModel;
 using Global;
-using LuaInterface;
 using System;
 
 using System.Collections.Generic;

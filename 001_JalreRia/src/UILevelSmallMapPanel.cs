@@ -2,16 +2,12 @@ namespace JalreRia
 {
 using UnityEngine;
 using Global;
-using Tools;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using LitJson;
 using UnityEngine.SceneManagement;
-using Framework.DGfxSys;
 using GameData;
-using Global.Stage;
 using GameModel;
-using DGfxSys;
 
 
 /// <summary>

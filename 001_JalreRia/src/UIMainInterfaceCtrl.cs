@@ -1,7 +1,6 @@
 using GameModel;
 using UnityEngine;
 using GameData;
-using UEGUIManager;
 
 
 namespace JalreRia

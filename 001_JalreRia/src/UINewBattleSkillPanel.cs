@@ -7,7 +7,6 @@ using GameModel;
 using DG;
 using System;
 using TMPro;
-using WelsaTra;
 
 namespace JalreRia
 {

@@ -1,12 +1,9 @@
-using Framework.Net;
 using GameData;
 using GameModel;
 using net.Controller;
 using ProtoBuf;
 using protocol;
 using System;
-using TSDG.ItemTip;
-using TSDG.ItemTips;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

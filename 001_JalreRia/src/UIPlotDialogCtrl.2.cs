@@ -11,8 +11,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using TMPro;
 using LSCore;
-using LSCore.Res;
-using Logic;
 
 namespace JalreRia
 {

@@ -1,11 +1,9 @@
 using UnityEngine;
-using UEngine;
 using UEGUI;
 using Global;
 using GameData;
 using UnityEngine.UI;
 using TMPro;
-using MIROVIA.GLWrapper;
 using GameModel;
 
 namespace JalreRia

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UEngine;
 using UEGUI;
 using Global;
 using GameData;
@@ -7,7 +6,6 @@ using GameModel;
 using UnityEngine.UI;
 using TMPro;
 using UnityEngine.UI.Extensions;
-using MIROVIA.GLWrapper;
 
 namespace JalreRia
 {

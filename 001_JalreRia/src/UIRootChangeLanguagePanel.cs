@@ -1,7 +1,6 @@
 using UnityEngine;
 using Global;
 using GameData;
-using GameSetting;
 
 namespace JalreRia
 {

@@ -1,12 +1,7 @@
 using UnityEngine;
 using UEGUI;
 using GameData;
-using ProtoObject;
 using protocol;
-using XLua;
-using DOTweenUEGUI;
-using Game_MessageID;
-using PathologicalGames;
 using Global;
 
 

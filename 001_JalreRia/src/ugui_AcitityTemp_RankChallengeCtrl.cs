@@ -4,16 +4,11 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
 using UEGUI;
-using BattleMessage;
-using MessagePacket;
 using System;
-using RPC;
 using GameData;
 using protocol;
-using PureMVC.Patterns;
 using BattleLogic;
 using webrpc;
-using webrpc.login;
 using JalreRia;
 
 namespace JalreRia

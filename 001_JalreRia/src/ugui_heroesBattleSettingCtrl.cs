@@ -1,15 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Framework;
 using protocol.game;
 using protocol.team;
 using LitJson;
 using GameData;
 using BattleLogic;
 using protocol;
-using Config;
-using cfg;
 
 namespace JalreRia
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using JalreRia.Util;
-using Framework.Singleton;
 using UnityEngine.EventSystems;
 using UnityEngine.Playables;
 using UnityEngine.Rendering;

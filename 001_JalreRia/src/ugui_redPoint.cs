@@ -1,5 +1,3 @@
-using Common;
-using DataTable;
 using GameData;
 using GameModel;
 using Global;
