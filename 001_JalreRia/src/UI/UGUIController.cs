@@ -7,13 +7,22 @@ namespace JalreRia
     public partial class UGUIController : UIController
     {
         private int m_nConnectCount;
+        private bool m_bForceCircle;
 
-        /// <summary>A request went out: the waiting circle shows while answers are pending.</summary>
-        public void AddConnectCount()
+        /// <summary>
+        /// A request went out: the waiting circle shows while answers are pending. bForce keeps the
+        /// circle from being closed by anyone else until the last answer is in.
+        /// </summary>
+        public void AddConnectCount(bool bForce = false)
         {
             m_nConnectCount++;
             if (m_nConnectCount == 1)
                 Global.Messenger.Broadcast<string, object>(DgMsgID.SHOW_CONTROLLER, "UICircleCtrl", null);
+            if (bForce && !m_bForceCircle)
+            {
+                m_bForceCircle = true;
+                Global.Messenger.Broadcast<bool>(DgMsgID.FORCE_SHOW, true);
+            }
         }
 
         /// <summary>An answer came in: the circle closes when none is pending any more.</summary>
@@ -22,8 +31,14 @@ namespace JalreRia
             if (m_nConnectCount <= 0)
                 return;
             m_nConnectCount--;
-            if (m_nConnectCount == 0)
-                Global.Messenger.Broadcast<string>(DgMsgID.CLOSE_CONTROLLER, "UICircleCtrl");
+            if (m_nConnectCount > 0)
+                return;
+            if (m_bForceCircle)
+            {
+                m_bForceCircle = false;
+                Global.Messenger.Broadcast<bool>(DgMsgID.FORCE_SHOW, false);
+            }
+            Global.Messenger.Broadcast<string>(DgMsgID.CLOSE_CONTROLLER, "UICircleCtrl");
         }
     }
 }
