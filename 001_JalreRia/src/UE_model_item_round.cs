@@ -1,4 +1,3 @@
-using GCGame;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,6 +1,4 @@
 using UEGUI;
-using BRIRATOR.ECS;
-using BRIRATOR;
 using GameData;
 using protocol;
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DG.Tweening;
-using BriraTor.Protocol;
 using UEGUI;
 
 namespace JalreRia{

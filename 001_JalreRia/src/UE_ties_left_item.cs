@@ -5,8 +5,6 @@ using UEGUI;
 using TMPro;
 using DG.Tweening;
 using DG;
-using BRIRATORFramework;
-using BRIRATORFramework.TSMessage;
 using static BRIRATORFramework.TSMessage.TSMessageJunction;
 using System.Security.Cryptography;
 

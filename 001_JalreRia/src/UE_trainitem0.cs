@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GCGame;
 using UnityEngine.Events;
 using DG.Tweening;
 using UEGUI;

@@ -1,5 +1,4 @@
 using Cinemachine;
-using GFrame;
 using protocol;
 using UEGUI;
 using UnityEngine;

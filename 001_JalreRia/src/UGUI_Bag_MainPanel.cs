@@ -1,5 +1,4 @@
 using GameData;
-using GFarm;
 using protocol;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using Global;
 using DG.Tweening;
-using tsv;
 using UnityEngine;
 using protocol;
 using UEGUI;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UEGUI;
-using LitJson.Extension;
 
 namespace JalreRia
 {

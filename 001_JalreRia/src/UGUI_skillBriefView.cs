@@ -5,7 +5,6 @@ using GameModel;
 using GameData;
 using Global;
 using protocol;
-using tbl;
 using UnityEngine.EventSystems;
 using DG.Tweening;
 using UnityEngine.UI;
