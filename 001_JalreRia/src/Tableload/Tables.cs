@@ -548,4 +548,10 @@ namespace Tableload
         public CTblGuildSkill() : base("GuildSkill") { }
         public Dictionary<int, List<StrucCTblGuildSkill>> m_hTblGuildSkill { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblMainButton : CTable<StrucCTblMainButton>
+    {
+        public CTblMainButton() : base("MainButton") { }
+        public Dictionary<int, StrucCTblMainButton> m_hTblMainButton { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

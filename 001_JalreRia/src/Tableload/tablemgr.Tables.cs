@@ -96,4 +96,5 @@ public partial class tablemgr
     public CTblGuildIcon g_oTblGuildIcon = new CTblGuildIcon();
     public CTblGuildPlayerSkill g_oTblGuildPlayerSkill = new CTblGuildPlayerSkill();
     public CTblGuildSkill g_oTblGuildSkill = new CTblGuildSkill();
+    public CTblMainButton g_oTblMainButton = new CTblMainButton();
 }

@@ -1,0 +1,6 @@
+namespace GameData
+{
+    public partial class SectionUnitInfo
+    {
+    }
+}
