@@ -554,4 +554,28 @@ namespace Tableload
         public CTblMainButton() : base("MainButton") { }
         public Dictionary<int, StrucCTblMainButton> m_hTblMainButton { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblSevenDaysLogin : CTable<StrucCTblSevenDaysLogin>
+    {
+        public CTblSevenDaysLogin() : base("SevenDaysLogin") { }
+        public Dictionary<int, StrucCTblSevenDaysLogin> m_hTblSevenDaysLogin { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblCopyWord : CTable<StrucCTblCopyWord>
+    {
+        public CTblCopyWord() : base("CopyWord") { }
+        public Dictionary<int, StrucCTblCopyWord> m_hTblCopyWord { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblSkillDevelop : CMultiTable<StrucCTblSkillDevelop>
+    {
+        public CTblSkillDevelop() : base("SkillDevelop") { }
+        public Dictionary<int, List<StrucCTblSkillDevelop>> m_hTblSkillDevelop { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblPkSection : CTable<StrucCTblPkSection>
+    {
+        public CTblPkSection() : base("PkSection") { }
+        public Dictionary<int, StrucCTblPkSection> m_hTblPkSection { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

@@ -97,4 +97,8 @@ public partial class tablemgr
     public CTblGuildPlayerSkill g_oTblGuildPlayerSkill = new CTblGuildPlayerSkill();
     public CTblGuildSkill g_oTblGuildSkill = new CTblGuildSkill();
     public CTblMainButton g_oTblMainButton = new CTblMainButton();
+    public CTblSevenDaysLogin g_oTblSevenDaysLogin = new CTblSevenDaysLogin();
+    public CTblCopyWord g_oTblCopyWord = new CTblCopyWord();
+    public CTblSkillDevelop g_oTblSkillDevelop = new CTblSkillDevelop();
+    public CTblPkSection g_oTblPkSection = new CTblPkSection();
 }
