@@ -6,5 +6,8 @@ namespace Tableload
         public int m_nID;
         public int m_nGroupType;
         public string m_strGroupName;
+        public string m_strStarRewards;
+        public string m_strEliteStarRewards;
+        public string m_strLevelLimit;
     }
 }
