@@ -16,8 +16,18 @@ namespace UnityPlayer
 
         public Player(TextWriter output) { m_Out = output; }
 
-        /// <summary>Runs one command line; false on quit.</summary>
+        /// <summary>Runs one command line; false on quit. What the game throws is logged, as the engine does.</summary>
         public bool Run(string line)
+        {
+            try { return Execute(line); }
+            catch (Exception e)
+            {
+                UnityEngine.Debug.LogException(e);
+                return true;
+            }
+        }
+
+        bool Execute(string line)
         {
             line = line.Trim();
             if (line.Length == 0 || line.StartsWith("#")) return true;
@@ -224,7 +234,7 @@ namespace UnityPlayer
             foreach (Component c in go.GetComponents<Component>())
             {
                 if (c is Behaviour b && !b.enabled) continue;
-                if (c is InputField) { sb.Append(" <input>"); continue; }
+                if (c is InputField input) { sb.Append(" <input \"").Append(input.text).Append("\">"); continue; }
                 PropertyInfo tp = TextProp(c.GetType());
                 if (tp != null)
                 {

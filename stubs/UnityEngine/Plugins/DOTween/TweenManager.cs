@@ -1,6 +1,7 @@
 // Stand-in for DOTween's tween manager: the live tweens, stepped from the engine's frame loop.
 using System;
 using System.Collections.Generic;
+using DG.Tweening.Core.Enums;
 using UnityEngine;
 
 namespace DG.Tweening
@@ -25,19 +26,14 @@ namespace DG.Tweening
         static void Update()
         {
             foreach (Tween t in s_Tweens.ToArray())
-                t.Step(t.ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime);
+            {
+                // DOTween's safe mode: a tween that throws is logged and killed, the others go on
+                try { t.Step(Time.deltaTime); }
+                catch (Exception e) { ReportSafeMode(e); t.Kill(); }
+            }
         }
 
-        // tweens whose target or id is the given object
-        internal static List<Tween> Find(object targetOrId)
-        {
-            List<Tween> r = new List<Tween>();
-            foreach (Tween t in s_Tweens)
-                if (Equals(t.target, targetOrId) || Equals(t.id, targetOrId)) r.Add(t);
-            return r;
-        }
-
-        internal static void ReportSafeMode(Exception e)
+        static void ReportSafeMode(Exception e)
         {
             switch (DOTween.safeModeLogBehaviour)
             {
