@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using Global;
+using protocol;
+
+namespace GameModel
+{
+    // The hero model's side of the buddy responses: the login's buddy list (ResBuddyList, one
+    // BuddyInfo a hero) and the buddy info of the role screens (BuddyInfo, _MsgOnReqBuddyInfo).
+    public partial class HeroModel
+    {
+        public HeroModel()
+        {
+            ModelLayer.Listen<List<BuddyInfo>>(DgMsgID.ResBuddyList, OnBuddyList);
+            ModelLayer.Listen<BuddyInfo>(DgMsgID.BuddyInfo, UpdateData);
+            ModelLayer.Listen<BuddyInfo>(DgMsgID._MsgOnReqBuddyInfo, UpdateData);
+        }
+
+        private void OnBuddyList(List<BuddyInfo> list)
+        {
+            ClearHeroes();
+            UpdateData(list);
+        }
+
+        /// <summary>Adds or refreshes the heroes in the list.</summary>
+        public void UpdateData(List<BuddyInfo> list)
+        {
+            if (list == null)
+                return;
+            foreach (BuddyInfo b in list)
+                UpdateData(b);
+        }
+
+        /// <summary>Adds or refreshes one hero (its guid and template).</summary>
+        public void UpdateData(BuddyInfo b)
+        {
+            if (b == null || b.guid == 0)
+                return;
+            UpdateHero((long)b.guid, b.template_id, null);
+        }
+
+        public void UpdateAssistanceInfo(List<AssistanceInfo> info)
+        {
+            m_assist = info != null ? new List<AssistanceInfo>(info) : new List<AssistanceInfo>();
+        }
+    }
+}
