@@ -1,7 +1,5 @@
 using GameData;
 using GameModel;
-using cmd;
-using LSCore;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

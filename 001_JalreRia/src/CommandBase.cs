@@ -1,4 +1,3 @@
-using Engine.Utility;
 
 namespace JalreRia
 {

@@ -4,7 +4,6 @@ using UnityEngine;
 
 using GameData;
 using GameModel;
-using NetMessage;
 
 namespace JalreRia
 {

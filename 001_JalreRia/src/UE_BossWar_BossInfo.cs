@@ -2,8 +2,6 @@ using SDK;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using B1Tools;
-using DUIDynamicList;
 
 namespace JalreRia
 {

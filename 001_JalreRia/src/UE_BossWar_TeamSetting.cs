@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Events;
-using BRIRATOR;
 using UEGUI;
 
 namespace JalreRia

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Events;
 using UEGUI;
-using Framework;
 namespace JalreRia
 {
 	/// <summary>

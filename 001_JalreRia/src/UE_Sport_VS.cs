@@ -1,5 +1,3 @@
-using FairySceneData;
-using FairyGUI;
 using GameData;
 namespace JalreRia
 {

@@ -1,6 +1,5 @@
 using UnityEngine.Events;
 using UnityEngine;
-using Framework;
 using UEGUI;
 
 namespace JalreRia{

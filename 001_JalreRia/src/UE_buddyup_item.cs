@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UEGUI;
 using JalreRia;
-using BattleLogicLibs;
-using GameFramework;
 using ProtoBuf;
 
 

@@ -1,5 +1,4 @@
 using UEGUI;
-using UnityWidget.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Serialization;

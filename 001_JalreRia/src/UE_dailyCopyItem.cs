@@ -1,12 +1,10 @@
 namespace JalreRia
 {
     using GameData;
-    using UECommon;
     using UEGUI;
     using UnityEngine;
     using UnityEngine.UI;
     using LitJson;
-    using TSClient;
 
     /// <summary>
     /// Binds one daily dungeon list entry prefab; child lookups are lazy and cached, so SetObjUI

@@ -3,15 +3,8 @@ using UnityEngine.UI;
 using Spine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
-using gamesvr;
-using SceneBridge;
-using Bridge;
-using SceneObject;
-using BridgeData;
 using GameData;
 using LitJson;
-using GFrameworkUtil;
-using GFrameworkRes;
 using UEGUI;
 using JalreRia;
 

@@ -1,4 +1,3 @@
-using Framework.UI;
 using UnityEngine;
 using UEGUI;
 using UnityEngine.Events;

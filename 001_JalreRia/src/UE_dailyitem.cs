@@ -4,15 +4,8 @@ using System.Collections.Generic;
 using Spine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
-using gamesvr;
-using SceneBridge;
-using Bridge;
-using SceneObject;
-using BridgeData;
 using GameData;
 using LitJson;
-using GFrameworkUtil;
-using GFrameworkRes;
 using UEGUI;
 using JalreRia;
 

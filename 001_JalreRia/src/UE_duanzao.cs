@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
-using TSSGUI;
 using UEGUI;
 using DG.Tweening;
 

@@ -1,5 +1,4 @@
 using JalreRia;
-using BRIRATOR;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;

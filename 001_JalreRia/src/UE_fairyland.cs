@@ -1,12 +1,10 @@
 namespace JalreRia
 {
     using GameData;
-    using UECommon;
     using UEGUI;
     using UnityEngine;
     using UnityEngine.UI;
     using LitJson;
-    using TSClient;
 
     /// <summary>
     /// Binds the reward panel; same lazy cached lookups, so SetObjUI must come before any property

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using BRIRATOR;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;

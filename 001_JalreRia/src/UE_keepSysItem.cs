@@ -1,8 +1,6 @@
 using UnityEngine.Events;
 using UnityEngine;
 using UnityEngine.UI;
-using Framework;
-using BRIRATOR;
 using UEGUI;
 using DG.Tweening;
 using LitJson;

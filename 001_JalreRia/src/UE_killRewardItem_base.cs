@@ -3,7 +3,6 @@ using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;
 
-using BRIRATOR;
 
 namespace JalreRia
 {

@@ -1,10 +1,7 @@
 using GameData;
 using UnityEngine;
-using NetProtocol;
-using Logic;
 using UnityEngine.UI;
 using DG.Tweening;
-using GFW;
 using UEGUI;
 
 namespace JalreRia

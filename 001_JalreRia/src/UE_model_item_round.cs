@@ -1,9 +1,3 @@
-using CP;
-using EminentScriptableObject;
-using GCGame;
-using GCGame.Table;
-using MGBattle;
-using BRIRATOR;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;

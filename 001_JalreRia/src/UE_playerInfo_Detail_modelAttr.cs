@@ -1,7 +1,4 @@
 using UnityEngine.Events;
-using HSGameEngine.Base;
-using HSGameEngine.Service;
-using HSGameEngine.Sound;
 using DG.Tweening;
 using GameData;
 using UnityEngine;

@@ -1,6 +1,4 @@
 using UEGUI;
-using DarkTonic.MasterAudio;
-using Protocol;
 using UnityEngine.Events;
 using GameModel;
 using UnityEngine;

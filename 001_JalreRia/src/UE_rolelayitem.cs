@@ -3,8 +3,6 @@ namespace JalreRia
 #pragma warning disable 0219, 0618
     using UEGUI;
     using UnityEngine;
-    using NetMsg;
-	using GameProtocol;
 
     public class UE_rolelayitem : IMsgPipe
     {

@@ -1,8 +1,5 @@
 using UnityEngine;
-using Common.Utils;
 using GFramework;
-using TSSGProtocol;
-using TSSGData;
 using UEGUI;
 using DG.Tweening;
 using LitJson;

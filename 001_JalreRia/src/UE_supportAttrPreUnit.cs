@@ -1,10 +1,7 @@
-using UEngine;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using UEGUI;
-using hotfix.ui;
-using timer;
 
 namespace JalreRia
 {

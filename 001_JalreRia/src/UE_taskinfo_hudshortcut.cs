@@ -2,13 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DG.Tweening;
-using BriraTor.Protocol;
-using BriraTor.Protocol.TSMessage;
-using BRIRATOR;
 using UEGUI;
-using BriraTor.Protocol.Game;
-using Protocol.Game;
-using GFrameworkLogic;
 
 namespace JalreRia{
 	/// <summary>

@@ -1,11 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GCGame.Table;
-using SoyEngine;
-using GCGame;
-using Skill;
 using UnityEngine.Events;
-using GCGame.UITween;
 using DG.Tweening;
 using UEGUI;
 

@@ -1,9 +1,5 @@
 using UEGUI;
-using BRIRATOR.ECS;
-using BRIRATOR.ECS.ClientUI.Login;
-using BRIRATOR;
 using GameData;
-using Framework;
 using protocol;
 using UnityEngine;
 using TMPro;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TSS;
 using UEGUI;
 namespace JalreRia{public class UE_ugui_Setting_huamianItem_base : IMsgPipe
 {

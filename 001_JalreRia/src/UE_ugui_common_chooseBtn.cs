@@ -2,7 +2,6 @@ using TMPro;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using TableConfig;
 
 #pragma warning disable
 

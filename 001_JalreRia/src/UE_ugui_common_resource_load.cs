@@ -1,8 +1,6 @@
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using GUIAnimation;
-using GDBase.UIFramework;
 
 namespace JalreRia
 {

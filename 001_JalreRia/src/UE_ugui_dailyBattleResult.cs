@@ -2,9 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using UEGUI;
-using BriratorPBMsg;
 using GameData;
-using NG;
 
 namespace JalreRia
 {

@@ -1,10 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using TSEngine;
 using GFramework;
-using GCLNetwork;
-using DataTable;
 using protocol;
 
 namespace JalreRia {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UEGUI;
 using UnityEngine.UI;
-using BRIRATOR;
 //this file was created by tools
 //don't change it
 

@@ -1,8 +1,6 @@
-using Framework;
 using GameData;
 using JalreRia;
 using DG.Tweening;
-using Framework;
 using GameData;
 using Spine.Unity;
 using Spine;

@@ -4,7 +4,6 @@ namespace JalreRia
 	using UnityEngine.Events;
 	using UnityEngine.UI;
 	using UEGUI;
-	using Fx;
 
 	/// <summary>
 	/// Base layer for the main guild screen. Subclasses override the virtual click handlers, which

@@ -4,7 +4,6 @@ namespace JalreRia
 	using UnityEngine.Events;
 	using UnityEngine.UI;
 	using UEGUI;
-	using Fx;
 
 	/// <summary>
 	/// Base layer for the guild notice editor. It exposes the input field, its placeholder and text

@@ -4,7 +4,6 @@ namespace JalreRia
 	using UnityEngine.Events;
 	using UnityEngine.UI;
 	using UEGUI;
-	using Fx;
 
 	/// <summary>
 	/// Base layer for the guild rename dialog. Only the three buttons get handlers; the other

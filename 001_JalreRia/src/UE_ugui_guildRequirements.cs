@@ -4,7 +4,6 @@ namespace JalreRia
 	using UnityEngine.Events;
 	using UnityEngine.UI;
 	using UEGUI;
-	using Fx;
 
 	/// <summary>
 	/// Base layer for the guild join-requirements dialog. It wires a mask button, one toggle, one

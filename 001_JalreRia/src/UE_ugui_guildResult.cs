@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
 using UnityEngine.EventSystems;
-using Framework;
 
 namespace JalreRia
 {

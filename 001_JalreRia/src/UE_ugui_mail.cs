@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using TMPro;
 using UEGUI;
-using Framework;
 
 namespace JalreRia
 {

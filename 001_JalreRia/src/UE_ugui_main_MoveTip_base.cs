@@ -1,7 +1,5 @@
 using DG.Tweening;
-using Framework.Data;
 using GameData;
-using BRIRATOR;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,4 @@
-using Framework;
 using GFramework;
-using HallCommon;
-using SceneBridge;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;

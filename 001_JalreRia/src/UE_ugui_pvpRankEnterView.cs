@@ -1,4 +1,3 @@
-using Engine.Utility;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.Events;

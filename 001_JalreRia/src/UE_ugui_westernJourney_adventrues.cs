@@ -1,9 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GCGame;
-using GCGame.Table;
-using GCGame.UIControls;
-using GCGame.Ctrl;
 using UEGUI;
 namespace JalreRia
 {

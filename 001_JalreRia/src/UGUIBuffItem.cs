@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using BattleLogic;
 using GameData;
-using Framework;
 using UEGUI;
 using UnityEngine.Events;
 using Global;

@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using UEGUI;
 using GameData;
 using GameModel;
-using SceneBridge;
-using tbllanguage;
 
 namespace JalreRia
 {

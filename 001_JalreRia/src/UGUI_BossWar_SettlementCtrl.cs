@@ -1,5 +1,4 @@
 using Global;
-using GameTcpClient;
 using UEGUI;
 
 namespace JalreRia

@@ -1,5 +1,4 @@
 using BattleLogic;
-using SceneBridge;
 using UnityEngine;
 using UnityEngine.UI;
 using GameData;

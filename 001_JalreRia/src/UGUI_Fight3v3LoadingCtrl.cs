@@ -1,6 +1,4 @@
 using UnityEngine;
-using Framework;
-using Module.Log;
 using UnityEngine.UI;
 using GameData;
 using DG.Tweening;

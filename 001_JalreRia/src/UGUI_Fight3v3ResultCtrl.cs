@@ -1,7 +1,5 @@
 using GameData;
-using IL.GameData;
 using protocol;
-using Google.ProtocolBuffers;
 using JalreRia;
 
 namespace JalreRia

@@ -1,7 +1,5 @@
-using Framework;
 using GameData;
 using GameModel;
-using UEPathologyLibrary;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;

@@ -1,5 +1,4 @@
 using GameData;
-using BRIRATOR;
 using UEGUI;
 namespace JalreRia
 {

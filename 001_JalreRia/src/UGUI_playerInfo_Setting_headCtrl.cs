@@ -1,16 +1,10 @@
 using Global;
 using DG.Tweening;
-using tsv.messageBox;
-using tsvt.variant;
-using dataTable;
-using tsv;
 using UnityEngine;
 using protocol;
-using BRIRATORCommon;
 using UEGUI;
 using GameData;
 using GameModel;
-using Common;
 namespace JalreRia
 {
     //玩家设置界面头部

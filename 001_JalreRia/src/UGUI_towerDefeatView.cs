@@ -2,8 +2,6 @@ using Global;
 using UnityEngine;
 using GameData;
 using GameModel;
-using MOBADefine;
-using BRIRATOR;
 
 namespace JalreRia
 {

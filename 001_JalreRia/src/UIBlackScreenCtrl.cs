@@ -1,13 +1,10 @@
 using UnityEngine;
 using UnityEngine.Events;
-using Config;
 using GameModel;
-using LSCore;
 using UEGUI;
 using BattleLogic;
 using UnityEngine.UI;
 using GameData;
-using LSCore.Res;
 
 namespace JalreRia
 {

@@ -1,7 +1,4 @@
-using FWxBCUERoundEvent;
 using GameData;
-using TM.Hero;
-using TMLib;
 using UEGUI;
 using UnityEngine;
 

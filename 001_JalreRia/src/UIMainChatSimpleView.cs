@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UEGUIManager;
 using GameData;
 using GameModel;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using GameData;
-using LSClient;
 
 namespace JalreRia
 {

@@ -1,5 +1,4 @@
 using GameData;
-using GameStatistical;
 using GFramework;
 using JalreRia;
 using UEGUI;
