@@ -1,6 +1,5 @@
 using protocol;
 using UEGUI;
-using UEGUI.Table;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;

@@ -6,7 +6,6 @@ using net.Controller;
 using System;
 using GameData;
 using GameModel;
-using net.Message;
 using UnityEngine.UI;
 
 namespace JalreRia

@@ -2,7 +2,6 @@ using Global;
 using GameData;
 using GameModel;
 using UEGUI;
-using UEGUI.Root;
 using protocol;
 using System.Collections.Generic;
 using UnityEngine.UI;
