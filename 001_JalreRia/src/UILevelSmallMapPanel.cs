@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using LitJson;
 using UnityEngine.SceneManagement;
 using GameData;
-using Global.Stage;
 using GameModel;
 
 
