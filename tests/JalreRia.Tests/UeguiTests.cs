@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using TMPro;
 using UEGUI;
 using UnityEngine;
@@ -37,6 +38,41 @@ namespace JalreRia.Tests
             Assert.True(prompt.IsShow && root.activeSelf);
             for (int i = 0; i < 20; i++) FrameLoop.RunFrame();
             Assert.False(prompt.IsShow || root.activeSelf);
+        }
+
+        static List<protocol.MasterInfo.Prop> Props(params int[] values)
+        {
+            List<protocol.MasterInfo.Prop> list = new List<protocol.MasterInfo.Prop>();
+            for (int i = 0; i < values.Length; i++)
+            {
+                list.Add(new protocol.MasterInfo.Prop { id = 1003 + i, value = values[i] });
+            }
+            return list;
+        }
+
+        // The attribute panel sets its list's item count and fills the content's children by
+        // index: the list makes one active row per prop from its row template, in order, and a
+        // shorter list leaves only its own rows in the content.
+        [Fact]
+        public void AttributeListMakesOneRowPerPropInOrder()
+        {
+            FrameLoop.Reset();
+            UGUI_Common_itemPartDetail_shuxing panel = new UGUI_Common_itemPartDetail_shuxing();
+            panel.SetObject(PrefabInstance("RUP_itemDetail_shuxing"));
+            Transform content = panel.scv_shuxingScrollView.scrollRect.content;
+
+            UGUIBase view = new UGUIBase();
+            panel.InitView("Hero", Props(250, 17, 9), view);
+            Assert.Equal(3, content.childCount);
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(content.GetChild(i).gameObject.activeSelf);
+            }
+            Assert.Equal("17", content.GetChild(1).Find("gongjili01_left").GetComponent<TextMeshProUGUI>().text);
+
+            panel.InitView("Hero", Props(40), view);
+            Assert.Equal(1, content.childCount);
+            Assert.Equal("40", content.GetChild(0).Find("gongjili01_left").GetComponent<TextMeshProUGUI>().text);
         }
     }
 }
