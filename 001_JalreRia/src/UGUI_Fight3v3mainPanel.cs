@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using GameData;
 using GameModel;
-using GameModel.Config;
 using protocol;
 using Tableload;
 using UEGUI;

@@ -6,7 +6,6 @@ using ProtoBuf;
 using protocol;
 using UnityEngine;
 using protocol.partner;
-using GameModel.DemonSpirit;
 
 namespace JalreRia
 {
