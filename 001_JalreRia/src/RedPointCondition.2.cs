@@ -1,9 +1,6 @@
-using Cinemachine;
 using GameData;
 using UnityEngine;
 using UnityEngine.UI;
-using UnitySceneryMaterialTool;
-using UnityEngine.Rendering;
 using Tableload;
 
 namespace JalreRia

@@ -4,9 +4,7 @@ using System.Linq;
 using UnityEngine;
 using GameModel;
 using GameData;
-using Mosframe;
 using protocol;
-using GFrame;
 
 namespace JalreRia
 {
