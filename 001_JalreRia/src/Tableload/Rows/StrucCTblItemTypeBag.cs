@@ -6,5 +6,6 @@ namespace Tableload
         public int m_nID;
         public int m_nJumpScreen;
         public string m_strTypeName;
+        public int m_nRedDot;
     }
 }

@@ -7,5 +7,6 @@ namespace Tableload
         public int m_nStar;
         public string m_strAttr;
         public string m_strConsume;
+        public int m_nLevelMax;
     }
 }

@@ -6,5 +6,6 @@ namespace Tableload
         public int m_nID;
         public int m_nSecStoreID;
         public string m_strStoreName;
+        public int m_nSystemID;
     }
 }
