@@ -1,7 +1,28 @@
 namespace GameModel
 {
-    /// <summary>Client model behind ModelLayer.Instance.bagModel.</summary>
+    /// <summary>
+    /// The bag as the item screens of the older UI ask it: counts by item id (over the bag model
+    /// data, BagData) and the names of the item types.
+    /// </summary>
     public partial class BagModelData
     {
+        /// <summary>How many of an item the player has.</summary>
+        public long GetItemCountItemId(int itemId)
+        {
+            return ModelLayer.Instance.bagModelData.getItemCount(itemId);
+        }
+
+        /// <summary>How many of a dynamic item (fragments and the like) the player has.</summary>
+        public long GetDyItemCount(int itemId)
+        {
+            return ModelLayer.Instance.bagModelData.getItemCount(itemId);
+        }
+
+        /// <summary>Name of an item type (item type table); "" for an unknown type.</summary>
+        public string GetTypeName(int type)
+        {
+            var row = tablemgr.Instance.g_oTblItemTypeBag.Get(type);
+            return row != null && row.m_strTypeName != null ? row.m_strTypeName : "";
+        }
     }
 }

@@ -8,8 +8,13 @@ namespace GameModel
     public partial class LiteEntity
     {
         public int iPos;
-        public long guid;
-        public int templateId;
+        /// <summary>The hero's guid.</summary>
+        public long lNetID;
+        public int iTemplateID;
+        public int iStars;
+
+        public long guid { get { return lNetID; } set { lNetID = value; } }
+        public int templateId { get { return iTemplateID; } set { iTemplateID = value; } }
     }
 
     /// <summary>

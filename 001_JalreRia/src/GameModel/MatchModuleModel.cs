@@ -1,7 +1,9 @@
 namespace GameModel
 {
-    /// <summary>Client model behind ModelLayer.Instance.matchModuleModel.</summary>
+    /// <summary>The matching in progress: how long the server lets it run.</summary>
     public partial class MatchModuleModel
     {
+        /// <summary>Seconds the current matching may take (0: no limit known).</summary>
+        public int m_curMatchLimitTime;
     }
 }
