@@ -1,12 +1,9 @@
 using DG.Tweening;
-using TableCfg;
 using UnityEngine;
 using UnityEngine.UI;
 using JalreRia;
 
-using Script.GameLogic;
 using UEGUI;
-using ClientCommon.UI.Components;
 
 /// <summary>
 /// Binds the health bar's icon, name, slider and percent text by child name under "safetyarea".

@@ -1,6 +1,5 @@
 using UnityEngine.Events;
 using UnityEngine;
-using UitlyEngine;
 using UEGUI;
 using DG.Tweening;
 using JalreRia;

@@ -1,8 +1,6 @@
 using UnityEngine;
-using UELib;
 using DG.Tweening;
 using UEGUI;
-using UELib.Runtime;
 using UnityEngine.UI;
 using TMPro;
 using LitJson;

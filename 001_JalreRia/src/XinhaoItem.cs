@@ -1,4 +1,3 @@
-using Build.Local;
 using System.Collections.Generic;
 using UnityEngine;
 
