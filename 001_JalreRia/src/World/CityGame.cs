@@ -137,6 +137,7 @@ namespace JalreRia
         public long PlayerID;
         public string UserName = "";
         public bool bVisible = true;
+        public bool bEnable = true;
         public bool bDisplayFlag;
         public eSceneType ModelSceneType = eSceneType.City;
         public Transform Parent;
@@ -168,6 +169,12 @@ namespace JalreRia
                     return t;
             }
             return null;
+        }
+
+        /// <summary>whether the unit takes part in the city now (shown on the small map)</summary>
+        public bool IsEnable()
+        {
+            return bEnable;
         }
 
         public void ProcessMsg(EntityMsg msg, params object[] args)
@@ -208,6 +215,8 @@ namespace JalreRia
     /// <summary>a city unit's place, scale and the light vectors of its materials</summary>
     public partial class CityTransform
     {
+        /// <summary>the unit's model node (null until the model is made)</summary>
+        public GameObject MainObj;
         public LSVector Pos = LSVector.Zero;
         public LSVector Scale = LSVector.One;
         public List<Vector4> m_lightVectors = new List<Vector4>();
@@ -263,15 +272,19 @@ namespace JalreRia
     /// <summary>a walk to a map point and what to do on arrival</summary>
     public partial class MapNavData
     {
-        public int nMapID;
-        public eSwitchType switchType;
-        public Callback<object> onArrive;
-        public object arriveArg;
-        public object extArg1;
-        public object extArg2;
+        public delegate void NavCallBackDelegate(object arg);
 
-        public static MapNavData CreateMapNavData(int mapId, eSwitchType switchType, Callback<object> onArrive = null,
-            object arriveArg = null, object extArg1 = null, object extArg2 = null)
+        public int nMapID;
+        /// <summary>the NPC walked to (0 when the target is a map point)</summary>
+        public int nNpcID;
+        public eSwitchType switchType;
+        public NavCallBackDelegate onArrive;
+        public object arriveArg;
+        public NavCallBackDelegate onFail;
+        public object failArg;
+
+        public static MapNavData CreateMapNavData(int mapId, eSwitchType switchType, NavCallBackDelegate onArrive = null,
+            object arriveArg = null, NavCallBackDelegate onFail = null, object failArg = null)
         {
             return new MapNavData
             {
@@ -279,9 +292,17 @@ namespace JalreRia
                 switchType = switchType,
                 onArrive = onArrive,
                 arriveArg = arriveArg,
-                extArg1 = extArg1,
-                extArg2 = extArg2,
+                onFail = onFail,
+                failArg = failArg,
             };
+        }
+
+        public static MapNavData CreateNpcNavData(int npcId, eSwitchType switchType, NavCallBackDelegate onArrive = null,
+            object arriveArg = null, NavCallBackDelegate onFail = null, object failArg = null)
+        {
+            MapNavData data = CreateMapNavData(0, switchType, onArrive, arriveArg, onFail, failArg);
+            data.nNpcID = npcId;
+            return data;
         }
     }
 
@@ -294,10 +315,15 @@ namespace JalreRia
         public MapNavData CurPath;
         public int nCurMapID;
 
+        /// <summary>
+        /// starts the walk; a new walk takes the place of one still going, which fails
+        /// </summary>
         public bool TryStartPath(MapNavData data)
         {
             if (data == null)
                 return false;
+            if (CurPath != null && CurPath.onFail != null)
+                CurPath.onFail(CurPath.failArg);
             CurPath = data;
             return true;
         }

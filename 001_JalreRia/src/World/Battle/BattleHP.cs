@@ -44,6 +44,8 @@ namespace JalreRia
         public bool m_isInWeak;
         public float curSteadyShieldWeekTime;
         public float m_SteadyShieldWeekTime;
+        /// <summary>the damage waiting to be shown on the bar, oldest first</summary>
+        public System.Collections.Generic.List<long> damageList = new System.Collections.Generic.List<long>();
     }
 
     /// <summary>a change of a unit's HP in the fight (hurt or healed)</summary>

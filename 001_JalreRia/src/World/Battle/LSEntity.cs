@@ -228,11 +228,33 @@ namespace BattleLogic
         }
     }
 
-    /// <summary>an input sent to the fight (type, input id, key press)</summary>
+    /// <summary>an input sent to the fight (type, input id, key press, the hero a swap goes to)</summary>
     public struct Command
     {
-        public int type;
+        public CommandType type;
         public ushort input;
         public bool isKeyPress;
+        public int brotherTemplateID;
+    }
+
+    /// <summary>the kind of an input: an operation (OperateType) or its number</summary>
+    public struct CommandType
+    {
+        public int value;
+
+        public static implicit operator CommandType(int v)
+        {
+            return new CommandType { value = v };
+        }
+
+        public static implicit operator CommandType(OperateType op)
+        {
+            return new CommandType { value = (int)op };
+        }
+
+        public static implicit operator int(CommandType t)
+        {
+            return t.value;
+        }
     }
 }

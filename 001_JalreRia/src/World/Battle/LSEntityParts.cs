@@ -156,6 +156,8 @@ namespace BattleLogic
         public int nStartFrame;
         public int nMaxFrame;
         public int overlayCount = 1;
+        /// <summary>a buff that lasts until taken off (no time shown)</summary>
+        public bool bPermanent;
 
         public string GetBuffDes()
         {

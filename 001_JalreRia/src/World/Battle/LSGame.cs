@@ -272,14 +272,54 @@ namespace GameData
     public partial class LSLocalPlayerSeedData
     {
         public ulong playerGuid;
-        public string playerName;
+        public string sNickName = "";
+        /// <summary>the side (PlayerType) and whether the player is a robot (1)</summary>
+        public int camp;
+        public int isRobot;
+        public System.Collections.Generic.List<LSHeroSeedData> lstHeros = new System.Collections.Generic.List<LSHeroSeedData>();
         public int seatIndex;
         public int guild_help_num;
     }
 }
 
+namespace GameData
+{
+    /// <summary>a hero a player brings into a fight</summary>
+    public partial class LSHeroSeedData
+    {
+        public int templateID;
+        public int level;
+        public int star;
+    }
+}
+
 namespace JalreRia
 {
+    /// <summary>the sides of a match</summary>
+    public enum PlayerType
+    {
+        Player1 = 1,
+        Player2 = 2,
+    }
+
+    /// <summary>the operations the battle screens send</summary>
+    public enum OperateType
+    {
+        NONE = 0,
+        KEY_SKILL_UNITE_1 = 20,
+        KEY_SKILL_UNITE_2 = 21,
+        CHANGE_BROTHER = 30,
+    }
+
+    /// <summary>limits and markers shared by the battle screens</summary>
+    public static partial class GlobleDefine
+    {
+        /// <summary>no skill (a key with nothing on it)</summary>
+        public const int SKL_INVALID = 0;
+        /// <summary>the most a buff icon counts its stacks to</summary>
+        public const int BuffUIShowCountMax = 9;
+    }
+
     /// <summary>the copy a fight runs in: its id, its scene and its rewards</summary>
     public partial class Copy
     {
