@@ -52,6 +52,26 @@ namespace JalreRia
         {
             get { return new LVector3(0f, 0f, 0f); }
         }
+
+        public static bool operator ==(LVector3 a, LVector3 b)
+        {
+            return a.x == b.x && a.y == b.y && a.z == b.z;
+        }
+
+        public static bool operator !=(LVector3 a, LVector3 b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is LVector3 && this == (LVector3)obj;
+        }
+
+        public override int GetHashCode()
+        {
+            return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
+        }
     }
 
     /// <summary>the logic's fixed point into the shown world's units</summary>
