@@ -10,7 +10,6 @@ using GameModel;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UEGUI;
-using Coffee.UIExtensions;
 
 namespace JalreRia
 {
