@@ -1,8 +1,6 @@
-using Cinemachine;
 using GameData;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 using Tableload;
 
 namespace JalreRia
