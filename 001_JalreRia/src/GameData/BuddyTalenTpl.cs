@@ -10,6 +10,8 @@ namespace GameData
         public string strDesc = "";
         public string strAttr = "";
         public string strIcon = "";
+        /// <summary>The skill the talent adds, 0 for none.</summary>
+        public int nNewSkillID;
 
         public BuddyTalenTpl()
         {
@@ -22,6 +24,7 @@ namespace GameData
             strDesc = row.m_strDesc ?? "";
             strAttr = row.m_strAttr ?? "";
             strIcon = row.m_strIcon ?? "";
+            nNewSkillID = row.m_nNewSkillID;
         }
     }
 }

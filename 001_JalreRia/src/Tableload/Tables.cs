@@ -309,10 +309,10 @@ namespace Tableload
         public Dictionary<int, List<StrucCTblMasterEquipQuality>> m_hTblMasterEquipQuality { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblMasterHalidom : CTable<StrucCTblMasterHalidom>
+    public partial class CTblMasterHalidom : CMultiTable<StrucCTblMasterHalidom>
     {
         public CTblMasterHalidom() : base("MasterHalidom") { }
-        public Dictionary<int, StrucCTblMasterHalidom> m_hTblMasterHalidom { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblMasterHalidom>> m_hTblMasterHalidom { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblMasterWuXingLuLevel : CMultiTable<StrucCTblMasterWuXingLuLevel>
@@ -577,5 +577,11 @@ namespace Tableload
     {
         public CTblPkSection() : base("PkSection") { }
         public Dictionary<int, StrucCTblPkSection> m_hTblPkSection { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblHalidomSpace : CTable<StrucCTblHalidomSpace>
+    {
+        public CTblHalidomSpace() : base("HalidomSpace") { }
+        public Dictionary<int, StrucCTblHalidomSpace> m_hTblHalidomSpace { get { EnsureLoaded(); return m_hRows; } }
     }
 }

@@ -101,4 +101,5 @@ public partial class tablemgr
     public CTblCopyWord g_oTblCopyWord = new CTblCopyWord();
     public CTblSkillDevelop g_oTblSkillDevelop = new CTblSkillDevelop();
     public CTblPkSection g_oTblPkSection = new CTblPkSection();
+    public CTblHalidomSpace g_oTblHalidomSpace = new CTblHalidomSpace();
 }

@@ -5,5 +5,7 @@ namespace Tableload
     {
         public int m_nID;
         public string m_strAttr;
+        public int m_nGrade;
+        public int m_nStar;
     }
 }

@@ -8,5 +8,6 @@ namespace Tableload
         public string m_strDesc;
         public string m_strAttr;
         public string m_strIcon;
+        public int m_nNewSkillID;
     }
 }

@@ -12,5 +12,10 @@ namespace Tableload
         public string m_strCityName;
         public string m_strStateName;
         public string m_strcityIcon;
+        public int m_nStateID;
+        public string m_strstateName;
+        public string m_strstateIcon;
+        public string m_strstatePostion;
+        public string m_strNearCities;
     }
 }

@@ -7,5 +7,6 @@ namespace Tableload
         public int m_nRank;
         public string m_strBaseReward;
         public string m_strGuildReward;
+        public int m_nCityID;
     }
 }

@@ -1,6 +1,6 @@
 namespace Tableload
 {
-    /// <summary>A row of the MasterHalidom table, keyed by m_nID.</summary>
+    /// <summary>A row of the MasterHalidom table (several rows, one a star, share one m_nID).</summary>
     public partial class StrucCTblMasterHalidom
     {
         public int m_nID;
@@ -8,5 +8,6 @@ namespace Tableload
         public int m_nUnlockSystemID;
         public string m_strAttr;
         public string m_strName;
+        public int m_nStar;
     }
 }
