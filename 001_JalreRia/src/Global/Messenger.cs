@@ -167,6 +167,23 @@ namespace Global
                 callback(arg1, arg2, arg3, arg4);
         }
 
+
+        public static void AddListener<T, U, V, X, Y>(Enum eventType, Callback<T, U, V, X, Y> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V, X, Y>(Enum eventType, Callback<T, U, V, X, Y> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V, X, Y>(Enum eventType, T arg1, U arg2, V arg3, X arg4, Y arg5)
+        {
+            Callback<T, U, V, X, Y> callback = Find<Callback<T, U, V, X, Y>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3, arg4, arg5);
+        }
         #endregion
 
         #region int ids
@@ -256,6 +273,23 @@ namespace Global
                 callback(arg1, arg2, arg3, arg4);
         }
 
+
+        public static void AddListener<T, U, V, X, Y>(int eventType, Callback<T, U, V, X, Y> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V, X, Y>(int eventType, Callback<T, U, V, X, Y> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V, X, Y>(int eventType, T arg1, U arg2, V arg3, X arg4, Y arg5)
+        {
+            Callback<T, U, V, X, Y> callback = Find<Callback<T, U, V, X, Y>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3, arg4, arg5);
+        }
         #endregion
 
         #region string ids
@@ -345,6 +379,23 @@ namespace Global
                 callback(arg1, arg2, arg3, arg4);
         }
 
+
+        public static void AddListener<T, U, V, X, Y>(string eventType, Callback<T, U, V, X, Y> handler)
+        {
+            Add(Key(eventType), handler);
+        }
+
+        public static void RemoveListener<T, U, V, X, Y>(string eventType, Callback<T, U, V, X, Y> handler)
+        {
+            Remove(Key(eventType), handler);
+        }
+
+        public static void Broadcast<T, U, V, X, Y>(string eventType, T arg1, U arg2, V arg3, X arg4, Y arg5)
+        {
+            Callback<T, U, V, X, Y> callback = Find<Callback<T, U, V, X, Y>>(Key(eventType));
+            if (callback != null)
+                callback(arg1, arg2, arg3, arg4, arg5);
+        }
         #endregion
 
     }

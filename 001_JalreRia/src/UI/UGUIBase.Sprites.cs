@@ -48,6 +48,14 @@ namespace JalreRia
                 SetSprite(img.image, atlas, spriteName, nativeSize);
         }
 
+        /// <summary>As SetSprite, then tells the caller the sprite is set.</summary>
+        public void SetSprite(UEImage img, string atlas, string spriteName, bool nativeSize, System.Action onDone)
+        {
+            SetSprite(img, atlas, spriteName, nativeSize);
+            if (onDone != null)
+                onDone();
+        }
+
         public void SetSprite(UEImage img, string spriteName)
         {
             if (img != null)
