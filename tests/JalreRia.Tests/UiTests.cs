@@ -8,25 +8,29 @@ namespace JalreRia.Tests
 {
     public class UiTests
     {
-        // The screen prompt (controller and view as the game writes them) registered with the UI
-        // system as UILayer.Register does, opened and closed by the messages the game sends.
+        // The combat power tip (controller and view as the game writes them) registered with the
+        // UI system as UILayer.Register does, opened by the game's message, counting its number up
+        // over the frames, and closing itself by message when its fade ends.
         [Fact]
-        public void ScreenPromptOpenedByMessageShowsItsText()
+        public void PowerTipOpenedByMessageCountsUpToItsNewValue()
         {
             UISystem system = new UISystem();
             system.Initialize();
             try
             {
-                UIController ctrl = Register(system, "JalreRia.UIScreenPromptCtrl", "JalreRia.UIScreenPrompt", "RUP_Dioaluo");
+                UIController ctrl = Register(system, "JalreRia.UGUI_Power_TipsCtrl", "JalreRia.UGUI_Power_Tips", "RUP_uguipowertips", eUIImpower.next);
 
-                Messenger.Broadcast<string, object>(DgMsgID.SHOW_CONTROLLER, "UIScreenPromptCtrl", "The gate opens");
-
-                TextMeshProUGUI lab = system.RootCanvas.transform
-                    .Find("immediately/RUP_Dioaluo/centerAnchor/center/lab").GetComponent<TextMeshProUGUI>();
-                Assert.Equal("The gate opens", lab.text);
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UGUI_Power_TipsCtrl", new object[] { 100, 250 });
                 Assert.True(ctrl.viewer.m_objUI.activeSelf);
-
-                Messenger.Broadcast<string>(DgMsgID.CLOSE_CONTROLLER, "UIScreenPromptCtrl");
+                TextMeshProUGUI fight = system.RootCanvas.transform
+                    .Find("next/RUP_uguipowertips/safetyarea/center/zhanli/shuzhi").GetComponent<TextMeshProUGUI>();
+                for (int i = 0; i < 10; i++)
+                    Frame(system);
+                int shown = int.Parse(fight.text);
+                Assert.InRange(shown, 101, 249);
+                for (int i = 0; i < 120; i++)
+                    Frame(system);
+                Assert.Equal("250", fight.text);
                 Assert.False(ctrl.viewer.m_objUI.activeSelf);
             }
             finally
@@ -35,8 +39,14 @@ namespace JalreRia.Tests
             }
         }
 
-        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, eUIImpower.immediately).
-        private static UIController Register(UISystem system, string ctrlName, string viewName, string assetId)
+        private static void Frame(UISystem system)
+        {
+            UnityEngine.FrameLoop.RunFrame();
+            system.Update();
+        }
+
+        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, impower).
+        private static UIController Register(UISystem system, string ctrlName, string viewName, string assetId, eUIImpower impower)
         {
             Type ctrlType = typeof(UISystem).Assembly.GetType(ctrlName, true);
             Type viewType = typeof(UISystem).Assembly.GetType(viewName, true);
@@ -44,7 +54,7 @@ namespace JalreRia.Tests
             system.GetAssetInfo(assetId, ref info);
             system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
             UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
-            ctrl.impower = eUIImpower.immediately;
+            ctrl.impower = impower;
             ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
             ctrl.InitCtrl();
             sUIUseInfo use;

@@ -3,9 +3,9 @@ using UnityEngine;
 namespace JalreRia
 {
     /// <summary>
-    /// A view made of a UGUI prefab: Create loads the prefab of its asset id (unless an object was
-    /// given to SetObjUI), puts an instance under the UI system's root and calls OnCreate, where
-    /// the generated views find their children by path and wire their buttons. OnUpdate runs each
+    /// A view made of a UGUI prefab: its object is an instance of its asset id's prefab (loaded by
+    /// its controller before Create, or given to SetObjUI); Create calls OnCreate, where the
+    /// generated views find their children by path and wire their buttons. OnUpdate runs each
     /// frame while the view is shown.
     /// </summary>
     public partial class UGUIBase : UIBase
@@ -16,21 +16,7 @@ namespace JalreRia
         {
             if (m_bCreated)
                 return true;
-            if (m_objUI == null)
-            {
-                GameObject prefab = AssetManager.globalAssetManager.LoadPrefab(strAssetID);
-                if (prefab == null)
-                {
-                    Debug.LogError("UGUIBase.Create: no prefab for " + strAssetID);
-                    return false;
-                }
-                Transform parent = m_system != null ? m_system.GetLayerRoot(m_ctrl != null ? m_ctrl.impower : eUIImpower.immediately) : null;
-                GameObject obj = Object.Instantiate(prefab, parent, false);
-                obj.name = prefab.name;
-                obj.SetActive(false);
-                SetObjUI(obj);
-            }
-            if (m_objUI == null)
+            if (!LoadObjUI())
                 return false;
             m_bCreated = true;
             return OnCreate();

@@ -49,6 +49,29 @@ namespace JalreRia
             m_system = system;
         }
 
+        /// <summary>
+        /// Gives the view its object when it has none: an instance of its asset id's prefab, under
+        /// the UI system's layer of its controller's impower, hidden until shown. False when there
+        /// is no prefab.
+        /// </summary>
+        public bool LoadObjUI()
+        {
+            if (m_objUI != null)
+                return true;
+            GameObject prefab = AssetManager.globalAssetManager.LoadPrefab(strAssetID);
+            if (prefab == null)
+            {
+                Debug.LogError(GetType().Name + ": no prefab for " + strAssetID);
+                return false;
+            }
+            Transform parent = m_system != null ? m_system.GetLayerRoot(m_ctrl != null ? m_ctrl.impower : eUIImpower.immediately) : null;
+            GameObject obj = Object.Instantiate(prefab, parent, false);
+            obj.name = prefab.name;
+            obj.SetActive(false);
+            SetObjUI(obj);
+            return m_objUI != null;
+        }
+
         /// <summary>Builds the view; false when it can't be.</summary>
         public virtual bool Create()
         {

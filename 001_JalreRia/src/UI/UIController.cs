@@ -179,7 +179,8 @@ namespace JalreRia
             view.strAssetID = strAssetID;
             view.SetSystem(m_uiSystem);
             view.SetCtrl(this);
-            if (!view.Create())
+            // The view's object is there before Create: views find their children in it first.
+            if (!view.LoadObjUI() || !view.Create())
             {
                 Debug.LogError("UIController " + strCtrl + ": view " + m_typeViewer.Name + " not created");
                 if (view.m_objUI != null)
