@@ -52,6 +52,12 @@ namespace UEGUI
             set { button.interactable = value; }
         }
 
+        /// <summary>The button's Image, which takes its taps.</summary>
+        protected override Graphic RaycastGraphic()
+        {
+            return UnityExtensions.GetOrAddComponent<Image>(gameObject);
+        }
+
         protected override void BindClickSource(UEClickHandler handler)
         {
             handler.BindButton(button);

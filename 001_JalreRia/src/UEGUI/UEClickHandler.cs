@@ -8,7 +8,8 @@ namespace UEGUI
     /// <summary>
     /// Click event of a widget node. Every click action of a widget is a listener of clickEvent.
     /// A node with a Button is clicked through the button's onClick (so a non-interactable button
-    /// does not fire); any other node through its own pointer click.
+    /// does not fire); any other node through its own pointer click. A node whose graphic takes
+    /// no raycasts gets no clicks.
     /// </summary>
     public partial class UEClickHandler : MonoBehaviour, IPointerClickHandler
     {
@@ -44,12 +45,19 @@ namespace UEGUI
             Fire(eventData);
         }
 
+        /// <summary>A node whose graphic takes no raycasts lets taps through.</summary>
+        private bool TakesTaps()
+        {
+            Graphic[] graphics = GetComponents<Graphic>();
+            return graphics.Length == 0 || graphics[0].raycastTarget;
+        }
+
         /// <summary>
         /// Runs the click listeners with an event whose selectedObject is this node.
         /// </summary>
         public void Fire(BaseEventData eventData)
         {
-            if (!isActiveAndEnabled)
+            if (!isActiveAndEnabled || !TakesTaps())
             {
                 return;
             }

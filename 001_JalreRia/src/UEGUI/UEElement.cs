@@ -8,33 +8,19 @@ using UnityEngine.UI;
 namespace UEGUI
 {
     /// <summary>
-    /// Base of the game's widgets: a component on a UI node that holds the node's click, pointer
-    /// and drag actions, its gray state and its visibility.
+    /// Base of the game's widgets: a component on a UI node that wires the node's click, pointer
+    /// and drag actions and keeps its gray state and its visibility.
     /// </summary>
-    public partial class UEElement : MonoBehaviour, IPointerDownHandler, IPointerUpHandler,
-        IBeginDragHandler, IDragHandler, IEndDragHandler
+    public partial class UEElement : MonoBehaviour
     {
         /// <summary>Key of the sound a click plays.</summary>
         public string soundKey;
-
-        /// <summary>Seconds a pointer must stay down before the long press actions run.</summary>
-        private const float LongPressTime = 0.5f;
 
         protected bool m_isGray;
 
         // caller's delegate -> the listener added to the click event, so it can be removed again
         private readonly List<KeyValuePair<Delegate, UnityAction<BaseEventData>>> m_clickActions =
             new List<KeyValuePair<Delegate, UnityAction<BaseEventData>>>();
-        private readonly List<UnityAction<BaseEventData>> m_pointerDownActions = new List<UnityAction<BaseEventData>>();
-        private readonly List<UnityAction<BaseEventData>> m_pointerUpActions = new List<UnityAction<BaseEventData>>();
-        private readonly List<UnityAction<BaseEventData>> m_dragActions = new List<UnityAction<BaseEventData>>();
-        private readonly List<UnityAction> m_beginDragActions = new List<UnityAction>();
-        private readonly List<UnityAction> m_endDragActions = new List<UnityAction>();
-        private readonly List<UnityAction> m_longPressActions = new List<UnityAction>();
-
-        private bool m_pressed;
-        private float m_pressTime;
-        private bool m_longPressDone;
 
         public bool isGray
         {
@@ -71,12 +57,19 @@ namespace UEGUI
             }
             if (raycast)
             {
-                Graphic graphic = gameObject.GetComponent<Graphic>();
+                Graphic graphic = RaycastGraphic();
                 if (graphic != null)
                 {
                     graphic.raycastTarget = !gray;
                 }
             }
+        }
+
+        /// <summary>The graphic that takes the node's taps (null when the node has none).</summary>
+        protected virtual Graphic RaycastGraphic()
+        {
+            Graphic[] graphics = GetComponents<Graphic>();
+            return graphics.Length > 0 ? graphics[0] : null;
         }
         #endregion
 
@@ -152,87 +145,23 @@ namespace UEGUI
         #endregion
 
         #region pointer and drag
-        public void AddPointerDownAction(UnityAction action) { if (action != null) m_pointerDownActions.Add(e => action()); }
-        public void AddPointerDownAction(UnityAction<GameObject> action) { if (action != null) m_pointerDownActions.Add(e => action(gameObject)); }
-        public void AddPointerDownAction(UnityAction<BaseEventData> action) { if (action != null) m_pointerDownActions.Add(action); }
-        public void AddPointerUpAction(UnityAction action) { if (action != null) m_pointerUpActions.Add(e => action()); }
-        public void AddPointerUpAction(UnityAction<GameObject> action) { if (action != null) m_pointerUpActions.Add(e => action(gameObject)); }
-        public void AddPointerUpAction(UnityAction<BaseEventData> action) { if (action != null) m_pointerUpActions.Add(action); }
-        public void AddDragAction(UnityAction<BaseEventData> action) { if (action != null) m_dragActions.Add(action); }
-        public void AddBeginDragAction(UnityAction action) { if (action != null) m_beginDragActions.Add(action); }
-        public void AddEndDragAction(UnityAction action) { if (action != null) m_endDragActions.Add(action); }
-        public void RemoveEndDragAction(UnityAction action) { m_endDragActions.Remove(action); }
-        public void AddLongPressAction(UnityAction action) { if (action != null) m_longPressActions.Add(action); }
-
-        public virtual void OnPointerDown(PointerEventData eventData)
+        /// <summary>The pointer and drag events of this node (added on first use).</summary>
+        private UEPointerHandler pointerHandler
         {
-            m_pressed = true;
-            m_pressTime = 0f;
-            m_longPressDone = false;
-            Run(m_pointerDownActions, eventData);
+            get { return UnityExtensions.GetOrAddComponent<UEPointerHandler>(gameObject); }
         }
 
-        public virtual void OnPointerUp(PointerEventData eventData)
-        {
-            m_pressed = false;
-            Run(m_pointerUpActions, eventData);
-        }
-
-        public virtual void OnBeginDrag(PointerEventData eventData)
-        {
-            // a drag is no long press
-            m_pressed = false;
-            Run(m_beginDragActions);
-        }
-
-        public virtual void OnDrag(PointerEventData eventData)
-        {
-            Run(m_dragActions, eventData);
-        }
-
-        public virtual void OnEndDrag(PointerEventData eventData)
-        {
-            Run(m_endDragActions);
-        }
-
-        protected virtual void Update()
-        {
-            if (!m_pressed || m_longPressDone || m_longPressActions.Count == 0)
-            {
-                return;
-            }
-            m_pressTime += Time.unscaledDeltaTime;
-            if (m_pressTime >= LongPressTime)
-            {
-                m_longPressDone = true;
-                Run(m_longPressActions);
-            }
-        }
-
-        protected virtual void OnDisable()
-        {
-            m_pressed = false;
-        }
-
-        private void Run(List<UnityAction<BaseEventData>> actions, BaseEventData eventData)
-        {
-            if (eventData != null)
-            {
-                eventData.selectedObject = gameObject;
-            }
-            foreach (UnityAction<BaseEventData> action in actions.ToArray())
-            {
-                action(eventData);
-            }
-        }
-
-        private static void Run(List<UnityAction> actions)
-        {
-            foreach (UnityAction action in actions.ToArray())
-            {
-                action();
-            }
-        }
+        public void AddPointerDownAction(UnityAction action) { if (action != null) pointerHandler.pointerDown.Add(e => action()); }
+        public void AddPointerDownAction(UnityAction<GameObject> action) { if (action != null) pointerHandler.pointerDown.Add(e => action(gameObject)); }
+        public void AddPointerDownAction(UnityAction<BaseEventData> action) { if (action != null) pointerHandler.pointerDown.Add(action); }
+        public void AddPointerUpAction(UnityAction action) { if (action != null) pointerHandler.pointerUp.Add(e => action()); }
+        public void AddPointerUpAction(UnityAction<GameObject> action) { if (action != null) pointerHandler.pointerUp.Add(e => action(gameObject)); }
+        public void AddPointerUpAction(UnityAction<BaseEventData> action) { if (action != null) pointerHandler.pointerUp.Add(action); }
+        public void AddDragAction(UnityAction<BaseEventData> action) { if (action != null) pointerHandler.drag.Add(action); }
+        public void AddBeginDragAction(UnityAction action) { if (action != null) pointerHandler.beginDrag.Add(action); }
+        public void AddEndDragAction(UnityAction action) { if (action != null) pointerHandler.endDrag.Add(action); }
+        public void RemoveEndDragAction(UnityAction action) { pointerHandler.endDrag.Remove(action); }
+        public void AddLongPressAction(UnityAction action) { if (action != null) pointerHandler.longPress.Add(action); }
         #endregion
     }
 }

@@ -20,6 +20,11 @@ namespace UEGUI
             }
         }
 
+        protected override Graphic RaycastGraphic()
+        {
+            return image;
+        }
+
         /// <summary>Looks the node's Image up again (after the node's components changed).</summary>
         public void RefreshImage()
         {
