@@ -326,3 +326,15 @@ namespace GameData
         MAIN_VIEW_BUTTON_TOP_RIGHT_TASK_STRIP_2 = 1,
     }
 }
+
+namespace GameData
+{
+    /// <summary>The red points of the main screen that the guild screens light.</summary>
+    public enum MainRedPoint
+    {
+        MRP_GUILD = 1,
+        MRP_GUILDHOME = 2,
+        GUILD_MEM_APPLY = 3,
+        Guild_GuildTask = 4,
+    }
+}

@@ -13,6 +13,13 @@ namespace GameData
     {
         public const string FileName = "language";
 
+        /// <summary>The languages that the settings screen can switch to.</summary>
+        public enum int_language_id
+        {
+            int_language_id_zh_cn = 0,
+            int_language_id_en = 1,
+        }
+
         Dictionary<string, string> m_dicTexts;
 
         Dictionary<string, string> Texts

@@ -10,6 +10,9 @@ namespace GameData
     {
         public const string FileName = "prompt";
 
+        /// <summary>Language keys of prompts that screens list by key.</summary>
+        public const string key_PromptData_PromptData_SystemInfoDescription_PromptDesc_Dengji_Desc = "key_PromptData_PromptData_SystemInfoDescription_PromptDesc_Dengji_Desc";
+
         static Dictionary<string, string> s_dicPrompts;
 
         static Dictionary<string, string> Prompts

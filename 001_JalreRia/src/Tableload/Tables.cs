@@ -584,4 +584,10 @@ namespace Tableload
         public CTblHalidomSpace() : base("HalidomSpace") { }
         public Dictionary<int, StrucCTblHalidomSpace> m_hTblHalidomSpace { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblHeader : CTable<StrucCTblHeader>
+    {
+        public CTblHeader() : base("Header") { }
+        public Dictionary<int, StrucCTblHeader> m_hTblHeader { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

@@ -102,4 +102,5 @@ public partial class tablemgr
     public CTblSkillDevelop g_oTblSkillDevelop = new CTblSkillDevelop();
     public CTblPkSection g_oTblPkSection = new CTblPkSection();
     public CTblHalidomSpace g_oTblHalidomSpace = new CTblHalidomSpace();
+    public CTblHeader g_oTblHeader = new CTblHeader();
 }
