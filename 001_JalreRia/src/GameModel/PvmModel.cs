@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GameData;
 
 namespace GameModel
 {
@@ -21,8 +22,21 @@ namespace GameModel
         public int ServerGroupID;
         /// <summary>Set once the player went into battle from the stage screen.</summary>
         public bool Enter_Battle_Before;
+        /// <summary>How the copy being entered was entered (story, tower, western journey, ...).</summary>
+        public eCopyEnterFlag m_eCopyFlag;
         /// <summary>End of the guild boss battle (time stamp).</summary>
         public long _guildBattleEndTimeStamp;
+
+        /// <summary>
+        /// The latest chapter of the story copies the player reached: the chapter of the highest
+        /// copy the player has challenged (player attribute); 0 before any (or for a copy the tables lack).
+        /// </summary>
+        public int GetNormalPvmLatestGroupID()
+        {
+            int copyId = ModelLayer.Instance.playerModel.GetPlayerAttrInt(PlayerAttrID.ePAI_ChallengeMaxCopyID);
+            int group = copyId > 0 ? DataLayer.Instance.sceneDirInfo.GetCopyGroupId(copyId) : 0;
+            return group > 0 ? group : 0;
+        }
 
         /// <summary>The chapters whose unlock animation was played (from the copy info).</summary>
         public void SetUnlockList(List<int> groups)
