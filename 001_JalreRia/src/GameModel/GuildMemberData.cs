@@ -50,7 +50,27 @@ namespace GameModel
 
     public partial class GuildMyModelData
     {
+        private readonly Dictionary<EnGuildTechType, int> m_techLevels = new Dictionary<EnGuildTechType, int>();
+
         /// <summary>The player's own title in the guild.</summary>
         public EnPositionType _SelfTitle;
+
+        public int GetTechLevel(EnGuildTechType type)
+        {
+            int level;
+            m_techLevels.TryGetValue(type, out level);
+            return level;
+        }
+
+        public void SetTechLevel(EnGuildTechType type, int level)
+        {
+            m_techLevels[type] = level;
+        }
+
+        /// <summary>Whether the player may handle the applications: the leader and the vice leaders.</summary>
+        public bool CanGetHandleInfo()
+        {
+            return bHasGuild && (_SelfTitle == EnPositionType.GPT_Leader || _SelfTitle == EnPositionType.positionVice);
+        }
     }
 }
