@@ -4,7 +4,6 @@ using Global;
 using GameModel;
 using ProtoBuf;
 using protocol;
-using table;
 using GameData;
 
 namespace JalreRia

@@ -5,7 +5,6 @@ using GameData;
 using DG;
 using protocol;
 using Tableload;
-using Framework;
 using UnityEngine.UI;
 
 namespace JalreRia

@@ -4,7 +4,6 @@ using Spine.Unity;
 using GameModel;
 using GameData;
 using UnityEngine.UI;
-using Elvalio.ElvalioT3;
 
 
 namespace JalreRia
