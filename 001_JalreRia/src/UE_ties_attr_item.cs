@@ -5,7 +5,6 @@ using UEGUI;
 using TMPro;
 using DG.Tweening;
 using DG;
-using static BRIRATORFramework.TSMessage.TSMessageJunction;
 using System.Security.Cryptography;
 
 namespace JalreRia

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UEGUI;
 
-using GConst = ConstDefine.GConst;
 
 namespace JalreRia {
     /// <summary>
