@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Cinemachine;
 using GameData;
 using GameModel;
 using UnityEngine;

@@ -10,7 +10,6 @@ using protocol;
 using ProtoBuf;
 using LitJson;
 using DG.Tweening;
-using Cinemachine;
 
 
 namespace JalreRia

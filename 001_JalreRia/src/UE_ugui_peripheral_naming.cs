@@ -1,4 +1,3 @@
-using Cinemachine;
 using protocol;
 using UEGUI;
 using UnityEngine;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using GameModel;
 using GameData;
 using Global;
-using Cinemachine;
 using TMPro;
 
 namespace JalreRia

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Cinemachine.Utility;
-using DG.Tweening.Plugins;
 using GameData;
 using GameModel;
 using Global;

@@ -1,5 +1,3 @@
-using Cinemachine.Utility;
-using DG.Tweening.Plugins;
 using GameData;
 using GameModel;
 using Global;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using UEGUI;
 using Spine.Unity;
 using Tableload;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Cinemachine.Utility;
 using DG.Tweening;
 using GameModel;
 using net;

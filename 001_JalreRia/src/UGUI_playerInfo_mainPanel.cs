@@ -6,7 +6,6 @@ using GameData;
 using DG.Tweening;
 using GameModel;
 using protocol;
-using Cinemachine;
 
 namespace JalreRia
 {

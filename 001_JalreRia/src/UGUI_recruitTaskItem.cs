@@ -5,7 +5,6 @@ using GameData;
 using DG.Tweening;
 using GameModel;
 using UEGUI;
-using Cinemachine;
 
 namespace JalreRia
 {

@@ -10,7 +10,6 @@ using TMPro;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using Cinemachine;
 
 namespace JalreRia
 {

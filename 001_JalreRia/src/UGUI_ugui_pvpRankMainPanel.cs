@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using Cinemachine;
 using Debug = UnityEngine.Debug;
 using GameData;
 using GameModel;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Cinemachine.Utility;
 using GameData;
 using UnityEngine;
 using UnityEngine.UI;

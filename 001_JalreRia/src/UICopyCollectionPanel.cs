@@ -1,4 +1,3 @@
-using Cinemachine;
 using Global;
 using GameData;
 

@@ -5,7 +5,6 @@ using GameData;
 using GameModel;
 using UnityEngine.UI;
 using TMPro;
-using UnityEngine.UI.Extensions;
 
 namespace JalreRia
 {
