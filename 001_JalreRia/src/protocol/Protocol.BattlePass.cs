@@ -242,7 +242,7 @@ namespace protocol
         public long player_id { get; set; }
 
         [ProtoMember(4)]
-        public int nickName { get; set; }
+        public string nickName { get; set; } = "";
 
         [ProtoMember(5)]
         public TopSportsInfo top_sports_info { get; set; }

@@ -677,7 +677,7 @@ namespace protocol
         public int buy_type { get; set; }
 
         [ProtoMember(4)]
-        public List<CampaignTurnConf.ItemInfo> item_infos { get; } = new List<CampaignTurnConf.ItemInfo>();
+        public List<CampaignOnlineConf.ItemInfo> item_infos { get; } = new List<CampaignOnlineConf.ItemInfo>();
 
         [ProtoMember(5)]
         public string picture { get; set; } = "";
@@ -753,7 +753,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> login_infos { get; } = new List<int>();
+        public List<CampaignLoginConf.LoginInfo> login_infos { get; } = new List<CampaignLoginConf.LoginInfo>();
 
         [ProtoMember(2)]
         public string tips { get; set; } = "";
@@ -799,7 +799,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<CampaignTurnConf.ItemInfo> item_infos { get; } = new List<CampaignTurnConf.ItemInfo>();
+        public List<CampaignOnlineConf.ItemInfo> item_infos { get; } = new List<CampaignOnlineConf.ItemInfo>();
 
         [ProtoMember(2)]
         public string title { get; set; } = "";
@@ -819,6 +819,18 @@ namespace protocol
 
             [ProtoMember(2)]
             public string reward { get; set; } = "";
+
+            [ProtoMember(3)]
+            public string title { get; set; } = "";
+
+            [ProtoMember(4)]
+            public string deluxe_award { get; set; } = "";
+
+            [ProtoMember(5)]
+            public string free_award { get; set; } = "";
+
+            [ProtoMember(6)]
+            public int index { get; set; }
         }
 
     }
@@ -1001,7 +1013,7 @@ namespace protocol
         public List<CampaignTurnConf.PoolInfo> pool_infos { get; } = new List<CampaignTurnConf.PoolInfo>();
 
         [ProtoMember(5)]
-        public List<int> count_prize_info { get; } = new List<int>();
+        public List<CampaignTurnConf.CountPrizeInfo> count_prize_info { get; } = new List<CampaignTurnConf.CountPrizeInfo>();
 
         [ProtoMember(6)]
         public int store_id { get; set; }

@@ -92,7 +92,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int visited_challenges { get; set; }
+        public List<int> visited_challenges { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -491,6 +491,20 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class RunningHeroFreeBuddyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int hp_percent { get; set; }
+    }
+
+    [ProtoContract]
     public partial class RunningHeroInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -507,7 +521,7 @@ namespace protocol
         public List<RunningHeroPerfectCopy> perfect_copies { get; } = new List<RunningHeroPerfectCopy>();
 
         [ProtoMember(4)]
-        public int free_buddy_list { get; set; }
+        public List<RunningHeroFreeBuddyInfo> free_buddy_list { get; } = new List<RunningHeroFreeBuddyInfo>();
 
         [ProtoMember(5)]
         public int max_pass_difficult { get; set; }
@@ -583,6 +597,26 @@ namespace protocol
     }
 
     [ProtoContract]
+    public partial class WorldBossBossInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int high_rank { get; set; }
+
+        [ProtoMember(2)]
+        public int boss_id { get; set; }
+
+        [ProtoMember(3)]
+        public int boss_level { get; set; }
+
+        [ProtoMember(4)]
+        public int progress { get; set; }
+    }
+
+    [ProtoContract]
     public partial class WorldBossInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -593,7 +627,7 @@ namespace protocol
         public int buy_times { get; set; }
 
         [ProtoMember(2)]
-        public List<int> boss_list { get; } = new List<int>();
+        public List<WorldBossBossInfo> boss_list { get; } = new List<WorldBossBossInfo>();
 
         [ProtoMember(3)]
         public int max_buy_times { get; set; }

@@ -224,7 +224,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_attrs { get; set; }
+        public List<BuddyInfo> buddy_attrs { get; } = new List<BuddyInfo>();
 
         [ProtoMember(2)]
         public SkillDetailInfo buddy_skills { get; set; }
@@ -270,7 +270,7 @@ namespace protocol
         public HeroesWarScoreInfo heroes_war_score { get; set; }
 
         [ProtoMember(8)]
-        public List<TopSportsInfo> top_sports_info { get; } = new List<TopSportsInfo>();
+        public List<TopSportsScoreInfo> top_sports_info { get; } = new List<TopSportsScoreInfo>();
     }
 
     [ProtoContract]
@@ -366,23 +366,6 @@ namespace protocol
         public long reset_timestamp { get; set; }
 
         [ProtoMember(5)]
-        public int city_id { get; set; }
-    }
-
-    [ProtoContract]
-    public partial class CityInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public OwnerInfo owner { get; set; }
-
-        [ProtoMember(2)]
-        public bool marked { get; set; }
-
-        [ProtoMember(3)]
         public int city_id { get; set; }
     }
 
@@ -606,23 +589,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class MasterWuXingLuInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int level { get; set; }
-
-        [ProtoMember(2)]
-        public int star { get; set; }
-
-        [ProtoMember(3)]
-        public int template_id { get; set; }
-    }
-
-    [ProtoContract]
     public partial class match : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -704,29 +670,6 @@ namespace protocol
 
         }
 
-    }
-
-    [ProtoContract]
-    public partial class OwnerInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public string owner_name { get; set; } = "";
-
-        [ProtoMember(2)]
-        public string guild_name { get; set; } = "";
-
-        [ProtoMember(3)]
-        public List<int> buddy_list { get; } = new List<int>();
-
-        [ProtoMember(4)]
-        public PlayerProfile profile { get; set; }
-
-        [ProtoMember(5)]
-        public int fight_score { get; set; }
     }
 
     [ProtoContract]
@@ -873,20 +816,6 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class RunningHeroFreeBuddyInfo : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int template_id { get; set; }
-
-        [ProtoMember(2)]
-        public int hp_percent { get; set; }
-    }
-
-    [ProtoContract]
     public partial class ScoreInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
@@ -938,7 +867,7 @@ namespace protocol
         public List<int> product_groups { get; } = new List<int>();
 
         [ProtoMember(4)]
-        public List<int> products { get; } = new List<int>();
+        public List<ProductItem> products { get; } = new List<ProductItem>();
 
         [ProtoMember(5)]
         public string sub_name { get; set; } = "";
@@ -1002,23 +931,26 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class WorldBossBossInfo : IExtensible
+    public partial class TopSportsScoreInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int high_rank { get; set; }
+        public long player_id { get; set; }
 
         [ProtoMember(2)]
-        public int boss_id { get; set; }
+        public int tsports_score { get; set; }
 
         [ProtoMember(3)]
-        public int boss_level { get; set; }
+        public int rank { get; set; }
 
         [ProtoMember(4)]
-        public int progress { get; set; }
+        public int rank_chg { get; set; }
+
+        [ProtoMember(5)]
+        public int add_score { get; set; }
     }
 
     [ProtoContract]
@@ -1045,5 +977,16 @@ namespace protocol
 
         [ProtoMember(6)]
         public List<PrizeInfo> prizes { get; } = new List<PrizeInfo>();
+    }
+
+    [ProtoContract]
+    public partial class WuxingluInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int star { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace protocol
         public int copyallinfo { get; set; }
 
         [ProtoMember(2)]
-        public int unlock_animation_groups { get; set; }
+        public List<int> unlock_animation_groups { get; } = new List<int>();
 
         [ProtoMember(3)]
         public int group_pos { get; set; }

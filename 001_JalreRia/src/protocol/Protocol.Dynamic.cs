@@ -120,7 +120,7 @@ namespace protocol
         public int section { get; set; }
 
         [ProtoMember(2)]
-        public float currStar { get; set; }
+        public long currStar { get; set; }
 
         [ProtoMember(3)]
         public List<int> section_rewards { get; } = new List<int>();

@@ -223,7 +223,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int claimed_count_rewards { get; set; }
+        public List<int> claimed_count_rewards { get; } = new List<int>();
 
         [ProtoMember(3)]
         public PrizeShowItemInfo prize_show_item { get; set; }
@@ -520,7 +520,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int marked_cities { get; set; }
+        public List<int> marked_cities { get; } = new List<int>();
     }
 
     [ProtoContract]

@@ -220,7 +220,7 @@ namespace protocol
         public string heroes_war_info { get; set; } = "";
 
         [ProtoMember(2)]
-        public string city_info { get; set; } = "";
+        public List<CityInfo> city_info { get; } = new List<CityInfo>();
 
         [ProtoMember(3)]
         public PlayerProfile profile { get; set; }
@@ -248,7 +248,7 @@ namespace protocol
         public string heroes_war_info { get; set; } = "";
 
         [ProtoMember(2)]
-        public string city_info { get; set; } = "";
+        public List<CityInfo> city_info { get; } = new List<CityInfo>();
     }
 
     [ProtoContract]
@@ -295,7 +295,7 @@ namespace protocol
         public string heroes_war_info { get; set; } = "";
 
         [ProtoMember(3)]
-        public string city_info { get; set; } = "";
+        public List<CityInfo> city_info { get; } = new List<CityInfo>();
     }
 
     [ProtoContract]
@@ -320,6 +320,46 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
+        public int fight_score { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class CityInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public OwnerInfo owner { get; set; }
+
+        [ProtoMember(2)]
+        public bool marked { get; set; }
+
+        [ProtoMember(3)]
+        public int city_id { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class OwnerInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public string owner_name { get; set; } = "";
+
+        [ProtoMember(2)]
+        public string guild_name { get; set; } = "";
+
+        [ProtoMember(3)]
+        public List<int> buddy_list { get; } = new List<int>();
+
+        [ProtoMember(4)]
+        public PlayerProfile profile { get; set; }
+
+        [ProtoMember(5)]
         public int fight_score { get; set; }
     }
 }

@@ -409,7 +409,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int wuxinglu { get; set; }
+        public MasterWuXingLuInfo wuxinglu { get; set; }
     }
 
     [ProtoContract]
@@ -434,7 +434,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public WuxingluInfo wuxinglu { get; set; }
+        public MasterWuXingLuInfo wuxinglu { get; set; }
     }
 
     [ProtoContract]
@@ -683,14 +683,20 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class WuxingluInfo : IExtensible
+    public partial class MasterWuXingLuInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
+        public int level { get; set; }
+
+        [ProtoMember(2)]
         public int star { get; set; }
+
+        [ProtoMember(3)]
+        public int template_id { get; set; }
     }
 
     [ProtoContract]

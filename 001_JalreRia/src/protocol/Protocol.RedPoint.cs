@@ -20,6 +20,14 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> red_points { get; } = new List<int>();
+        public List<RedPoint> red_points { get; } = new List<RedPoint>();
+    }
+
+    [ProtoContract]
+    public partial class RedPoint : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
     }
 }
