@@ -590,4 +590,10 @@ namespace Tableload
         public CTblHeader() : base("Header") { }
         public Dictionary<int, StrucCTblHeader> m_hTblHeader { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblTower : CTable<StrucCTblTower>
+    {
+        public CTblTower() : base("Tower") { }
+        public Dictionary<int, StrucCTblTower> m_hTblTower { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

@@ -103,4 +103,5 @@ public partial class tablemgr
     public CTblPkSection g_oTblPkSection = new CTblPkSection();
     public CTblHalidomSpace g_oTblHalidomSpace = new CTblHalidomSpace();
     public CTblHeader g_oTblHeader = new CTblHeader();
+    public CTblTower g_oTblTower = new CTblTower();
 }
