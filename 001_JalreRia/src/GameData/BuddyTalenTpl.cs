@@ -10,6 +10,7 @@ namespace GameData
         public string strDesc = "";
         public string strAttr = "";
         public string strIcon = "";
+        public string strAtlas = "";
         /// <summary>The skill the talent adds, 0 for none.</summary>
         public int nNewSkillID;
 
@@ -24,6 +25,7 @@ namespace GameData
             strDesc = row.m_strDesc ?? "";
             strAttr = row.m_strAttr ?? "";
             strIcon = row.m_strIcon ?? "";
+            strAtlas = row.m_strAtlas ?? "";
             nNewSkillID = row.m_nNewSkillID;
         }
     }

@@ -51,5 +51,16 @@ namespace GameData
             item.m_strName = header.m_strName;
             return item;
         }
+
+        /// <summary>Every head picture as an item, by item id.</summary>
+        public List<ItemData> m_listHeader
+        {
+            get
+            {
+                List<int> ids = new List<int>(m_dicHeader.Keys);
+                ids.Sort();
+                return ids.ConvertAll(id => GetItemDataByID(id));
+            }
+        }
     }
 }

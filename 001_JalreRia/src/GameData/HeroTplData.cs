@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Tableload;
 
 namespace GameData
@@ -17,6 +18,10 @@ namespace GameData
         public int nNormzalviNiace;
         public int m_DefaultAvatar;
         public int nHetiSkill;
+        /// <summary>The head pictures of the character, ';' between them.</summary>
+        public string strCharactHead = "";
+        /// <summary>HP percent at which a boss changes stage, to the action of that stage.</summary>
+        public Dictionary<int, int> stageActionDict = new Dictionary<int, int>();
 
         public EntityTplData()
         {
@@ -35,6 +40,8 @@ namespace GameData
             nNormzalviNiace = row.m_nNormalDefence;
             m_DefaultAvatar = row.m_nDefaultAvatar;
             nHetiSkill = row.m_nSkillHeti;
+            strCharactHead = row.m_strCharactHead ?? "";
+            stageActionDict = EquipTplData.AttrDic(row.m_strStageAction);
         }
     }
 

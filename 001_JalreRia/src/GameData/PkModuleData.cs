@@ -46,5 +46,12 @@ namespace GameData
             list.Sort((a, b) => a.sectionID.CompareTo(b.sectionID));
             return list;
         }
+
+        /// <summary>The name key of the section, or "".</summary>
+        public string GetSectionName(int sectionId)
+        {
+            SectionUnitInfo info = GetSectionInfo(sectionId);
+            return info == null ? "" : info.name;
+        }
     }
 }

@@ -151,5 +151,23 @@ namespace GameData
             StrucCTblCopy copy = tablemgr.Instance.g_oTblCopy.Get(copyId);
             return copy == null ? "" : DataLayer.Instance.languageData.GetLanguageText(copy.m_strLanguageTitle);
         }
+
+        /// <summary>The copy of the offline arena (the first copy of the first AsyncBattle group) and its group; 0 and 0 when there is none.</summary>
+        public bool GetOfflinePkCopyID(out int copyId, out int groupId)
+        {
+            copyId = 0;
+            groupId = 0;
+            foreach (int id in GetGroupIDByTypeID((int)eGroupType.AsyncBattle))
+            {
+                int[] copies = GetTblCopyByGroupId(id);
+                if (copies.Length > 0)
+                {
+                    copyId = copies[0];
+                    groupId = id;
+                    return true;
+                }
+            }
+            return false;
+        }
     }
 }

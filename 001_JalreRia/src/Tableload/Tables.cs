@@ -596,4 +596,10 @@ namespace Tableload
         public CTblTower() : base("Tower") { }
         public Dictionary<int, StrucCTblTower> m_hTblTower { get { EnsureLoaded(); return m_hRows; } }
     }
+
+    public partial class CTblBuff : CTable<StrucCTblBuff>
+    {
+        public CTblBuff() : base("Buff") { }
+        public Dictionary<int, StrucCTblBuff> m_hTblBuff { get { EnsureLoaded(); return m_hRows; } }
+    }
 }

@@ -104,4 +104,5 @@ public partial class tablemgr
     public CTblHalidomSpace g_oTblHalidomSpace = new CTblHalidomSpace();
     public CTblHeader g_oTblHeader = new CTblHeader();
     public CTblTower g_oTblTower = new CTblTower();
+    public CTblBuff g_oTblBuff = new CTblBuff();
 }

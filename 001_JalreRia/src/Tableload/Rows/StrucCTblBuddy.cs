@@ -16,5 +16,7 @@ namespace Tableload
         public string m_strIcon;
         public string m_strName;
         public int m_nSkillHeti;
+        public string m_strCharactHead;
+        public string m_strStageAction;
     }
 }

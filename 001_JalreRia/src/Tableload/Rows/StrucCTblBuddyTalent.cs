@@ -9,5 +9,6 @@ namespace Tableload
         public string m_strAttr;
         public string m_strIcon;
         public int m_nNewSkillID;
+        public string m_strAtlas;
     }
 }
