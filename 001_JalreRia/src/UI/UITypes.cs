@@ -36,21 +36,6 @@ namespace JalreRia
         /// <summary>The asset's preload flag: the view is built in InitializeAfterMain.</summary>
         public bool bReload;
     }
-
-    /// <summary>
-    /// Direction of a message through the message pipes.
-    /// </summary>
-    public enum MsgDispatchDir
-    {
-        /// <summary>Only the pipe it is given to.</summary>
-        local = 0,
-        /// <summary>The pipe and every pipe plugged into it, down the tree.</summary>
-        DirTypeDown,
-        /// <summary>The pipe and its children, as DirTypeDown.</summary>
-        MChild,
-        /// <summary>The pipe and then its parents, back up to the root.</summary>
-        BACK,
-    }
 }
 
 namespace GameData
