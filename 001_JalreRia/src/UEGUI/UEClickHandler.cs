@@ -45,6 +45,17 @@ namespace UEGUI
             Fire(eventData);
         }
 
+        /// <summary>The scene's event system (a UI scene has one; it is made when missing).</summary>
+        private static EventSystem CurrentEventSystem()
+        {
+            if (EventSystem.current == null)
+            {
+                GameObject go = new GameObject("EventSystem");
+                go.AddComponent<EventSystem>();
+            }
+            return EventSystem.current;
+        }
+
         /// <summary>A node whose graphic takes no raycasts lets taps through.</summary>
         private bool TakesTaps()
         {
@@ -61,11 +72,16 @@ namespace UEGUI
             {
                 return;
             }
-            if (eventData == null)
+            if (eventData != null)
             {
-                eventData = new PointerEventData(EventSystem.current);
+                eventData.selectedObject = gameObject;
             }
-            eventData.selectedObject = gameObject;
+            // an event without an event system can't name the node: a fresh one does
+            if (eventData == null || eventData.selectedObject != gameObject)
+            {
+                eventData = new PointerEventData(CurrentEventSystem());
+                eventData.selectedObject = gameObject;
+            }
             if (clickEvent != null)
             {
                 clickEvent.Invoke(eventData);
