@@ -103,4 +103,6 @@ public partial class tablemgr
     public CTblPkSection g_oTblPkSection = new CTblPkSection();
     public CTblHalidomSpace g_oTblHalidomSpace = new CTblHalidomSpace();
     public CTblHeader g_oTblHeader = new CTblHeader();
+    public CTblTower g_oTblTower = new CTblTower();
+    public CTblBuff g_oTblBuff = new CTblBuff();
 }
