@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+
+namespace GameData
+{
+    /// <summary>
+    /// Values that the server may change while the game is out ("hot" settings): read first from
+    /// Data/settings/hotmisc.json (name to value), then replaced by what the server sends.
+    /// </summary>
+    public partial class GameHotMiscManager
+    {
+        static GameHotMiscManager s_instance;
+
+        public static GameHotMiscManager Instance()
+        {
+            return s_instance ?? (s_instance = new GameHotMiscManager());
+        }
+
+        Dictionary<string, string> m_dicValues;
+
+        Dictionary<string, string> Values
+        {
+            get { return m_dicValues ?? (m_dicValues = SettingsFile.Read<Dictionary<string, string>>("hotmisc")); }
+        }
+
+        /// <summary>Sets a value as the server sent it.</summary>
+        public void SetHotMiscValue(GameHotMiscType type, string value)
+        {
+            Values[type.ToString()] = value ?? "";
+        }
+
+        /// <summary>The value, or "" when it has none.</summary>
+        public string GetHotMiscStringValue(GameHotMiscType type)
+        {
+            string value;
+            return Values.TryGetValue(type.ToString(), out value) ? value : "";
+        }
+
+        /// <summary>The value as a number, 0 when it has none or is not a number.</summary>
+        public int GetHotMiscIntValue(GameHotMiscType type)
+        {
+            int value;
+            return int.TryParse(GetHotMiscStringValue(type), out value) ? value : 0;
+        }
+    }
+}
