@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using LSCore;
 using GameData;
 
 namespace JalreRia

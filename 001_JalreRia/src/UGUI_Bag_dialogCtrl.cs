@@ -8,7 +8,6 @@ using GameModel;
 using ProtoBuf;
 using protocol;
 using GameData;
-using table;
 
 namespace JalreRia
 {

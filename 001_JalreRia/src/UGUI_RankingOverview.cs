@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Global;
-using GFrame;
 using GameData;
 using GameModel;
 using protocol;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using GCGame;
 using PCustomDataType = protocol.PCustomDataType;
 using GameData;
 using DG.Tweening;

@@ -2,7 +2,6 @@ using UnityEngine;
 using GameData;
 using DG;
 using protocol;
-using Framework;
 
 namespace JalreRia
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using GameData;
 using DG;
 using protocol;
-using Framework;
 using Tableload;
 
 namespace JalreRia

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UELib;
 using DG.Tweening;
 using UEGUI;
 using UnityEngine.UI;

@@ -1,6 +1,4 @@
 using UnityEngine.Events;
-using GFrame;
-using GFrame.GUI;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Events;
 using GameModel;
-using LSCore;
 using UEGUI;
 using BattleLogic;
 using UnityEngine.UI;

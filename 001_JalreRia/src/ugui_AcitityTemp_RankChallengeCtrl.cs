@@ -8,7 +8,6 @@ using System;
 using GameData;
 using protocol;
 using BattleLogic;
-using webrpc;
 using JalreRia;
 
 namespace JalreRia
