@@ -1,3 +1,4 @@
+using GameModel;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;

@@ -1,3 +1,4 @@
+using GameModel;
 using UEGUI;
 using GameData;
 using protocol;

@@ -351,11 +351,11 @@ namespace JalreRia
         /// This reads from ModelLayer on every access instead of caching, so it always returns the
         /// instance ModelLayer currently holds.
         /// </summary>
-        private JalreRia.GameModel.TSportsModel mTSportsData
+        private global::GameModel.TSportsModel mTSportsData
         {
             get
             {
-                return JalreRia.GameModel.ModelLayer.Instance.tsportsModel;
+                return global::GameModel.ModelLayer.Instance.tsportsModel;
             }
         }
     }

@@ -10,7 +10,7 @@ namespace JalreRia
 {
 	public class UGUI_battlePass_mainReward : UE_battlePass_mainReward
 	{
-		private global::JalreRia.GameModel.BattlePassData battlePassData
+		private global::GameModel.BattlePassData battlePassData
 		{
 			get
 			{
@@ -18,7 +18,7 @@ namespace JalreRia
 			}
 		}
 
-		private global::JalreRia.GameModel.DirectBuyModel directBuyModel
+		private global::GameModel.DirectBuyModel directBuyModel
 		{
 			get
 			{

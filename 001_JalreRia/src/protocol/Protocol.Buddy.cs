@@ -44,7 +44,7 @@ namespace protocol
         public long guid { get; set; }
 
         [ProtoMember(3)]
-        public int buddy_attrs { get; set; }
+        public List<AttrItem> buddy_attrs { get; } = new List<AttrItem>();
 
         [ProtoMember(4)]
         public SkillDetailInfo buddy_skills { get; set; }
@@ -294,7 +294,7 @@ namespace protocol
         public List<long> new_guid { get; } = new List<long>();
 
         [ProtoMember(2)]
-        public int buddy_attrs { get; set; }
+        public List<BuddyInfo> buddy_attrs { get; } = new List<BuddyInfo>();
 
         [ProtoMember(3)]
         public int buddy_fight { get; set; }

@@ -92,7 +92,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int visited_challenges { get; set; }
+        public List<int> visited_challenges { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -330,7 +330,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_list { get; set; }
+        public List<RunningHeroBuddyInfo> buddy_list { get; } = new List<RunningHeroBuddyInfo>();
     }
 
     [ProtoContract]

@@ -220,7 +220,7 @@ namespace protocol
         public string heroes_war_info { get; set; } = "";
 
         [ProtoMember(2)]
-        public string city_info { get; set; } = "";
+        public List<CityInfo> city_info { get; } = new List<CityInfo>();
 
         [ProtoMember(3)]
         public PlayerProfile profile { get; set; }
@@ -248,7 +248,7 @@ namespace protocol
         public string heroes_war_info { get; set; } = "";
 
         [ProtoMember(2)]
-        public string city_info { get; set; } = "";
+        public List<CityInfo> city_info { get; } = new List<CityInfo>();
     }
 
     [ProtoContract]
@@ -295,7 +295,7 @@ namespace protocol
         public string heroes_war_info { get; set; } = "";
 
         [ProtoMember(3)]
-        public string city_info { get; set; } = "";
+        public List<CityInfo> city_info { get; } = new List<CityInfo>();
     }
 
     [ProtoContract]

@@ -409,7 +409,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int wuxinglu { get; set; }
+        public MasterWuXingLuInfo wuxinglu { get; set; }
     }
 
     [ProtoContract]
@@ -434,7 +434,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public WuxingluInfo wuxinglu { get; set; }
+        public MasterWuXingLuInfo wuxinglu { get; set; }
     }
 
     [ProtoContract]

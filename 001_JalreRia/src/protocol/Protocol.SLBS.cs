@@ -176,6 +176,6 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int system_ids { get; set; }
+        public List<int> system_ids { get; } = new List<int>();
     }
 }
