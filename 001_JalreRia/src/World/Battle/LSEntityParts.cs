@@ -163,6 +163,12 @@ namespace BattleLogic
         {
             return buffTempData.strDes;
         }
+
+        /// <summary>the buff's icon is shown in place of another's</summary>
+        public bool iconBeReplace
+        {
+            get { return buffTempData.bIconBeReplace; }
+        }
     }
 
     /// <summary>the energy a unit collects for its team skill, in stages</summary>
