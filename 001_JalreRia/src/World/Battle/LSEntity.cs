@@ -213,7 +213,8 @@ namespace BattleLogic
     public partial class LSBehaviorComponentData
     {
         public bool IsInExplore;
-        public int BeHitState;
+        /// <summary>the unit is being hit (it can't act)</summary>
+        public bool BeHitState;
     }
 
     /// <summary>the auto fight switch and the commands it sent</summary>
@@ -227,6 +228,11 @@ namespace BattleLogic
             m_sentCmds.Add(op);
         }
     }
+}
+
+namespace GameData
+{
+    using JalreRia;
 
     /// <summary>an input sent to the fight (type, input id, key press, the hero a swap goes to)</summary>
     public struct Command

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GameData;
 
 namespace BattleLogic
 {
@@ -16,7 +17,7 @@ namespace BattleLogic
         public bool bVideoSaved;
 
         /// <summary>an input for the next frame; ignored while the fight takes no input</summary>
-        public void InputCommand(Command command, bool bLocal, bool bFromServer, bool bReplay)
+        public void InputCommand(Command command, bool bLocal = true, bool bFromServer = false, bool bReplay = false)
         {
             if (Game != null && !Game.EnableInputCommand)
                 return;
