@@ -44,7 +44,7 @@ namespace protocol
         public long guid { get; set; }
 
         [ProtoMember(3)]
-        public List<BuddyInfo> buddy_attrs { get; } = new List<BuddyInfo>();
+        public List<AttrItem> buddy_attrs { get; } = new List<AttrItem>();
 
         [ProtoMember(4)]
         public SkillDetailInfo buddy_skills { get; set; }
