@@ -563,7 +563,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<CampaignTaskConf.TaskInfo> task_infos { get; } = new List<CampaignTaskConf.TaskInfo>();
+        public List<CampaignChallengeConf.TaskInfo> task_infos { get; } = new List<CampaignChallengeConf.TaskInfo>();
 
         [ProtoMember(2)]
         public List<CampaignChallengeConf.LevelInfo> level_infos { get; } = new List<CampaignChallengeConf.LevelInfo>();
@@ -622,6 +622,9 @@ namespace protocol
 
             [ProtoMember(6)]
             public string task_jump { get; set; } = "";
+
+            [ProtoMember(7)]
+            public int day { get; set; }
         }
 
     }
@@ -677,7 +680,7 @@ namespace protocol
         public int buy_type { get; set; }
 
         [ProtoMember(4)]
-        public List<CampaignOnlineConf.ItemInfo> item_infos { get; } = new List<CampaignOnlineConf.ItemInfo>();
+        public List<CampaignFundConf.ItemInfo> item_infos { get; } = new List<CampaignFundConf.ItemInfo>();
 
         [ProtoMember(5)]
         public string picture { get; set; } = "";
