@@ -1,3 +1,4 @@
+using GameModel;
 using DG.Tweening;
 using GameData;
 using Global;

@@ -1,3 +1,4 @@
+using GameModel;
 using System.Collections.Generic;
 using UnityEngine;
 using Tableload;

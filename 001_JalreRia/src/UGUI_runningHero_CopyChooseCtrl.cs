@@ -1,3 +1,4 @@
+using GameModel;
 using System;
 using UnityEngine;
 using protocol;
