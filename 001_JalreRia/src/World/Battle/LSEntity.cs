@@ -54,7 +54,7 @@ namespace BattleLogic
     /// </summary>
     public partial class LSEntity : JalreRia.EntityBase
     {
-        public ulong PlayerGUID;
+        public long PlayerGUID;
         public int BuddyID;
         public bool IsRobot;
         public LSAttribute Attribute = new LSAttribute();

@@ -99,7 +99,7 @@ namespace BattleLogic
     /// <summary>a side's team: its units in order</summary>
     public partial class LSPlayerTeam
     {
-        public ulong PlayerGuid;
+        public long PlayerGuid;
         public string PlayerName = "";
         public int SeatIndex;
         public List<LSEntity> Members = new List<LSEntity>();
@@ -179,11 +179,11 @@ namespace BattleLogic
         }
 
         private readonly Dictionary<string, long> m_damage = new Dictionary<string, long>();
-        private readonly Dictionary<ulong, ScoreParam> m_scores = new Dictionary<ulong, ScoreParam>();
+        private readonly Dictionary<long, ScoreParam> m_scores = new Dictionary<long, ScoreParam>();
         private bool m_bRecordHit;
         private int m_hitSuccess;
 
-        public void AddEntityDamage(ulong playerGuid, int buddyId, long damage)
+        public void AddEntityDamage(long playerGuid, int buddyId, long damage)
         {
             string key = playerGuid + ":" + buddyId;
             long n;
@@ -194,14 +194,14 @@ namespace BattleLogic
                 m_hitSuccess++;
         }
 
-        public long GetEntityDamage(ulong playerGuid, int buddyId)
+        public long GetEntityDamage(long playerGuid, int buddyId)
         {
             long n;
             m_damage.TryGetValue(playerGuid + ":" + buddyId, out n);
             return n;
         }
 
-        public ScoreParam GetScoreParamByGuid(ulong playerGuid)
+        public ScoreParam GetScoreParamByGuid(long playerGuid)
         {
             ScoreParam p;
             if (!m_scores.TryGetValue(playerGuid, out p))

@@ -40,7 +40,7 @@ namespace BattleLogic
     public partial class LSGameInput
     {
         public List<int> m_keySkills = new List<int>();
-        public ulong m_selectNextMagicPlayer;
+        public long m_selectNextMagicPlayer;
 
         public void OnUIKeySkill(int inputId, bool isKeyPress = true)
         {
@@ -48,7 +48,7 @@ namespace BattleLogic
                 m_keySkills.Add(inputId);
         }
 
-        public void OnUIPlayerClickSelectNextMagic(ulong playerGuid)
+        public void OnUIPlayerClickSelectNextMagic(long playerGuid)
         {
             m_selectNextMagicPlayer = playerGuid;
         }

@@ -271,7 +271,7 @@ namespace GameData
 
     public partial class LSLocalPlayerSeedData
     {
-        public ulong playerGuid;
+        public long playerGuid;
         public string sNickName = "";
         /// <summary>the side (PlayerType) and whether the player is a robot (1)</summary>
         public int camp;
