@@ -330,7 +330,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_list { get; set; }
+        public List<RunningHeroBuddyInfo> buddy_list { get; } = new List<RunningHeroBuddyInfo>();
     }
 
     [ProtoContract]
