@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using GameServer;
 using net.Controller;
@@ -10,26 +11,20 @@ namespace JalreRia.Tests
 {
     public class NetTests
     {
-        const string SeedJson = @"{
-            ""responses"": { ""C2SMatrixGetResponse"": { ""base_matrix_id"": 7 } },
-            ""errors"": { ""C2SCheckLoginResponse"": { ""code"": 4923, ""info"": ""banned"" } },
-            ""serverList"": [ { ""strId"": ""3"", ""strDes"": ""Local"", ""nZoneId"": 3, ""ServerStatus"": 5, ""bRecommend"": true } ]
-        }";
-
         // Pumps frames (RpcNet.Update, as the start class does each frame) until done or 5 s.
-        static void Pump(Func<bool> done)
+        static void Pump(Func<bool> done, int ms = 5000)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 5000)
+            while (!done() && sw.ElapsedMilliseconds < ms)
             {
                 RpcNet.Instance.Update();
                 System.Threading.Thread.Sleep(5);
             }
         }
 
-        static StandInServer StartAndConnect()
+        static StandInServer StartAndConnect(string seedJson)
         {
-            StandInServer server = new StandInServer(Seed.Parse(SeedJson), 0, 0);
+            StandInServer server = new StandInServer(Seed.Parse(seedJson), 0, 0);
             server.Start();
             bool up = false;
             Action<ServerType> onUp = t => up = true;
@@ -41,61 +36,60 @@ namespace JalreRia.Tests
             return server;
         }
 
-        [Fact]
-        public void RequestReachesStandInAndCallbackGetsSeededResponse()
+        // Runs the first-commit gift dialog's useItem against a stand-in seeded with seedJson and
+        // returns the dialogs it asks to open and to close.
+        static (string open, object arg, string close) UseGiftItem(string seedJson)
         {
-            StandInServer server = StartAndConnect();
+            StandInServer server = StartAndConnect(seedJson);
+            string opened = null, closed = null;
+            object openArg = null;
+            Callback<string, object> onOpen = (name, arg) => { opened = name; openArg = arg; };
+            Callback<string> onClose = name => closed = name;
+            Global.Messenger.AddListener<string, object>(Global.DgMsgID.eOpenDialog, onOpen);
+            Global.Messenger.AddListener<string>(Global.DgMsgID.eCloseDialog, onClose);
             try
             {
-                IExtensible gotReq = null, gotResp = null, gotErr = null;
-                bool called = false;
-                // as UGUI_ugui_pvpRankMainCtrl.GetMatrix sends it
-                C2SMatrixGetRequest requestMatrix = new C2SMatrixGetRequest();
-                requestMatrix.type = 1;
-                RpcNet.stubMatrixS.GetMatrix(RpcNet.Instance.SetCallBack((q, r, e) => { called = true; gotReq = q; gotResp = r; gotErr = e; }), requestMatrix);
-                Assert.False(called); // answers come only on a frame of the main loop
-                Pump(() => called);
-                Assert.Same(requestMatrix, gotReq);
-                Assert.Null(gotErr);
-                Assert.Equal(7, ((C2SMatrixGetResponse)gotResp).base_matrix_id);
+                new UGUI_bag_chooseGiftDialogCtrl().useItem(new Item { item_id = 301 }, 1, new Dictionary<int, int> { { 0, 1 } });
+                Assert.Null(opened); // answers come only on a frame of the main loop
+                Pump(() => opened != null || closed != null);
+                Pump(() => closed != null, 100);
+                return (opened, openArg, closed);
             }
             finally
             {
+                Global.Messenger.RemoveListener<string, object>(Global.DgMsgID.eOpenDialog, onOpen);
+                Global.Messenger.RemoveListener<string>(Global.DgMsgID.eCloseDialog, onClose);
                 RpcNet.Instance.Close();
                 server.Stop();
             }
         }
 
         [Fact]
-        public void SeededErrorReachesCallbackAsError()
+        public void ControllerRequestGetsSeededResponseFromStandIn()
         {
-            StandInServer server = StartAndConnect();
-            try
-            {
-                IExtensible gotResp = null, gotErr = null;
-                bool called = false;
-                C2SCheckLoginRequest request = new C2SCheckLoginRequest();
-                RpcNet.stubSLBS.CheckLogin(RpcNet.Instance.SetCallBack((q, r, e) => { called = true; gotResp = r; gotErr = e; }), request);
-                Pump(() => called);
-                Assert.Null(gotResp);
-                Error e2 = (Error)gotErr;
-                Assert.Equal(4923, e2.code);
-                Assert.Equal("banned", e2.info);
-            }
-            finally
-            {
-                RpcNet.Instance.Close();
-                server.Stop();
-            }
+            var r = UseGiftItem(@"{ ""responses"": { ""C2SItemUseResponse"": { ""prize_show_item"": [ { ""item_id"": 5, ""count"": 2 } ] } } }");
+            Assert.Equal("UE_Common_ItemDialogCtrl", r.open);
+            List<PrizeShowItem> prizes = (List<PrizeShowItem>)((object[])r.arg)[0];
+            Assert.Equal(5, prizes[0].item_id);
+            Assert.Equal(2, prizes[0].count);
+            Assert.Equal("UGUI_bag_chooseGiftDialogCtrl", r.close);
         }
-    
+
+        [Fact]
+        public void SeededErrorReachesControllerAsError()
+        {
+            var r = UseGiftItem(@"{ ""errors"": { ""C2SItemUseResponse"": { ""code"": 4923, ""info"": ""banned"" } } }");
+            Assert.Equal("UGUI_Prompt_TipsCtrl", r.open);
+            Assert.Equal(4923, r.arg);
+            Assert.Null(r.close);
+        }
 
         [Fact]
         public void ServerListComesOverHttpAndPicksTheServer()
         {
             int httpPort;
             using (var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0)) { l.Start(); httpPort = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop(); }
-            StandInServer server = new StandInServer(Seed.Parse(SeedJson), 0, httpPort);
+            StandInServer server = new StandInServer(Seed.Parse(@"{ ""serverList"": [ { ""strId"": ""3"", ""strDes"": ""Local"", ""nZoneId"": 3, ""ServerStatus"": 5, ""bRecommend"": true } ] }"), 0, httpPort);
             server.Start();
             string oldUrl = net.NetSettings.Load().serverListUrl;
             net.NetSettings.Load().serverListUrl = "http://127.0.0.1:" + httpPort + "/serverlist";
