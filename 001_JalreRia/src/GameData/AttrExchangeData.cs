@@ -56,5 +56,11 @@ namespace GameData
         {
             return GetAttrValueView(attrId, (long)System.Math.Round(value), bPlus);
         }
+
+        /// <summary>What a value of the attribute is a fraction of: 10000 for a percent attribute (1/100 of a percent), else 1.</summary>
+        public int GetAttrRatioBase(AttrID attrId)
+        {
+            return IsSpecValuableAttr((int)attrId) ? 10000 : 1;
+        }
     }
 }

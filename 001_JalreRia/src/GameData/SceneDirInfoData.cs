@@ -26,12 +26,17 @@ namespace GameData
         public string strCopyName = "";
     }
 
-    /// <summary>A copy group (a chapter): its name, kind and copies by copy id.</summary>
-    public partial class sGroupInfo
+    /// <summary>The title of a copy group as the copy screens show it.</summary>
+    public partial class stUIGroupDesInfo
     {
         public int nGroupID;
-        public int nGroupType;
         public string strGroupName = "";
+    }
+
+    /// <summary>A copy group (a chapter): its name, kind and copies by copy id.</summary>
+    public partial class sGroupInfo : stUIGroupDesInfo
+    {
+        public int nGroupType;
         public Dictionary<int, sCopyInfo> dictAllCopy = new Dictionary<int, sCopyInfo>();
     }
 
