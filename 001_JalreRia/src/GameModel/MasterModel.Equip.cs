@@ -7,6 +7,8 @@ namespace GameModel
     public partial class MasterModel
     {
         public Dictionary<int, MasterEquipData> m_DicMasterEquips = new Dictionary<int, MasterEquipData>();
+        // the attributes all equipments give together: attribute id to value
+        public Dictionary<int, int> m_DicEquipAttr = new Dictionary<int, int>();
 
         /// <summary>Takes the equipments of the equip responses, keyed by their equip position.</summary>
         public void UpdateEquip(List<MasterEquipInfo> equipInfos)
@@ -17,6 +19,12 @@ namespace GameModel
             {
                 if (info == null)
                     continue;
+                if (info.equip_prop_info != null)
+                {
+                    m_DicEquipAttr.Clear();
+                    foreach (MasterInfo.Prop p in info.equip_prop_info.prop_list)
+                        m_DicEquipAttr[p.id] = p.value;
+                }
                 foreach (MasterInfo.Equip e in info.equip_list)
                 {
                     if (e == null || e.template_id == 0)
