@@ -41,5 +41,16 @@ namespace GameModel
             }
             return info;
         }
+    
+
+        /// <summary>
+        /// Whether the talisman stands at a star boundary: its level reached the level cap of its
+        /// star, so its next step is a star rise, not a level rise.
+        /// </summary>
+        public bool IsUpStar(FiveElements ele, int level, int star)
+        {
+            Tableload.StrucCTblMasterWuXingLuStar row = DataLayer.Instance.fiveEleTalismanData.GetWuxingStarInfo(ele, star);
+            return row != null && level >= row.m_nLevelMax;
+        }
     }
 }
