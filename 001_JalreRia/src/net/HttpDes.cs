@@ -22,6 +22,14 @@ namespace net
         StandByArea = 2,    // recommended servers
     }
 
+    /// <summary>The tabs of the server list: recommended servers, a page of all servers, the account's servers.</summary>
+    public enum eServerListTabType
+    {
+        Newest = 0,
+        Ongoing = 1,
+        Mine = 2,
+    }
+
     /// <summary>One entry of the server list.</summary>
     public partial class HttpDes
     {
