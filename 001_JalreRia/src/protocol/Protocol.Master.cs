@@ -683,14 +683,20 @@ namespace protocol
     }
 
     [ProtoContract]
-    public partial class WuxingluInfo : IExtensible
+    public partial class MasterWuXingLuInfo : IExtensible
     {
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
+        public int level { get; set; }
+
+        [ProtoMember(2)]
         public int star { get; set; }
+
+        [ProtoMember(3)]
+        public int template_id { get; set; }
     }
 
     [ProtoContract]

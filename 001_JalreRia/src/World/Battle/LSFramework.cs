@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GameData;
 
 namespace BattleLogic
 {
@@ -16,7 +17,7 @@ namespace BattleLogic
         public bool bVideoSaved;
 
         /// <summary>an input for the next frame; ignored while the fight takes no input</summary>
-        public void InputCommand(Command command, bool bLocal, bool bFromServer, bool bReplay)
+        public void InputCommand(Command command, bool bLocal = true, bool bFromServer = false, bool bReplay = false)
         {
             if (Game != null && !Game.EnableInputCommand)
                 return;
@@ -39,7 +40,7 @@ namespace BattleLogic
     public partial class LSGameInput
     {
         public List<int> m_keySkills = new List<int>();
-        public ulong m_selectNextMagicPlayer;
+        public long m_selectNextMagicPlayer;
 
         public void OnUIKeySkill(int inputId, bool isKeyPress = true)
         {
@@ -47,7 +48,7 @@ namespace BattleLogic
                 m_keySkills.Add(inputId);
         }
 
-        public void OnUIPlayerClickSelectNextMagic(ulong playerGuid)
+        public void OnUIPlayerClickSelectNextMagic(long playerGuid)
         {
             m_selectNextMagicPlayer = playerGuid;
         }
