@@ -122,6 +122,7 @@ namespace JalreRia
             if (CurLSGame != null)
                 CurLSGame.Tick();
             m_CityGame.Update();
+            TimerManager.GetInstance().Update(UnityEngine.Time.deltaTime);
             WwiseManager.Instance.Update();
             LSSingleton<AudioManager>.Instance.Update();
         }
