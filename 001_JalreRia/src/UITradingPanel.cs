@@ -36,7 +36,7 @@ namespace JalreRia
         {
             // Closing is requested by broadcasting the close-page message naming "UITradingCtrl",
             // not by hiding this panel directly.
-            global::Global.Messenger.Broadcast<string>(global::DgMsgID.UI_CLOSE_PAGE, "UITradingCtrl");
+            global::Global.Messenger.Broadcast<string>(global::Global.DgMsgID.UI_CLOSE_PAGE, "UITradingCtrl");
         }
     }
 }

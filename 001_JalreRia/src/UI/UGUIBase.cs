@@ -11,6 +11,18 @@ namespace JalreRia
     public partial class UGUIBase : UIBase
     {
         private bool m_bCreated;
+        private UEGUI.UEPage m_page;
+
+        /// <summary>The page component on the view's root, null while it has none.</summary>
+        public UEGUI.UEPage page
+        {
+            get
+            {
+                if (m_page == null && m_uiTrans != null)
+                    m_page = m_uiTrans.GetComponent<UEGUI.UEPage>();
+                return m_page;
+            }
+        }
 
         public override bool Create()
         {

@@ -14,6 +14,12 @@ namespace JalreRia
         public UIController m_ctrl;
         public UISystem m_system;
 
+        /// <summary>The key of this view's controller in the UI system; empty without one.</summary>
+        public string strCtrl
+        {
+            get { return m_ctrl != null ? m_ctrl.strCtrl : ""; }
+        }
+
         /// <summary>The asset id whose prefab this view is made of.</summary>
         public string strAssetID { get; set; }
 
