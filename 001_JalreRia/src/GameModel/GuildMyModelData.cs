@@ -40,6 +40,11 @@ namespace GameModel
         public int nTrainLevel;
     }
 
+    /// <summary>A guild exercise skill: one the player trains himself.</summary>
+    public partial class GuildExerciseSkillNode : GuildSkillNode
+    {
+    }
+
     /// <summary>
     /// The player's own guild: whether the player has one, its detail and members, the skills, the
     /// donations of the day and the rewards of the donation counts claimed.
@@ -51,7 +56,7 @@ namespace GameModel
 
         public GuildDetailData _DetailInfo = new GuildDetailData();
         public List<GuildSkillNode> _GuildSkillList = new List<GuildSkillNode>();
-        public List<GuildSkillNode> _GuildExerciseSkillList = new List<GuildSkillNode>();
+        public List<GuildExerciseSkillNode> _GuildExerciseSkillList = new List<GuildExerciseSkillNode>();
         /// <summary>Donations made in the guild today.</summary>
         public int _GuildDonateCounts;
         /// <summary>Donation count rewards claimed.</summary>
@@ -61,7 +66,7 @@ namespace GameModel
         public int _QuitTimes;
         public long _LastQuitTimestamp;
 
-        public GuildSkillNode GetGuildExerciseSkillNodeById(int id)
+        public GuildExerciseSkillNode GetGuildExerciseSkillNodeById(int id)
         {
             return _GuildExerciseSkillList.Find(n => n.nId == id);
         }
