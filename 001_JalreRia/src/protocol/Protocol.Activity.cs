@@ -224,7 +224,7 @@ namespace protocol
         public List<RewardInfo> daily_reward { get; } = new List<RewardInfo>();
 
         [ProtoMember(12)]
-        public List<int> reward_total { get; } = new List<int>();
+        public List<ItemCountInfo> reward_total { get; } = new List<ItemCountInfo>();
 
         [ProtoMember(13)]
         public long expire_time { get; set; }

@@ -48,6 +48,9 @@ namespace protocol
 
         [ProtoMember(4)]
         public SkillDetailInfo buddy_skills { get; set; }
+
+        [ProtoMember(5)]
+        public int star { get; set; }
     }
 
     [ProtoContract]

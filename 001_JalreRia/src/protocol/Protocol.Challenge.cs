@@ -530,7 +530,7 @@ namespace protocol
         public List<RunningHeroPerfectArea> perfect_area { get; } = new List<RunningHeroPerfectArea>();
 
         [ProtoMember(7)]
-        public List<int> buddy_list { get; } = new List<int>();
+        public List<RunningHeroBuddyInfo> buddy_list { get; } = new List<RunningHeroBuddyInfo>();
 
         [ProtoMember(8)]
         public long last_times_recover_time { get; set; }

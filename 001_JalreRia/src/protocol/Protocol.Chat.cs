@@ -57,7 +57,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> language_items { get; } = new List<int>();
+        public List<LanguageItem> language_items { get; } = new List<LanguageItem>();
     }
 
     [ProtoContract]

@@ -716,7 +716,7 @@ namespace protocol
         public string product_name { get; set; } = "";
 
         [ProtoMember(4)]
-        public List<int> price { get; } = new List<int>();
+        public List<ItemCountInfo> price { get; } = new List<ItemCountInfo>();
 
         [ProtoMember(5)]
         public int mall_id { get; set; }
@@ -864,7 +864,7 @@ namespace protocol
         public long end_time { get; set; }
 
         [ProtoMember(3)]
-        public List<int> product_groups { get; } = new List<int>();
+        public List<ProductGroupInfo> product_groups { get; } = new List<ProductGroupInfo>();
 
         [ProtoMember(4)]
         public List<ProductItem> products { get; } = new List<ProductItem>();

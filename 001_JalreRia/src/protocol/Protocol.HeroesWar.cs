@@ -354,7 +354,7 @@ namespace protocol
         public string guild_name { get; set; } = "";
 
         [ProtoMember(3)]
-        public List<int> buddy_list { get; } = new List<int>();
+        public List<BuddyInfo> buddy_list { get; } = new List<BuddyInfo>();
 
         [ProtoMember(4)]
         public PlayerProfile profile { get; set; }

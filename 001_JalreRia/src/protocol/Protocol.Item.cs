@@ -593,7 +593,7 @@ namespace protocol
         public int level { get; set; }
 
         [ProtoMember(3)]
-        public List<int> main_attrs { get; } = new List<int>();
+        public List<DemonAttr> main_attrs { get; } = new List<DemonAttr>();
 
         [ProtoMember(4)]
         public List<DemonAttr> sub_attrs { get; } = new List<DemonAttr>();

@@ -18,7 +18,7 @@ namespace protocol
         public bool top { get; set; }
 
         [ProtoMember(3)]
-        public List<int> language_items { get; } = new List<int>();
+        public List<LanguageItem> language_items { get; } = new List<LanguageItem>();
 
         [ProtoMember(4)]
         public int sub_type { get; set; }

@@ -66,7 +66,7 @@ namespace protocol
         public int fight_score { get; set; }
 
         [ProtoMember(2)]
-        public List<int> buddy_list { get; } = new List<int>();
+        public List<BuddyInfo> buddy_list { get; } = new List<BuddyInfo>();
     }
 
     [ProtoContract]

@@ -1,0 +1,47 @@
+// Protocol contracts: small element messages shared by several services.
+using ProtoBuf;
+
+namespace protocol
+{
+    // One text of a message in one language.
+    [ProtoContract]
+    public partial class LanguageItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int language_id { get; set; }
+
+        [ProtoMember(2)]
+        public string content { get; set; } = "";
+    }
+
+    // An item template with an amount (prices, reward totals).
+    [ProtoContract]
+    public partial class ItemCountInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int count { get; set; }
+    }
+
+    // A group of mall products with its closing time.
+    [ProtoContract]
+    public partial class ProductGroupInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long end_time { get; set; }
+    }
+}
