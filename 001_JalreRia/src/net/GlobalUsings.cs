@@ -2,3 +2,5 @@
 // HttpServer without importing them.
 global using net;
 global using net.Controller;
+// The callbacks' IExtensible is seen the same way by the controllers that take answers.
+global using ProtoBuf;

@@ -573,7 +573,7 @@ namespace protocol
         public int id { get; set; }
 
         [ProtoMember(3)]
-        public double value { get; set; }
+        public int value { get; set; }
 
         [ProtoMember(4)]
         public int quality { get; set; }

@@ -294,7 +294,7 @@ namespace protocol
                 public int id { get; set; }
 
                 [ProtoMember(2)]
-                public double value { get; set; }
+                public int value { get; set; }
 
                 [ProtoMember(3)]
                 public int quality { get; set; }
