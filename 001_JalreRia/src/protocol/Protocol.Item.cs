@@ -573,7 +573,7 @@ namespace protocol
         public int id { get; set; }
 
         [ProtoMember(3)]
-        public double value { get; set; }
+        public int value { get; set; }
 
         [ProtoMember(4)]
         public int quality { get; set; }
@@ -593,7 +593,7 @@ namespace protocol
         public int level { get; set; }
 
         [ProtoMember(3)]
-        public List<int> main_attrs { get; } = new List<int>();
+        public List<DemonAttr> main_attrs { get; } = new List<DemonAttr>();
 
         [ProtoMember(4)]
         public List<DemonAttr> sub_attrs { get; } = new List<DemonAttr>();
