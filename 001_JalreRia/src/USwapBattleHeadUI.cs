@@ -1,6 +1,5 @@
 using BattleLogic;
 using GameData;
-using protocol.communication;
 using UnityEngine;
 using System;
 using UEGUI;

@@ -28,6 +28,25 @@ namespace GameData
             Values[type.ToString()] = value ?? "";
         }
 
+        /// <summary>
+        /// Takes the values the server sent (C2SHotMiscResponse.hot_misc_vals): entry i is the value
+        /// of the GameHotMiscType numbered i + 1; an empty entry leaves that value as it was.
+        /// </summary>
+        public void RefreshHotMisctInfo(List<string> vals)
+        {
+            if (vals == null)
+            {
+                return;
+            }
+            for (int i = 0; i < vals.Count; i++)
+            {
+                if (!string.IsNullOrEmpty(vals[i]))
+                {
+                    SetHotMiscValue((GameHotMiscType)(i + 1), vals[i]);
+                }
+            }
+        }
+
         /// <summary>The value, or "" when it has none.</summary>
         public string GetHotMiscStringValue(GameHotMiscType type)
         {

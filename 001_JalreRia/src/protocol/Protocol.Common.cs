@@ -300,7 +300,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int hot_misc_vals { get; set; }
+        public List<string> hot_misc_vals { get; } = new List<string>();
     }
 
     [ProtoContract]

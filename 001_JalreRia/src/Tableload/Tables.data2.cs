@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace Tableload
+{
+    public partial class CTblCityDoor : CTable<StrucCTblCityDoor>
+    {
+        public CTblCityDoor() : base("CityDoor") { }
+        public Dictionary<int, StrucCTblCityDoor> m_hTblCityDoor { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblUniteSkill : CTable<StrucCTblUniteSkill>
+    {
+        public CTblUniteSkill() : base("UniteSkill") { }
+        public Dictionary<int, StrucCTblUniteSkill> m_hTblUniteSkill { get { EnsureLoaded(); return m_hRows; } }
+    }
+
+    public partial class CTblResPosition : CTable<StrucCTblResPosition>
+    {
+        public CTblResPosition() : base("ResPosition") { }
+        public Dictionary<int, StrucCTblResPosition> m_hTblResPosition { get { EnsureLoaded(); return m_hRows; } }
+    }
+}

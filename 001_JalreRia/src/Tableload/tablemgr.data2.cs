@@ -1,0 +1,8 @@
+using Tableload;
+
+public partial class tablemgr
+{
+    public CTblCityDoor g_oTblCityDoor = new CTblCityDoor();
+    public CTblUniteSkill g_oTblUniteSkill = new CTblUniteSkill();
+    public CTblResPosition g_oTblResPosition = new CTblResPosition();
+}
