@@ -35,6 +35,8 @@ namespace JalreRia
 
         void Update()
         {
+            // answers, pushes and connection events reach their callbacks here, on the main loop
+            RpcNet.Instance.Update();
             if (WorldManager.Instance() != null)
                 WorldManager.Instance().Update();
         }
