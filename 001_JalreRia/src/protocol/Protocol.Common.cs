@@ -408,13 +408,8 @@ namespace protocol
         public int activation { get; set; }
     }
 
-    [ProtoContract]
-    public partial class communication : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace communication { }
 
     [ProtoContract]
     public partial class ConditionInfo : IExtensible
@@ -454,39 +449,11 @@ namespace protocol
         public string info { get; set; } = "";
     }
 
-    [ProtoContract]
-    public partial class game : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace game.smap { }
 
-        [ProtoContract]
-        public partial class smap : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-        }
-
-    }
-
-    [ProtoContract]
-    public partial class GateServer_CampaignTurn_cmd_t : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoContract]
-        public partial class SC : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-        }
-
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace GateServer_CampaignTurn_cmd_t.SC { }
 
     [ProtoContract]
     public partial class GuildTeamScoreInfo : IExtensible
@@ -546,22 +513,8 @@ namespace protocol
         public int change_rank { get; set; }
     }
 
-    [ProtoContract]
-    public partial class hotdata : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoContract]
-        public partial class sports : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-        }
-
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace hotdata.sports { }
 
     [ProtoContract]
     public partial class MainTextInfo : IExtensible
@@ -638,13 +591,8 @@ namespace protocol
         public int buddy_template_id { get; set; }
     }
 
-    [ProtoContract]
-    public partial class message : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace message { }
 
     [ProtoContract]
     public partial class MSG_ID : IExtensible
@@ -672,13 +620,8 @@ namespace protocol
 
     }
 
-    [ProtoContract]
-    public partial class partner : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace partner { }
 
     [ProtoContract]
     public partial class PCustomDataType : IExtensible
@@ -743,13 +686,8 @@ namespace protocol
         public string big_icon { get; set; } = "";
     }
 
-    [ProtoContract]
-    public partial class protocol_wechat : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace protocol_wechat { }
 
     [ProtoContract]
     public partial class RankInfo : IExtensible
@@ -776,30 +714,11 @@ namespace protocol
         public List<long> buddies { get; } = new List<long>();
     }
 
-    [ProtoContract]
-    public partial class role : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace role.instance { }
 
-        [ProtoContract]
-        public partial class instance : IExtensible
-        {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-        }
-
-    }
-
-    [ProtoContract]
-    public partial class role_data_basic : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace role_data_basic { }
 
     [ProtoContract]
     public partial class RunningHeroBuddyInfo : IExtensible
@@ -897,13 +816,8 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
     }
 
-    [ProtoContract]
-    public partial class team : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
+    // Imported by the files as a namespace; it holds no message of its own.
+    namespace team { }
 
     [ProtoContract]
     public partial class TimeInfo : IExtensible

@@ -188,7 +188,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<HeadIconInfo> head_icon_list { get; } = new List<HeadIconInfo>();
+        public List<int> head_icon_list { get; } = new List<int>();
     }
 
     [ProtoContract]
