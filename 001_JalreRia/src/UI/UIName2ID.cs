@@ -23,3 +23,14 @@ namespace JalreRia
         public const string UGUI_goldStoreCtrl = "UGUI_goldStoreCtrl";
     }
 }
+
+namespace JalreRia
+{
+    /// <summary>Keys of the screens that the settings screen opens.</summary>
+    public static partial class DgCtrlName
+    {
+        public const string UE_Common_tipsDialogCtrl = "UE_Common_tipsDialogCtrl";
+        public const string UGUI_NoticeCtrl = "UGUI_NoticeCtrl";
+        public const string UGUI_Prompt_TipsCtrl = "UGUI_Prompt_TipsCtrl";
+    }
+}
