@@ -13,6 +13,11 @@ namespace GameData
         /// <summary>Language keys of prompts that screens list by key.</summary>
         public const string key_PromptData_PromptData_SystemInfoDescription_PromptDesc_Dengji_Desc = "key_PromptData_PromptData_SystemInfoDescription_PromptDesc_Dengji_Desc";
 
+        /// <summary>Prompt names that screens list by key.</summary>
+        public const string KEY_1 = "KEY_1";
+        public const string KEY_194 = "KEY_194";
+        public const string KEY_2030 = "KEY_2030";
+
         static Dictionary<string, string> s_dicPrompts;
 
         static Dictionary<string, string> Prompts

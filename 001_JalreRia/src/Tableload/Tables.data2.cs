@@ -20,3 +20,12 @@ namespace Tableload
         public Dictionary<int, StrucCTblResPosition> m_hTblResPosition { get { EnsureLoaded(); return m_hRows; } }
     }
 }
+
+namespace Tableload
+{
+    public partial class CTblRule : CTable<StrucCTblRule>
+    {
+        public CTblRule() : base("Rule") { }
+        public System.Collections.Generic.Dictionary<int, StrucCTblRule> m_hTblRule { get { EnsureLoaded(); return m_hRows; } }
+    }
+}

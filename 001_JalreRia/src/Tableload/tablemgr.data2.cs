@@ -5,4 +5,5 @@ public partial class tablemgr
     public CTblCityDoor g_oTblCityDoor = new CTblCityDoor();
     public CTblUniteSkill g_oTblUniteSkill = new CTblUniteSkill();
     public CTblResPosition g_oTblResPosition = new CTblResPosition();
+    public CTblRule g_oTblRule = new CTblRule();
 }
