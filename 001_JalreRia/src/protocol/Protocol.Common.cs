@@ -252,7 +252,7 @@ namespace protocol
         public AsyncInfo async_info { get; set; }
 
         [ProtoMember(2)]
-        public string response { get; set; } = "";
+        public BattleScoreResult response { get; set; }
 
         [ProtoMember(3)]
         public AsyncScoreInfo async_score { get; set; }

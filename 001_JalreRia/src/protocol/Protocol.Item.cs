@@ -613,7 +613,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string title { get; set; } = "";
+        public Item title { get; set; }
 
         [ProtoMember(2)]
         public Item head_frame { get; set; }

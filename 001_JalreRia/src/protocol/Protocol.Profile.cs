@@ -29,7 +29,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public MasterIconInfo info { get; set; }
     }
 
     [ProtoContract]

@@ -1,4 +1,5 @@
 // Protocol contracts: small element messages shared by several services.
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace protocol
@@ -43,5 +44,32 @@ namespace protocol
 
         [ProtoMember(1)]
         public long end_time { get; set; }
+    }
+
+    // The outcome of a fought battle as the score answer carries it.
+    [ProtoContract]
+    public partial class BattleScoreResult : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int result { get; set; }
+
+        [ProtoMember(2)]
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
+    }
+
+    // What a master's icon shows of one companion.
+    [ProtoContract]
+    public partial class MasterIconInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public BuddyInfo buddy_info { get; set; }
     }
 }
