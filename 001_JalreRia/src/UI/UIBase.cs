@@ -14,6 +14,12 @@ namespace JalreRia
         public UIController m_ctrl;
         public UISystem m_system;
 
+        /// <summary>The view's root object (m_objUI).</summary>
+        public GameObject UIGameObject
+        {
+            get { return m_objUI; }
+        }
+
         /// <summary>The key of this view's controller in the UI system; empty without one.</summary>
         public string strCtrl
         {

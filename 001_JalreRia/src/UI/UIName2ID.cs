@@ -34,3 +34,13 @@ namespace JalreRia
         public const string UGUI_Prompt_TipsCtrl = "UGUI_Prompt_TipsCtrl";
     }
 }
+
+namespace JalreRia
+{
+    /// <summary>Keys of the screens that the rank challenge screens open.</summary>
+    public static partial class TypeNameList
+    {
+        public const string UGUI_Acitity_GetRewardCtrl = "UGUI_Acitity_GetRewardCtrl";
+        public const string UGUI_Prompt_TipsCtrl = "UGUI_Prompt_TipsCtrl";
+    }
+}
