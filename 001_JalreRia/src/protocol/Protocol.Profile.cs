@@ -188,7 +188,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<HeadIconInfo> head_icon_list { get; } = new List<HeadIconInfo>();
+        public List<int> head_icon_list { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -294,7 +294,7 @@ namespace protocol
                 public int id { get; set; }
 
                 [ProtoMember(2)]
-                public double value { get; set; }
+                public int value { get; set; }
 
                 [ProtoMember(3)]
                 public int quality { get; set; }
