@@ -29,3 +29,12 @@ namespace Tableload
         public System.Collections.Generic.Dictionary<int, StrucCTblRule> m_hTblRule { get { EnsureLoaded(); return m_hRows; } }
     }
 }
+
+namespace Tableload
+{
+    public partial class CTblAvatar : CTable<StrucCTblAvatar>
+    {
+        public CTblAvatar() : base("Avatar") { }
+        public System.Collections.Generic.Dictionary<int, StrucCTblAvatar> m_hTblAvatar { get { EnsureLoaded(); return m_hRows; } }
+    }
+}

@@ -6,4 +6,5 @@ public partial class tablemgr
     public CTblUniteSkill g_oTblUniteSkill = new CTblUniteSkill();
     public CTblResPosition g_oTblResPosition = new CTblResPosition();
     public CTblRule g_oTblRule = new CTblRule();
+    public CTblAvatar g_oTblAvatar = new CTblAvatar();
 }
