@@ -93,10 +93,11 @@ namespace Tableload
         public Dictionary<int, StrucCTblChatEmotion> m_hTblChatEmotion { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblChatQuickMsg : CTable<StrucCTblChatQuickMsg>
+    /// <summary>Quick chat lines, grouped by m_nType (100: battle lines).</summary>
+    public partial class CTblChatQuickMsg : CMultiTable<StrucCTblChatQuickMsg>
     {
-        public CTblChatQuickMsg() : base("ChatQuickMsg") { }
-        public Dictionary<int, StrucCTblChatQuickMsg> m_hTblChatQuickMsg { get { EnsureLoaded(); return m_hRows; } }
+        public CTblChatQuickMsg() : base("ChatQuickMsg") { m_strKeyField = "m_nType"; }
+        public Dictionary<int, List<StrucCTblChatQuickMsg>> m_hTblChatQuickMsg { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblChest : CTable<StrucCTblChest>
