@@ -38,3 +38,12 @@ namespace Tableload
         public System.Collections.Generic.Dictionary<int, StrucCTblAvatar> m_hTblAvatar { get { EnsureLoaded(); return m_hRows; } }
     }
 }
+
+namespace Tableload
+{
+    public partial class CTblSkillLevel : CTable<StrucCTblSkillLevel>
+    {
+        public CTblSkillLevel() : base("SkillLevel") { }
+        public System.Collections.Generic.Dictionary<int, StrucCTblSkillLevel> m_hTblSkillLevel { get { EnsureLoaded(); return m_hRows; } }
+    }
+}

@@ -7,4 +7,5 @@ public partial class tablemgr
     public CTblResPosition g_oTblResPosition = new CTblResPosition();
     public CTblRule g_oTblRule = new CTblRule();
     public CTblAvatar g_oTblAvatar = new CTblAvatar();
+    public CTblSkillLevel g_oTblSkillLevel = new CTblSkillLevel();
 }
