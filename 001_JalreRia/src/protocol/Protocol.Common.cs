@@ -205,7 +205,7 @@ namespace protocol
             public int fight_score { get; set; }
 
             [ProtoMember(3)]
-            public List<long> buddies { get; } = new List<long>();
+            public List<BuddyInfo> buddies { get; } = new List<BuddyInfo>();
 
             [ProtoMember(4)]
             public int rank { get; set; }
@@ -381,6 +381,9 @@ namespace protocol
 
         [ProtoMember(2)]
         public int level { get; set; }
+
+        [ProtoMember(3)]
+        public int id { get; set; }
     }
 
     [ProtoContract]
@@ -711,7 +714,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<long> buddies { get; } = new List<long>();
+        public List<BuddyInfo> buddies { get; } = new List<BuddyInfo>();
     }
 
     // Imported by the files as a namespace; it holds no message of its own.

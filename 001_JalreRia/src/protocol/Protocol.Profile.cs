@@ -87,7 +87,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<long> buddies { get; } = new List<long>();
+        public List<CollectionBuddy> buddies { get; } = new List<CollectionBuddy>();
 
         [ProtoMember(2)]
         public PropInfo prop_info { get; set; }
