@@ -10,6 +10,8 @@ namespace Tableload
         public int m_nPoolID;
         public int m_nPrice;
         public int m_nbtnBuddyId;
+        /// <summary>Display order of the draw kinds (lower first).</summary>
+        public int m_nsortId;
         public string m_strDesc;
         public string m_strWishSet;
     }
