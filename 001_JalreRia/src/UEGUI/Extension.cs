@@ -19,7 +19,7 @@ namespace JalreRia
         }
 
         /// <summary>Shows a canvas group (alpha 1, takes taps) or hides it (alpha 0, no taps).</summary>
-        public static void SetVisible(CanvasGroup group, bool visible)
+        public static void SetVisible(this CanvasGroup group, bool visible)
         {
             if (group == null)
             {
@@ -28,6 +28,13 @@ namespace JalreRia
             group.alpha = visible ? 1f : 0f;
             group.interactable = visible;
             group.blocksRaycasts = visible;
+        }
+
+        /// <summary>The colour with its alpha set to a.</summary>
+        public static Color SetA(this Color color, float a)
+        {
+            color.a = a;
+            return color;
         }
 
         /// <summary>Sets the node's active flag when it differs.</summary>

@@ -56,6 +56,13 @@ namespace JalreRia
                 onDone();
         }
 
+        /// <summary>Sets a sprite known by its name alone; nativeSize sizes the image to it.</summary>
+        public void SetSprite(UEImage img, string spriteName, bool nativeSize)
+        {
+            if (img != null)
+                SetSprite(img.image, null, spriteName, nativeSize);
+        }
+
         public void SetSprite(UEImage img, string spriteName)
         {
             if (img != null)
