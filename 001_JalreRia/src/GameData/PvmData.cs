@@ -19,7 +19,7 @@ namespace GameData
         public int groupId;
         public int typeId;
         public string strGroupName = "";
-        public List<int> copyIds = new List<int>();
+        public int[] copyIds = new int[0];
         public List<sGroupTargetReward> rewards = new List<sGroupTargetReward>();
         public List<sGroupTargetReward> elitrewards = new List<sGroupTargetReward>();
         public Dictionary<int, int> levelLimits = new Dictionary<int, int>();
@@ -72,13 +72,23 @@ namespace GameData
                     }
                     List<int> copyIds = new List<int>(tablemgr.Instance.g_oTblCopy.m_hTblCopy.Keys);
                     copyIds.Sort();
+                    Dictionary<int, List<int>> copiesByGroup = new Dictionary<int, List<int>>();
                     foreach (int copyId in copyIds)
                     {
-                        TblGroupData group;
-                        if (groups.TryGetValue(tablemgr.Instance.g_oTblCopy.Get(copyId).m_nGroupID, out group))
+                        int groupId = tablemgr.Instance.g_oTblCopy.Get(copyId).m_nGroupID;
+                        if (groups.ContainsKey(groupId))
                         {
-                            group.copyIds.Add(copyId);
+                            List<int> copies;
+                            if (!copiesByGroup.TryGetValue(groupId, out copies))
+                            {
+                                copiesByGroup[groupId] = copies = new List<int>();
+                            }
+                            copies.Add(copyId);
                         }
+                    }
+                    foreach (KeyValuePair<int, List<int>> kv in copiesByGroup)
+                    {
+                        groups[kv.Key].copyIds = kv.Value.ToArray();
                     }
                     m_dicGroups = groups;
                 }
@@ -131,7 +141,7 @@ namespace GameData
         public int[] GetTblCopyByGroupId(int groupId)
         {
             TblGroupData group = GetGroupData(groupId);
-            return group == null ? new int[0] : group.copyIds.ToArray();
+            return group == null ? new int[0] : (int[])group.copyIds.Clone();
         }
 
         /// <summary>The copies of every group of the kind, group by group.</summary>
