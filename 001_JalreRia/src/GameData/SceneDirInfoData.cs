@@ -24,6 +24,7 @@ namespace GameData
         public int nTypeID;
         public int nLevelReq;
         public string strCopyName = "";
+        public sCopyTblInfo copyTbl = new sCopyTblInfo();
     }
 
     /// <summary>The title of a copy group as the copy screens show it.</summary>
@@ -82,6 +83,7 @@ namespace GameData
                     nTypeID = kv.Value.m_nTypeID,
                     nLevelReq = kv.Value.m_nLevelReq,
                     strCopyName = kv.Value.m_strLanguageTitle ?? "",
+                    copyTbl = sCopyTblInfo.FromRow(kv.Value),
                 };
             }
             m_dictPvmGroup = groups;

@@ -16,5 +16,11 @@ namespace Tableload
         public string m_strShowPrize;
         public string m_strStageClearBonus;
         public int m_nGroupID;
+        public int m_nBattleMax;
+        public string m_strAllRoom;
+        public string m_strFirstStageClearBonus;
+        public string m_strThreeStarPrize;
+        public string m_strStarStr;
+        public string m_strIndex;
     }
 }
