@@ -25,6 +25,15 @@ namespace GameData
         public int nLevelReq;
         public string strCopyName = "";
         public sCopyTblInfo copyTbl = new sCopyTblInfo();
+        /// <summary>Sprite names: the boss's chest shot, its stage picture, its avatar, the copy's icon and big picture.</summary>
+        public string bossBsx = "";
+        public string bossBsxUGUI = "";
+        public string bossIcon = "";
+        public string copyBg = "";
+        public string copyBigBg = "";
+        public int copyAndSceneType;
+        /// <summary>The team bonus of the copy, null when the copy has none.</summary>
+        public sCopyTeamPropExtra copyTeamPropExtra;
     }
 
     /// <summary>The title of a copy group as the copy screens show it.</summary>
@@ -84,6 +93,13 @@ namespace GameData
                     nLevelReq = kv.Value.m_nLevelReq,
                     strCopyName = kv.Value.m_strLanguageTitle ?? "",
                     copyTbl = sCopyTblInfo.FromRow(kv.Value),
+                    bossBsx = kv.Value.m_strBossBsx ?? "",
+                    bossBsxUGUI = kv.Value.m_strBossBsxUGUI ?? "",
+                    bossIcon = kv.Value.m_strBossIcon ?? "",
+                    copyBg = kv.Value.m_strCopyBg ?? "",
+                    copyBigBg = kv.Value.m_strCopyBigBg ?? "",
+                    copyAndSceneType = kv.Value.m_nCopyAndSceneType,
+                    copyTeamPropExtra = sCopyTeamPropExtra.Parse(kv.Value.m_strTeamPropExtra),
                 };
             }
             m_dictPvmGroup = groups;

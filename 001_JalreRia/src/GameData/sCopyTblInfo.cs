@@ -45,3 +45,22 @@ namespace GameData
         }
     }
 }
+
+namespace GameData
+{
+    /// <summary>A copy's team bonus: attribute id to value ("attrId;value|...").</summary>
+    public partial class sCopyTeamPropExtra
+    {
+        public Dictionary<int, int> teamPropExtra = new Dictionary<int, int>();
+
+        /// <summary>The bonus of the column, or null when it is empty.</summary>
+        public static sCopyTeamPropExtra Parse(string s)
+        {
+            if (string.IsNullOrEmpty(s) || s == "0")
+            {
+                return null;
+            }
+            return new sCopyTeamPropExtra { teamPropExtra = EquipTplData.AttrDic(s) };
+        }
+    }
+}

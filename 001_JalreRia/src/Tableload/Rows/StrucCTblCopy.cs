@@ -22,5 +22,12 @@ namespace Tableload
         public string m_strThreeStarPrize;
         public string m_strStarStr;
         public string m_strIndex;
+        public string m_strBossBsx;
+        public string m_strBossBsxUGUI;
+        public string m_strBossIcon;
+        public string m_strCopyBg;
+        public string m_strCopyBigBg;
+        public int m_nCopyAndSceneType;
+        public string m_strTeamPropExtra;
     }
 }
