@@ -17,6 +17,9 @@ namespace GameData
         /// <summary>Attribute id to value, and the value each strengthening level adds.</summary>
         public Dictionary<int, int> baseAttr = new Dictionary<int, int>();
         public Dictionary<int, int> qhAttr = new Dictionary<int, int>();
+        /// <summary>The equipment this one is forged into, 0 for the last tier; and the items that forging takes (item id to count).</summary>
+        public int NewEquipID;
+        public Dictionary<int, int> consumeMataril = new Dictionary<int, int>();
 
         public MasterEquipTemplate()
         {
@@ -34,6 +37,8 @@ namespace GameData
             Icon = row.m_strIcon ?? "";
             baseAttr = EquipTplData.AttrDic(row.m_strBaseAttr);
             qhAttr = EquipTplData.AttrDic(row.m_strQhAttr);
+            NewEquipID = row.m_nNewEquipID;
+            consumeMataril = EquipTplData.AttrDic(row.m_strConsumeMataril);
         }
     }
 }

@@ -13,5 +13,7 @@ namespace Tableload
         public string m_strIcon;
         public string m_strBaseAttr;
         public string m_strQhAttr;
+        public int m_nNewEquipID;
+        public string m_strConsumeMataril;
     }
 }
