@@ -1,5 +1,6 @@
 // Stand-in for the game's Android helper (device calls into the Java side).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
@@ -42,6 +43,28 @@ namespace GFramework
             {
             }
             return SystemInfo.processorType;
+        }
+
+        // permissions the user has granted, and those the game has asked for
+        private static readonly HashSet<string> ms_granted = new HashSet<string>();
+        private static readonly HashSet<string> ms_requested = new HashSet<string>();
+
+        public static bool CheckPermission(string permission)
+        {
+            return ms_granted.Contains(permission ?? "");
+        }
+
+        /// <summary>true when the permission was asked for before and is still not granted</summary>
+        public static bool shouldShowRequestPermission(string permission)
+        {
+            return ms_requested.Contains(permission ?? "") && !CheckPermission(permission);
+        }
+
+        /// <summary>The host has no permission dialog: the request is granted.</summary>
+        public static void RequestPermission(string permission)
+        {
+            ms_requested.Add(permission ?? "");
+            ms_granted.Add(permission ?? "");
         }
     }
 }
