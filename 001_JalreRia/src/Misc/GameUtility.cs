@@ -1,4 +1,5 @@
 using GameData;
+using GameModel;
 using Tableload;
 
 namespace JalreRia
@@ -20,6 +21,12 @@ namespace JalreRia
                     return IsUnlockByCondition(stTown.m_strCondition);
             }
             return false;
+        }
+
+        /// <summary>true when the player has reached the city of this scene</summary>
+        public static bool IsArrivedMapCity(int sceneId)
+        {
+            return ModelLayer.Instance.worldMapModel.IsArrivedMapCity(sceneId);
         }
 
         /// <summary>
