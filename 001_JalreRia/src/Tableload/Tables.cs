@@ -304,6 +304,12 @@ namespace Tableload
         public Dictionary<int, StrucCTblMasterEquip> m_hTblMasterEquip { get { EnsureLoaded(); return m_hRows; } }
     }
 
+    public partial class CTblPlotDialog : CMultiTable<StrucCTblPlotDialog>
+    {
+        public CTblPlotDialog() : base("PlotDialog") { }
+        public Dictionary<int, List<StrucCTblPlotDialog>> m_hTblPlotDialog { get { EnsureLoaded(); return m_hRows; } }
+    }
+
     public partial class CTblMasterEquipQuality : CMultiTable<StrucCTblMasterEquipQuality>
     {
         public CTblMasterEquipQuality() : base("MasterEquipQuality") { }

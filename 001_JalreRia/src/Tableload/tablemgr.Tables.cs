@@ -56,6 +56,7 @@ public partial class tablemgr
     public CTblMap g_oTblMap = new CTblMap();
     public CTblMasterEquip g_oTblMasterEquip = new CTblMasterEquip();
     public CTblMasterEquipQuality g_oTblMasterEquipQuality = new CTblMasterEquipQuality();
+    public CTblPlotDialog g_oTblPlotDialog = new CTblPlotDialog();
     public CTblMasterHalidom g_oTblMasterHalidom = new CTblMasterHalidom();
     public CTblMasterWuXingLuLevel g_oTblMasterWuXingLuLevel = new CTblMasterWuXingLuLevel();
     public CTblMasterWuXingLuStar g_oTblMasterWuXingLuStar = new CTblMasterWuXingLuStar();
