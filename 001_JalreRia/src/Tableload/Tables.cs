@@ -304,6 +304,12 @@ namespace Tableload
         public Dictionary<int, StrucCTblMasterEquip> m_hTblMasterEquip { get { EnsureLoaded(); return m_hRows; } }
     }
 
+    public partial class CTblCityNpc : CTable<StrucCTblCityNpc>
+    {
+        public CTblCityNpc() : base("CityNpc") { }
+        public Dictionary<int, StrucCTblCityNpc> m_hTblCityNpc { get { EnsureLoaded(); return m_hRows; } }
+    }
+
     public partial class CTblPlotDialog : CMultiTable<StrucCTblPlotDialog>
     {
         public CTblPlotDialog() : base("PlotDialog") { }

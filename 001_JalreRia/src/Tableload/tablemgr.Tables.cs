@@ -57,6 +57,7 @@ public partial class tablemgr
     public CTblMasterEquip g_oTblMasterEquip = new CTblMasterEquip();
     public CTblMasterEquipQuality g_oTblMasterEquipQuality = new CTblMasterEquipQuality();
     public CTblPlotDialog g_oTblPlotDialog = new CTblPlotDialog();
+    public CTblCityNpc g_oTblCityNpc = new CTblCityNpc();
     public CTblMasterHalidom g_oTblMasterHalidom = new CTblMasterHalidom();
     public CTblMasterWuXingLuLevel g_oTblMasterWuXingLuLevel = new CTblMasterWuXingLuLevel();
     public CTblMasterWuXingLuStar g_oTblMasterWuXingLuStar = new CTblMasterWuXingLuStar();
