@@ -60,10 +60,18 @@ namespace JalreRia
             m_events.Add("guide:" + stepId);
         }
 
-        /// <summary>a named step of the login flow</summary>
-        public void Step(string name)
+        /// <summary>a named step (login flow, clicks), with its extra fields if any</summary>
+        public void Step(string name, Dictionary<string, object> param = null)
         {
-            m_events.Add("step:" + name);
+            if (param == null || param.Count == 0)
+            {
+                m_events.Add("step:" + name);
+                return;
+            }
+            List<string> fields = new List<string>();
+            foreach (KeyValuePair<string, object> kv in param)
+                fields.Add(kv.Key + "=" + kv.Value);
+            m_events.Add("step:" + name + "?" + string.Join("&", fields));
         }
     }
 }
