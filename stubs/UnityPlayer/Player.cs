@@ -247,6 +247,8 @@ namespace UnityPlayer
 
         static void Describe(GameObject go, StringBuilder sb)
         {
+            // a widget that repeats its node's text component shows that text once
+            var shown = new HashSet<string>();
             foreach (Component c in go.GetComponents<Component>())
             {
                 if (c is Behaviour b && !b.enabled) continue;
@@ -256,7 +258,7 @@ namespace UnityPlayer
                 {
                     string s = null;
                     try { s = tp.GetValue(c) as string; } catch (TargetInvocationException) { }
-                    if (!string.IsNullOrEmpty(s)) sb.Append(" \"").Append(s.Replace("\n", "\\n")).Append('"');
+                    if (!string.IsNullOrEmpty(s) && shown.Add(s)) sb.Append(" \"").Append(s.Replace("\n", "\\n")).Append('"');
                 }
                 if (c is Image img && img.sprite != null) sb.Append(" [").Append(img.sprite.name).Append(']');
                 else if (c is RawImage raw && raw.texture != null) sb.Append(" [").Append(raw.texture.name).Append(']');
