@@ -1,6 +1,5 @@
 /* AUTO GENERATED. DO NOT EDIT. */
 using UnityEngine;
-using UnityEngine.U2D;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UEGUI;

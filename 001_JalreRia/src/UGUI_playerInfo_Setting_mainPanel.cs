@@ -69,7 +69,7 @@ namespace JalreRia
                 }
                 // none falls back to the first entry, which is the avatar tab, so in that case
                 // Show opens no tab and only the notice appears.
-                if (curSettingType==playerInfo_setting.none)
+                if (curSettingType==playerInfo_setting.setting_none)
                 {
                     curSettingType = itemDataList[0].settingType;
                 }

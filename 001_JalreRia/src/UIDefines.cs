@@ -177,6 +177,7 @@ namespace JalreRia
 	{
 		ThirdPlat,
 		SelfDefine,
+		None,
 	}
 
 	public enum MobileLoginBackType

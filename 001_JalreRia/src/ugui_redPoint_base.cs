@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.Playables;
-using UnityEngine.Rendering;
 using UEGUI;
 namespace JalreRia
 {

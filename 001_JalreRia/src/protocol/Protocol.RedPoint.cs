@@ -29,5 +29,13 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>the red point's id (the MainButton table's red point ids)</summary>
+        [ProtoMember(1)]
+        public int id { get; set; }
+
+        /// <summary>how many things wait behind it; 0: off</summary>
+        [ProtoMember(2)]
+        public int count { get; set; }
     }
 }
