@@ -172,7 +172,7 @@ namespace JalreRia
                 m_LoadGamePanel.OnDestroy();
                 m_LoadGamePanel = null;
             }
-            GFramework.UGUINewbieGuideCtrl ctrl = m_layerUI.GetUICtrl<GFramework.UGUINewbieGuideCtrl>();
+            UGUINewbieGuideCtrl ctrl = m_layerUI.GetUICtrl<UGUINewbieGuideCtrl>();
             if (null != ctrl)
             {
                 ctrl.Show(null);

@@ -27,6 +27,19 @@ namespace UnityPlayer
             }
         }
 
+        // The frames run at the frame rate in real time, as the engine's player runs them: what
+        // comes from outside (the network's answers) arrives between frames as it would.
+        void RunFrames(int n)
+        {
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            for (int i = 0; i < n && !Application.quitRequested; i++)
+            {
+                FrameLoop.RunFrame();
+                long wait = (long)((i + 1) * Time.frameStep * 1000) - clock.ElapsedMilliseconds;
+                if (wait > 0) System.Threading.Thread.Sleep((int)wait);
+            }
+        }
+
         bool Execute(string line)
         {
             line = line.Trim();
@@ -39,7 +52,7 @@ namespace UnityPlayer
                 case "frames":
                     int n;
                     if (!int.TryParse(rest, out n) || n < 0) { m_Out.WriteLine("usage: frames N"); return true; }
-                    for (int i = 0; i < n && !Application.quitRequested; i++) FrameLoop.RunFrame();
+                    RunFrames(n);
                     return !Application.quitRequested;
                 case "click":
                     Click(SplitPath(rest, out _));

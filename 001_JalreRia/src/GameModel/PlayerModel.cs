@@ -55,7 +55,10 @@ namespace GameModel
         public PlayerModel()
         {
             foreach (DgMsgID id in s_profileMsgs)
+            {
                 ModelLayer.Listen<PlayerProfile>(id, UpdateProfile);
+                ModelLayer.Listen<ProfileInfo>(id, UpdateProfile);
+            }
             LoadAccounts();
         }
 
@@ -88,6 +91,17 @@ namespace GameModel
                 return;
             foreach (ProfileItem item in profile.profile_items)
                 m_dicAttr[item.ID] = item;
+        }
+
+        /// <summary>The profile as the profile request answers it (the same items).</summary>
+        public void UpdateProfile(ProfileInfo profile)
+        {
+            if (profile == null)
+                return;
+            PlayerProfile p = new PlayerProfile();
+            p.user_id = profile.user_id;
+            p.profile_items.AddRange(profile.profile_items);
+            UpdateProfile(p);
         }
 
         public void SetLoginPlayerId(long playerId)

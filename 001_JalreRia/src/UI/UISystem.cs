@@ -66,31 +66,36 @@ namespace JalreRia
             return true;
         }
 
+        // The scene's UI layer: "UILayer" with its camera and its "Canvas", under which the
+        // screens of each impower go (the pools and the loading screen look for "UILayer/Canvas").
         private void CreateRoot()
         {
-            m_objRoot = new GameObject("UIRoot");
+            m_objRoot = new GameObject("UILayer");
             Object.DontDestroyOnLoad(m_objRoot);
-            m_rootCanvas = m_objRoot.AddComponent<Canvas>();
-            m_rootCanvas.renderMode = RenderMode.ScreenSpaceCamera;
-            m_objRoot.AddComponent<CanvasScaler>();
-            m_raycaster = m_objRoot.AddComponent<GraphicRaycaster>();
 
             GameObject objCamera = new GameObject("UICamera");
             objCamera.transform.SetParent(m_objRoot.transform, false);
             Camera camera = objCamera.AddComponent<Camera>();
             camera.orthographic = true;
+
+            GameObject objCanvas = new GameObject("Canvas", typeof(RectTransform));
+            objCanvas.transform.SetParent(m_objRoot.transform, false);
+            m_rootCanvas = objCanvas.AddComponent<Canvas>();
+            m_rootCanvas.renderMode = RenderMode.ScreenSpaceCamera;
             m_rootCanvas.worldCamera = camera;
+            objCanvas.AddComponent<CanvasScaler>();
+            m_raycaster = objCanvas.AddComponent<GraphicRaycaster>();
 
             // One node per impower, from the back to the front.
             foreach (eUIImpower impower in Enum.GetValues(typeof(eUIImpower)))
             {
                 GameObject objLayer = new GameObject(impower.ToString(), typeof(RectTransform));
-                objLayer.transform.SetParent(m_objRoot.transform, false);
+                objLayer.transform.SetParent(objCanvas.transform, false);
                 m_dictLayerRoot[impower] = objLayer.transform;
             }
 
             m_objScenarioMask = new GameObject("ScenarioMask", typeof(RectTransform));
-            m_objScenarioMask.transform.SetParent(m_objRoot.transform, false);
+            m_objScenarioMask.transform.SetParent(objCanvas.transform, false);
             m_objScenarioMask.SetActive(false);
         }
 
@@ -100,7 +105,7 @@ namespace JalreRia
             Transform root;
             if (m_dictLayerRoot.TryGetValue(impower, out root))
                 return root;
-            return m_objRoot != null ? m_objRoot.transform : null;
+            return m_rootCanvas != null ? m_rootCanvas.transform : null;
         }
 
         /// <summary>After the main program is loaded: builds the views marked for preload.</summary>
@@ -250,13 +255,13 @@ namespace JalreRia
         /// <summary>Hangs a node of the caller's (a world-space group) under the UI root.</summary>
         public void AddChildUI(Transform child)
         {
-            if (child != null && m_objRoot != null)
-                child.SetParent(m_objRoot.transform, false);
+            if (child != null && m_rootCanvas != null)
+                child.SetParent(m_rootCanvas.transform, false);
         }
 
         public void RemoveChildUI(Transform child)
         {
-            if (child != null && m_objRoot != null && child.parent == m_objRoot.transform)
+            if (child != null && m_rootCanvas != null && child.parent == m_rootCanvas.transform)
                 child.SetParent(null, false);
         }
 

@@ -41,6 +41,25 @@ namespace JalreRia
             nCurDialogNpcID = 0;
         }
 
+        /// <summary>
+        /// Enters the city the player stands in: the scene the world map holds, or, when there is
+        /// none yet (the first city after the login), the first town of the Town table.
+        /// </summary>
+        public void EnterCity()
+        {
+            GameModel.WorldMapModel map = GameModel.ModelLayer.Instance.worldMapModel;
+            if (map.m_iSceneId == 0)
+            {
+                int first = 0;
+                foreach (int id in global::tablemgr.Instance.g_oTblTown.m_hTblTown.Keys)
+                    if (first == 0 || id < first)
+                        first = id;
+                map.m_iSceneId = first;
+            }
+            map.IsLogin = false;
+            SwitchScene((uint)map.m_iSceneId);
+        }
+
         /// <summary>the city checks its triggers again (after a screen closes)</summary>
         public void SetCheck()
         {

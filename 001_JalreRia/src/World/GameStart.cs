@@ -18,6 +18,11 @@ namespace JalreRia
         /// </summary>
         partial void StartUI(WorldManager world);
 
+        /// <summary>the interface's part of each frame and of the end (written with StartUI)</summary>
+        partial void UpdateUI();
+        partial void LateUpdateUI();
+        partial void DestroyUI();
+
         void Awake()
         {
             global::tablemgr.Instance.Load();
@@ -39,16 +44,19 @@ namespace JalreRia
             RpcNet.Instance.Update();
             if (WorldManager.Instance() != null)
                 WorldManager.Instance().Update();
+            UpdateUI();
         }
 
         void LateUpdate()
         {
             if (WorldManager.Instance() != null)
                 WorldManager.Instance().LateUpdate();
+            LateUpdateUI();
         }
 
         void OnDestroy()
         {
+            DestroyUI();
             SDKBridge.Release();
             WorldManager.ReleaseInstance();
         }

@@ -131,10 +131,16 @@ namespace JalreRia
         {
         }
 
+        /// <summary>the controller of the city's main screen, shown when the city is entered</summary>
+        public const string MAIN_SCREEN_CTRL = "UE_ugui_mainCtrl";
+
         public override void Enter(object arg)
         {
             base.Enter(arg);
             GotoSubState(GAME_SUBSTATE.CITY);
+            if (WorldManager.Instance() != null)
+                WorldManager.Instance().m_CityGame.EnterCity();
+            Global.Messenger.Broadcast<string>(Global.DgMsgID.ShowUI, MAIN_SCREEN_CTRL);
         }
     }
 }
