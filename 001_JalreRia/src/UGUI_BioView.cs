@@ -40,7 +40,7 @@ namespace JalreRia
             this.m_parent.SetSprite(this.img_huo_big, "uicommon_atlas", IconPluginView.GetUGUIMidFiveElementSpName((FiveElements)heroData.nFiveElements));
             this.txt_dengji_h30.text = string.Format("LV.{0}", ModelLayer.Instance.playerModel.GetPlayerAttrInt((GameData.PlayerAttrID)103));
             this.txt_jianjieshuoming_h30.text = DataLayer.Instance.languageData.GetLanguageText(jhData.strBuddyDesc);
-            int nCardStateId = ModelLayer.Instance.heroModel.GetAttrValueInt(iTemplate, (AttrID)113);         //卡牌修行状态的id
+            int nCardStateId = (int)ModelLayer.Instance.heroModel.GetAttrValueInt(iTemplate, (AttrID)113);         //卡牌修行状态的id
             StrucCTblBuddyBreakState buddyBreakData = tablemgr.Instance.g_oTblBuddyBreakState.Get(nCardStateId);   //卡牌数据
             if (buddyBreakData != null)
             {

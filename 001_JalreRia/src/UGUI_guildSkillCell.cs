@@ -10,7 +10,7 @@ namespace JalreRia
     /// One slot in the skill list. It wraps a child object that the view creates and forwards
     /// clicks back to the view.
     /// </summary>
-    public class UGUI_guildSkillCell : UE_guildskillItem0
+    public partial class UGUI_guildSkillCell : UE_guildskillItem0
     {
         private GameObject _obj;
         private UGUI_guildTechView _view;

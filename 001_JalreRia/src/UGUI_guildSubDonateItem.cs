@@ -54,7 +54,7 @@ namespace JalreRia
                 if (i < rewards.Count)
                     uConsumCells[i].SetView(rewards[i]);
             }
-            uint hascount = GameModel.ModelLayer.Instance.bagModelData.getItemCount(donateinfo.nConsumeItemId);
+            uint hascount = (uint)GameModel.ModelLayer.Instance.bagModelData.getItemCount(donateinfo.nConsumeItemId);
             // White when the bag holds at least the cost, e.g. 10 held for 10; red otherwise, e.g.
             // 9 held.
             if (hascount >= donateinfo.nConsumeItemCount)

@@ -189,7 +189,7 @@ namespace GameData
             };
             foreach (ItemData item in RewardData.GetListItems(row.m_strConsume))
             {
-                skill.consumeList.Add(new ConsumeItem { id = item.m_nItemID, count = item.count });
+                skill.consumeList.Add(new ConsumeItem { id = item.m_nItemID, count = (int)item.count });
             }
             return skill;
         }

@@ -37,7 +37,7 @@ namespace GameData
     public partial class ConsumeItem
     {
         public int id;
-        public long count;
+        public int count;
     }
 
     /// <summary>A guild level: the experience it needs, its member limit and its coins.</summary>

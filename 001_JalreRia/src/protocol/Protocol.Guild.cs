@@ -10,6 +10,21 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long player_id { get; set; }
+
+        [ProtoMember(2)]
+        public string nick_name { get; set; } = "";
+
+        [ProtoMember(3)]
+        public int level { get; set; }
+
+        [ProtoMember(4)]
+        public int fight_score { get; set; }
+
+        [ProtoMember(5)]
+        public MasterShowInfo show_info { get; set; }
     }
 
     [ProtoContract]
@@ -78,7 +93,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GuildInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -116,7 +131,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GuildCopyTimesInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -135,10 +150,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string tech_info { get; set; } = "";
+        public List<GuildTechInfo> tech_info { get; } = new List<GuildTechInfo>();
 
         [ProtoMember(2)]
-        public string skill_info { get; set; } = "";
+        public List<GuildSkillInfo> skill_info { get; } = new List<GuildSkillInfo>();
     }
 
     [ProtoContract]
@@ -198,7 +213,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GuildInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -276,7 +291,7 @@ namespace protocol
         public GuildDetailInfo info { get; set; }
 
         [ProtoMember(2)]
-        public string copy_times_info { get; set; } = "";
+        public GuildCopyTimesInfo copy_times_info { get; set; }
 
         [ProtoMember(3)]
         public string channel { get; set; } = "";
@@ -371,6 +386,15 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int guild_donate_player_count { get; set; }
+
+        [ProtoMember(2)]
+        public int my_donate_times { get; set; }
+
+        [ProtoMember(3)]
+        public List<int> claimed_count_rewards { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -461,7 +485,7 @@ namespace protocol
         public int self_title { get; set; }
 
         [ProtoMember(3)]
-        public string copy_times_info { get; set; } = "";
+        public GuildCopyTimesInfo copy_times_info { get; set; }
 
         [ProtoMember(4)]
         public string channel { get; set; } = "";
@@ -496,6 +520,9 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<GuildInfo> guild_list { get; } = new List<GuildInfo>();
     }
 
     [ProtoContract]
@@ -633,7 +660,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string guild_info { get; set; } = "";
+        public GuildInfo guild_info { get; set; }
     }
 
     [ProtoContract]
@@ -683,7 +710,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GuildInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -705,7 +732,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GlobalInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -728,6 +755,9 @@ namespace protocol
 
         [ProtoMember(2)]
         public PlayerInfo player_info { get; set; }
+
+        [ProtoMember(3)]
+        public long refresh_at { get; set; }
     }
 
     [ProtoContract]
@@ -749,7 +779,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public PlayerInfo info { get; set; }
 
         [ProtoMember(2)]
         public PlayerProfile profile { get; set; }
@@ -780,7 +810,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public GlobalInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -824,10 +854,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int guild { get; set; }
+        public GuildInfo guild { get; set; }
 
         [ProtoMember(2)]
-        public int skill { get; set; }
+        public List<GuildSkillInfo> skill { get; } = new List<GuildSkillInfo>();
     }
 
     [ProtoContract]
@@ -849,10 +879,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int guild { get; set; }
+        public GuildInfo guild { get; set; }
 
         [ProtoMember(2)]
-        public int tech { get; set; }
+        public GuildTechInfo tech { get; set; }
     }
 
     [ProtoContract]
@@ -861,6 +891,15 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int type { get; set; }
+
+        [ProtoMember(2)]
+        public long timestamp { get; set; }
+
+        [ProtoMember(3)]
+        public List<string> param_list { get; } = new List<string>();
     }
 
     [ProtoContract]
@@ -872,6 +911,18 @@ namespace protocol
 
         [ProtoMember(1)]
         public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
+
+        [ProtoMember(2)]
+        public int treasure_rule { get; set; }
+
+        [ProtoMember(3)]
+        public int active_type { get; set; }
+
+        [ProtoMember(4)]
+        public int treasure_count { get; set; }
+
+        [ProtoMember(5)]
+        public int extra_treasure_count { get; set; }
     }
 
     [ProtoContract]
@@ -882,10 +933,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public long last_times_recover_time { get; set; }
+        public GuildInfo info { get; set; }
 
         [ProtoMember(2)]
-        public BuddyInfo buddy_info { get; set; }
+        public List<MemberInfo> member_list { get; } = new List<MemberInfo>();
     }
 
     [ProtoContract]
@@ -909,6 +960,30 @@ namespace protocol
 
         [ProtoMember(5)]
         public string nick_name { get; set; } = "";
+
+        [ProtoMember(6)]
+        public long guild_id { get; set; }
+
+        [ProtoMember(7)]
+        public long exp { get; set; }
+
+        [ProtoMember(8)]
+        public int resource { get; set; }
+
+        [ProtoMember(9)]
+        public int member_count { get; set; }
+
+        [ProtoMember(10)]
+        public string announcement { get; set; } = "";
+
+        [ProtoMember(11)]
+        public int check_type { get; set; }
+
+        [ProtoMember(12)]
+        public int check_param { get; set; }
+
+        [ProtoMember(13)]
+        public List<MemberInfo> leaders { get; } = new List<MemberInfo>();
     }
 
     [ProtoContract]
@@ -967,6 +1042,18 @@ namespace protocol
 
         [ProtoMember(12)]
         public int last_week_reward_count { get; set; }
+
+        [ProtoMember(13)]
+        public int is_online { get; set; }
+
+        [ProtoMember(14)]
+        public long last_logout_time { get; set; }
+
+        [ProtoMember(15)]
+        public int day_contribute { get; set; }
+
+        [ProtoMember(16)]
+        public int week_donate_exp { get; set; }
     }
 
     [ProtoContract]
@@ -975,5 +1062,57 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    /// <summary>A guild tech (EnGuildTechType) and its level.</summary>
+    [ProtoContract]
+    public partial class GuildTechInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int type { get; set; }
+
+        [ProtoMember(2)]
+        public int level { get; set; }
+    }
+
+    /// <summary>A guild skill and its level.</summary>
+    [ProtoContract]
+    public partial class GuildSkillInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int id { get; set; }
+
+        [ProtoMember(2)]
+        public int level { get; set; }
+    }
+
+    /// <summary>The guild copy battles left and when the next one comes back.</summary>
+    [ProtoContract]
+    public partial class GuildCopyTimesInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int times { get; set; }
+
+        [ProtoMember(2)]
+        public long last_times_recover_time { get; set; }
+    }
+
+    /// <summary>What a guild request to join is (C2SGuildApplyGuildRequest.op_type).</summary>
+    public enum AgreeJoin
+    {
+        APPLY = 1,
+        INVITE = 2,
     }
 }

@@ -98,5 +98,35 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long mail_id { get; set; }
+
+        [ProtoMember(2)]
+        public string title { get; set; } = "";
+
+        [ProtoMember(3)]
+        public string content { get; set; } = "";
+
+        [ProtoMember(4)]
+        public string sender { get; set; } = "";
+
+        [ProtoMember(5)]
+        public long send_time { get; set; }
+
+        [ProtoMember(6)]
+        public long expire_time { get; set; }
+
+        [ProtoMember(7)]
+        public bool is_read { get; set; }
+
+        [ProtoMember(8)]
+        public bool is_prize_got { get; set; }
+
+        [ProtoMember(9)]
+        public List<PrizeShowItem> prize_items { get; } = new List<PrizeShowItem>();
+
+        [ProtoMember(10)]
+        public int type { get; set; }
     }
 }

@@ -1,0 +1,14 @@
+using Global;
+
+namespace GameModel
+{
+    public partial class ModelLayer
+    {
+        /// <summary>A model listens for a message with two arguments.</summary>
+        public static void Listen<T, U>(DgMsgID id, Callback<T, U> handler)
+        {
+            Messenger.AddListener<T, U>(id, handler);
+            s_unlisten.Add(() => Messenger.RemoveListener<T, U>(id, handler));
+        }
+    }
+}
