@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using GameModel;
+using GameData;
 using protocol;
 using TMPro;
 using UEGUI;

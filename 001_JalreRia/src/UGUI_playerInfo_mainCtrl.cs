@@ -3,6 +3,7 @@ using UnityEngine;
 using protocol;
 using DG.Tweening;
 using GameModel;
+using GameData;
 using ProtoBuf;
 
 namespace JalreRia

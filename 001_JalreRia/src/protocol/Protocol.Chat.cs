@@ -102,4 +102,25 @@ namespace protocol
         [ProtoMember(2)]
         public int camp { get; set; }
     }
+
+    /// <summary>The chat server's pass for the player: the code to sign in with and the private channel.</summary>
+    [ProtoContract]
+    public partial class S2CChatAuthNtf : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int verify_code { get; set; }
+
+        [ProtoMember(2)]
+        public string channel { get; set; } = "";
+
+        [ProtoMember(3)]
+        public long passport { get; set; }
+
+        [ProtoMember(4)]
+        public long passport_ex { get; set; }
+    }
 }
