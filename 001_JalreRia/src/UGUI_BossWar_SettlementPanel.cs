@@ -18,7 +18,7 @@ namespace JalreRia
         /// SetRewardList and SetKillReward both fill this field with the boss table row whose
         /// difficulty matches the fight's level.
         /// </summary>
-        JalreRia.Tableload.StrucCTblWorldBoss config;
+        Tableload.StrucCTblWorldBoss config;
         public override bool Create()
         {
             return base.OnCreate();

@@ -3,11 +3,11 @@ using Tableload;
 
 namespace GameData
 {
-    /// <summary>A state of the heroes war map: its own row and the rows of its cities.</summary>
+    /// <summary>A state of the heroes war map: its own row and the ids of its cities.</summary>
     public partial class HeroesState
     {
         public StrucCTblHerosWarMap _state;
-        public List<StrucCTblHerosWarMap> _cities = new List<StrucCTblHerosWarMap>();
+        public List<int> _cities = new List<int>();
     }
 
     /// <summary>
@@ -70,7 +70,7 @@ namespace GameData
                 }
                 else
                 {
-                    state._cities.Add(row);
+                    state._cities.Add(row.m_nCityID);
                 }
             }
             List<HeroesState> list = new List<HeroesState>();
@@ -78,7 +78,7 @@ namespace GameData
             {
                 if (state._state != null)
                 {
-                    state._cities.Sort((a, b) => a.m_nCityID.CompareTo(b.m_nCityID));
+                    state._cities.Sort();
                     list.Add(state);
                 }
             }

@@ -16,6 +16,104 @@ namespace GameModel
         public List<CityInfo> CityInfos = new List<CityInfo>();
         /// <summary>City the player looks at.</summary>
         public int _City;
+        /// <summary>The team being set up (hero template ids, 0 for an empty slot).</summary>
+        public int[] _Buddy;
+        /// <summary>The last team comparison (the player's heroes against the opponent's).</summary>
+        public C2SHeroesWarCompareFightResponse _MergeInfo;
+        /// <summary>Both sides of the fight being loaded: the player first, the opponent second.</summary>
+        public List<HeroesWarPlayer> _LoadingPlayerInfo;
+        /// <summary>A rank change still to be shown on the city screen, or null.</summary>
+        public HeroesWarScoreInfo _HeroesWarScoreResult;
+        /// <summary>The battle reports of the last report request.</summary>
+        public List<BattleRecords> _AllBattleRecords = new List<BattleRecords>();
+        /// <summary>The rank list of the city last asked for, and the player's own place in it.</summary>
+        public List<RankItem2> RankList = new List<RankItem2>();
+        public RankItem2 LocalRankItemInfo;
+
+        private HeroesWarInfo m_warInfo;
+
+        /// <summary>
+        /// The war state (fights made and bought, the player's city teams); setting it takes the
+        /// city teams from it.
+        /// </summary>
+        public HeroesWarInfo WarInfo
+        {
+            get { return m_warInfo; }
+            set
+            {
+                m_warInfo = value;
+                SetCityHeroInfos(value != null ? value.city_hero_info : null);
+            }
+        }
+
+        /// <summary>The cities of a state of the map.</summary>
+        public List<CityInfo> GetStateCities(int stateId)
+        {
+            List<CityInfo> list = new List<CityInfo>();
+            if (CityInfos == null)
+                return list;
+            foreach (CityInfo c in CityInfos)
+            {
+                Tableload.StrucCTblHerosWarMap row = DataLayer.Instance.heroesWarData.GetCityInfo(c.city_id);
+                if (row != null && row.m_nStateID == stateId)
+                    list.Add(c);
+            }
+            return list;
+        }
+
+        /// <summary>How many cities of a state are held by a player.</summary>
+        public int GetOnLineCount(int stateId)
+        {
+            int count = 0;
+            foreach (CityInfo c in GetStateCities(stateId))
+            {
+                if (c.owner != null)
+                    count++;
+            }
+            return count;
+        }
+
+        /// <summary>How many players of a guild stand in the rank list of the city (0 for no guild).</summary>
+        public int GuildCount(long guildId)
+        {
+            if (guildId == 0 || RankList == null)
+                return 0;
+            int count = 0;
+            foreach (RankItem2 item in RankList)
+            {
+                ProfileItem p = item != null ? GetStrValue(PlayerAttrID.dynamic_guild_id, item.profile) : null;
+                if (p != null && p.int_value == guildId)
+                    count++;
+            }
+            return count;
+        }
+
+        /// <summary>Both sides of the fight about to load: the player, then the opponent.</summary>
+        public void SetLoadingPlayerInfo(HeroesWarPlayer self, HeroesWarPlayer other)
+        {
+            _LoadingPlayerInfo = new List<HeroesWarPlayer> { self, other };
+        }
+
+        /// <summary>The reports of a city's fights.</summary>
+        public void SetBattleRecrods(List<BattleRecord> records)
+        {
+            SetRecords(records, HeroesWarReportType.City);
+        }
+
+        /// <summary>The reports of the player's own fights.</summary>
+        public void SetPlayerBattleRecords(List<BattleRecord> records)
+        {
+            SetRecords(records, HeroesWarReportType.Player);
+        }
+
+        private void SetRecords(List<BattleRecord> records, HeroesWarReportType type)
+        {
+            _AllBattleRecords = new List<BattleRecords>();
+            if (records == null)
+                return;
+            foreach (BattleRecord r in records)
+                _AllBattleRecords.Add(new BattleRecords(r, type));
+        }
 
         public CityInfo GetSateCityInfo(int cityId)
         {

@@ -23,7 +23,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int records { get; set; }
+        public List<BattleRecord> records { get; } = new List<BattleRecord>();
     }
 
     [ProtoContract]
@@ -57,13 +57,13 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string response { get; set; } = "";
+        public HeroesWarBattleServer response { get; set; }
 
         [ProtoMember(2)]
-        public int self { get; set; }
+        public global::HeroesWarPlayer self { get; set; }
 
         [ProtoMember(3)]
-        public int other { get; set; }
+        public global::HeroesWarPlayer other { get; set; }
     }
 
     [ProtoContract]
@@ -82,7 +82,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string heroes_war_info { get; set; } = "";
+        public HeroesWarInfo heroes_war_info { get; set; }
     }
 
     [ProtoContract]
@@ -187,6 +187,12 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<BuddyInfo> self_buddies { get; } = new List<BuddyInfo>();
+
+        [ProtoMember(2)]
+        public List<BuddyInfo> other_buddies { get; } = new List<BuddyInfo>();
     }
 
     [ProtoContract]
@@ -217,7 +223,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string heroes_war_info { get; set; } = "";
+        public HeroesWarInfo heroes_war_info { get; set; }
 
         [ProtoMember(2)]
         public List<CityInfo> city_info { get; } = new List<CityInfo>();
@@ -245,7 +251,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string heroes_war_info { get; set; } = "";
+        public HeroesWarInfo heroes_war_info { get; set; }
 
         [ProtoMember(2)]
         public List<CityInfo> city_info { get; } = new List<CityInfo>();
@@ -267,7 +273,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int records { get; set; }
+        public List<BattleRecord> records { get; } = new List<BattleRecord>();
     }
 
     [ProtoContract]
@@ -292,7 +298,7 @@ namespace protocol
         public RankInfo2 rank_info { get; set; }
 
         [ProtoMember(2)]
-        public string heroes_war_info { get; set; } = "";
+        public HeroesWarInfo heroes_war_info { get; set; }
 
         [ProtoMember(3)]
         public List<CityInfo> city_info { get; } = new List<CityInfo>();
@@ -362,4 +368,76 @@ namespace protocol
         [ProtoMember(5)]
         public int fight_score { get; set; }
     }
+
+    /// <summary>The battle server that a heroes war fight is held on.</summary>
+    [ProtoContract]
+    public partial class HeroesWarBattleServer : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int groupid { get; set; }
+
+        [ProtoMember(2)]
+        public int copyid { get; set; }
+
+        [ProtoMember(3)]
+        public string ipaddr { get; set; } = "";
+
+        [ProtoMember(4)]
+        public int port { get; set; }
+
+        [ProtoMember(5)]
+        public int sceneid { get; set; }
+
+        [ProtoMember(6)]
+        public int battle_server_id { get; set; }
+    }
+
+    /// <summary>A hero as the loading screens show it.</summary>
+    [ProtoContract]
+    public partial class BuddyShowInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int template_id { get; set; }
+
+        [ProtoMember(2)]
+        public int star { get; set; }
+
+        [ProtoMember(3)]
+        public int level { get; set; }
+    }
+}
+
+/// <summary>
+/// One side of a heroes war fight (index 0 the player, 1 the opponent), as the loading screens
+/// read it without the protocol namespace.
+/// </summary>
+[ProtoContract]
+public partial class HeroesWarPlayer : IExtensible
+{
+    private IExtension __pbn__extensionData;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+    [ProtoMember(1)]
+    public string player_name { get; set; } = "";
+
+    [ProtoMember(2)]
+    public int player_level { get; set; }
+
+    [ProtoMember(3)]
+    public int fight_score { get; set; }
+
+    [ProtoMember(4)]
+    public int rank { get; set; }
+
+    [ProtoMember(5)]
+    public List<protocol.BuddyShowInfo> buddies { get; } = new List<protocol.BuddyShowInfo>();
 }
