@@ -6,7 +6,7 @@ namespace JalreRia
     /// Controller for the dialog. Every override only forwards to the base and adds no behavior, so
     /// it can be extended here without changing call order.
     /// </summary>
-    public class UE_Common_tipsDialogCtrl : UGUIController
+    public partial class UE_Common_tipsDialogCtrl : UGUIController
     {
         public override void InitCtrl()
         {

@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace JalreRia
 {
-    public class UGUI_WestJourneyLobbyCtrl : UGUIController
+    public partial class UGUI_WestJourneyLobbyCtrl : UGUIController
     {
 	    public static UGUI_WestJourneyLobbyCtrl Instance
 	    {

@@ -334,7 +334,7 @@ namespace JalreRia
       if (strucCtblCopy == null)
         return;
       GameData.sCopyInfo pvmInfo = (GameData.sCopyInfo) null;
-      GameData.DataLayer.Instance.sceneDirInfo.GetPvmCopyInfo(this.m_copy, out pvmInfo);
+      GameData.DataLayer.Instance.sceneDirInfo.GetPvmCopyInfo(this.m_copy, ref pvmInfo);
       if (pvmInfo == null)
         return;
       this.SetSprite(this.img_guanka, "copyicon_atlas", pvmInfo.copyBg, false);

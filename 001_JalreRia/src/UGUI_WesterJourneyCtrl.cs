@@ -12,7 +12,7 @@ namespace JalreRia
     /// Controller for the adventure screen. It fetches all stage info and sends quick-join
     /// requests. The failure path can fall back to creating a room.
     /// </summary>
-    public class UGUI_WesterJourneyCtrl : UGUIController
+    public partial class UGUI_WesterJourneyCtrl : UGUIController
     {
 
         

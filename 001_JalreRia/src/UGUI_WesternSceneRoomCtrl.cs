@@ -4,6 +4,7 @@ using UnityEngine;
 using GameData;
 using GameModel;
 using net;
+using Controller = net.Controller;
 using protocol;
 
 namespace JalreRia

@@ -6,6 +6,7 @@ namespace JalreRia {
 		MAJOR = 1,
 		SECOND,
 		LEVEL,
-		FEILD
+		FEILD,
+		INSTANCE_BOSS
 	}
 }

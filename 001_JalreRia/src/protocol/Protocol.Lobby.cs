@@ -94,7 +94,7 @@ namespace protocol
         public long passport_ex { get; set; }
 
         [ProtoMember(6)]
-        public string room_info { get; set; } = "";
+        public LobbyRoomInfo room_info { get; set; }
 
         [ProtoMember(7)]
         public int voice_id { get; set; }
@@ -292,7 +292,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> room_list { get; } = new List<int>();
+        public List<LobbyRoomTypeList> room_list { get; } = new List<LobbyRoomTypeList>();
     }
 
     [ProtoContract]
@@ -337,5 +337,86 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+    }
+
+    /// <summary>The open rooms of one room type.</summary>
+    [ProtoContract]
+    public partial class LobbyRoomTypeList : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int room_type { get; set; }
+
+        [ProtoMember(2)]
+        public List<LobbyRoomUnitInfo> info { get; } = new List<LobbyRoomUnitInfo>();
+    }
+
+    /// <summary>A lobby room the player is in: its owner, match, power limit and members.</summary>
+    [ProtoContract]
+    public partial class LobbyRoomInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long room_id { get; set; }
+
+        [ProtoMember(2)]
+        public int room_type { get; set; }
+
+        [ProtoMember(3)]
+        public int matchmaking_id { get; set; }
+
+        [ProtoMember(4)]
+        public long owner_id { get; set; }
+
+        [ProtoMember(5)]
+        public int fight_score_limit { get; set; }
+
+        [ProtoMember(6)]
+        public List<LobbyRoomMember> members { get; } = new List<LobbyRoomMember>();
+    }
+
+    /// <summary>A player in a lobby room, with the three heroes it brings.</summary>
+    [ProtoContract]
+    public partial class LobbyRoomMember : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long user_id { get; set; }
+
+        [ProtoMember(2)]
+        public string nickname { get; set; } = "";
+
+        [ProtoMember(3)]
+        public int fight_score { get; set; }
+
+        [ProtoMember(4)]
+        public bool ready { get; set; }
+
+        [ProtoMember(5)]
+        public int main_hero { get; set; }
+
+        [ProtoMember(6)]
+        public int main_star { get; set; }
+
+        [ProtoMember(7)]
+        public int left_hero { get; set; }
+
+        [ProtoMember(8)]
+        public int left_star { get; set; }
+
+        [ProtoMember(9)]
+        public int right_hero { get; set; }
+
+        [ProtoMember(10)]
+        public int right_star { get; set; }
     }
 }
