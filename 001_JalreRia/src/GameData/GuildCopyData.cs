@@ -32,6 +32,15 @@ namespace GameData
             return false;
         }
 
+        /// <summary>Takes the chests' state of a response.</summary>
+        public void UpdateProgressRewardData(List<protocol.ProgressRewardInfo> rewards)
+        {
+            foreach (protocol.ProgressRewardInfo r in rewards)
+            {
+                SetProgressReward(r.index, r.has_get == 1);
+            }
+        }
+
         /// <summary>Sets whether the chest of the index has been taken.</summary>
         public void SetProgressReward(int index, bool hasGet)
         {

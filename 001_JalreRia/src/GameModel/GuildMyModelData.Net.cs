@@ -44,6 +44,9 @@ namespace GameModel
             ModelLayer.Listen<List<GuildSkillInfo>>(DgMsgID.MSG_GUILD_SKILL_DATA, UpdateSkills);
             ModelLayer.Listen<GuildInfo, GuildTechInfo>(DgMsgID.MSG_GUILD_TECH_LEVEL_UP_SUCCESS, OnTechLevelUp);
             ModelLayer.Listen<List<RedPoint>>(DgMsgID.GETREDPONT, UpdateRedPoints);
+            // The guild copies' state is the pvm model's.
+            ModelLayer.Listen<C2SGuildCopyAllInfoResponse>(DgMsgID.GuildCopyAllInfo, r => ModelLayer.Instance.pvmModel.UpdateGuildCopyAllInfo(r));
+            ModelLayer.Listen<C2SGuildCopyAllInfoResponse>(DgMsgID.BC_UIMSGTYPE_G2U_S2CGuildCopyAllInfoResponse, r => ModelLayer.Instance.pvmModel.UpdateGuildCopyAllInfo(r));
         }
 
         private void OnMyGuildInfo(GuildInfo info, int selfTitle)

@@ -258,6 +258,15 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<GuildCopyInfo> copy_list { get; } = new List<GuildCopyInfo>();
+
+        [ProtoMember(2)]
+        public List<int> thumbs_up_info { get; } = new List<int>();
+
+        [ProtoMember(3)]
+        public GuildCopyTimesInfo times_info { get; set; }
     }
 
     [ProtoContract]
@@ -347,7 +356,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string thumbs_up_info { get; set; } = "";
+        public List<int> thumbs_up_info { get; } = new List<int>();
 
         [ProtoMember(2)]
         public List<MemberInfo> damage_list { get; } = new List<MemberInfo>();
@@ -1062,6 +1071,12 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int index { get; set; }
+
+        [ProtoMember(2)]
+        public int has_get { get; set; }
     }
 
     /// <summary>A guild tech (EnGuildTechType) and its level.</summary>
@@ -1107,6 +1122,27 @@ namespace protocol
 
         [ProtoMember(2)]
         public long last_times_recover_time { get; set; }
+    }
+
+    /// <summary>The guild's state in a guild copy: damage progress (0..10000) and the chests taken.</summary>
+    [ProtoContract]
+    public partial class GuildCopyInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copy_id { get; set; }
+
+        [ProtoMember(2)]
+        public int progress { get; set; }
+
+        [ProtoMember(3)]
+        public bool is_loop { get; set; }
+
+        [ProtoMember(4)]
+        public List<ProgressRewardInfo> rewards { get; } = new List<ProgressRewardInfo>();
     }
 
     /// <summary>What a guild request to join is (C2SGuildApplyGuildRequest.op_type).</summary>
