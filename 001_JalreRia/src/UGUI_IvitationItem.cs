@@ -8,7 +8,7 @@ namespace JalreRia
     using protocol;
 
     // 邀请界面 item
-    public class UGUI_IvitationItem : UE_Inviteitem
+    public partial class UGUI_IvitationItem : UE_Inviteitem
     {
         /// <summary>
         /// With no teammate bound to this cell there is no user id to invite, so the click does

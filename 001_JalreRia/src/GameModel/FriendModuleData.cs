@@ -1,7 +1,78 @@
+using System.Collections.Generic;
+using GameData;
+using Global;
+
 namespace GameModel
 {
-    /// <summary>Client model behind ModelLayer.Instance.friendModuleData.</summary>
+    /// <summary>A player the player teamed with lately, as the invitation list shows him.</summary>
+    public partial class CLevelTeamFrinedInfo
+    {
+        public long userid;
+        public string nickname = "";
+        public int level;
+        public int fight_score;
+        public bool online;
+        /// <summary>The hero template of the head icon.</summary>
+        public int nHeadIcon;
+    }
+
+    /// <summary>An invitation to a team copy, as the invitation pop shows it.</summary>
+    public partial class InviterInfo
+    {
+        public long userID;
+        public string nickname = "";
+        public int userLevel;
+        public int fight_score;
+        public int nHeadIcon;
+        public long matchmakingID;
+        public long roomid;
+        /// <summary>The copy the team is for.</summary>
+        public sCopyInfo copyInfo = new sCopyInfo();
+    }
+
+    /// <summary>
+    /// The player's social state: the players teamed with lately (to invite again), the team
+    /// invitations received (newest last) and the practice invitations refused.
+    /// </summary>
     public partial class FriendModuleData
     {
+        public List<CLevelTeamFrinedInfo> _RecentTeamInfo = new List<CLevelTeamFrinedInfo>();
+        public List<InviterInfo> _listAllInvite = new List<InviterInfo>();
+        private int m_practiceRefuseTimes;
+
+        /// <summary>An invitation came: it joins the list and the invitation pop is asked for.</summary>
+        public void AddInvite(InviterInfo info)
+        {
+            if (info == null)
+                return;
+            _listAllInvite.RemoveAll(i => i.userID == info.userID && i.roomid == info.roomid);
+            _listAllInvite.Add(info);
+            Messenger.Broadcast(DgMsgID.ShowInviterUI);
+        }
+
+        /// <summary>The invitation was answered (or ran out): it leaves the list.</summary>
+        public void RemoveInvite(InviterInfo info)
+        {
+            _listAllInvite.Remove(info);
+        }
+
+        /// <summary>Takes a teammate; one already known is refreshed and moved to the front.</summary>
+        public void AddRecentTeammate(CLevelTeamFrinedInfo info)
+        {
+            if (info == null)
+                return;
+            _RecentTeamInfo.RemoveAll(f => f.userid == info.userid);
+            _RecentTeamInfo.Insert(0, info);
+        }
+
+        public void AddFriendPricticeRefuseTimes(int times)
+        {
+            m_practiceRefuseTimes += times;
+        }
+
+        public int GetFriendPricticeRefuseTimes()
+        {
+            return m_practiceRefuseTimes;
+        }
     }
 }

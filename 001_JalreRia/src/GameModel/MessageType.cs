@@ -39,3 +39,13 @@ namespace GameModel
         GuildApply = 1,
     }
 }
+
+namespace GameModel
+{
+    /// <summary>How a chat message shows (the type a request names): a team invitation shows as a help message.</summary>
+    public enum eChatShowType
+    {
+        NormalType = MessageType.world,
+        InviteType = MessageType.HELP,
+    }
+}
