@@ -8,8 +8,6 @@ using UEGUI;
 using UnityEngine;
 using UnityEngine.Playables;
 using UnityEngine.UI;
-using static FixTool.FloatCalc;
-using static FixTool.IntCalc;
 
 namespace JalreRia
 {

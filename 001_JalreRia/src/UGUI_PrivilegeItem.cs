@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using System.Linq;
-using EventDispatcher = GameUtils.EventDispatcher;
 using Object = UnityEngine.Object;
 using UEGUI;
 using DG.Tweening;

@@ -15,7 +15,7 @@ namespace JalreRia
     /// One tier card on the pass purchase screen. It shows this tier's price against the tier the
     /// player already owns, lists the tier's rewards, and starts the purchase.
     /// </summary>
-    public class UGUI_battlePassBuyItem : UEG.UE_buyItem_base
+    public class UGUI_battlePassBuyItem : UE_buyItem_base
     {
         private BattlePassActivityConf curConfig;
         private BattlePassRewardType curRewardType;

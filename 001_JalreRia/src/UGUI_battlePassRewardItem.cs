@@ -12,7 +12,7 @@ namespace JalreRia
     /// <summary>
     /// One pass level row: a free reward and up to two premium rewards.
     /// </summary>
-    public class UGUI_battlePassRewardItem : UEG.UE_battlePassRewardItem_base
+    public class UGUI_battlePassRewardItem : UE_battlePassRewardItem_base
     {
         private UGUIBase parentView;
         private UEItemIcon freeItem;

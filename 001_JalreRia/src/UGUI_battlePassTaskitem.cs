@@ -16,7 +16,7 @@ namespace JalreRia
     /// <summary>
     /// One task row: its progress, and the claim, go, refresh and already-claimed buttons.
     /// </summary>
-    public class UGUI_battlePassTaskitem : UEG.UE_battlePassTaskitem_base
+    public class UGUI_battlePassTaskitem : UE_battlePassTaskitem_base
     {
         private UEItemIcon selectItIcon;
         private Action<BattlePassInfo.Task> curEvent = null;

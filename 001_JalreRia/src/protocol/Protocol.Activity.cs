@@ -26,7 +26,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int card_list { get; set; }
+        public List<MonthCardInfo> card_list { get; } = new List<MonthCardInfo>();
 
         [ProtoMember(3)]
         public PrizeShowItemInfo prize_show_item { get; set; }
@@ -105,7 +105,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int card_list { get; set; }
+        public List<MonthCardInfo> card_list { get; } = new List<MonthCardInfo>();
     }
 
     [ProtoContract]

@@ -32,7 +32,7 @@ namespace protocol
         public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
-        public PlayerInfo player_info { get; set; }
+        public global::BattlePassInfo player_info { get; set; }
     }
 
     [ProtoContract]
@@ -57,7 +57,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PlayerInfo player_info { get; set; }
+        public global::BattlePassInfo player_info { get; set; }
     }
 
     [ProtoContract]
@@ -77,6 +77,28 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public global::BattlePassInfo info { get; set; }
+
+        [ProtoMember(2)]
+        public BattlePassActivityConf activity_conf { get; set; }
+
+        [ProtoMember(3)]
+        public BattlePassLevelRewardConf level_reward_conf { get; set; }
+
+        [ProtoMember(4)]
+        public BattlePassLevelBuyConf level_buy_conf { get; set; }
+
+        [ProtoMember(5)]
+        public BattlePassShopConf shop_conf { get; set; }
+
+        [ProtoMember(6)]
+        public BattlePassTaskConf task_conf { get; set; }
+
+        /// <summary>the experience a level takes</summary>
+        [ProtoMember(7)]
+        public int level_exp { get; set; }
     }
 
     [ProtoContract]
@@ -98,7 +120,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PlayerInfo player_info { get; set; }
+        public global::BattlePassInfo player_info { get; set; }
 
         [ProtoMember(2)]
         public PrizeShowItemInfo prize_show_item { get; set; }
@@ -163,10 +185,10 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PlayerInfo player_info { get; set; }
+        public global::BattlePassInfo player_info { get; set; }
 
         [ProtoMember(2)]
-        public int task_conf { get; set; }
+        public BattlePassTaskConf task_conf { get; set; }
     }
 
     [ProtoContract]
@@ -194,7 +216,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PlayerInfo player_info { get; set; }
+        public global::BattlePassInfo player_info { get; set; }
 
         [ProtoMember(2)]
         public PrizeShowItemInfo prize_show_item { get; set; }
@@ -222,7 +244,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PlayerInfo player_info { get; set; }
+        public global::BattlePassInfo player_info { get; set; }
     }
 
     [ProtoContract]

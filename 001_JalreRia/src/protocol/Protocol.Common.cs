@@ -138,6 +138,9 @@ namespace protocol
             public int index { get; set; }
         }
 
+        [ProtoMember(1)]
+        public List<Item> items { get; } = new List<Item>();
+
     }
 
     [ProtoContract]
@@ -174,7 +177,16 @@ namespace protocol
 
             [ProtoMember(7)]
             public string jump { get; set; } = "";
+
+            [ProtoMember(8)]
+            public int id { get; set; }
+
+            [ProtoMember(9)]
+            public int group { get; set; }
         }
+
+        [ProtoMember(1)]
+        public List<Item> tasks { get; } = new List<Item>();
 
     }
 
@@ -542,6 +554,9 @@ namespace protocol
 
         [ProtoMember(3)]
         public string mall_name { get; set; } = "";
+
+        [ProtoMember(4)]
+        public RedPoint red_point { get; set; }
     }
 
     [ProtoContract]
@@ -643,6 +658,18 @@ namespace protocol
 
         [ProtoMember(1)]
         public int buy_times { get; set; }
+
+        [ProtoMember(2)]
+        public int mall_id { get; set; }
+
+        [ProtoMember(3)]
+        public int sub_id { get; set; }
+
+        [ProtoMember(4)]
+        public int seat_id { get; set; }
+
+        [ProtoMember(5)]
+        public int group_index { get; set; }
     }
 
     [ProtoContract]
@@ -687,6 +714,9 @@ namespace protocol
 
         [ProtoMember(12)]
         public string big_icon { get; set; } = "";
+
+        [ProtoMember(13)]
+        public int is_free { get; set; }
     }
 
     // Imported by the files as a namespace; it holds no message of its own.
