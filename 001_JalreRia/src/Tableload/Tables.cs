@@ -430,10 +430,11 @@ namespace Tableload
         public Dictionary<int, StrucCTblStage> m_hTblStage { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblStore : CTable<StrucCTblStore>
+    public partial class CTblStore : CMultiTable<StrucCTblStore>
     {
-        public CTblStore() : base("Store") { }
-        public Dictionary<int, StrucCTblStore> m_hTblStore { get { EnsureLoaded(); return m_hRows; } }
+        // the goods of one store, keyed by the store
+        public CTblStore() : base("Store") { m_strKeyField = "m_nStoreID"; }
+        public Dictionary<int, List<StrucCTblStore>> m_hTblStore { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblStoreTask : CMultiTable<StrucCTblStoreTask>

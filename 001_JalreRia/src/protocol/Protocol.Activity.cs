@@ -150,6 +150,14 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>the stages and their tasks</summary>
+        [ProtoMember(1)]
+        public List<AdvanceRoutineActivityConfig> configs { get; } = new List<AdvanceRoutineActivityConfig>();
+
+        /// <summary>the player's missions of each stage</summary>
+        [ProtoMember(2)]
+        public List<AdvanceRoutineActivityProgress> activities { get; } = new List<AdvanceRoutineActivityProgress>();
     }
 
     [ProtoContract]
@@ -242,5 +250,44 @@ namespace protocol
 
         [ProtoMember(2)]
         public long count { get; set; }
+    }
+
+    /// <summary>A stage of the advance routine: its tab, and its tasks by sub tab (1 the stage reward, 2 the tasks).</summary>
+    [ProtoContract]
+    public partial class AdvanceRoutineActivityConfig : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int activity_id { get; set; }
+
+        [ProtoMember(2)]
+        public string tab_name { get; set; } = "";
+
+        [ProtoMember(3)]
+        public string desc { get; set; } = "";
+
+        [ProtoMember(4)]
+        public List<AdvanceRoutineActivityTaskConfig> stage_tasks { get; } = new List<AdvanceRoutineActivityTaskConfig>();
+
+        [ProtoMember(5)]
+        public List<AdvanceRoutineActivityTaskConfig> tasks { get; } = new List<AdvanceRoutineActivityTaskConfig>();
+    }
+
+    /// <summary>The player's missions of a stage (task id 0: the stage itself).</summary>
+    [ProtoContract]
+    public partial class AdvanceRoutineActivityProgress : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int activity_id { get; set; }
+
+        [ProtoMember(2)]
+        public List<MissionInfo> missions { get; } = new List<MissionInfo>();
     }
 }

@@ -391,7 +391,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int conf { get; set; }
+        public CampaignStoreConf conf { get; set; }
     }
 
     [ProtoContract]

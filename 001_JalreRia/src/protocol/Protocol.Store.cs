@@ -54,9 +54,9 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int storelist { get; set; }
+        public List<GameModel.Store_Info> storelist { get; } = new List<GameModel.Store_Info>();
 
         [ProtoMember(2)]
-        public int black_store_timestamp { get; set; }
+        public long black_store_timestamp { get; set; }
     }
 }
