@@ -116,6 +116,7 @@ namespace JalreRia
 		MAIN_LINE_COPY,
 		SECOND_DAY,
 		SEVEN_DAY,
+		DEFAULT,
 	}
 
 	public enum HeroInterface
@@ -267,6 +268,7 @@ namespace JalreRia
 	{
 		FightSort,
 		Quality,
+		power = FightSort,
 	}
 
 	internal struct SceneItem
@@ -364,6 +366,7 @@ namespace JalreRia
 	{
 		Fight,
 		Quality,
+		Power = Fight,
 	}
 
 	/// <summary>

@@ -11,10 +11,11 @@ namespace GameData
         ATTR_ATK = 6,
         atk = ATTR_ATK,
         attack = ATTR_ATK,
-        ATTR_BUDDY_BREAK_LEVEL = 7,
+        ATTR_BUDDY_BREAK_LEVEL = 9,
         ID_hero_breakthrough_level = ATTR_BUDDY_BREAK_LEVEL,
         ATTR_BUDDY_BREAK_PROGRESS = 8,
-        ATTR_BUDDY_STAR_LEVEL = 9,
+        // the hero's star points: the screens also read it as the bare id 7
+        ATTR_BUDDY_STAR_LEVEL = 7,
         ATTR_STAR = ATTR_BUDDY_STAR_LEVEL,
         EntityAttrID_Star = ATTR_BUDDY_STAR_LEVEL,
         STAR = ATTR_BUDDY_STAR_LEVEL,

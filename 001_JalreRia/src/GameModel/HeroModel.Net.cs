@@ -30,12 +30,23 @@ namespace GameModel
                 UpdateData(b);
         }
 
-        /// <summary>Adds or refreshes one hero (its guid and template).</summary>
+        /// <summary>Adds or refreshes one hero: its template, attributes (and star) and skills.</summary>
         public void UpdateData(BuddyInfo b)
         {
             if (b == null || b.guid == 0)
                 return;
-            UpdateHero((long)b.guid, b.template_id, null);
+            List<KeyValuePair<int, long>> attrs = new List<KeyValuePair<int, long>>();
+            if (b.star != 0)
+                attrs.Add(new KeyValuePair<int, long>((int)GameData.AttrID.STAR, b.star));
+            foreach (AttrItem a in b.buddy_attrs)
+                attrs.Add(new KeyValuePair<int, long>(a.id, a.value));
+            UpdateHero(b.guid, b.template_id, attrs);
+            if (b.buddy_skills != null)
+            {
+                if (b.buddy_skills.guid == 0)
+                    b.buddy_skills.guid = b.guid;
+                ModelLayer.Instance.skillModelData.UpdateSkills(b.buddy_skills);
+            }
         }
 
         public void UpdateAssistanceInfo(List<AssistanceInfo> info)

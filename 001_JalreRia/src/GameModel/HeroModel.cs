@@ -31,6 +31,10 @@ namespace GameModel
         public EHeroPosState state;
         /// <summary>Slot in the team (0 main, 1 left, 2 right), 3 when not in it.</summary>
         public int pos;
+        /// <summary>The hero's combat power.</summary>
+        public long combatPower;
+        /// <summary>The hero's quality: its star points.</summary>
+        public int buddyQ;
     }
 
     /// <summary>One owned hero: its guid, template and attribute values by attribute id.</summary>
@@ -41,6 +45,12 @@ namespace GameModel
         public readonly Dictionary<int, long> attrs = new Dictionary<int, long>();
         /// <summary>Shown in the hero lists.</summary>
         public bool Show = true;
+
+        /// <summary>The hero's combat power.</summary>
+        public long fight
+        {
+            get { return GetValue((int)GameData.AttrID.ATTRID_PLAYER_FIGHTSCORE); }
+        }
 
         public long GetValue(int attrId)
         {
@@ -60,7 +70,7 @@ namespace GameModel
         /// <summary>Attribute ids the hero screens read by name.</summary>
         public enum HeroAttr
         {
-            HERO_ATTR_STAR = 113,
+            HERO_ATTR_STAR = (int)GameData.AttrID.STAR,
         }
 
         private readonly Dictionary<long, GameModel.HeroAttr> m_heroes = new Dictionary<long, GameModel.HeroAttr>();
@@ -125,15 +135,20 @@ namespace GameModel
         }
 
         /// <summary>An attribute of the owned hero of a template; 0 when not owned.</summary>
-        public long GetAttrValueInt(int templateId, int attrId)
+        public int GetAttrValueInt(int templateId, int attrId)
         {
             GameModel.HeroAttr hero = FindHeroByTemplate(templateId);
-            return hero != null ? hero.GetValue(attrId) : 0;
+            return hero != null ? (int)hero.GetValue(attrId) : 0;
         }
 
-        public long GetAttrValueInt(int templateId, GameData.AttrID attrId)
+        public int GetAttrValueInt(int templateId, GameData.AttrID attrId)
         {
             return GetAttrValueInt(templateId, (int)attrId);
+        }
+
+        public int GetAttrValueInt(long templateId, int attrId)
+        {
+            return GetAttrValueInt((int)templateId, attrId);
         }
 
         /// <summary>Every owned hero, with its place in the team in use.</summary>
@@ -162,6 +177,8 @@ namespace GameModel
                 LiteEntity e = layout.GetLiteInfoIndex(index, hero.templateId);
                 state.state = e != null ? EHeroPosState.OnMatrix : EHeroPosState.Idle;
                 state.pos = e != null ? e.iPos : HeroLayOut.SlotCount;
+                state.combatPower = hero.fight;
+                state.buddyQ = (int)hero.GetValue((int)GameData.AttrID.STAR);
                 list.Add(state);
             }
             if (sortByPos)

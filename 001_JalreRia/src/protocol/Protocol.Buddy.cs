@@ -150,7 +150,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public BuddyInfo buddys { get; set; }
+        public BuddyAttrsInfo buddys { get; set; }
     }
 
     [ProtoContract]
@@ -442,5 +442,42 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        // the hero the skills belong to
+        [ProtoMember(1)]
+        public long guid { get; set; }
+
+        [ProtoMember(2)]
+        public List<SkillItemInfo> skills { get; } = new List<SkillItemInfo>();
+    }
+
+    // One skill of a hero and its level.
+    [ProtoContract]
+    public partial class SkillItemInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int skill_id { get; set; }
+
+        [ProtoMember(2)]
+        public int level { get; set; }
+    }
+
+    // The heroes a buy gives, with the skills of the new hero.
+    [ProtoContract]
+    public partial class BuddyAttrsInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public List<BuddyInfo> buddy_attrs { get; } = new List<BuddyInfo>();
+
+        [ProtoMember(2)]
+        public SkillDetailInfo buddy_skills { get; set; }
     }
 }

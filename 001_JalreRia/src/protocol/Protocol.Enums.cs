@@ -5,21 +5,22 @@ using ProtoBuf;
 namespace protocol
 {
     [ProtoContract]
+    // The buddy attribute ids the server sends: the same ids as the client's GameData.AttrID.
     public enum AttrID
     {
-        STAR = 0,
-        HERO_LEVEL = 1,
-        eDef_Buddy_OrangeStarMax = 2,
-        STAR_LEVEL = 3,
-        LEVEL = 4,
-        AI_BUDDY_LLFLAG_FIRST = 5,
-        ai_aptitude_level = 6,
-        ai_breakthrough_level = 7,
-        ENA_SELFHEIGHT = 8,
-        ENA_STARPOINT = 9,
-        ATTR_tplID = 10,
-        AT_LEVEL = 11,
-        Level = 12,
+        STAR = (int)GameData.AttrID.STAR,
+        HERO_LEVEL = (int)GameData.AttrID.HERO_LEVEL,
+        eDef_Buddy_OrangeStarMax = (int)GameData.AttrID.eDef_Buddy_OrangeStarMax,
+        STAR_LEVEL = (int)GameData.AttrID.STAR_LEVEL,
+        LEVEL = (int)GameData.AttrID.LEVEL,
+        AI_BUDDY_LLFLAG_FIRST = (int)GameData.AttrID.AI_BUDDY_LLFLAG_FIRST,
+        ai_aptitude_level = (int)GameData.AttrID.ai_aptitude_level,
+        ai_breakthrough_level = (int)GameData.AttrID.ai_breakthrough_level,
+        ENA_SELFHEIGHT = (int)GameData.AttrID.ENA_SELFHEIGHT,
+        ENA_STARPOINT = (int)GameData.AttrID.ENA_STARPOINT,
+        ATTR_tplID = (int)GameData.AttrID.ATTR_tplID,
+        AT_LEVEL = (int)GameData.AttrID.AT_LEVEL,
+        Level = (int)GameData.AttrID.Level,
     }
 
     [ProtoContract]

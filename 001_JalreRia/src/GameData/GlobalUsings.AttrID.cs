@@ -1,0 +1,3 @@
+// The scripts that import both GameData and protocol name the attribute ids "AttrID": they mean the
+// client's ids (protocol.AttrID holds the same values under the server's names).
+global using AttrID = GameData.AttrID;
