@@ -67,6 +67,7 @@ namespace GameData
         eDef_Buddy_OrangeStarMax = 36,
         e_iCurrStarSetp = 37,
         e_iRareType = 38,
-        starIndex = 39,
+        // the star points, that RoleData.GetCurIndexStar turns into shown stars
+        starIndex = ATTR_BUDDY_STAR_LEVEL,
     }
 }

@@ -27,10 +27,16 @@ namespace GameData
         CB_GORDE = (int)AttrID.STAR,
     }
 
-    /// <summary>Attribute ids of the support lists.</summary>
-    public enum ATTR_ID
+    /// <summary>Attribute ids of the buddy lists (BUDDY_GRADE: the star points the grade shows from).</summary>
+    public enum ATTR
     {
-        ATTR_STAR = (int)AttrID.STAR,
+        BUDDY_GRADE = (int)AttrID.STAR,
+    }
+
+    /// <summary>Attribute ids of the hero show items (ATTR_QUA: the star points the quality shows from).</summary>
+    public enum enumAttributeID
+    {
+        ATTR_QUA = (int)AttrID.STAR,
     }
 
     /// <summary>Attribute ids of the team item views.</summary>
@@ -67,4 +73,10 @@ namespace GameData
         /// <summary>The skill scroll, spent on skill levels.</summary>
         skill = 7,
     }
+}
+
+/// <summary>Attribute ids of the support lists (seen by scripts that import none of the data namespaces).</summary>
+public enum ATTR_ID
+{
+    ATTR_STAR = (int)GameData.AttrID.STAR,
 }
