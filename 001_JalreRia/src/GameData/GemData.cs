@@ -13,6 +13,22 @@ namespace GameData
             return row == null ? "" : row.m_strName ?? "";
         }
 
+        /// <summary>
+        /// The name key of a holy item's gem hole (from 0): the row of that holy item and hole,
+        /// else the hole's common row (keyed by the hole).
+        /// </summary>
+        public string GetGemSpaceName(int halidomId, int index)
+        {
+            foreach (StrucCTblHalidomSpace row in tablemgr.Instance.g_oTblHalidomSpace.m_hTblHalidomSpace.Values)
+            {
+                if (row.m_nHalidomID == halidomId && row.m_nIndex == index)
+                {
+                    return row.m_strName ?? "";
+                }
+            }
+            return GetGemSpaceName(index);
+        }
+
         /// <summary>The holy item at its first star, or null.</summary>
         public StrucCTblMasterHalidom GetHalidomInfo(int halidomId)
         {

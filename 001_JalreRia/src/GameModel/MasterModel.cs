@@ -33,6 +33,7 @@ namespace GameModel
             if (response.master_show_info != null)
                 UpdatePlayerShow(response.master_show_info);
             m_halidoms.Clear();
+            m_stones.Clear();
             if (response.halidoms != null)
             {
                 foreach (MasterHalidomInfo h in response.halidoms)
@@ -101,8 +102,12 @@ namespace GameModel
 
         public void SetHalidominfo(MasterHalidomInfo info)
         {
-            if (info != null)
-                m_halidoms[info.id] = info;
+            if (info == null)
+                return;
+            m_halidoms[info.id] = info;
+            // a holy item that came with its stones replaces the stones it had
+            if (info.stones.Count > 0)
+                UpdateHalidomStones(info);
         }
 
         public List<FightSoulScheme> GetPlayerFightSoulData()

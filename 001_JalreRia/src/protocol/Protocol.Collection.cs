@@ -26,7 +26,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public BuddyInfo buddy { get; set; }
+        public CollectionBuddy buddy { get; set; }
     }
 
     [ProtoContract]
@@ -48,7 +48,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int relic { get; set; }
+        public CollectionRelicInfo relic { get; set; }
     }
 
     [ProtoContract]
@@ -73,7 +73,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public int ties { get; set; }
+        public CollectionTies ties { get; set; }
     }
 
     [ProtoContract]
@@ -90,6 +90,29 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>The book itself: its level and the points waiting to be claimed.</summary>
+        [ProtoMember(1)]
+        public CollectionBuddy buddy { get; set; }
+
+        /// <summary>Each collected hero (id: template id) with the stars it was activated at.</summary>
+        [ProtoMember(2)]
+        public List<CollectionBuddy> buddies { get; } = new List<CollectionBuddy>();
+
+        /// <summary>Each activated tie (id) with its level.</summary>
+        [ProtoMember(3)]
+        public List<CollectionTies> ties { get; } = new List<CollectionTies>();
+
+        [ProtoMember(4)]
+        public CollectionRelicInfo relic_info { get; set; }
+
+        /// <summary>Collection tasks whose reward was taken.</summary>
+        [ProtoMember(5)]
+        public List<int> task_done { get; } = new List<int>();
+
+        /// <summary>Progress of the collection tasks (mission_id: task id).</summary>
+        [ProtoMember(6)]
+        public List<MissionInfo> missions { get; } = new List<MissionInfo>();
     }
 
     [ProtoContract]
@@ -114,7 +137,7 @@ namespace protocol
         public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(3)]
-        public BuddyInfo buddy { get; set; }
+        public CollectionBuddy buddy { get; set; }
     }
 
     [ProtoContract]
@@ -183,6 +206,6 @@ namespace protocol
         public PrizeShowItemInfo prize_show_item { get; set; }
 
         [ProtoMember(2)]
-        public BuddyInfo buddy { get; set; }
+        public CollectionBuddy buddy { get; set; }
     }
 }

@@ -384,6 +384,10 @@ namespace protocol
 
         [ProtoMember(3)]
         public int id { get; set; }
+
+        /// <summary>The book's points waiting to be claimed (on the book's own record).</summary>
+        [ProtoMember(4)]
+        public int claim_point { get; set; }
     }
 
     [ProtoContract]
@@ -398,6 +402,14 @@ namespace protocol
 
         [ProtoMember(2)]
         public float point { get; set; }
+
+        /// <summary>Highest relic level whose reward was taken.</summary>
+        [ProtoMember(3)]
+        public int reward_level { get; set; }
+
+        /// <summary>Ids of the activated relics.</summary>
+        [ProtoMember(4)]
+        public List<int> relic_ids { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -409,6 +421,9 @@ namespace protocol
 
         [ProtoMember(1)]
         public int activation { get; set; }
+
+        [ProtoMember(2)]
+        public int id { get; set; }
     }
 
     // Imported by the files as a namespace; it holds no message of its own.

@@ -680,6 +680,18 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>The holy item (its item id) the stone sits in.</summary>
+        [ProtoMember(1)]
+        public int halidom_id { get; set; }
+
+        /// <summary>The hole, counted from 1.</summary>
+        [ProtoMember(2)]
+        public int stone_pos { get; set; }
+
+        /// <summary>The stone's item id; 0 for an empty hole.</summary>
+        [ProtoMember(3)]
+        public int template_id { get; set; }
     }
 
     [ProtoContract]
