@@ -31,8 +31,6 @@ namespace GameModel
         public EHeroPosState state;
         /// <summary>Slot in the team (0 main, 1 left, 2 right), 3 when not in it.</summary>
         public int pos;
-        /// <summary>The hero's combat power.</summary>
-        public long combatPower;
         /// <summary>The hero's quality: its star points.</summary>
         public int buddyQ;
     }
@@ -177,7 +175,7 @@ namespace GameModel
                 LiteEntity e = layout.GetLiteInfoIndex(index, hero.templateId);
                 state.state = e != null ? EHeroPosState.OnMatrix : EHeroPosState.Idle;
                 state.pos = e != null ? e.iPos : HeroLayOut.SlotCount;
-                state.combatPower = hero.fight;
+                state.combatPower = (int)hero.fight;
                 state.buddyQ = (int)hero.GetValue((int)GameData.AttrID.STAR);
                 list.Add(state);
             }
