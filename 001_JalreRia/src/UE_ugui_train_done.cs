@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
-using UnityEngine.Rendering;
 using UnityEngine.Events; 
 namespace JalreRia
 {

@@ -35,6 +35,17 @@ namespace GameModel
         public int buddyQ;
     }
 
+    /// <summary>One hero of the support screen: its support slot (1..5; NoSlot when in none), grade and power.</summary>
+    public partial class SupportHeroItem
+    {
+        public const int NoSlot = 6;
+        public long guid;
+        public int templateid;
+        public int pos;
+        public int grade;
+        public long power;
+    }
+
     /// <summary>One owned hero: its guid, template and attribute values by attribute id.</summary>
     public partial class HeroAttr
     {
@@ -238,20 +249,28 @@ namespace GameModel
             return m_assist;
         }
 
-        /// <summary>Owned heroes that may support: those not in the support slots (slot id: hero guid).</summary>
-        public List<HeroPosState> GetAllSupportHero()
+        /// <summary>
+        /// Every owned hero as the support screen lists it: its support slot (1..5, from the
+        /// support slots), or 6 when it supports in none; its grade and power.
+        /// </summary>
+        public List<SupportHeroItem> GetAllSupportHero()
         {
-            List<HeroPosState> list = new List<HeroPosState>();
-            foreach (HeroPosState s in GetAllHeroStateList())
+            List<SupportHeroItem> list = new List<SupportHeroItem>();
+            foreach (GameModel.HeroAttr hero in m_heroes.Values)
             {
-                bool used = false;
+                SupportHeroItem item = new SupportHeroItem();
+                item.guid = hero.guid;
+                item.templateid = hero.templateId;
+                item.pos = SupportHeroItem.NoSlot;
                 foreach (AssistanceInfo a in m_assist)
                 {
-                    if (a.id == s.guid)
-                        used = true;
+                    if (a.id == hero.guid)
+                        item.pos = a.pos;
                 }
-                if (!used)
-                    list.Add(s);
+                BuddyJH jh = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(hero.templateId);
+                item.grade = jh != null ? (int)jh.grade : 0;
+                item.power = hero.fight;
+                list.Add(item);
             }
             return list;
         }

@@ -18,6 +18,24 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        // every recruit pool
+        [ProtoMember(1)]
+        public List<CardDrawInfo> draw_infos { get; } = new List<CardDrawInfo>();
+
+        // the time-limited pool's activity
+        [ProtoMember(2)]
+        public CardDrawActivityConf activity_conf { get; set; }
+
+        // the last free normal recruit (a time stamp, seconds)
+        [ProtoMember(3)]
+        public int last_normal_time { get; set; }
+
+        [ProtoMember(4)]
+        public int today_normal_free_count { get; set; }
+
+        [ProtoMember(5)]
+        public int today_high_count { get; set; }
     }
 
     [ProtoContract]
@@ -101,7 +119,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string draw_info { get; set; } = "";
+        public CardDrawInfo draw_info { get; set; }
     }
 
     [ProtoContract]
@@ -123,6 +141,14 @@ namespace protocol
         [ProtoMember(4)]
         public int activity_id { get; set; }
 
+        // the pool is closed (its activity is over)
+        [ProtoMember(5)]
+        public bool ended { get; set; }
+
+        // the recruit tasks of the pool
+        [ProtoMember(6)]
+        public List<MissionInfo> tasks { get; } = new List<MissionInfo>();
+
         [ProtoContract]
         public partial class WishItem : IExtensible
         {
@@ -137,5 +163,19 @@ namespace protocol
             public int wish_percent { get; set; }
         }
 
+    }
+
+    // The time-limited recruit's activity: its id, task configurations and end.
+    public partial class CardDrawActivityConf
+    {
+        [ProtoMember(1)]
+        public int activity_id { get; set; }
+
+        [ProtoMember(2)]
+        public List<CardDrawActivityConf.TaskInfo> task_confs { get; } = new List<CardDrawActivityConf.TaskInfo>();
+
+        // a time stamp, seconds
+        [ProtoMember(3)]
+        public long end_time { get; set; }
     }
 }
