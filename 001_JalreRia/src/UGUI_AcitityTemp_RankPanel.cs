@@ -7,7 +7,6 @@ using GameModel;
 using GameData;
 using UEGUI;
 using protocol;
-using UnityEngine.Rendering;
 using UnityEngine.SceneManagement;
 
 namespace JalreRia
