@@ -4,6 +4,7 @@ using System.Linq;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
+using Tableload;
 using static JalreRia.UGUI_BossWarMainPanel;
 
 namespace JalreRia

@@ -12,15 +12,6 @@ namespace GameData
         BossWar = 8,
     }
 
-    /// <summary>The challenge kind of a fight (battle seed and buy-times challenge_type); names of one thing share a value.</summary>
-    public enum ChallengeType
-    {
-        ECT_COPY = 0,
-        ChallengeType_boss_ward = EnumChallenageType.BossWar,
-        ECT_DRAGON_SCOPE_DUPLICATE = 9,
-        ECT_SPECIALIZE_COPY = 10,
-    }
-
     /// <summary>What a lobby match is made for (the match id's kind digit).</summary>
     public enum SAimingType
     {

@@ -394,10 +394,10 @@ namespace Tableload
         public Dictionary<int, List<StrucCTblPrize>> m_hTblPrize { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblRankReward : CTable<StrucCTblRankReward>
+    public partial class CTblRankReward : CMultiTable<StrucCTblRankReward>
     {
         public CTblRankReward() : base("RankReward") { }
-        public Dictionary<int, StrucCTblRankReward> m_hTblRankReward { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblRankReward>> m_hTblRankReward { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblRedPoint : CTable<StrucCTblRedPoint>
