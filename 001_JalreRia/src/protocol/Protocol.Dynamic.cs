@@ -73,10 +73,10 @@ namespace protocol
         public PKInfo pkinfo { get; set; }
 
         [ProtoMember(2)]
-        public string free_fight_1v1_info { get; set; } = "";
+        public FreeFightInfo free_fight_1v1_info { get; set; }
 
         [ProtoMember(3)]
-        public string free_fight_2v2_info { get; set; } = "";
+        public FreeFightInfo free_fight_2v2_info { get; set; }
     }
 
     [ProtoContract]

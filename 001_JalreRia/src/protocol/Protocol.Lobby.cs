@@ -292,7 +292,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<int> room_list { get; } = new List<int>();
+        public List<LobbyRoomList> room_list { get; } = new List<LobbyRoomList>();
     }
 
     [ProtoContract]

@@ -163,7 +163,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public TopSportsFinalInfo info { get; set; }
     }
 
     [ProtoContract]

@@ -20,7 +20,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public TopSportsFinalInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -39,7 +39,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public TopSportsFinalInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -80,7 +80,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public TopSportsFinalInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -127,7 +127,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public TopSportsFinalInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -146,7 +146,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int players { get; set; }
+        public List<TopSportsFinalPlayer> players { get; } = new List<TopSportsFinalPlayer>();
     }
 
     [ProtoContract]

@@ -26,6 +26,6 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int replay_list { get; set; }
+        public List<ReplayWatchUnit> replay_list { get; } = new List<ReplayWatchUnit>();
     }
 }
