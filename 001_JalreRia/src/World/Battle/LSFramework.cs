@@ -32,6 +32,12 @@ namespace BattleLogic
         /// <summary>keeps the inputs of the fight as its replay</summary>
         public void SaveVideo()
         {
+            if (bVideoSaved)
+                return;
+            List<string> inputs = new List<string>();
+            foreach (Command c in m_inputs)
+                inputs.Add(string.Format("{0} {1} {2} {3}", c.type.value, c.input, c.isKeyPress ? 1 : 0, c.brotherTemplateID));
+            GameModel.ModelLayer.Instance.gameVideoModule.SaveLocalVideo(Game != null ? Game.BattleSeedData.copyID : 0, inputs);
             bVideoSaved = true;
         }
     }
