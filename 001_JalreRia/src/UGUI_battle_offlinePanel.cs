@@ -1,5 +1,6 @@
 using BattleLogic;
 using GameData;
+using protocol;
 using System.Collections.Generic;
 using Tableload;
 using UnityEngine;

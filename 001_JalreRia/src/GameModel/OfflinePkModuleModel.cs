@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using Global;
+using GameData;
 using protocol;
 
-namespace GameModel
+namespace GameData
 {
     /// <summary>An opponent of the offline PK as its screens show him: name, level, rank, fight and his three heroes.</summary>
     public partial class AsyncPlayerInfo
@@ -44,7 +45,10 @@ namespace GameModel
             }
         }
     }
+}
 
+namespace GameModel
+{
     /// <summary>The offline PK as the server gave it last: the opponents offered and the player's record.</summary>
     public partial class OfflinePkInfo
     {
