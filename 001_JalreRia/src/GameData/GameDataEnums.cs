@@ -129,21 +129,24 @@ namespace GameData
         _08bi = 38,
     }
 
-    /// <summary>eChallengeCopyType: the values the files name; names of one thing share a value.</summary>
+    /// <summary>
+    /// Kinds of challenge copy (the ActCopyConfig table's type, as the challenge screen's
+    /// entrances switch on it): 1, 2 and 9 are the daily challenges.
+    /// </summary>
     public enum eChallengeCopyType
     {
-        CHALLENGE_PEAK = 1,
-        ChallengeCopyType_Climb = 2,
-        ChallengeCopyType_FairyLand = 3,
-        ChallengeCopyType_Struggle = 4,
-        ChallengeCopyType_Treasure = 5,
-        ChallengeFivaeTrial = 6,
+        ChallengeCopyType_Treasure = 1,
+        ChallengeCopyType_FairyLand = 2,
+        ChallengeCopyType_Climb = 13,
+        ChallengeCopyType_Struggle = 9,
+        ChallengeFivaeTrial = 14,
+        CHALLENGE_PEAK = 18,
+        WesternJourney = 8,
         FAIRYLAND = ChallengeCopyType_FairyLand,
         FIVE_ELE = ChallengeFivaeTrial,
         STRUGGLEARENA = ChallengeCopyType_Struggle,
         TOWER = ChallengeCopyType_Climb,
         TREASURE = ChallengeCopyType_Treasure,
-        WesternJourney = 7,
         fairland = ChallengeCopyType_FairyLand,
         fivetrial = ChallengeFivaeTrial,
         struggle = ChallengeCopyType_Struggle,

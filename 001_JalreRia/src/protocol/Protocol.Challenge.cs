@@ -18,6 +18,15 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public TreasureInfo treasure_info { get; set; }
+
+        [ProtoMember(2)]
+        public FairylandInfo fairyland_info { get; set; }
+
+        [ProtoMember(3)]
+        public ContestInfo contest_info { get; set; }
     }
 
     [ProtoContract]
@@ -142,7 +151,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public ContestInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -161,7 +170,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public FairylandInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -402,7 +411,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public TreasureInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -634,5 +643,113 @@ namespace protocol
 
         [ProtoMember(4)]
         public long battle_times { get; set; }
+    }
+
+    /// <summary>A daily challenge kind: battles fought today, the daily limit, and the copies played.</summary>
+    [ProtoContract]
+    public partial class TreasureInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int battle_times { get; set; }
+
+        [ProtoMember(2)]
+        public int max_battle_times { get; set; }
+
+        [ProtoMember(3)]
+        public List<TreasureItem> items { get; } = new List<TreasureItem>();
+    }
+
+    /// <summary>A copy of the daily challenge: its best time (seconds) and whether the perfect reward was taken.</summary>
+    [ProtoContract]
+    public partial class TreasureItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+
+        [ProtoMember(2)]
+        public int best_speed { get; set; }
+
+        [ProtoMember(3)]
+        public bool perfect_reward_received { get; set; }
+    }
+
+    /// <summary>A daily challenge kind: battles fought today, the daily limit, and the copies played.</summary>
+    [ProtoContract]
+    public partial class FairylandInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int battle_times { get; set; }
+
+        [ProtoMember(2)]
+        public int max_battle_times { get; set; }
+
+        [ProtoMember(3)]
+        public List<FairylandItem> items { get; } = new List<FairylandItem>();
+    }
+
+    /// <summary>A copy of the daily challenge: its most damage, in hundredths of a percent and whether the perfect reward was taken.</summary>
+    [ProtoContract]
+    public partial class FairylandItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+
+        [ProtoMember(2)]
+        public int hp_percent { get; set; }
+
+        [ProtoMember(3)]
+        public bool perfect_reward_received { get; set; }
+    }
+
+    /// <summary>A daily challenge kind: battles fought today, the daily limit, and the copies played.</summary>
+    [ProtoContract]
+    public partial class ContestInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int battle_times { get; set; }
+
+        [ProtoMember(2)]
+        public int max_battle_times { get; set; }
+
+        [ProtoMember(3)]
+        public List<ContestItem> items { get; } = new List<ContestItem>();
+    }
+
+    /// <summary>A copy of the daily challenge: its most monster waves beaten and whether the perfect reward was taken.</summary>
+    [ProtoContract]
+    public partial class ContestItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+
+        [ProtoMember(2)]
+        public int max_group { get; set; }
+
+        [ProtoMember(3)]
+        public bool perfect_reward_received { get; set; }
     }
 }

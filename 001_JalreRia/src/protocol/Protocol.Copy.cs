@@ -20,7 +20,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int copyallinfo { get; set; }
+        public List<PlayerCopyInfo> copyallinfo { get; } = new List<PlayerCopyInfo>();
 
         [ProtoMember(2)]
         public List<int> unlock_animation_groups { get; } = new List<int>();
@@ -134,7 +134,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int copyinfo { get; set; }
+        public PlayerCopyInfo copyinfo { get; set; }
 
         [ProtoMember(2)]
         public int elite_team { get; set; }
@@ -206,6 +206,72 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>The copy group (chapter).</summary>
+        [ProtoMember(1)]
+        public int groupid { get; set; }
+
+        /// <summary>The copies of the group the player has opened.</summary>
+        [ProtoMember(2)]
+        public List<CopyItemInfo> copys { get; } = new List<CopyItemInfo>();
+
+        /// <summary>Star chests of the group already claimed.</summary>
+        [ProtoMember(3)]
+        public List<GroupReward> rewardchest { get; } = new List<GroupReward>();
+    }
+
+    /// <summary>A copy the player has opened, with its progress at each difficulty.</summary>
+    [ProtoContract]
+    public partial class CopyItemInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copyid { get; set; }
+
+        [ProtoMember(2)]
+        public List<CopyLevelInfo> levels { get; } = new List<CopyLevelInfo>();
+    }
+
+    /// <summary>
+    /// A copy's progress at one difficulty: the stars won (11/12/13 one star, 212/213/223 two,
+    /// 3 all three), the battles fought today, and whether the three-star reward was taken.
+    /// </summary>
+    [ProtoContract]
+    public partial class CopyLevelInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int copylevel { get; set; }
+
+        [ProtoMember(2)]
+        public int star { get; set; }
+
+        [ProtoMember(3)]
+        public int times { get; set; }
+
+        [ProtoMember(4)]
+        public bool three_star_reward_received { get; set; }
+    }
+
+    /// <summary>A claimed star chest: the difficulty and the chest's 1-based index.</summary>
+    [ProtoContract]
+    public partial class GroupReward : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int level { get; set; }
+
+        [ProtoMember(2)]
+        public int index { get; set; }
     }
 
     [ProtoContract]
