@@ -420,7 +420,7 @@ namespace JalreRia
 			m_sRect.StartCoroutine(NextFrame());
 			foreach (UGUIChapterItem uGUIChapter in uGUIChapters)
 			{
-				uGUIChapter.SetLoaction(lastPvmGroupID, isAni: false);
+				uGUIChapter.SetLoaction(lastPvmGroupID, ani: false);
 			}
 			ShowModel();
 		}

@@ -19,10 +19,10 @@ namespace GameData
         }
 
         /// <summary>The power suggested for the copy at the level, 0 when unknown.</summary>
-        public long GetFightScoreByCopyIdandLevel(int copyId, int level)
+        public int GetFightScoreByCopyIdandLevel(int copyId, int level)
         {
             StrucCTblCopyLevelInfo row = GetSuggestionFight(copyId, level);
-            return row == null ? 0 : row.m_lFightScore;
+            return row == null ? 0 : (int)row.m_lFightScore;
         }
     }
 }

@@ -115,8 +115,8 @@ namespace GameData
         RuleData m_ruleData;
         public RuleData ruleData { get { return m_ruleData ?? (m_ruleData = new RuleData()); } }
 
-        RunningHeroData m_runningHeroData;
-        public RunningHeroData runningHeroData { get { return m_runningHeroData ?? (m_runningHeroData = new RunningHeroData()); } }
+        RunningHeroModuleData m_runningHeroData;
+        public RunningHeroModuleData runningHeroData { get { return m_runningHeroData ?? (m_runningHeroData = new RunningHeroModuleData()); } }
 
         SceneConfigData m_sceneConfigData;
         public SceneConfigData sceneConfigData { get { return m_sceneConfigData ?? (m_sceneConfigData = new SceneConfigData()); } }

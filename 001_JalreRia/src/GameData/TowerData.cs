@@ -20,10 +20,10 @@ namespace GameData
         public int id;
         public string copyId = "";
         public string bossIcon = "";
-        public long recommendPower;
+        public int recommendPower;
         public List<ItemData> normalRewardList = new List<ItemData>();
         public List<ItemData> finalRewardList = new List<ItemData>();
-        public List<int> m_words = new List<int>();
+        public List<string> m_words = new List<string>();
         public List<string> methodIntroduceKeys = new List<string>();
     }
 
@@ -84,10 +84,10 @@ namespace GameData
                         id = id,
                         copyId = (row.m_strCopyId ?? "").Replace("\"", "").Trim(),
                         bossIcon = row.m_strBossIcon ?? "",
-                        recommendPower = row.m_lRecommendPower,
+                        recommendPower = (int)row.m_lRecommendPower,
                         normalRewardList = RewardData.GetListItems(row.m_strNormalReward),
                         finalRewardList = RewardData.GetListItems(row.m_strFinalReward),
-                        m_words = TableText.Ints(row.m_strWords),
+                        m_words = TableText.Parts(row.m_strWords, '|'),
                         methodIntroduceKeys = TableText.Parts(row.m_strMethodKeys, '|'),
                     });
                 }

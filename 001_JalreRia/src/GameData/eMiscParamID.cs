@@ -54,5 +54,7 @@ namespace GameData
         HeroesWarMatrixCost = 1049,
         ArcadeCopyList = 1050,
         ComboImageColorStageList = 1051,
+        /// <summary>Running hero resets a day, by VIP level ("v0;v1;...").</summary>
+        RunningHeroResetTimes = 1052,
     }
 }

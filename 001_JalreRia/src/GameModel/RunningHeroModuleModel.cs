@@ -20,6 +20,7 @@ namespace GameModel
         public RunningHeroModuleModel()
         {
             ModelLayer.Listen<RunningHeroInfo>(DgMsgID.RefreshrunningHeroInfo, UpdateRunningHeroInfo);
+            ModelLayer.Listen<RunningHeroInfo>(DgMsgID.MRARunningUpdateState, UpdateRunningHeroInfo);
             ModelLayer.Listen<List<RunningHeroBuddyInfo>>(DgMsgID.RefreshrunningHeroBuddyInfo, UpdateBuddyInfo);
         }
 

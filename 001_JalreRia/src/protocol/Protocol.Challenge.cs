@@ -233,7 +233,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public RunningHeroInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -295,7 +295,7 @@ namespace protocol
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(3)]
-        public string info { get; set; } = "";
+        public RunningHeroInfo info { get; set; }
     }
 
     [ProtoContract]
@@ -317,7 +317,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public RunningHeroInfo info { get; set; }
     }
 
     [ProtoContract]
