@@ -4,6 +4,7 @@ using System.Linq;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
+using Tableload;
 using static JalreRia.UGUI_BossWarMainPanel;
 
 namespace JalreRia
@@ -18,7 +19,7 @@ namespace JalreRia
         /// SetRewardList and SetKillReward both fill this field with the boss table row whose
         /// difficulty matches the fight's level.
         /// </summary>
-        JalreRia.Tableload.StrucCTblWorldBoss config;
+        Tableload.StrucCTblWorldBoss config;
         public override bool Create()
         {
             return base.OnCreate();

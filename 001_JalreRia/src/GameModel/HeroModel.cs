@@ -31,6 +31,19 @@ namespace GameModel
         public EHeroPosState state;
         /// <summary>Slot in the team (0 main, 1 left, 2 right), 3 when not in it.</summary>
         public int pos;
+        /// <summary>The hero's quality: its star points.</summary>
+        public int buddyQ;
+    }
+
+    /// <summary>One hero of the support screen: its support slot (1..5; NoSlot when in none), grade and power.</summary>
+    public partial class SupportHeroItem
+    {
+        public const int NoSlot = 6;
+        public long guid;
+        public int templateid;
+        public int pos;
+        public int grade;
+        public long power;
     }
 
     /// <summary>One owned hero: its guid, template and attribute values by attribute id.</summary>
@@ -41,6 +54,12 @@ namespace GameModel
         public readonly Dictionary<int, long> attrs = new Dictionary<int, long>();
         /// <summary>Shown in the hero lists.</summary>
         public bool Show = true;
+
+        /// <summary>The hero's combat power.</summary>
+        public long fight
+        {
+            get { return GetValue((int)GameData.AttrID.ATTRID_PLAYER_FIGHTSCORE); }
+        }
 
         public long GetValue(int attrId)
         {
@@ -60,7 +79,7 @@ namespace GameModel
         /// <summary>Attribute ids the hero screens read by name.</summary>
         public enum HeroAttr
         {
-            HERO_ATTR_STAR = 113,
+            HERO_ATTR_STAR = (int)GameData.AttrID.STAR,
         }
 
         private readonly Dictionary<long, GameModel.HeroAttr> m_heroes = new Dictionary<long, GameModel.HeroAttr>();
@@ -125,15 +144,20 @@ namespace GameModel
         }
 
         /// <summary>An attribute of the owned hero of a template; 0 when not owned.</summary>
-        public long GetAttrValueInt(int templateId, int attrId)
+        public int GetAttrValueInt(int templateId, int attrId)
         {
             GameModel.HeroAttr hero = FindHeroByTemplate(templateId);
-            return hero != null ? hero.GetValue(attrId) : 0;
+            return hero != null ? (int)hero.GetValue(attrId) : 0;
         }
 
-        public long GetAttrValueInt(int templateId, GameData.AttrID attrId)
+        public int GetAttrValueInt(int templateId, GameData.AttrID attrId)
         {
             return GetAttrValueInt(templateId, (int)attrId);
+        }
+
+        public int GetAttrValueInt(long templateId, int attrId)
+        {
+            return GetAttrValueInt((int)templateId, attrId);
         }
 
         /// <summary>Every owned hero, with its place in the team in use.</summary>
@@ -162,6 +186,8 @@ namespace GameModel
                 LiteEntity e = layout.GetLiteInfoIndex(index, hero.templateId);
                 state.state = e != null ? EHeroPosState.OnMatrix : EHeroPosState.Idle;
                 state.pos = e != null ? e.iPos : HeroLayOut.SlotCount;
+                state.combatPower = (int)hero.fight;
+                state.buddyQ = (int)hero.GetValue((int)GameData.AttrID.STAR);
                 list.Add(state);
             }
             if (sortByPos)
@@ -223,20 +249,28 @@ namespace GameModel
             return m_assist;
         }
 
-        /// <summary>Owned heroes that may support: those not in the support slots (slot id: hero guid).</summary>
-        public List<HeroPosState> GetAllSupportHero()
+        /// <summary>
+        /// Every owned hero as the support screen lists it: its support slot (1..5, from the
+        /// support slots), or 6 when it supports in none; its grade and power.
+        /// </summary>
+        public List<SupportHeroItem> GetAllSupportHero()
         {
-            List<HeroPosState> list = new List<HeroPosState>();
-            foreach (HeroPosState s in GetAllHeroStateList())
+            List<SupportHeroItem> list = new List<SupportHeroItem>();
+            foreach (GameModel.HeroAttr hero in m_heroes.Values)
             {
-                bool used = false;
+                SupportHeroItem item = new SupportHeroItem();
+                item.guid = hero.guid;
+                item.templateid = hero.templateId;
+                item.pos = SupportHeroItem.NoSlot;
                 foreach (AssistanceInfo a in m_assist)
                 {
-                    if (a.id == s.guid)
-                        used = true;
+                    if (a.id == hero.guid)
+                        item.pos = a.pos;
                 }
-                if (!used)
-                    list.Add(s);
+                BuddyJH jh = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(hero.templateId);
+                item.grade = jh != null ? (int)jh.grade : 0;
+                item.power = hero.fight;
+                list.Add(item);
             }
             return list;
         }

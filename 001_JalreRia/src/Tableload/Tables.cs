@@ -394,10 +394,10 @@ namespace Tableload
         public Dictionary<int, List<StrucCTblPrize>> m_hTblPrize { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblRankReward : CTable<StrucCTblRankReward>
+    public partial class CTblRankReward : CMultiTable<StrucCTblRankReward>
     {
         public CTblRankReward() : base("RankReward") { }
-        public Dictionary<int, StrucCTblRankReward> m_hTblRankReward { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblRankReward>> m_hTblRankReward { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblRedPoint : CTable<StrucCTblRedPoint>
@@ -430,10 +430,11 @@ namespace Tableload
         public Dictionary<int, StrucCTblStage> m_hTblStage { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblStore : CTable<StrucCTblStore>
+    public partial class CTblStore : CMultiTable<StrucCTblStore>
     {
-        public CTblStore() : base("Store") { }
-        public Dictionary<int, StrucCTblStore> m_hTblStore { get { EnsureLoaded(); return m_hRows; } }
+        // the goods of one store, keyed by the store
+        public CTblStore() : base("Store") { m_strKeyField = "m_nStoreID"; }
+        public Dictionary<int, List<StrucCTblStore>> m_hTblStore { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblStoreTask : CMultiTable<StrucCTblStoreTask>

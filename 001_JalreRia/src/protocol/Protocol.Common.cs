@@ -138,6 +138,9 @@ namespace protocol
             public int index { get; set; }
         }
 
+        [ProtoMember(1)]
+        public List<Item> items { get; } = new List<Item>();
+
     }
 
     [ProtoContract]
@@ -174,7 +177,16 @@ namespace protocol
 
             [ProtoMember(7)]
             public string jump { get; set; } = "";
+
+            [ProtoMember(8)]
+            public int id { get; set; }
+
+            [ProtoMember(9)]
+            public int group { get; set; }
         }
+
+        [ProtoMember(1)]
+        public List<Item> tasks { get; } = new List<Item>();
 
     }
 
@@ -384,6 +396,10 @@ namespace protocol
 
         [ProtoMember(3)]
         public int id { get; set; }
+
+        /// <summary>The book's points waiting to be claimed (on the book's own record).</summary>
+        [ProtoMember(4)]
+        public int claim_point { get; set; }
     }
 
     [ProtoContract]
@@ -398,6 +414,14 @@ namespace protocol
 
         [ProtoMember(2)]
         public float point { get; set; }
+
+        /// <summary>Highest relic level whose reward was taken.</summary>
+        [ProtoMember(3)]
+        public int reward_level { get; set; }
+
+        /// <summary>Ids of the activated relics.</summary>
+        [ProtoMember(4)]
+        public List<int> relic_ids { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -409,6 +433,9 @@ namespace protocol
 
         [ProtoMember(1)]
         public int activation { get; set; }
+
+        [ProtoMember(2)]
+        public int id { get; set; }
     }
 
     // Imported by the files as a namespace; it holds no message of its own.
@@ -542,6 +569,9 @@ namespace protocol
 
         [ProtoMember(3)]
         public string mall_name { get; set; } = "";
+
+        [ProtoMember(4)]
+        public RedPoint red_point { get; set; }
     }
 
     [ProtoContract]
@@ -643,6 +673,18 @@ namespace protocol
 
         [ProtoMember(1)]
         public int buy_times { get; set; }
+
+        [ProtoMember(2)]
+        public int mall_id { get; set; }
+
+        [ProtoMember(3)]
+        public int sub_id { get; set; }
+
+        [ProtoMember(4)]
+        public int seat_id { get; set; }
+
+        [ProtoMember(5)]
+        public int group_index { get; set; }
     }
 
     [ProtoContract]
@@ -687,6 +729,9 @@ namespace protocol
 
         [ProtoMember(12)]
         public string big_icon { get; set; } = "";
+
+        [ProtoMember(13)]
+        public int is_free { get; set; }
     }
 
     // Imported by the files as a namespace; it holds no message of its own.
