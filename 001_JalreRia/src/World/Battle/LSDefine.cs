@@ -84,4 +84,11 @@ namespace GameData
         VIDEO_SPECTATE_FIRST = 4,
         VIDEO_SPECTATE_THIRD = 5,
     }
+
+    /// <summary>how a free fight ended: all of a side dead, or the time ran out</summary>
+    public enum FFGameOverType
+    {
+        FFGameOver_DEADOVER = 0,
+        FFGameOver_TIMEOVER = 1,
+    }
 }

@@ -181,9 +181,10 @@ namespace BattleLogic
         private readonly Dictionary<string, long> m_damage = new Dictionary<string, long>();
         private readonly Dictionary<long, ScoreParam> m_scores = new Dictionary<long, ScoreParam>();
         private bool m_bRecordHit;
-        private int m_hitSuccess;
+        private readonly List<int> m_hitSuccess = new List<int>();
 
-        public void AddEntityDamage(long playerGuid, int buddyId, long damage)
+        /// <summary>a unit of a player hurt another at a frame (the frame counts as a successful hit while hits are recorded)</summary>
+        public void AddEntityDamage(long playerGuid, int buddyId, long damage, int frame = 0)
         {
             string key = playerGuid + ":" + buddyId;
             long n;
@@ -191,7 +192,7 @@ namespace BattleLogic
             m_damage[key] = n + damage;
             GetScoreParamByGuid(playerGuid).nDamage += damage;
             if (m_bRecordHit)
-                m_hitSuccess++;
+                m_hitSuccess.Add(frame);
         }
 
         public long GetEntityDamage(long playerGuid, int buddyId)
@@ -217,10 +218,11 @@ namespace BattleLogic
         {
             m_bRecordHit = bRecord;
             if (bRecord)
-                m_hitSuccess = 0;
+                m_hitSuccess.Clear();
         }
 
-        public int GetHitSuccessRecord()
+        /// <summary>the frames of the successful hits, in order</summary>
+        public List<int> GetHitSuccessRecord()
         {
             return m_hitSuccess;
         }

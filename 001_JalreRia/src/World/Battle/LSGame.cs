@@ -120,9 +120,10 @@ namespace BattleLogic
             TimeLimitSecond = timeLimitSecond;
         }
 
-        public float GetPassingTimeToSecond()
+        /// <summary>whole seconds the fight has run</summary>
+        public int GetPassingTimeToSecond()
         {
-            return LSDefine.FrameToTime(m_model.CurFrameIndex);
+            return (int)LSDefine.FrameToTime(m_model.CurFrameIndex);
         }
 
         public float GetRemainingTimeToSecond()
