@@ -13,7 +13,6 @@ using UnityEngine.EventSystems;
 using TMPro;
 using DG.Tweening;
 using DG.Tweening;
-using UnityEngine.Profiling;
 using System.Collections.Generic;
 
 namespace JalreRia

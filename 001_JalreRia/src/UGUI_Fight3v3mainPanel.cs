@@ -8,7 +8,6 @@ using GameModel;
 using protocol;
 using Tableload;
 using UEGUI;
-using UnityEngine.UIElements;
 using Button = UnityEngine.UI.Button;
 using Image = UnityEngine.UI.Image;
 

@@ -5,7 +5,6 @@ using UEGUI;
 using protocol;
 using UnityEngine.SceneManagement;
 using Global;
-using UnityEngine.Rendering;
 
 namespace JalreRia
 {

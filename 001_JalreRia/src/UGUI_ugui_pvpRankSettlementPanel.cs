@@ -7,7 +7,6 @@ using UEGUI;
 using protocol;
 using UnityEngine.SceneManagement;
 using Global;
-using UnityEngine.Rendering;
 
 namespace JalreRia
 {

@@ -2,8 +2,6 @@ using UnityEngine;
 using GameData;
 
 using UE = global::UEGUI;
-using UL = global::UELib;
-using UGUI = global::UGUI;
 using Global;
 
 //auto generation

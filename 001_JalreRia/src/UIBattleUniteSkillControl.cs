@@ -2,7 +2,6 @@ using UnityEngine.Events;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 
 namespace JalreRia
 {
