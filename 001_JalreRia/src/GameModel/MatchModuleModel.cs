@@ -18,16 +18,6 @@ namespace GameModel
 
 namespace GameModel
 {
-    /// <summary>A player of a ranked match found: his id, name and the heroes of his team (main, left, right).</summary>
-    public partial class MatchMemberInfo
-    {
-        public long user_id;
-        public string nickname = "";
-        public int MainHeroTpl;
-        public int left_heroTpl;
-        public int right_heroTpl;
-    }
-
     public partial class MatchModuleModel
     {
         /// <summary>The players of the ranked match found (the local player among them).</summary>
