@@ -7,9 +7,9 @@ namespace GameModel
 {
     /// <summary>
     /// Client model behind ModelLayer.Instance.teamCopyModel: the western journey (team copy).
-    /// Its copies are the Copy rows of the team challenge groups, normal (type 1) and hard
-    /// (type 2), each hard copy paired with the normal one of the same place in order; a hard copy
-    /// opens when its normal copy is passed. It keeps the level team info (fights today, copies
+    /// Its copies are the Copy rows of the team challenge groups, normal (the first group) and hard
+    /// (the second), each hard copy paired with the normal one of the same place in order; a hard
+    /// copy opens when its normal copy is passed. It keeps the level team info (fights today, copies
     /// passed) and the open rooms of the copy looked at.
     /// </summary>
     public partial class TeamCopyModel
@@ -49,15 +49,21 @@ namespace GameModel
                 return;
             m_normal = new List<int>();
             m_hard = new List<int>();
+            // The team challenge groups by id: the first holds the normal copies, the next the hard ones.
+            List<int> groups = new List<int>();
+            foreach (StrucCTblCopyGroup group in tablemgr.Instance.g_oTblCopyGroup.m_hTblCopyGroup.Values)
+            {
+                if (group.m_nGroupType == (int)GameData.eGroupType.TeamChallenge)
+                    groups.Add(group.m_nID);
+            }
+            groups.Sort();
             foreach (StrucCTblCopy row in tablemgr.Instance.g_oTblCopy.m_hTblCopy.Values)
             {
-                StrucCTblCopyGroup group = tablemgr.Instance.g_oTblCopyGroup.Get(row.m_nGroupID);
-                if (group == null || group.m_nGroupType != (int)GameData.eGroupType.TeamChallenge)
-                    continue;
-                if (row.m_nTypeID == (int)GameData.NewCopyLevel.COPY_LEVEL_HARD)
-                    m_hard.Add(row.m_nCopyID);
-                else
+                int index = groups.IndexOf(row.m_nGroupID);
+                if (index == 0)
                     m_normal.Add(row.m_nCopyID);
+                else if (index == 1)
+                    m_hard.Add(row.m_nCopyID);
             }
             m_normal.Sort();
             m_hard.Sort();

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using GameModel;
+using Global;
+using GameData;
+using protocol;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The pvp screens (world boss, world and small maps, western journey, heroes war) as the game
+    // registers and opens them, fed by their models.
+    public class PvpTests
+    {
+        // The world boss buy dialog prices the next fight by the purchases made today. (The view
+        // is driven alone: its OnDestroy calls Destroy, which the UI system's teardown re-enters.)
+        [Fact]
+        public void BossWarBuyDialogPricesTheNextFight()
+        {
+            UGUI_BossWar_BugtimeDialogPanel view = new UGUI_BossWar_BugtimeDialogPanel();
+            view.strAssetID = "RUP_BossWarBugtimeDialog";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show(new object[] { 1, 5 });
+
+                Assert.Equal("Spend 40 diamonds on one more fight? (1/5 bought today)", view.txt_shuoming_h34.text);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(view.m_objUI);
+            }
+        }
+
+        // The world map knows a city scene (Town type 1) from a field.
+        [Fact]
+        public void WorldMapTellsACityFromAField()
+        {
+            ModelLayer.Clear();
+            UIWorldMapCtrl ctrl = new UIWorldMapCtrl();
+
+            ModelLayer.Instance.worldMapModel.m_iSceneId = 1;
+            Assert.True(ctrl.IsAtCity());
+            ModelLayer.Instance.worldMapModel.m_iSceneId = 77;
+            Assert.False(ctrl.IsAtCity());
+        }
+
+        // The small map lays out the rooms of the copy being fought, on the small and the big
+        // map, with the player in the first room and the boss in the last.
+        [Fact]
+        public void SmallMapLaysOutTheCopyRooms()
+        {
+            ModelLayer.Clear();
+            ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+            UISystem system = new UISystem();
+            system.Initialize();
+            try
+            {
+                UIController ctrl = Register(system, typeof(UILevelSmallMapCtrl), typeof(UILevelSmallMapPanel), "RUP_LevelSmallMap");
+
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UILevelSmallMapCtrl", null);
+
+                StrategyMapItem[] items = ctrl.viewer.m_objUI.GetComponentsInChildren<StrategyMapItem>(true);
+                Assert.Equal(4, items.Length);
+                StrategyMapItem first = Array.Find(items, i => i.m_stage.stageId == 1010101);
+                StrategyMapItem last = Array.Find(items, i => i.m_stage.stageId == 1010102);
+                Assert.True(first.transform.Find("player").gameObject.activeSelf);
+                Assert.False(last.transform.Find("player").gameObject.activeSelf);
+                Assert.True(last.transform.Find("boss").gameObject.activeSelf);
+            }
+            finally
+            {
+                system.Finalized();
+            }
+        }
+
+        // A heroes war fight's result carries the war state: the player's city teams come from it.
+        [Fact]
+        public void HeroesWarResultTakesTheCityTeamsOfTheWarState()
+        {
+            ModelLayer.Clear();
+            UISystem system = new UISystem();
+            system.Initialize();
+            try
+            {
+                // Its own controller waits for the UI manager; a plain one opens the same screen.
+                UIController ctrl = Register(system, typeof(UGUIController), typeof(UGUI_heroesWarResultView), "RUP_uguiherosWarResult");
+                C2SBattleGetScoreResponse score = new C2SBattleGetScoreResponse();
+                score.response = new BattleScoreResult { result = 1 };
+                score.heroes_war_score = new HeroesWarScoreInfo { rank = 5, change_rank = 2 };
+                score.heroes_war_info = new HeroesWarInfo { battle_times = 2, max_battle_times = 5 };
+                CityHeroInfo team = new CityHeroInfo { city_id = 3, fight_score = 900 };
+                team.heroes.AddRange(new[] { 11, 12, 13 });
+                score.heroes_war_info.city_hero_info.Add(team);
+
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UGUIController", new object[] { 0, score });
+
+                HeroesWarModel model = ModelLayer.Instance.heroesWarModel;
+                Assert.Equal(900, model.GetCityHeroInfo(3).fight_score);
+                Assert.Null(model.GetCityHeroInfo(4));
+                Assert.Same(score.heroes_war_score, model._HeroesWarScoreResult);
+                Assert.True(model.IsOnMatrix(4, 12, null));
+                Assert.False(model.IsOnMatrix(3, 12, null));
+            }
+            finally
+            {
+                system.Finalized();
+            }
+        }
+
+        // A hard copy opens when its normal copy is passed, as the level team info says.
+        [Fact]
+        public void HardWesternCopyOpensWithItsNormalCopy()
+        {
+            ModelLayer.Clear();
+            TeamCopyModel model = ModelLayer.Instance.teamCopyModel;
+            Assert.False(model.GetHardTypeOpen());
+
+            LevelTeamInfo info = new LevelTeamInfo { today_battle_times = 1 };
+            info.passed_copies.Add(210101);
+            Messenger.Broadcast<LevelTeamInfo>(DgMsgID.LevelTeamAllInfoRespone, info);
+
+            Assert.True(model.GetHardTypeOpen());
+            Assert.False(model.GetCopyHardLock(210201));
+            Assert.True(model.GetCopyHardLock(210202));
+            Assert.Equal(210102, model.GetNormalByHardCopyID(210202));
+            Assert.Equal(LevelTeamType.Hard, model.GetTypeByID(210202));
+        }
+
+        // The room the server gives: the owner's team mate is the one who is not the owner.
+        [Fact]
+        public void LobbyRoomFindsTheOwnersTeamMate()
+        {
+            ModelLayer.Clear();
+            int redraws = 0;
+            Callback onUpdate = () => redraws++;
+            Messenger.AddListener(DgMsgID.UpdateLobbyRoom, onUpdate);
+            try
+            {
+                LobbyRoomInfo room = new LobbyRoomInfo { room_id = 9, owner_id = 100, room_type = (int)LobbyRoomType.LOBBY_ROOM_TYPE_WEST_JOURNEY };
+                room.members.Add(new LobbyRoomMember { user_id = 100, nickname = "owner" });
+                room.members.Add(new LobbyRoomMember { user_id = 200, nickname = "mate", ready = true });
+
+                ModelLayer.Instance.lobbyRoomModel.UpdateSelfServerRoom(room, 7);
+
+                SelfLobbyRoom self = ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom();
+                Assert.Equal("mate", self.GetTeamMemberInfo().nickname);
+                Assert.True(self.GetInfoById(200).ready);
+                Assert.Equal(LobbyRoomType.LOBBY_ROOM_TYPE_WEST_JOURNEY, self.room_type);
+                Assert.Equal(1, redraws);
+                ModelLayer.Instance.lobbyRoomModel.ResetSelfRoom();
+                Assert.Null(ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom().GetTeamMemberInfo());
+            }
+            finally
+            {
+                Messenger.RemoveListener(DgMsgID.UpdateLobbyRoom, onUpdate);
+            }
+        }
+
+        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, immediately).
+        private static UIController Register(UISystem system, Type ctrlType, Type viewType, string assetId)
+        {
+            sAssetInfo info = sAssetInfo.zero;
+            system.GetAssetInfo(assetId, ref info);
+            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
+            UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
+            ctrl.impower = eUIImpower.immediately;
+            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
+            ctrl.InitCtrl();
+            sUIUseInfo use;
+            use.strAsset = assetId;
+            use.uiCtrl = ctrl;
+            use.eEnvirUse = info.eEnvirUse;
+            use.bReload = info.bPreLoad;
+            system.AddUIController(ctrl.strCtrl, use);
+            return ctrl;
+        }
+    }
+}
