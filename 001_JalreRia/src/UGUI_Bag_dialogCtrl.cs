@@ -17,7 +17,7 @@ namespace JalreRia
     /// </summary>
     [tablemgr.TableAttr(table.TableID.TABLE_ITEM)]
     [tablemgr.TableAttr(table.TableID.TABLE_ABILITY)]
-    public class UGUI_Bag_dialogCtrl : UGUIController
+    public partial class UGUI_Bag_dialogCtrl : UGUIController
     {
 
         #region Initialize

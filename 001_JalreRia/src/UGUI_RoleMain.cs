@@ -378,13 +378,13 @@ namespace JalreRia
             {
 
                 RedPointManager.Instance().InsertRedPoint("Hero", heroinfo.templateId.ToString(), null
-                    , new HeroCondition(heroinfo.guid, (uint)0));
+                    , new HeroCondition(heroinfo.guid, 0));
                 RedPointManager.Instance().InsertRedPoint(string.Format("{0}.{1}", "Hero", heroinfo.templateId.ToString())
                     , "GrowUp", growUpRedPoint, null);
                 RedPointManager.Instance().InsertRedPoint(string.Format("{0}.{1}.{2}", "Hero", heroinfo.templateId.ToString(), "GrowUp")
-                    , "SkillUp", skillRedPoint, new HeroSkillLevelUpCondition(heroinfo.templateId, (uint)0));
+                    , "SkillUp", skillRedPoint, new HeroSkillLevelUpCondition(heroinfo.templateId, 0));
                 RedPointManager.Instance().InsertRedPoint(string.Format("{0}.{1}.{2}", "Hero", heroinfo.templateId.ToString(), "GrowUp")
-                    , "StarUp", starUpRedpoint, new HeroStarUpCondition(heroinfo.templateId, (uint)0));
+                    , "StarUp", starUpRedpoint, new HeroStarUpCondition(heroinfo.templateId, 0));
             }
 
             // Set after the tree is built, so ScrollCellIndex finds each hero's node when cells

@@ -9,7 +9,7 @@ using UnityEngine;
 
 namespace JalreRia
 {
-    public class UGUI_optimizedRoleCtrl : UGUIController
+    public partial class UGUI_optimizedRoleCtrl : UGUIController
     {
         /// <summary>
         /// Resolved through the UI manager on each access, not cached.

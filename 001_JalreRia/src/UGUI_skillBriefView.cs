@@ -81,7 +81,7 @@ namespace JalreRia
             UIHistory.ReplaceHistoryData("UGUI_optimizedRoleCtrl", OptimizedCardType.PreViewType, _parent.m_curiTemplate);
             Item item = new Item();
             item.item_id = m_consume.m_nItemID;
-            Global.Global.Messenger.Broadcast(DgMsgID.BagCtrl, "UGUI_Bag_dialogCtrl", item, itemOperationType.itemOperation_Get, -1);
+            Global.Messenger.Broadcast(DgMsgID.BagCtrl, "UGUI_Bag_dialogCtrl", item, itemOperationType.itemOperation_Get, -1);
         }
 
         override public void On_ClickBtn_convert(GameObject btnGo)
@@ -91,7 +91,7 @@ namespace JalreRia
             var buddyJhTemplate = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(_parent.m_curiTemplate);
             var itemID = buddyJhTemplate.nbuddyFrag;
             item.item_id = itemID;
-            Global.Global.Messenger.Broadcast(DgMsgID.BagCtrl, "UGUI_Bag_dialogCtrl", item, itemOperationType.itemOperation_Get, -1);
+            Global.Messenger.Broadcast(DgMsgID.BagCtrl, "UGUI_Bag_dialogCtrl", item, itemOperationType.itemOperation_Get, -1);
         }
 
         override public void On_ClickBtn_shengji(GameObject btnGo)
@@ -107,7 +107,7 @@ namespace JalreRia
             if (m_consume.count > count)
             {
                 string reulst = DataLayer.Instance.languageData.GetLanguageText("key_error_202_describe");
-                Global.Global.Messenger.Broadcast(DgMsgID.BagCtrl, "UGUI_Prompt_TipsCtrl", reulst);
+                Global.Messenger.Broadcast(DgMsgID.BagCtrl, "UGUI_Prompt_TipsCtrl", reulst);
                 return;
             }
 
@@ -469,7 +469,7 @@ namespace JalreRia
             {
                 return;
             }
-            tbl.Tableload.StrucCTblPassiveSkill passiveInfo = tablemgr.Instance.g_oTblPassiveSkill.Get(_passiveid)[0];
+            Tableload.StrucCTblPassiveSkill passiveInfo = tablemgr.Instance.g_oTblPassiveSkill.Get(_passiveid)[0];
 
             SetTagVisible(passiveInfo.m_strBtnDesc);
 

@@ -33,12 +33,6 @@ namespace GameData
         BUDDY_GRADE = (int)AttrID.STAR,
     }
 
-    /// <summary>Attribute ids of the hero show items (ATTR_QUA: the star points the quality shows from).</summary>
-    public enum enumAttributeID
-    {
-        ATTR_QUA = (int)AttrID.STAR,
-    }
-
     /// <summary>Attribute ids of the team item views.</summary>
     public enum VisualAttr
     {
@@ -79,4 +73,10 @@ namespace GameData
 public enum ATTR_ID
 {
     ATTR_STAR = (int)GameData.AttrID.STAR,
+}
+
+/// <summary>Attribute ids of the hero show items (ATTR_QUA: the star points the quality shows from).</summary>
+public enum enumAttributeID
+{
+    ATTR_QUA = (int)GameData.AttrID.STAR,
 }

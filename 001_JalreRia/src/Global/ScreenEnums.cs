@@ -48,16 +48,7 @@ namespace JalreRia
         ASSASSIN,
     }
 
-    /// <summary>the pools of the recruit center</summary>
-    public enum RecruitCenterType
-    {
-        Normal = 1,
-        HighLevel,
-        LimitTime,
-        NewUser,
-        Permanent,
-        TimeLimited,
-    }
+    // the pools of the recruit center: GameModel.RecruitCenterType (the draw types)
 
     /// <summary>the state of a task entry</summary>
     public enum Enum_Item_State

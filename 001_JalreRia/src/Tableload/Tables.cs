@@ -364,10 +364,10 @@ namespace Tableload
         public Dictionary<int, StrucCTblOffLinePk> m_hTblOffLinePk { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblPassiveSkill : CTable<StrucCTblPassiveSkill>
+    public partial class CTblPassiveSkill : CMultiTable<StrucCTblPassiveSkill>
     {
         public CTblPassiveSkill() : base("PassiveSkill") { }
-        public Dictionary<int, StrucCTblPassiveSkill> m_hTblPassiveSkill { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblPassiveSkill>> m_hTblPassiveSkill { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblPlaceEntity : CMultiTable<StrucCTblPlaceEntity>
