@@ -17,35 +17,23 @@ namespace protocol
 
         [ProtoMember(2)]
         public long buddy_guid { get; set; }
+
+        /// <summary>A team's place as the team (MatrixInfo) holds it.</summary>
+        public static implicit operator MatrixPosInfo(MasterInfo.Buddy place)
+        {
+            if (place == null)
+                return null;
+            return new MatrixPosInfo { buddy_template_id = place.buddy_template_id, buddy_guid = place.buddy_guid };
+        }
     }
 
     public partial class MasterInfo
     {
-        /// <summary>Another player's team as his profile shows it.</summary>
-        [ProtoContract]
-        public partial class MatrixInfo : IExtensible
+        public partial class Buddy
         {
-            private IExtension __pbn__extensionData;
-            IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-                => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-            [ProtoMember(1)]
-            public int id { get; set; }
-
-            [ProtoMember(2)]
-            public Buddy matrix_main { get; set; }
-
-            [ProtoMember(3)]
-            public Buddy matrix_left { get; set; }
-
-            [ProtoMember(4)]
-            public Buddy matrix_right { get; set; }
-
-            [ProtoMember(5)]
-            public int fight_score { get; set; }
-
+            /// <summary>The guid of the player's hero standing at the place (a team's place).</summary>
             [ProtoMember(6)]
-            public int fight { get; set; }
+            public long buddy_guid { get; set; }
         }
     }
 

@@ -142,13 +142,13 @@ namespace protocol
         public int id { get; set; }
 
         [ProtoMember(2)]
-        public MatrixPosInfo matrix_main { get; set; }
+        public MasterInfo.Buddy matrix_main { get; set; }
 
         [ProtoMember(3)]
-        public MatrixPosInfo matrix_left { get; set; }
+        public MasterInfo.Buddy matrix_left { get; set; }
 
         [ProtoMember(4)]
-        public MatrixPosInfo matrix_right { get; set; }
+        public MasterInfo.Buddy matrix_right { get; set; }
 
         [ProtoMember(5)]
         public int fight_score { get; set; }
