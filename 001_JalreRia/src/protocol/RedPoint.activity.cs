@@ -1,10 +1,11 @@
+// Protocol contracts: the red point a mall's entry carries.
 using ProtoBuf;
 
 namespace protocol
 {
     public partial class RedPoint
     {
-        /// <summary>The red point's key (GameData.MainRedPoint for the guild ones).</summary>
+        /// <summary>0 none; above 0 the kind of mark shown</summary>
         [ProtoMember(1)]
         public int type { get; set; }
     }
