@@ -3,7 +3,6 @@ using GameData;
 using GameModel;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 using System.Linq;
 using protocol;
 using Tableload;

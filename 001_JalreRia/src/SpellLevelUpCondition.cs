@@ -5,7 +5,6 @@ using protocol;
 using Tableload;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 
 namespace JalreRia
 {

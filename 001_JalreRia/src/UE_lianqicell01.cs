@@ -3,7 +3,6 @@ using UnityEngine.Events;
 using UEGUI;
 using JalreRia;
 using UnityEngine.UI;
-using UnityEngine.Assertions;
 
 // auto generate by script!
 

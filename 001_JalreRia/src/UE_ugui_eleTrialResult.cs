@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using UEGUI;
 using UnityEngine.Playables;
-using UnityEngine.Timeline;
 
 namespace JalreRia
 {

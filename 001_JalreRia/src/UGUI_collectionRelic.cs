@@ -5,7 +5,6 @@ using Spine.Unity;
 using Tableload;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.Rendering;
 using UnityEngine.UI;
 using protocol;
 using System.Security.Cryptography;

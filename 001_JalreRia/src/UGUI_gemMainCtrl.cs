@@ -5,7 +5,6 @@ using protocol;
 using net;
 using ProtoBuf;
 using GameModel;
-using UnityEngine.Profiling;
 
 
 

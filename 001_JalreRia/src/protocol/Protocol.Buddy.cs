@@ -200,7 +200,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_demon { get; set; }
+        public List<BuddyDemon> buddy_demon { get; } = new List<BuddyDemon>();
     }
 
     [ProtoContract]
@@ -225,7 +225,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_demon { get; set; }
+        public List<BuddyDemon> buddy_demon { get; } = new List<BuddyDemon>();
     }
 
     [ProtoContract]
@@ -347,7 +347,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int buddy_demon { get; set; }
+        public List<BuddyDemon> buddy_demon { get; } = new List<BuddyDemon>();
     }
 
     [ProtoContract]
