@@ -178,6 +178,26 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>The stages the player fought, with their best result.</summary>
+        [ProtoMember(1)]
+        public List<FiveTrialItem> trials { get; } = new List<FiveTrialItem>();
+
+        /// <summary>Challenges used today.</summary>
+        [ProtoMember(2)]
+        public int challenge_times { get; set; }
+
+        /// <summary>Challenges allowed a day.</summary>
+        [ProtoMember(3)]
+        public int max_battle_times { get; set; }
+
+        /// <summary>On which week days each element's trial is open.</summary>
+        [ProtoMember(4)]
+        public List<FiveTrialOpen> opens { get; } = new List<FiveTrialOpen>();
+
+        /// <summary>The team of each element's trial (id: the element).</summary>
+        [ProtoMember(5)]
+        public List<MatrixInfo> matrices { get; } = new List<MatrixInfo>();
     }
 
     [ProtoContract]
@@ -634,5 +654,39 @@ namespace protocol
 
         [ProtoMember(4)]
         public long battle_times { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class FiveTrialItem : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int trial_id { get; set; }
+
+        /// <summary>Best share of the boss's health taken, 0..10000.</summary>
+        [ProtoMember(2)]
+        public int hp_per { get; set; }
+
+        [ProtoMember(3)]
+        public int max_hurt { get; set; }
+    }
+
+    [ProtoContract]
+    public partial class FiveTrialOpen : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>The element (FiveElements value).</summary>
+        [ProtoMember(1)]
+        public int element { get; set; }
+
+        /// <summary>1 Monday .. 7 Sunday.</summary>
+        [ProtoMember(2)]
+        public List<int> week_days { get; } = new List<int>();
     }
 }
