@@ -11,7 +11,7 @@ namespace GameModel
     public partial class DemonSpiritModel
     {
         // demon spirit guid -> guid of the hero carrying it
-        private readonly Dictionary<ulong, long> m_demonToBuddy = new Dictionary<ulong, long>();
+        private readonly Dictionary<ulong, ulong> m_demonToBuddy = new Dictionary<ulong, ulong>();
         private bool m_relationReceived;
 
         /// <summary>Whether the relations came from the server already.</summary>
@@ -31,9 +31,9 @@ namespace GameModel
         public void SetBuddyDemons(long buddyGuid, IEnumerable<ulong> demonGuids)
         {
             List<ulong> old = new List<ulong>();
-            foreach (KeyValuePair<ulong, long> kv in m_demonToBuddy)
+            foreach (KeyValuePair<ulong, ulong> kv in m_demonToBuddy)
             {
-                if (kv.Value == buddyGuid)
+                if (kv.Value == (ulong)buddyGuid)
                     old.Add(kv.Key);
             }
             foreach (ulong g in old)
@@ -43,7 +43,7 @@ namespace GameModel
             foreach (ulong g in demonGuids)
             {
                 if (g != 0)
-                    m_demonToBuddy[g] = buddyGuid;
+                    m_demonToBuddy[g] = (ulong)buddyGuid;
             }
         }
 
@@ -54,9 +54,9 @@ namespace GameModel
         }
 
         /// <summary>The hero carrying a demon spirit; 0 when none does.</summary>
-        public long GetBuddyGuidByDemonSpiritGuid(ulong demonGuid)
+        public ulong GetBuddyGuidByDemonSpiritGuid(ulong demonGuid)
         {
-            long buddy;
+            ulong buddy;
             m_demonToBuddy.TryGetValue(demonGuid, out buddy);
             return buddy;
         }
