@@ -81,7 +81,7 @@ namespace JalreRia
 					uGUI_demonSpirit_chooseBtnItem.InitView(demonSpiritTypeInfo5, key, tagCondition, this, setChooseBtnSelected);
 				}
 				// None falls back to the first entry, the detail tab.
-				if (demonSpiritType == DemonSpiritType.DemonSpiritType_None)
+				if (demonSpiritType == DemonSpiritType.DemonSpiritType_none)
 				{
 					demonSpiritType = list[0].demonSpiritType;
 				}

@@ -12,6 +12,12 @@ namespace GameModel
         /// <summary>Hole, counted from 0.</summary>
         public int slotIndex;
 
+        /// <summary>The stone's name key (its template's).</summary>
+        public string m_strName
+        {
+            get { return m_Template != null ? m_Template.strName : ""; }
+        }
+
         /// <summary>Points data at the stone of an item id (data is created when null).</summary>
         public static void AddData(int itemId, ref MasterStoneData data)
         {
