@@ -1,11 +1,10 @@
-// Protocol contracts: the red point a mall's entry carries.
 using ProtoBuf;
 
 namespace protocol
 {
     public partial class RedPoint
     {
-        /// <summary>0 none; above 0 the kind of mark shown</summary>
+        /// <summary>The red point's key (GameData.MainRedPoint for the guild ones).</summary>
         [ProtoMember(1)]
         public int type { get; set; }
     }
