@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GameData;
+using GameModel;
 using Tableload;
 
 namespace JalreRia

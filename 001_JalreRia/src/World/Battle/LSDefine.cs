@@ -68,6 +68,13 @@ namespace BattleLogic
             public const int MSG_GAME_REJOIN_GAME = 101;
         }
     }
+
+    /// <summary>how a free fight ended: all of a side dead, or the time ran out</summary>
+    public enum FFGameOverType
+    {
+        FFGameOver_DEADOVER = 0,
+        FFGameOver_TIMEOVER = 1,
+    }
 }
 
 namespace GameData
@@ -83,12 +90,5 @@ namespace GameData
         ESportsMode = 3,
         VIDEO_SPECTATE_FIRST = 4,
         VIDEO_SPECTATE_THIRD = 5,
-    }
-
-    /// <summary>how a free fight ended: all of a side dead, or the time ran out</summary>
-    public enum FFGameOverType
-    {
-        FFGameOver_DEADOVER = 0,
-        FFGameOver_TIMEOVER = 1,
     }
 }
