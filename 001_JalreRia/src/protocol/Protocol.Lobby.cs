@@ -292,7 +292,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public List<LobbyRoomTypeList> room_list { get; } = new List<LobbyRoomTypeList>();
+        public List<LobbyRoomList> room_list { get; } = new List<LobbyRoomList>();
     }
 
     [ProtoContract]
@@ -337,21 +337,6 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-    }
-
-    /// <summary>The open rooms of one room type.</summary>
-    [ProtoContract]
-    public partial class LobbyRoomTypeList : IExtensible
-    {
-        private IExtension __pbn__extensionData;
-        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-
-        [ProtoMember(1)]
-        public int room_type { get; set; }
-
-        [ProtoMember(2)]
-        public List<LobbyRoomUnitInfo> info { get; } = new List<LobbyRoomUnitInfo>();
     }
 
     /// <summary>A lobby room the player is in: its owner, match, power limit and members.</summary>
