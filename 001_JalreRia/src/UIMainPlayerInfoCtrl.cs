@@ -7,7 +7,7 @@ namespace JalreRia
     /// Class name matches the string UIMainPlayerInfoPanel broadcasts with Hide_UI; keep them in
     /// step.
     /// </summary>
-    public class UIMainPlayerInfoCtrl : UGUIController
+    public partial class UIMainPlayerInfoCtrl : UGUIController
     {
     }
 }

@@ -7,7 +7,7 @@ namespace JalreRia
     /// <summary>
     /// An empty controller with internal access; it adds nothing over UGUIController.
     /// </summary>
-    class UIPlayerChangeNameCtrl : UGUIController
+    partial class UIPlayerChangeNameCtrl : UGUIController
     {
         /// <summary>
         /// Takes no arguments and does no setup of its own.

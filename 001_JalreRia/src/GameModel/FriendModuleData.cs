@@ -24,7 +24,7 @@ namespace GameModel
         public int userLevel;
         public int fight_score;
         public int nHeadIcon;
-        public long matchmakingID;
+        public int matchmakingID;
         public long roomid;
         /// <summary>The copy the team is for.</summary>
         public sCopyInfo copyInfo = new sCopyInfo();

@@ -250,7 +250,7 @@ namespace protocol
         public bool agree { get; set; }
 
         [ProtoMember(2)]
-        public int inviter_user_id { get; set; }
+        public long inviter_user_id { get; set; }
 
         [ProtoMember(3)]
         public int matchmaking_id { get; set; }
