@@ -25,7 +25,7 @@ namespace JalreRia
         public override bool CheckCondition(out int nun)
         {
             nun = 0;
-            if (type == ActivityFunDevelopConditionType.FREE)
+            if (type == ActivityFunDevelopConditionType.Free)
             {
                 // A free reward lights once the fund index reaches the item and the item lies past
                 // freeIndex; e.g. curIndex 5 and freeIndex 3 light items 4 and 5.

@@ -3,7 +3,7 @@ using JalreRia;
 
 namespace JalreRia
 {
-    public class UE_Common_ItemDialogCtrl : UGUIController
+    public partial class UE_Common_ItemDialogCtrl : UGUIController
     {
 		public override void InitCtrl()
 		{

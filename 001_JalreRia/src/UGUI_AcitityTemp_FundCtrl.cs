@@ -171,7 +171,7 @@ namespace JalreRia
                 #region 老mac充值走苹果通道
                 // Nation 5 goes through the app-store product flow and returns early, so the GM
                 // pay dialog below never opens for it.
-                if (GameConfig.nation == 5)
+                if (GameConfig.nation == eNation.FRA)
                 {
                     int payID = directBuyModel.GetPayID(directBuyId);
 

@@ -80,12 +80,12 @@ namespace JalreRia
                 var endTime = GameData.TimeUtil.ConvertIntDateTime(activityModule.end_time);
                 txt_shuoming_h28_t1.text = String.Format(GameData.PromptData.GetPrompt("ExchangeActTimeDes"), startTime.Month, startTime.Day, endTime.Month, endTime.Day);
                 tog_gouxuan.isOn = bSkip;
-                var info = global::tablemgr.Instance.g_oTblItem.Get(curConf.draw_item);
+                var drawItem = global::tablemgr.Instance.g_oTblItem.Get(curConf.draw_item);
 
                 var oneAtlas = UEItemIcon.GetAtlasNameByType(curConf.draw_item);
-                SetSprite(img_icon_choujuan_size60, oneAtlas, info.m_strIcon, false);
+                SetSprite(img_icon_choujuan_size60, oneAtlas, drawItem.m_strIcon, false);
                 txt_cishu_s38_t5.text = String.Format("x{0}", curConf.draw_cost);
-                SetSprite(img_icon_choujuan_size60_1, oneAtlas, info.m_strIcon, false);
+                SetSprite(img_icon_choujuan_size60_1, oneAtlas, drawItem.m_strIcon, false);
                 txt_cishu_s38_t5_1.text = String.Format("x{0}", (curConf.draw_cost * 10));
                 txt_leijishuliang.text = curInfo.draw_total_count.ToString();
                 //刷新旋转转盘

@@ -12,7 +12,7 @@ namespace JalreRia
 	/// <summary>
 	/// Controller that claims one ranking-campaign reward and closes its panel on success.
 	/// </summary>
-	public class UGUI_Acitity_GetRewardCtrl : UGUIController 
+	public partial class UGUI_Acitity_GetRewardCtrl : UGUIController 
 	{
         private CampaignRankTopInfo curRankTopInfo;
 

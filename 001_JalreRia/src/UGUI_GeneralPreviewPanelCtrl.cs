@@ -11,7 +11,7 @@ namespace JalreRia
     /// Controller for the general preview panel. It declares no members and relies entirely on
     /// UIController.
     /// </summary>
-    public class UGUI_GeneralPreviewPanelCtrl : UIController
+    public partial class UGUI_GeneralPreviewPanelCtrl : UIController
     {
         
     }

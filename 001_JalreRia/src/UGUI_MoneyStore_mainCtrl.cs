@@ -30,7 +30,7 @@ namespace JalreRia
         /// Kept between the request and its response, so the callback knows which store tab to
         /// show.
         /// </summary>
-        private MoneyStoreType curMoneyStoreType = MoneyStoreType.yuanbao;
+        private MoneyStoreType curMoneyStoreType = MoneyStoreType.MoneyStoreType_YBStore;
 
         public override void InitCtrl()
         {

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace JalreRia
 {
-    public class UGUI_Prompt_TipsCtrl : UGUIController
+    public partial class UGUI_Prompt_TipsCtrl : UGUIController
     {
         /// <summary>
         /// Looks the controller up through the UI manager on every access instead of caching it, so

@@ -13,7 +13,7 @@ namespace JalreRia
     /// Controller for the seven-day login panel. It fetches day info each time the panel is shown,
     /// claims the day's reward, and then previews the next hero.
     /// </summary>
-    public class UGUI_SevenDaysLoginActivityCtrl : UGUIController
+    public partial class UGUI_SevenDaysLoginActivityCtrl : UGUIController
     {
         private SevenDaysLoginData sevenDaysLoginData
         {
@@ -75,7 +75,7 @@ namespace JalreRia
             LoginRewardData.IsNotOpen_Days = response.if_act_not_open == 1;
 
             // Broadcast before ShowView, because ShowView reads the data layer and the model.
-            Global.Messenger.Broadcast(GFramework.DgMsgID.DATA_DAYS_INFO, response.response);
+            Global.Messenger.Broadcast(DgMsgID.DaysInfo, response.response);
 
             if (viewer != null)
             {
@@ -121,7 +121,7 @@ namespace JalreRia
 
                 Global.Messenger.Broadcast(DgMsgID.NEWPROP_PLAYER, response.prize_show_item);
 
-                Global.Messenger.Broadcast(GFramework.DgMsgID.DATA_DAYS_INFO, response.response);
+                Global.Messenger.Broadcast(DgMsgID.DaysInfo, response.response);
 
                 // The dialog, and with it ShowNextPreview, appears only when the reply carries
                 // prize items. Without them, the next preview and the hiding of the day-7 entry do

@@ -19,7 +19,7 @@ namespace JalreRia
     /// Controller for the gift-pack screen. It sends the VIP pay, pack buy and free-claim requests
     /// and turns the server replies into messenger broadcasts.
     /// </summary>
-    public class UGUI_magicGiftCtrl : UGUIController
+    public partial class UGUI_magicGiftCtrl : UGUIController
     {
         public override void InitCtrl()
         {

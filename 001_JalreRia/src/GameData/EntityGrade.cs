@@ -22,6 +22,6 @@ namespace GameData
         GradeType3 = PURPLE,
         Gold = ORANGE, eEG_GOLD = ORANGE, ENTITY_ORANGE = ORANGE, EntityGrade_Orange = ORANGE, entityGradeOrange = ORANGE,
         S = ORANGE, PHCX_S = ORANGE, EG_SQuality = ORANGE, EntityGrade_S = ORANGE, EntityGrade_SSR = ORANGE,
-        Red = RED, EntityGrade_SSSRare = RED, EntityGrade_AvatarRare = RED,
+        Red = RED, EntityGrade_SSSRare = RED, EntityGrade_AvatarRare = PURPLE,
     }
 }

@@ -176,3 +176,23 @@ namespace GameModel
         public int levelExp;
     }
 }
+
+namespace GameModel
+{
+    /// <summary>How a pass grade is paid (the season's buy_type).</summary>
+    public enum BattlePassBuyType
+    {
+        /// <summary>with money, through the direct-buy offer</summary>
+        VIP_PAY = 1,
+        /// <summary>with an item of the bag</summary>
+        DIRECT_BUY = 2,
+    }
+
+    /// <summary>The state of a pass reward.</summary>
+    public enum BattlePassRewardState
+    {
+        BPRS_None = 0,
+        BPRS_CanReceive = 1,
+        BPRS_Received = 2,
+    }
+}

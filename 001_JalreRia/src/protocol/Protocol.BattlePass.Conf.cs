@@ -200,6 +200,10 @@ namespace protocol
             /// <summary>the paid rewards, "item;count|item;count"</summary>
             [ProtoMember(3)]
             public string extra_reward { get; set; } = "";
+
+            /// <summary>1: a key level the list jumps to</summary>
+            [ProtoMember(4)]
+            public int is_highlight { get; set; }
         }
 
         [ProtoMember(1)]

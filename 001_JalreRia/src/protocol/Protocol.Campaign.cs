@@ -686,7 +686,7 @@ namespace protocol
         public string picture { get; set; } = "";
 
         [ProtoMember(6)]
-        public int icon { get; set; }
+        public string icon { get; set; } = "";
 
         [ProtoMember(7)]
         public string title_image { get; set; } = "";

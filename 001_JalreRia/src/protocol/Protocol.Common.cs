@@ -136,6 +136,13 @@ namespace protocol
 
             [ProtoMember(6)]
             public int index { get; set; }
+
+            /// <summary>the pass level and grade the good needs</summary>
+            [ProtoMember(7)]
+            public int unlock_level { get; set; }
+
+            [ProtoMember(8)]
+            public int unlock_quality { get; set; }
         }
 
         [ProtoMember(1)]

@@ -23,7 +23,7 @@ namespace protocol
         public int if_act_not_open { get; set; }
 
         [ProtoMember(2)]
-        public int response { get; set; }
+        public DaysInfo response { get; set; }
     }
 
     [ProtoContract]
@@ -48,7 +48,7 @@ namespace protocol
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(3)]
-        public int response { get; set; }
+        public DaysInfo response { get; set; }
 
         [ProtoMember(4)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
@@ -90,5 +90,20 @@ namespace protocol
 
         [ProtoMember(1)]
         public int response { get; set; }
+    }
+
+    /// <summary>The seven-day login: how many days were claimed and whether today's was.</summary>
+    [ProtoContract]
+    public partial class DaysInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int reward_times { get; set; }
+
+        [ProtoMember(2)]
+        public bool today_rewarded { get; set; }
     }
 }
