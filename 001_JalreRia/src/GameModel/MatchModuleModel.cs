@@ -24,3 +24,17 @@ namespace GameModel
         public System.Collections.Generic.List<MatchMemberInfo> m_PkMatchMember = new System.Collections.Generic.List<MatchMemberInfo>();
     }
 }
+
+namespace GameModel
+{
+    public partial class MatchModuleModel
+    {
+        /// <summary>The match now played is a friend's challenge (not matchmaking).</summary>
+        public bool m_bFriendPk;
+
+        public bool IsFriendPk()
+        {
+            return m_bFriendPk;
+        }
+    }
+}

@@ -16,6 +16,11 @@ namespace JalreRia
             if (onDone != null)
                 onDone(sprite);
         }
+
+        /// <summary>Refreshes the view's buttons that a system's opening locks; a view with such buttons overrides it.</summary>
+        protected virtual void UpdateButtonLock()
+        {
+        }
     }
 }
 
