@@ -116,6 +116,7 @@ namespace JalreRia
 		MAIN_LINE_COPY,
 		SECOND_DAY,
 		SEVEN_DAY,
+		DEFAULT,
 	}
 
 	public enum HeroInterface
@@ -268,6 +269,7 @@ namespace JalreRia
 	{
 		FightSort,
 		Quality,
+		power = FightSort,
 	}
 
 	internal struct SceneItem
@@ -365,6 +367,7 @@ namespace JalreRia
 	{
 		Fight,
 		Quality,
+		Power = Fight,
 	}
 
 	/// <summary>

@@ -2,13 +2,12 @@ using UnityEngine.Events;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Rendering;
 namespace JalreRia
 {
     /// <summary>
     /// An empty controller with internal access; it adds nothing over UGUIController.
     /// </summary>
-    class UIPlayerChangeNameCtrl : UGUIController
+    partial class UIPlayerChangeNameCtrl : UGUIController
     {
         /// <summary>
         /// Takes no arguments and does no setup of its own.

@@ -391,7 +391,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int conf { get; set; }
+        public CampaignStoreConf conf { get; set; }
     }
 
     [ProtoContract]
@@ -686,7 +686,7 @@ namespace protocol
         public string picture { get; set; } = "";
 
         [ProtoMember(6)]
-        public int icon { get; set; }
+        public string icon { get; set; } = "";
 
         [ProtoMember(7)]
         public string title_image { get; set; } = "";
