@@ -30,12 +30,8 @@ namespace protocol
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
-        /// <summary>the red point's id (the MainButton table's red point ids)</summary>
+        /// <summary>which red point is on (the MainButton table's red point ids); 0: none</summary>
         [ProtoMember(1)]
-        public int id { get; set; }
-
-        /// <summary>how many things wait behind it; 0: off</summary>
-        [ProtoMember(2)]
-        public int count { get; set; }
+        public int type { get; set; }
     }
 }

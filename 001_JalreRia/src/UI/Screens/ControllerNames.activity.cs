@@ -5,8 +5,6 @@ namespace JalreRia
 
     public partial class UGUI_Prompt_TipsCtrl
     {
-        public const string uiName = "UGUI_Prompt_TipsCtrl";
-        public const string Name = uiName;
         public const string InstanceName = uiName;
     }
 
