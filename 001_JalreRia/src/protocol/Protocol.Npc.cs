@@ -20,7 +20,23 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int npc_list { get; set; }
+        public List<NpcInfo> npc_list { get; } = new List<NpcInfo>();
+    }
+
+    /// <summary>an NPC of the city as the server keeps it for the player</summary>
+    [ProtoContract]
+    public partial class NpcInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int npc_id { get; set; }
+
+        /// <summary>0: hidden; 1: shown</summary>
+        [ProtoMember(2)]
+        public int state { get; set; }
     }
 
     [ProtoContract]
@@ -38,7 +54,8 @@ namespace protocol
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
+        /// <summary>the ids of the plot performances the player has seen</summary>
         [ProtoMember(1)]
-        public int list { get; set; }
+        public List<int> list { get; } = new List<int>();
     }
 }
