@@ -117,9 +117,24 @@ namespace GameServer
                 ans.body = RpcNet.Serialize(err);
                 return ans;
             }
+            IExtensible response;
+            try
+            {
+                response = m_seed.ResponseFor(respType);
+            }
+            catch (Exception e) when (e is InvalidDataException || e is InvalidOperationException || e is FormatException || e is InvalidCastException)
+            {
+                // a seed that doesn't fit the response type: the client gets an error, the person the reason
+                Console.Error.WriteLine("seed of " + respType.Name + " doesn't fit: " + e.Message);
+                protocol.Error bad = new protocol.Error { code = -1, info = "seed of " + respType.Name + " doesn't fit: " + e.Message };
+                ans.kind = RpcFrame.KindError;
+                ans.typeName = typeof(protocol.Error).FullName;
+                ans.body = RpcNet.Serialize(bad);
+                return ans;
+            }
             ans.kind = RpcFrame.KindResponse;
             ans.typeName = respType.FullName;
-            ans.body = RpcNet.Serialize(m_seed.ResponseFor(respType));
+            ans.body = RpcNet.Serialize(response);
             return ans;
         }
 
