@@ -73,7 +73,9 @@ namespace net.Controller
         public void Connect(ServerType type, string ip, int port, int zone)
         {
             Close(type);
-            RpcConnection conn = new RpcConnection(type, ip, port, zone, m_events);
+            RpcConnection conn = type == ServerType.GateServer
+                ? new GateServerConnection(type, ip, port, zone, m_events)
+                : new RpcConnection(type, ip, port, zone, m_events);
             m_connections[type] = conn;
             conn.Start();
         }
