@@ -52,6 +52,55 @@ namespace JalreRia.Tests
             Assert.True(go.transform.Find("youjian/youjian_yidu").gameObject.activeSelf);
         }
 
+        // The mail screen (controller of the first commit, registered as UILayer does) shows the
+        // mail of its tab; the server's answer to reading it turns it read in the model.
+        [Fact]
+        public void MailScreenShowsTheMailAndTheReadAnswerMarksItRead()
+        {
+            MailInfo mail = new MailInfo { mail_id = 5, title = "Season", content = "Rewards inside", sender = "GM", type = (int)MailType.System };
+            Messenger.Broadcast<List<MailInfo>>(DgMsgID.PLAYER_GETMAILLIST, new List<MailInfo> { mail });
+            UISystem system = new UISystem();
+            system.Initialize();
+            try
+            {
+                // The mail controller is internal to the game: reached by its name, as UILayer's does.
+                System.Type ctrlType = typeof(UIMailPanel).Assembly.GetType("JalreRia.UIMailCtrl", true);
+                UIController ctrl = Register(system, ctrlType, typeof(UIMailPanel), "RUP_uguimail", eUIImpower.immediately);
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UIMailCtrl", null);
+                UIMailPanel panel = (UIMailPanel)ctrl.viewer;
+                Assert.Equal("Season", panel.txt_title_h34.text);
+                Assert.Equal("Rewards inside", panel.txt_wenzi_h30.text);
+
+                C2SReadMailRequest read = new C2SReadMailRequest();
+                read.mail_id.Add(5);
+                ctrlType.GetMethod("OnMailReadResponse").Invoke(ctrl, new object[] { read, new C2SReadMailResponse(), null });
+                Assert.True(ModelLayer.Instance.mailData.GetMail(5).bReaded);
+            }
+            finally
+            {
+                system.Finalized();
+            }
+        }
+
+        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, impower).
+        private static UIController Register(UISystem system, System.Type ctrlType, System.Type viewType, string assetId, eUIImpower impower)
+        {
+            sAssetInfo info = sAssetInfo.zero;
+            system.GetAssetInfo(assetId, ref info);
+            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
+            UIController ctrl = (UIController)System.Activator.CreateInstance(ctrlType, true);
+            ctrl.impower = impower;
+            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
+            ctrl.InitCtrl();
+            sUIUseInfo use;
+            use.strAsset = assetId;
+            use.uiCtrl = ctrl;
+            use.eEnvirUse = info.eEnvirUse;
+            use.bReload = info.bPreLoad;
+            system.AddUIController(ctrl.strCtrl, use);
+            return ctrl;
+        }
+
         [Fact]
         public void ClaimedMailWithPrizeIsDeletableAndUnclaimedIsNot()
         {
