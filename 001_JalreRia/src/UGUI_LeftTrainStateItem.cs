@@ -3,7 +3,6 @@ using UnityEngine;
 using Tableload;
 using GameData;
 using UnityEngine.UI;
-using static Tableload.DRBuddy;
 
 namespace JalreRia
 {

@@ -13,6 +13,8 @@ namespace GameData
         public string strAtlas = "";
         /// <summary>The skill the talent adds, 0 for none.</summary>
         public int nNewSkillID;
+        /// <summary>The hint of how the talent is activated, shown while it is not.</summary>
+        public string strActiveCondition_2 = "";
 
         public BuddyTalenTpl()
         {
@@ -27,6 +29,7 @@ namespace GameData
             strIcon = row.m_strIcon ?? "";
             strAtlas = row.m_strAtlas ?? "";
             nNewSkillID = row.m_nNewSkillID;
+            strActiveCondition_2 = row.m_strActiveCondition_2 ?? "";
         }
     }
 }

@@ -130,8 +130,8 @@ namespace GameData
         SkillLevelTempData m_skillLevelTplata;
         public SkillLevelTempData skillLevelTplata { get { return m_skillLevelTplata ?? (m_skillLevelTplata = new SkillLevelTempData()); } }
 
-        SkillTempData m_skillTplata;
-        public SkillTempData skillTplata { get { return m_skillTplata ?? (m_skillTplata = new SkillTempData()); } }
+        SkillTemplateData m_skillTplata;
+        public SkillTemplateData skillTplata { get { return m_skillTplata ?? (m_skillTplata = new SkillTemplateData()); } }
 
         SystemOpenData m_systemOpenData;
         public SystemOpenData systemOpenData { get { return m_systemOpenData ?? (m_systemOpenData = new SystemOpenData()); } }

@@ -3,3 +3,5 @@
 global using AttrID = GameData.AttrID;
 // The recruit reward screen names the recruit response's prizes (protocol.PrizeShowItemInfo) so.
 global using PrizeShowItemsInfo = protocol.PrizeShowItemInfo;
+// The hero preview names the hero template type (EntityTempData.GetheroTempData) so.
+global using heroTempData = GameData.HeroTplData;

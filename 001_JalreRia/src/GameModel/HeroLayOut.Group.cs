@@ -12,3 +12,13 @@ namespace GameModel
         }
     }
 }
+
+namespace GameModel
+{
+    /// <summary>What the single-role placement edits: a slot (its hero) of the team of an index.</summary>
+    public partial class EditMatrixData
+    {
+        public int curIndex;
+        public LiteEntity liteEntity;
+    }
+}

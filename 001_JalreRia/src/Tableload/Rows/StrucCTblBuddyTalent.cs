@@ -10,5 +10,6 @@ namespace Tableload
         public string m_strIcon;
         public int m_nNewSkillID;
         public string m_strAtlas;
+        public string m_strActiveCondition_2;
     }
 }

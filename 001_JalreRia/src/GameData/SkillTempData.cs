@@ -1,6 +1,0 @@
-namespace GameData
-{
-    public partial class SkillTempData
-    {
-    }
-}

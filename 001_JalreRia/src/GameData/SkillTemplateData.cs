@@ -1,0 +1,7 @@
+namespace GameData
+{
+    /// <summary>The skill templates (DataLayer.skillTplata).</summary>
+    public partial class SkillTemplateData
+    {
+    }
+}
