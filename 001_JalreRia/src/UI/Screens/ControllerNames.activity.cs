@@ -5,9 +5,7 @@ namespace JalreRia
 
     public partial class UGUI_Prompt_TipsCtrl
     {
-        public const string uiName = "UGUI_Prompt_TipsCtrl";
-        public const string Name = uiName;
-        public const string InstanceName = uiName;
+        public const string InstanceName = Name;
     }
 
     public partial class UE_Common_ItemDialogCtrl
