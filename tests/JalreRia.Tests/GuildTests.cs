@@ -150,6 +150,35 @@ namespace JalreRia.Tests
             Assert.Equal("hello", chat.GetGuildMsg(new Cht2CChatMessageNtf { chat_message = "hello" }));
         }
 
+        // The recent teammates response (as the invitation controller hands it on) fills the
+        // invitation list; an invitation received asks for the invitation pop.
+        [Fact]
+        public void RecentTeammatesFillTheInvitationListAndAnInviteAsksForThePop()
+        {
+            S2CRecentTeamersResponse response = new S2CRecentTeamersResponse();
+            response.recent_teamers.Add(new RecentTeamerInfo { user_id = 8, nickname = "Mei", level = 30, online = true });
+            Messenger.Broadcast(MessengerEvent.RecentTeamersInfo, response.recent_teamers);
+
+            FriendModuleData friends = ModelLayer.Instance.friendModuleData;
+            Assert.Equal("Mei", friends._RecentTeamInfo[0].nickname);
+            Assert.True(friends._RecentTeamInfo[0].online);
+
+            int asked = 0;
+            Callback ask = () => asked++;
+            Messenger.AddListener(DgMsgID.ShowInviterUI, ask);
+            try
+            {
+                friends.AddInvite(new InviterInfo { userID = 8, roomid = 3 });
+                friends.AddInvite(new InviterInfo { userID = 8, roomid = 3 });
+            }
+            finally
+            {
+                Messenger.RemoveListener(DgMsgID.ShowInviterUI, ask);
+            }
+            Assert.Equal(2, asked);
+            Assert.Single(friends._listAllInvite);
+        }
+
         // The guild copy info opens the copies it lists, with the battles left and the likes.
         [Fact]
         public void GuildCopyInfoOpensItsCopies()

@@ -40,6 +40,31 @@ namespace GameModel
         public List<InviterInfo> _listAllInvite = new List<InviterInfo>();
         private int m_practiceRefuseTimes;
 
+        public FriendModuleData()
+        {
+            ModelLayer.Listen<List<protocol.RecentTeamerInfo>>(MessengerEvent.RecentTeamersInfo, SetRecentTeamers);
+        }
+
+        /// <summary>The recent teammates response: the list is replaced, in the server's order.</summary>
+        public void SetRecentTeamers(List<protocol.RecentTeamerInfo> teamers)
+        {
+            _RecentTeamInfo = new List<CLevelTeamFrinedInfo>();
+            if (teamers == null)
+                return;
+            foreach (protocol.RecentTeamerInfo t in teamers)
+            {
+                _RecentTeamInfo.Add(new CLevelTeamFrinedInfo
+                {
+                    userid = t.user_id,
+                    nickname = t.nickname ?? "",
+                    level = t.level,
+                    fight_score = t.fight_score,
+                    online = t.online,
+                    nHeadIcon = t.head_icon,
+                });
+            }
+        }
+
         /// <summary>An invitation came: it joins the list and the invitation pop is asked for.</summary>
         public void AddInvite(InviterInfo info)
         {

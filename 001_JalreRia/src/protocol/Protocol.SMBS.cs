@@ -71,6 +71,33 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int recent_teamers { get; set; }
+        public List<RecentTeamerInfo> recent_teamers { get; } = new List<RecentTeamerInfo>();
+    }
+
+    /// <summary>A player the player teamed with lately.</summary>
+    [ProtoContract]
+    public partial class RecentTeamerInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public long user_id { get; set; }
+
+        [ProtoMember(2)]
+        public string nickname { get; set; } = "";
+
+        [ProtoMember(3)]
+        public int level { get; set; }
+
+        [ProtoMember(4)]
+        public int fight_score { get; set; }
+
+        [ProtoMember(5)]
+        public bool online { get; set; }
+
+        [ProtoMember(6)]
+        public int head_icon { get; set; }
     }
 }
