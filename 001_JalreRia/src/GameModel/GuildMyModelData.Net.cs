@@ -44,6 +44,11 @@ namespace GameModel
             ModelLayer.Listen<List<GuildSkillInfo>>(DgMsgID.MSG_GUILD_SKILL_DATA, UpdateSkills);
             ModelLayer.Listen<GuildInfo, GuildTechInfo>(DgMsgID.MSG_GUILD_TECH_LEVEL_UP_SUCCESS, OnTechLevelUp);
             ModelLayer.Listen<List<RedPoint>>(DgMsgID.GETREDPONT, UpdateRedPoints);
+            ModelLayer.Listen<List<AuditInfo>>(DgMsgID.BIT_28_GET_DATA_FINISH_GUILDAUDITLIST, UpdateHandleList);
+            ModelLayer.Listen<List<MemberInfo>>(DgMsgID.BIT_28_GET_DATA_FINISH_GUILDMEMBERLIST, UpdateMemberList);
+            ModelLayer.Listen<List<MemberInfo>>(DgMsgID.msgUISetGuildInvData, UpdateMemberList);
+            ModelLayer.Listen<List<GuildExerciseSkillInfo>>(DgMsgID.GuildExerciseSkillInfo, UpdateExerciseSkills);
+            ModelLayer.Listen<List<GuildExerciseSkillInfo>>(DgMsgID.GUILD_MYSKILLS, UpdateExerciseSkills);
             // The guild copies' state is the pvm model's.
             ModelLayer.Listen<C2SGuildCopyAllInfoResponse>(DgMsgID.GuildCopyAllInfo, r => ModelLayer.Instance.pvmModel.UpdateGuildCopyAllInfo(r));
             ModelLayer.Listen<C2SGuildCopyAllInfoResponse>(DgMsgID.BC_UIMSGTYPE_G2U_S2CGuildCopyAllInfoResponse, r => ModelLayer.Instance.pvmModel.UpdateGuildCopyAllInfo(r));
@@ -199,6 +204,24 @@ namespace GameModel
                     _GuildSkillList.Add(node);
                 }
                 node.nLevel = s.level;
+            }
+        }
+
+        /// <summary>Takes the player's own guild skills; one not known yet joins the list.</summary>
+        public void UpdateExerciseSkills(List<GuildExerciseSkillInfo> skills)
+        {
+            if (skills == null)
+                return;
+            foreach (GuildExerciseSkillInfo s in skills)
+            {
+                GuildExerciseSkillNode node = GetGuildExerciseSkillNodeById(s.id);
+                if (node == null)
+                {
+                    node = new GuildExerciseSkillNode { nId = s.id };
+                    _GuildExerciseSkillList.Add(node);
+                }
+                node.nLevel = s.level;
+                node.nTrainLevel = s.train_level;
             }
         }
 

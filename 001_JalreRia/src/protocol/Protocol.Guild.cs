@@ -469,7 +469,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public List<GuildExerciseSkillInfo> info { get; } = new List<GuildExerciseSkillInfo>();
     }
 
     [ProtoContract]
@@ -841,7 +841,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public string info { get; set; } = "";
+        public List<GuildExerciseSkillInfo> info { get; } = new List<GuildExerciseSkillInfo>();
     }
 
     [ProtoContract]
@@ -1143,6 +1143,24 @@ namespace protocol
 
         [ProtoMember(4)]
         public List<ProgressRewardInfo> rewards { get; } = new List<ProgressRewardInfo>();
+    }
+
+    /// <summary>A guild skill the player trains himself: its level and the training level reached.</summary>
+    [ProtoContract]
+    public partial class GuildExerciseSkillInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int id { get; set; }
+
+        [ProtoMember(2)]
+        public int level { get; set; }
+
+        [ProtoMember(3)]
+        public int train_level { get; set; }
     }
 
     /// <summary>What a guild request to join is (C2SGuildApplyGuildRequest.op_type).</summary>
