@@ -15,3 +15,26 @@ namespace GameModel
         public long m_battle_server_room_unique_id;
     }
 }
+
+namespace GameModel
+{
+    public partial class MatchModuleModel
+    {
+        /// <summary>The players of the ranked match found (the local player among them).</summary>
+        public System.Collections.Generic.List<MatchMemberInfo> m_PkMatchMember = new System.Collections.Generic.List<MatchMemberInfo>();
+    }
+}
+
+namespace GameModel
+{
+    public partial class MatchModuleModel
+    {
+        /// <summary>The match now played is a friend's challenge (not matchmaking).</summary>
+        public bool m_bFriendPk;
+
+        public bool IsFriendPk()
+        {
+            return m_bFriendPk;
+        }
+    }
+}
