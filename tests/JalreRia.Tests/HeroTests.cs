@@ -1,0 +1,195 @@
+using System.Collections.Generic;
+using GameData;
+using GameModel;
+using Global;
+using protocol;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The hero model takes the buddy list as the login controller hands it on (ResBuddyList); the
+    // role screens' red-point conditions (first commit) then read it. Shares the ModelLayer.
+    [Collection("ModelLayer")]
+    public class HeroTests
+    {
+        private readonly ModelLayer m_models;
+
+        public HeroTests()
+        {
+            ModelLayer.Clear();
+            // The fresh models listen from here on.
+            m_models = ModelLayer.Instance;
+        }
+
+        // Hero 101 (guid 11): star points 1 (bare id 7), break state 1, skills 10101 at 3 and 10102 at 4.
+        private static void GiveHero101()
+        {
+            BuddyInfo hero = new BuddyInfo { guid = 11, template_id = 101 };
+            hero.buddy_attrs.Add(new AttrItem { id = 7, value = 1 });
+            hero.buddy_attrs.Add(new AttrItem { id = (int)GameData.AttrID.BREAK_STATE, value = 1 });
+            hero.buddy_attrs.Add(new AttrItem { id = 1001, value = 250 });
+            hero.buddy_attrs.Add(new AttrItem { id = 1004, value = 1550 });
+            hero.buddy_skills = new SkillDetailInfo();
+            hero.buddy_skills.skills.Add(new SkillItemInfo { skill_id = 10101, level = 3 });
+            hero.buddy_skills.skills.Add(new SkillItemInfo { skill_id = 10102, level = 4 });
+            Messenger.Broadcast(DgMsgID.ResBuddyList, new List<BuddyInfo> { hero });
+        }
+
+        private static void GiveItem(int itemId, long count)
+        {
+            C2SMasterGetAllResponse bag = new C2SMasterGetAllResponse();
+            bag.items.Add(new Item { guid = 1, item_id = itemId, count = count });
+            Messenger.Broadcast(DgMsgID.GetAllMaterItem, bag);
+        }
+
+        private static void SetPlayerLevel(int level)
+        {
+            PlayerProfile profile = new PlayerProfile();
+            profile.profile_items.Add(new ProfileItem { ID = (int)PlayerAttrID.PlayerAttr_Level, int_value = level });
+            Messenger.Broadcast(DgMsgID.PlayInfoProfile, profile);
+        }
+
+        // The skill red point sums the scrolls the next level of each shown skill costs (levels 4
+        // and 5 of the BuddyDevelop rows: 40 + 50).
+        [Fact]
+        public void SkillRedPointLightsWhenTheScrollsCoverEachSkillsNextLevel()
+        {
+            GiveHero101();
+            SetPlayerLevel(30);
+            int lit;
+
+            GiveItem((int)MoneyID.skill, 89);
+            Assert.False(new RoleSkillUpCondition(101).CheckCondition(out lit));
+
+            GiveItem((int)MoneyID.skill, 90);
+            Assert.True(new RoleSkillUpCondition(101).CheckCondition(out lit));
+        }
+
+        // The star red point reads the star points the buddy info sent and the hero's fragments
+        // against the next star's cost (star 2 of grade 4: 20).
+        [Fact]
+        public void StarRedPointComparesTheFragmentsWithTheNextStarsCost()
+        {
+            GiveHero101();
+            int lit;
+
+            GiveItem(5101, 19);
+            Assert.False(new HeroStarUpCondition(101).CheckCondition(out lit));
+
+            GiveItem(5101, 20);
+            Assert.True(new HeroStarUpCondition(101).CheckCondition(out lit));
+            Assert.False(new HeroStarUpCondition(102).CheckCondition(out lit));
+        }
+
+        // The skills shown are the template's skill map at the owned hero's levels; the
+        // description is worked out at a level from the owner's attack.
+        [Fact]
+        public void ShownSkillsCarryTheHerosLevelsAndDescribeTheirDamage()
+        {
+            GiveHero101();
+
+            List<SkillData> skills = m_models.skillModelData.GetShowSkill(101, 11);
+            List<SkillData> unowned = m_models.skillModelData.GetShowSkill(101, 0);
+            SkillData byTemplate;
+
+            Assert.Equal(new[] { 3, 4 }, skills.ConvertAll(s => s.level));
+            Assert.Equal(new[] { 1, 2 }, skills.ConvertAll(s => s.levelBaseData.configData.m_ntype));
+            Assert.Equal(new[] { 0, 0 }, unowned.ConvertAll(s => s.level));
+            Assert.True(m_models.skillModelData.GetSkillData(101, 10102, out byTemplate));
+            Assert.Equal(4, byTemplate.SkillLevel);
+            Assert.False(m_models.skillModelData.GetSkillData(11, 999, out byTemplate));
+            Assert.Null(byTemplate);
+        }
+
+        // The support red point lights while a slot is empty and an owned hero supports in none.
+        [Fact]
+        public void SupportRedPointLightsWhileAHeroCouldFillAnEmptySlot()
+        {
+            Messenger.Broadcast(DgMsgID.ResBuddyList, new List<BuddyInfo>
+            {
+                new BuddyInfo { guid = 11, template_id = 101 },
+                new BuddyInfo { guid = 12, template_id = 102 },
+            });
+            int lit;
+
+            // As the support controller stores the assistance update's slots.
+            m_models.heroModel.UpdateAssistanceInfo(new List<AssistanceInfo>
+            {
+                new AssistanceInfo { id = 11, pos = 1 },
+                new AssistanceInfo { id = 0, pos = 2 },
+            });
+            Assert.True(new RoleBuddiesSupportCondition(null).CheckCondition(out lit));
+            List<SupportHeroItem> items = m_models.heroModel.GetAllSupportHero();
+            Assert.Equal(new[] { 1, SupportHeroItem.NoSlot }, items.ConvertAll(i => i.pos));
+
+            m_models.heroModel.UpdateAssistanceInfo(new List<AssistanceInfo>
+            {
+                new AssistanceInfo { id = 11, pos = 1 },
+                new AssistanceInfo { id = 12, pos = 2 },
+            });
+            Assert.False(new RoleBuddiesSupportCondition(null).CheckCondition(out lit));
+        }
+
+        // The recruit info fills every pool, the time-limited activity and the day's counts; a
+        // draw's pool then replaces its own.
+        [Fact]
+        public void RecruitInfoGivesThePoolsByDrawTypeAndADrawRefreshesItsPool()
+        {
+            C2SCardDrawInfoResponse info = new C2SCardDrawInfoResponse { today_high_count = 3, last_normal_time = 1000 };
+            CardDrawInfo limited = new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime, s_left_num = 9 };
+            limited.tasks.Add(new MissionInfo { mission_id = 1 });
+            info.draw_infos.Add(limited);
+            info.draw_infos.Add(new CardDrawInfo { draw_type = (int)RecruitCenterType.Normal });
+            info.activity_conf = new CardDrawActivityConf { activity_id = 77, end_time = 2000 };
+            DrawCardModel model = m_models.drawCardModel;
+
+            // As the recruit center controller hands the info on.
+            Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, info);
+
+            Assert.Equal(9, model.getCardDrawInfoByType(RecruitCenterType.TimeLimited).s_left_num);
+            Assert.Single(model.getCardDrawInfoByType(RecruitCenterType.LimitTime).tasks);
+            Assert.Null(model.getCardDrawInfoByType(RecruitCenterType.HighLevel));
+            Assert.Equal(77, model.GetLimitTimeActivityConf().activity_id);
+            Assert.Equal(3, model.GetDrawCardInfo().todayHighCount);
+
+            Messenger.Broadcast(DgMsgID.OnRecruitResultReceive, new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime, s_left_num = 8 });
+            Assert.Equal(8, model.getCardDrawInfoByType(RecruitCenterType.LimitTime).s_left_num);
+            Assert.Equal(2, model.getCardDrawDic().Count);
+        }
+
+        // An equipment's attributes grow with its strengthening level; forging gives the next tier
+        // at the same level, and the last tier has none.
+        [Fact]
+        public void EquipmentAttributesFollowTheLevelAndForgingGivesTheNextTier()
+        {
+            MasterEquipData equip = new MasterEquipData { m_nItemID = 30101 };
+            equip.UpdateItemData(false);
+            equip.qhLevel = 5;
+
+            Assert.Equal(150, equip.m_DicAttr[1001]);
+            Assert.Equal(140, equip.GetQHTargetEquip(4).m_DicAttr[1001]);
+            Assert.Null(equip.GetQHTargetEquip(21));
+            MasterEquipData next = equip.GetNextPJTargetEquip();
+            Assert.Equal(320, next.GetEquipTotalFight());
+            Assert.Null(next.GetNextPJTargetEquip());
+        }
+
+        // A hero's shown attributes: one per AttrExchange row, plain values apart from percent
+        // ones; none for a guid the player does not own.
+        [Fact]
+        public void HeroAttributesSplitIntoPlainAndPercentValues()
+        {
+            GiveHero101();
+            HeroModel heroes = m_models.heroModel;
+
+            List<AttrStructTemp> normal = heroes.GetOneHeroAttrAll(11, AttrType.Normal);
+            List<AttrStructTemp> expand = heroes.GetOneHeroAttrAll(11, AttrType.Expand);
+
+            Assert.Equal(new[] { 1001, 1002, 1003 }, normal.ConvertAll(a => a.attrId));
+            Assert.Equal(250, normal[0].attrValue);
+            Assert.Equal(0, normal[1].attrValue);
+            Assert.Equal(1550, Assert.Single(expand).attrValue);
+            Assert.Null(heroes.GetOneHeroAttrAll(99));
+        }
+    }
+}
