@@ -13,7 +13,7 @@ namespace JalreRia
     // 一个东西的红点显示与父节点的红点下所有子节点相关，如果父节点为红色，则该节点显示红色，如果父节点为透明，则该节点显示角标通过绑定的条件控制
     // 如必要可对每个节点绑定判定条件，若绑定了判定条件，则需设置参数以通知该节点判定
     // </summary>
-    public class RedPointManager
+    public partial class RedPointManager
     {
         /// <summary>
         /// The node dictionaries below are static, so they outlive ReleaseInstance. A new instance
