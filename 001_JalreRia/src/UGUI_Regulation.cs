@@ -18,7 +18,7 @@ namespace JalreRia
         }
 
         // 规则信息
-        private List<List<List<GameData.RuleUnit>>> ruleInfo = new List<List<List<GameData.RuleUnit>>>();
+        private List<List<GameData.RuleUnit>> ruleInfo = new List<List<GameData.RuleUnit>>();
 
         // 标签界面的lable
         private List<string> subRuleNama = new List<string>();

@@ -163,7 +163,7 @@ namespace JalreRia
             for (int i = 0; i < listKillScore.Count; i++)
             {
                 if (comboCount >= listKillScore[i].nCombo)
-                    times = listKillScore[i].times;
+                    times = (float)listKillScore[i].times;
             }
             int score = (int)(killEntity.GetAttrDouble(AttrID.KillScore) * (times - 1f));
             if (score > 0)

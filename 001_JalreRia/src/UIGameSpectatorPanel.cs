@@ -229,7 +229,7 @@ namespace JalreRia
         {
             base.OnCreate();
             // The center wraps the existing child object and wires its own list callback.
-            m_gameSpCenter = new UIGameSpectatorCenter((cont_watchfight_center as UE_watchfight_center).gameObject, this);
+            m_gameSpCenter = new UIGameSpectatorCenter(cont_watchfight_center.gameObject, this);
             return true;
         }
 
