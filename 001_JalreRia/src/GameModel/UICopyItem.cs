@@ -64,6 +64,17 @@ namespace GameModel
         {
             return DataExtension.GetLanguage(m_strItemDesc);
         }
+
+        /// <summary>What the get-path screen shows: the item's pieces (the item itself when it is not made of pieces), with what the player holds.</summary>
+        public ItemData GetPartData()
+        {
+            StrucCTblItem row = tablemgr.Instance.g_oTblItem.Get(m_nItemID);
+            int partId = row != null && row.m_nConvertID != 0 ? row.m_nConvertID : m_nItemID;
+            ItemData part = new ItemData(partId, 0);
+            part.UpdateItemData(false);
+            part.count = ModelLayer.Instance.bagModelData.getItemCount(partId);
+            return part;
+        }
     }
 
     /// <summary>A talent level of a battle item.</summary>
