@@ -364,10 +364,10 @@ namespace Tableload
         public Dictionary<int, StrucCTblOffLinePk> m_hTblOffLinePk { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblPassiveSkill : CTable<StrucCTblPassiveSkill>
+    public partial class CTblPassiveSkill : CMultiTable<StrucCTblPassiveSkill>
     {
         public CTblPassiveSkill() : base("PassiveSkill") { }
-        public Dictionary<int, StrucCTblPassiveSkill> m_hTblPassiveSkill { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblPassiveSkill>> m_hTblPassiveSkill { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblPlaceEntity : CMultiTable<StrucCTblPlaceEntity>
@@ -430,10 +430,11 @@ namespace Tableload
         public Dictionary<int, StrucCTblStage> m_hTblStage { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblStore : CTable<StrucCTblStore>
+    public partial class CTblStore : CMultiTable<StrucCTblStore>
     {
-        public CTblStore() : base("Store") { }
-        public Dictionary<int, StrucCTblStore> m_hTblStore { get { EnsureLoaded(); return m_hRows; } }
+        // the goods of one store, keyed by the store
+        public CTblStore() : base("Store") { m_strKeyField = "m_nStoreID"; }
+        public Dictionary<int, List<StrucCTblStore>> m_hTblStore { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblStoreTask : CMultiTable<StrucCTblStoreTask>
