@@ -14,7 +14,7 @@ namespace JalreRia
     /// hierarchy path on first access and cached, and the arrow buttons and the progress track's
     /// end-drag are wired to virtual handlers that a subclass overrides.
     /// </summary>
-    public class UE_AcitityTemp_DailyTaskReward : UGUIBase
+    public partial class UE_AcitityTemp_DailyTaskReward : UGUIBase
     {
         #region M.远期? 采用getter的方式缓存
         private UEGUI.UEImage _img_drawing_half_baigujing_size90;

@@ -385,12 +385,12 @@ namespace JalreRia
                     string str = "";
                     GameData.DataLayer.Instance.languageData.GetLanguageTextValue("key_item_buy_confirm", ref str);
                     Global.Messenger.Broadcast<string, object>(DgMsgID.UI_AddDialog, "UE_Common_tipsDialogCtrl",
-                        GameModel.TipsDialogType.CONFIRM,
+                        new object[] { GameModel.TipsDialogType.CONFIRM,
                         new GameModel.TipsDialogUIData(str, () =>
                         {
                             (curView.m_ctrl as UGUI_battlePass_buyBPCtrl).buyBP(curConfig.id,
                                 BPType);
-                        }, null));
+                        }, null) });
                 }
             }
         }

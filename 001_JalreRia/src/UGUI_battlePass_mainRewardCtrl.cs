@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
+using GameData;
 using GameModel;
 using net;
 using ProtoBuf;

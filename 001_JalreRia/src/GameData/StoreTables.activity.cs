@@ -1,11 +1,11 @@
+/// <summary>A good of a store, as the store controller reads a Store table row.</summary>
+public partial class GoodsStoreItem
+{
+    public int m_nSystemID;
+}
+
 namespace Tableload
 {
-    /// <summary>What a good of a store table row is known by elsewhere.</summary>
-    public partial class GoodsStoreItem
-    {
-        public int m_nSystemID;
-    }
-
     // The Store table: the goods of each store (m_nStoreID), one row a good, by its row index.
     public partial class StrucCTblStore : GoodsStoreItem
     {
