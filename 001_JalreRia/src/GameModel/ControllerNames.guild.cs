@@ -7,11 +7,6 @@ namespace JalreRia
         public const string uiName = Name;
     }
 
-    public partial class UGUI_Prompt_TipsCtrl
-    {
-        public const string uiName = Name;
-    }
-
     public partial class UIMainPlayerInfoCtrl
     {
         public const string uiName = "UIMainPlayerInfoCtrl";
