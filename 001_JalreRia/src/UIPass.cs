@@ -1,8 +1,6 @@
 using UnityEngine;
 
 using UE = global::UEGUI;
-using UL = global::UELib;
-using UGUI = global::UGUI;
 using Global;
 
 //auto generation
