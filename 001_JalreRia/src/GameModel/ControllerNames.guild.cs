@@ -7,6 +7,11 @@ namespace JalreRia
         public const string uiName = Name;
     }
 
+    public partial class UGUI_Prompt_TipsCtrl
+    {
+        public const string uiName = Name;
+    }
+
     public partial class UIMainPlayerInfoCtrl
     {
         public const string uiName = "UIMainPlayerInfoCtrl";

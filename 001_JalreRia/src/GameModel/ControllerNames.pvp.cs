@@ -7,6 +7,11 @@ namespace JalreRia
         public const string Name = "UE_Common_tipsDialogCtrl";
     }
 
+    public partial class UGUI_Prompt_TipsCtrl
+    {
+        public const string Name = "UGUI_Prompt_TipsCtrl";
+    }
+
     public partial class UGUI_WestJourneyLobbyCtrl
     {
         public const string Name = "UGUI_WestJourneyLobbyCtrl";
