@@ -6,6 +6,7 @@ using UEGUI;
 
 using Global;
 
+using GameData;
 using GameModel;
 
 namespace JalreRia

@@ -69,6 +69,13 @@ namespace BattleLogic
         }
     }
 
+    /// <summary>the skill keys the battle screens press besides the skill slots</summary>
+    public enum SkillType
+    {
+        /// <summary>the explore (jump) skill, the same key the PvP head presses</summary>
+        ExploreSkill = GameData.e_JumpSkill._Explore,
+    }
+
     /// <summary>how a free fight ended: all of a side dead, or the time ran out</summary>
     public enum FFGameOverType
     {
