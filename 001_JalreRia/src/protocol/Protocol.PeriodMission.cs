@@ -20,16 +20,16 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int period_mission { get; set; }
+        public C2SGetPeriodMissionListResponse period_mission { get; set; }
 
         [ProtoMember(2)]
-        public int achievement_mission { get; set; }
+        public C2SGetAchievementMissionListResponse achievement_mission { get; set; }
 
         [ProtoMember(3)]
-        public int daily_thew { get; set; }
+        public DailyThew daily_thew { get; set; }
 
         [ProtoMember(4)]
-        public int guild_mission { get; set; }
+        public List<MissionInfo> guild_mission { get; } = new List<MissionInfo>();
 
         [ProtoContract]
         public partial class DailyThew : IExtensible
@@ -61,6 +61,9 @@ namespace protocol
                 public int end_time { get; set; }
             }
 
+            /// <summary>The stamina handouts of the day (status 1: taken).</summary>
+            [ProtoMember(1)]
+            public List<Item> items { get; } = new List<Item>();
         }
 
     }
@@ -79,6 +82,34 @@ namespace protocol
         private IExtension __pbn__extensionData;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        /// <summary>The daily missions (status 0 in progress, 1 claimable, 2 claimed).</summary>
+        [ProtoMember(1)]
+        public List<MissionInfo> missions { get; } = new List<MissionInfo>();
+
+        [ProtoMember(2)]
+        public ActivationInfo activationInfo { get; set; }
+    }
+
+    /// <summary>The activation points of the day and of the week, and the boxes claimed.</summary>
+    [ProtoContract]
+    public partial class ActivationInfo : IExtensible
+    {
+        private IExtension __pbn__extensionData;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+            => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
+
+        [ProtoMember(1)]
+        public int day_activation { get; set; }
+
+        [ProtoMember(2)]
+        public int week_activation { get; set; }
+
+        [ProtoMember(3)]
+        public List<int> daily_boxes { get; } = new List<int>();
+
+        [ProtoMember(4)]
+        public List<int> week_boxes { get; } = new List<int>();
     }
 
     [ProtoContract]
@@ -103,7 +134,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int activationInfo { get; set; }
+        public ActivationInfo activationInfo { get; set; }
 
         [ProtoMember(2)]
         public PlayerProfile profile { get; set; }
@@ -134,7 +165,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int activationInfo { get; set; }
+        public ActivationInfo activationInfo { get; set; }
 
         [ProtoMember(2)]
         public PlayerProfile profile { get; set; }
