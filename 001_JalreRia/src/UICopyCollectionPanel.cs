@@ -13,10 +13,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GameObject = UnityEngine.GameObject;
 using TMPro;
-using static DSS.UIBottomDescription;
 using UnityEngine.Events;
 using GFramework;
-using static DSS.BattleDamageModel.BattleDamageData.ActSummaryDetail;
 
 namespace JalreRia
 {
