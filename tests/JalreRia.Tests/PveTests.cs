@@ -81,5 +81,24 @@ namespace JalreRia.Tests
                 TimeUtil.OpenServerTimeStamp = openTime;
             }
         }
+
+        // The struggle challenge's red point lights while a copy's best waves reach a normal
+        // pass (CopyPrize 20101: 5 to 10) and its perfect reward is not taken.
+        [Fact]
+        public void StruggleRecordLightsTheDailyChallengeRedPointUntilItsRewardIsTaken()
+        {
+            ChallengeDailyStruggleCondition condition = new ChallengeDailyStruggleCondition(null);
+            int num;
+            Assert.False(condition.CheckCondition(out num));
+
+            ContestInfo info = new ContestInfo { battle_times = 1, max_battle_times = 3 };
+            info.items.Add(new ContestItem { copyid = 20101, max_group = 7 });
+            ModelLayer.Instance.challengeModuleData.UpdateStruggleData(info);
+            Assert.True(condition.CheckCondition(out num));
+            Assert.Equal(2, ModelLayer.Instance.challengeModuleData.ContestTimes);
+
+            ModelLayer.Instance.challengeModuleData.GetStruggleItem(20101).perfectRewards = true;
+            Assert.False(condition.CheckCondition(out num));
+        }
     }
 }
