@@ -178,6 +178,7 @@ namespace JalreRia
 	{
 		ThirdPlat,
 		SelfDefine,
+		None,
 	}
 
 	public enum MobileLoginBackType

@@ -364,10 +364,10 @@ namespace Tableload
         public Dictionary<int, StrucCTblOffLinePk> m_hTblOffLinePk { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblPassiveSkill : CTable<StrucCTblPassiveSkill>
+    public partial class CTblPassiveSkill : CMultiTable<StrucCTblPassiveSkill>
     {
         public CTblPassiveSkill() : base("PassiveSkill") { }
-        public Dictionary<int, StrucCTblPassiveSkill> m_hTblPassiveSkill { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblPassiveSkill>> m_hTblPassiveSkill { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblPlaceEntity : CMultiTable<StrucCTblPlaceEntity>
@@ -394,10 +394,10 @@ namespace Tableload
         public Dictionary<int, List<StrucCTblPrize>> m_hTblPrize { get { EnsureLoaded(); return m_hRows; } }
     }
 
-    public partial class CTblRankReward : CTable<StrucCTblRankReward>
+    public partial class CTblRankReward : CMultiTable<StrucCTblRankReward>
     {
         public CTblRankReward() : base("RankReward") { }
-        public Dictionary<int, StrucCTblRankReward> m_hTblRankReward { get { EnsureLoaded(); return m_hRows; } }
+        public Dictionary<int, List<StrucCTblRankReward>> m_hTblRankReward { get { EnsureLoaded(); return m_hRows; } }
     }
 
     public partial class CTblRedPoint : CTable<StrucCTblRedPoint>

@@ -6,7 +6,7 @@ namespace protocol
     public partial class RedPoint
     {
         /// <summary>0 none; above 0 the kind of mark shown</summary>
-        [ProtoMember(1)]
+        [ProtoMember(3)]
         public int type { get; set; }
     }
 }
