@@ -16,7 +16,7 @@ namespace GameModel
 
         public SevenDaysLoginModel()
         {
-            Messenger.AddListener<DaysInfo>(DgMsgID.DaysInfo, OnDaysInfo);
+            ModelLayer.Listen<DaysInfo>(DgMsgID.DaysInfo, OnDaysInfo);
         }
 
         /// <summary>takes the server's days info</summary>
