@@ -63,7 +63,7 @@ namespace JalreRia
                     {
                         img_126_size140.gameObject.SetActive(false);
                         img_wj_sunwukong_size140.gameObject.SetActive(true);
-                        global::EntityInfo leadInfo = DataLayer.Instance.entityTempData;
+                        GameData.EntityTempData leadInfo = DataLayer.Instance.entityTempData;
                         SetSprite(img_wj_sunwukong_size140, atlas, itemInfo.m_strIcon);
                     }
                     else

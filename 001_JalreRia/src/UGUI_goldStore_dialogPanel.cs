@@ -55,7 +55,7 @@ namespace JalreRia
                 {
                     img_126_size140.gameObject.SetActive(false);
                     img_wj_sunwukong_size140.gameObject.SetActive(true);
-                    GameModel.EntityData data = GameData.DataLayer.Instance.entityTempData;
+                    GameData.EntityTempData data = GameData.DataLayer.Instance.entityTempData;
                     SetSprite(img_wj_sunwukong_size140, atlasName, item.m_strIcon);
                 }
                 else

@@ -58,3 +58,12 @@ namespace GameProtocol
         }
     }
 }
+
+/// <summary>Item kinds (the Item table's m_nType) that the gold store's goods show apart.</summary>
+public enum ENPropType
+{
+    /// <summary>a hero fragment</summary>
+    UNIT = ItemType_Define.ITEM_ENTITY_DEBRIS,
+    /// <summary>a hero card</summary>
+    DYNAMIC = ItemType_Define.ITEM_ENTITY,
+}
