@@ -4,8 +4,7 @@ using GameModel;
 using protocol;
 using net;
 using Global;
-using static JalreRia.UGUI_spell_workshopView;
-using static Tableload;
+using Tableload;
 using GameData;
 
 namespace JalreRia

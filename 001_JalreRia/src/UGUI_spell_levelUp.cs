@@ -8,8 +8,7 @@ using System.Collections.Generic;
 using UEGUI;
 using UnityEngine;
 using UnityEngine.UI;
-using static JalreRia.UGUI_spell_workshopView;
-using static Tableload;
+using Tableload;
 namespace JalreRia
 {
     public class UGUI_spell_levelUp : UE_spell_levelUp
