@@ -108,5 +108,43 @@ namespace JalreRia.Tests
                 stones.Remove(97202);
             }
         }
+
+        // The spell scheme's one-key badge (first commit's SpellAssemblyCondition) lights while
+        // the bag holds a spell of a type the scheme lacks; filling that type puts it out.
+        [Fact]
+        public void SpellOfAMissingTypeLightsTheOneKeyEquipBadge()
+        {
+            Dictionary<int, StrucCTblFightSoul> souls = tablemgr.Instance.g_oTblFightSoul.m_hTblFightSoul;
+            souls[97301] = new StrucCTblFightSoul { m_nID = 97301, m_nItemID = 97301, m_nType = 1 };
+            souls[97302] = new StrucCTblFightSoul { m_nID = 97302, m_nItemID = 97302, m_nType = 2 };
+            try
+            {
+                MasterModel master = ModelLayer.Instance.playerModel.m_MasterModel;
+                C2SMasterGetAllResponse all = new C2SMasterGetAllResponse();
+                all.items.Add(new Item { guid = 31, item_id = 97301, count = 1, fight_soul = new Item { level = 1 } });
+                all.items.Add(new Item { guid = 32, item_id = 97302, count = 1, fight_soul = new Item { level = 1 } });
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, all);
+
+                FightSoulScheme scheme = new FightSoulScheme { index = 0 };
+                scheme.scheme_holes_info.Add(new FightSoulScheme.SchemeHoleInfo { guid = 31 });
+                for (int i = 0; i < 4; i++)
+                    scheme.scheme_holes_info.Add(new FightSoulScheme.SchemeHoleInfo());
+                master.UpdateFightSoulScheme(scheme);
+                master.SetCurOperationSpellListIndex(0);
+
+                System.Type type = typeof(RedPointCondition).Assembly.GetType("JalreRia.SpellAssemblyCondition", true);
+                RedPointCondition condition = (RedPointCondition)System.Activator.CreateInstance(type, 0);
+                int n;
+                Assert.True(condition.CheckCondition(out n));
+
+                scheme.scheme_holes_info[1].guid = 32;
+                Assert.False(condition.CheckCondition(out n));
+            }
+            finally
+            {
+                souls.Remove(97301);
+                souls.Remove(97302);
+            }
+        }
     }
 }

@@ -13,7 +13,11 @@ namespace GameModel
 
         public MasterModel()
         {
+            // the full master fetch, as the login, the gem, equip and talisman screens hand it on
+            ModelLayer.Listen<C2SMasterGetAllResponse>(DgMsgID.GetAllMaterItem, UpdateAll);
+            ModelLayer.Listen<C2SMasterGetAllResponse>(DgMsgID.C2SMasterGetAllResponse, UpdateAll);
             ModelLayer.Listen<C2SMasterGetAllResponse>(DgMsgID.MSG_MASTER_GetAllItem, UpdateAll);
+            ModelLayer.Listen<C2SMasterGetAllResponse>(DgMsgID.DG_MSG_GameData_MasterItemChange, UpdateAll);
             ModelLayer.Listen<MasterStoneInfo>(DgMsgID.MSG_MASTER_UPDATE, UpdateStone);
         }
 
