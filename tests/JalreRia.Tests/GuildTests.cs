@@ -25,10 +25,10 @@ namespace JalreRia.Tests
         {
             GuildMemApplyCondition condition = new GuildMemApplyCondition(null);
             int n;
-            Messenger.Broadcast<List<RedPoint>>(DgMsgID.GETREDPONT, new List<RedPoint> { new RedPoint { id = (int)MainRedPoint.MRP_GUILD } });
+            Messenger.Broadcast<List<RedPoint>>(DgMsgID.GETREDPONT, new List<RedPoint> { new RedPoint { type = (int)MainRedPoint.MRP_GUILD } });
             Assert.False(condition.CheckCondition(out n));
 
-            Messenger.Broadcast<List<RedPoint>>(DgMsgID.GETREDPONT, new List<RedPoint> { new RedPoint { id = (int)MainRedPoint.GUILD_MEM_APPLY } });
+            Messenger.Broadcast<List<RedPoint>>(DgMsgID.GETREDPONT, new List<RedPoint> { new RedPoint { type = (int)MainRedPoint.GUILD_MEM_APPLY } });
             Assert.True(condition.CheckCondition(out n));
         }
 

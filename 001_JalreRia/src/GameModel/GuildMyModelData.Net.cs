@@ -218,8 +218,8 @@ namespace GameModel
                 return;
             foreach (RedPoint p in points)
             {
-                if (System.Enum.IsDefined(typeof(MainRedPoint), p.id))
-                    m_redPoints[(MainRedPoint)p.id] = p;
+                if (System.Enum.IsDefined(typeof(MainRedPoint), p.type))
+                    m_redPoints[(MainRedPoint)p.type] = p;
             }
         }
     }
