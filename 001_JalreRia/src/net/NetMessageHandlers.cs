@@ -29,6 +29,8 @@ namespace net.Controller
             Relay<S2CTopSportsFinalInviteNtf>(net, DgMsgID.EGGUI_TOPSPORTLFINAL_INVITE);
             Relay<S2CTopSportsFinalKickNtf>(net, DgMsgID.DgMsgID_TopSportsFinalKickNtf);
             Relay<S2CTopSportsFinalStartNtf>(net, DgMsgID.DgMsgID_TopSportsFinalStartNtf);
+            net.RegisterNtf<Cht2CChatMessageNtf>(msg => GameModel.ModelLayer.Instance.uChatModel.AddMessage(msg));
+            net.RegisterNtf<S2CChatAuthNtf>(msg => GameModel.ModelLayer.Instance.uChatModel.ChatAuthNtf = msg);
         }
 
         static void Relay<T>(RpcNet net, DgMsgID id) where T : class, ProtoBuf.IExtensible
