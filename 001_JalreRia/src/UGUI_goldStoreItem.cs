@@ -45,27 +45,27 @@ namespace JalreRia
             //大图标
             if (tableItem.m_nType == (int)ENPropType.DYNAMIC || tableItem.m_nType == (int)ENPropType.UNIT)
             {
-                (img_126_size90 as Image).gameObject.SetActive(false);
-                (img_wj_sunwukong_size90 as Image).gameObject.SetActive(true);
+                img_126_size90.gameObject.SetActive(false);
+                img_wj_sunwukong_size90.gameObject.SetActive(true);
                 // DYNAMIC and UNIT items use the second icon slot. Only one of the two icon images
                 // is active.
                 view.SetSprite(img_wj_sunwukong_size90, sAtlasName, tableItem.m_strIcon);
             }
             else
             {
-                (img_126_size90 as Image).gameObject.SetActive(true);
-                (img_wj_sunwukong_size90 as Image).gameObject.SetActive(false);
+                img_126_size90.gameObject.SetActive(true);
+                img_wj_sunwukong_size90.gameObject.SetActive(false);
                 view.SetSprite(img_126_size90, sAtlasName, tableItem.m_strIcon);
             }
 
             //碎片小图标
             if(tableItem.m_nType == (int)ENPropType.UNIT)
             {
-                (img_suipian_size80 as Image).gameObject.SetActive(true);                
+                img_suipian_size80.gameObject.SetActive(true);                
             }
             else
             {
-                (img_suipian_size80 as Image).gameObject.SetActive(false);
+                img_suipian_size80.gameObject.SetActive(false);
             }
 
             //数量
@@ -113,44 +113,44 @@ namespace JalreRia
             if (bLock == true)
             {
                 //超级限购
-                (img_daojuzhezhao as Image).gameObject.SetActive(true);
+                img_daojuzhezhao.gameObject.SetActive(true);
                 // The lock takes precedence over sold out, so the sold-out button is hidden and
                 // only the lock button takes clicks.
                 btn_weijiesuo_di_img.gameObject.SetActive(true);
-                (txt_shuoming_h22 as Text).gameObject.SetActive(true);
+                txt_shuoming_h22.gameObject.SetActive(true);
                 this.txt_shuoming_h22.text = lockText;
                 // The discount tag is covered only when the tag is showing.
                 if (item.discount != 0)
                 {
-                    (img_biaoqianzhezhao as Image).gameObject.SetActive(true);
+                    img_biaoqianzhezhao.gameObject.SetActive(true);
                 }
                 else
                 {
-                    (img_biaoqianzhezhao as Image).gameObject.SetActive(false);
+                    img_biaoqianzhezhao.gameObject.SetActive(false);
                 }
                 btn_shouqin.gameObject.SetActive(false);
             }
             else            
             {
                 btn_weijiesuo_di_img.gameObject.SetActive(false);
-                (txt_shuoming_h22 as Text).gameObject.SetActive(false);
+                txt_shuoming_h22.gameObject.SetActive(false);
 
                 // Remaining stock is count_max minus count_cur. For example, max 5 and cur 2 shows
                 // "3/5". The tile is sold out only when exactly 0 remain.
                 if (item.count_max - item.count_cur == 0)
                 {
                     //道具已售罄
-                    (img_daojuzhezhao as Image).gameObject.SetActive(true);
+                    img_daojuzhezhao.gameObject.SetActive(true);
                     btn_shouqin.gameObject.SetActive(true);
                     // The sold-out image is chosen by language.
                     view.SetLanguageSprite(btn_shouqin.GetComponent<Image>(), "nobattle" , "text_soldOut");
                     if (item.discount != 0)
                     {
-                        (img_biaoqianzhezhao as Image).gameObject.SetActive(true);
+                        img_biaoqianzhezhao.gameObject.SetActive(true);
                     }
                     else
                     {
-                        (img_biaoqianzhezhao as Image).gameObject.SetActive(false);
+                        img_biaoqianzhezhao.gameObject.SetActive(false);
                     }
                 }
                 else
@@ -158,8 +158,8 @@ namespace JalreRia
                     // Both overlays are cleared here, because the locked or sold-out branch of an
                     // earlier InitView may have turned them on.
                     btn_shouqin.gameObject.SetActive(false);
-                    (img_daojuzhezhao as Image).gameObject.SetActive(false);
-                    (img_biaoqianzhezhao as Image).gameObject.SetActive(false);
+                    img_daojuzhezhao.gameObject.SetActive(false);
+                    img_biaoqianzhezhao.gameObject.SetActive(false);
                 }                
             }         
         }
