@@ -1,23 +1,18 @@
-using GameData;
-
 namespace GameModel
 {
     /// <summary>
-    /// Client model behind ModelLayer.Instance.signData: the server's clock as the profile answer
-    /// gave it, which the sign-in days are counted by.
+    /// Client model behind ModelLayer.Instance.signData: the time the profile answer gave for the
+    /// sign-in, which the sign-in days are counted from.
     /// </summary>
     public partial class SignData
     {
-        /// <summary>the server's time (seconds) when the profile came; 0 before</summary>
-        public long m_lServerTime;
+        /// <summary>the sign-in time (seconds) as the profile gave it; 0 before</summary>
+        public long m_lSignTime;
 
-        /// <summary>takes the server's time and sets the client's offset to it</summary>
-        public void setTime(long serverTime)
+        /// <summary>takes the sign-in time of the profile answer</summary>
+        public void setTime(long signTime)
         {
-            if (serverTime <= 0)
-                return;
-            m_lServerTime = serverTime;
-            TimeUtil.ServerDeltaTimeStamp = serverTime - TimeUtil.ClientTimeStamp;
+            m_lSignTime = signTime;
         }
     }
 }
