@@ -51,7 +51,7 @@ namespace GameModel
 
         public void UpdateAssistanceInfo(List<AssistanceInfo> info)
         {
-            m_assist = info != null ? new List<AssistanceInfo>(info) : new List<AssistanceInfo>();
+            m_assist = info != null ? new List<AssistanceInfo>(info) : EmptySupportSlots();
         }
     }
 }

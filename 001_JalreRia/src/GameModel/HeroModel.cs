@@ -85,7 +85,9 @@ namespace GameModel
         private readonly Dictionary<long, GameModel.HeroAttr> m_heroes = new Dictionary<long, GameModel.HeroAttr>();
         private readonly HashSet<long> m_newHeroes = new HashSet<long>();
         private readonly Dictionary<int, List<int>> m_breakTasks = new Dictionary<int, List<int>>();
-        private List<AssistanceInfo> m_assist = new List<AssistanceInfo>();
+        /// <summary>The support slots the screens show (positions 1..5).</summary>
+        public const int SupportSlotCount = 5;
+        private List<AssistanceInfo> m_assist = EmptySupportSlots();
 
         /// <summary>Forgets every hero (a new full list follows).</summary>
         public void ClearHeroes()
@@ -241,6 +243,15 @@ namespace GameModel
             List<int> list = GetBuddyBreakTaskList(templateId);
             if (!list.Contains(taskId))
                 list.Add(taskId);
+        }
+
+        /// <summary>Every support slot empty, until the server sends the slots.</summary>
+        private static List<AssistanceInfo> EmptySupportSlots()
+        {
+            List<AssistanceInfo> list = new List<AssistanceInfo>();
+            for (int pos = 1; pos <= SupportSlotCount; pos++)
+                list.Add(new AssistanceInfo { id = 0, pos = pos });
+            return list;
         }
 
         /// <summary>The support slots (id 0: empty).</summary>
