@@ -6,7 +6,7 @@ namespace JalreRia
     /// Holds the interface layer. Instance() returns null until CreateInstance runs and again after
     /// ReleaseInstance.
     /// </summary>
-    public class UIManager
+    public partial class UIManager
     {
         private UILayer m_uilayer;
 
