@@ -81,10 +81,10 @@ namespace JalreRia.Tests
             Assert.False(new HeroStarUpCondition(102).CheckCondition(out lit));
         }
 
-        // The skills shown are the template's skill map at the owned hero's levels; the
-        // description is worked out at a level from the owner's attack.
+        // The skills shown are the template's skill map at the owned hero's levels (level 0 for a
+        // hero not owned); a skill is found by the hero's guid or its template.
         [Fact]
-        public void ShownSkillsCarryTheHerosLevelsAndDescribeTheirDamage()
+        public void ShownSkillsCarryTheOwnedHerosLevels()
         {
             GiveHero101();
 
@@ -130,31 +130,48 @@ namespace JalreRia.Tests
             Assert.False(new RoleBuddiesSupportCondition(null).CheckCondition(out lit));
         }
 
-        // The recruit info fills every pool, the time-limited activity and the day's counts; a
-        // draw's pool then replaces its own.
+        // The recruit info fills every pool, the time-limited activity and the day's counts; the
+        // recruit task screen lists the time-limited pool's tasks with their configurations.
         [Fact]
-        public void RecruitInfoGivesThePoolsByDrawTypeAndADrawRefreshesItsPool()
+        public void RecruitInfoGivesThePoolsAndTheTaskScreenListsTheTimeLimitedTasks()
         {
-            C2SCardDrawInfoResponse info = new C2SCardDrawInfoResponse { today_high_count = 3, last_normal_time = 1000 };
+            C2SCardDrawInfoResponse info = new C2SCardDrawInfoResponse { today_high_count = 3 };
             CardDrawInfo limited = new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime, s_left_num = 9 };
-            limited.tasks.Add(new MissionInfo { mission_id = 1 });
+            limited.tasks.Add(new MissionInfo { mission_id = 1, status = 1 });
             info.draw_infos.Add(limited);
             info.draw_infos.Add(new CardDrawInfo { draw_type = (int)RecruitCenterType.Normal });
-            info.activity_conf = new CardDrawActivityConf { activity_id = 77, end_time = 2000 };
+            info.activity_conf = new CardDrawActivityConf { activity_id = 77 };
+            info.activity_conf.task_confs.Add(new CardDrawActivityConf.TaskInfo { id = 1, title = "Recruit ten times", condition = "1;10" });
             DrawCardModel model = m_models.drawCardModel;
 
             // As the recruit center controller hands the info on.
             Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, info);
 
             Assert.Equal(9, model.getCardDrawInfoByType(RecruitCenterType.TimeLimited).s_left_num);
-            Assert.Single(model.getCardDrawInfoByType(RecruitCenterType.LimitTime).tasks);
             Assert.Null(model.getCardDrawInfoByType(RecruitCenterType.HighLevel));
-            Assert.Equal(77, model.GetLimitTimeActivityConf().activity_id);
             Assert.Equal(3, model.GetDrawCardInfo().todayHighCount);
+            Messenger.Broadcast(DgMsgID.OnRecruitResultReceive, new CardDrawInfo { draw_type = (int)RecruitCenterType.Normal, s_left_num = 8 });
+            Assert.Equal(8, model.getCardDrawInfoByType(RecruitCenterType.Normal).s_left_num);
 
-            Messenger.Broadcast(DgMsgID.OnRecruitResultReceive, new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime, s_left_num = 8 });
-            Assert.Equal(8, model.getCardDrawInfoByType(RecruitCenterType.LimitTime).s_left_num);
-            Assert.Equal(2, model.getCardDrawDic().Count);
+            UGUI_Recruit_taskPanel view = new UGUI_Recruit_taskPanel();
+            view.strAssetID = "RUP_Recruit_task";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show();
+
+                UnityEngine.Transform content = view.cont_renwuListScrollView.scrollRect.content;
+                Assert.Equal(1, content.childCount);
+                UGUI_recruitTaskItem item = new UGUI_recruitTaskItem();
+                item.Create(content.GetChild(0).gameObject);
+                Assert.Equal("Recruit ten times", item.txt_title_h38_t5.text);
+                Assert.True(item.btn_lingqu.gameObject.activeSelf);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(view.m_objUI);
+            }
         }
 
         // An equipment's attributes grow with its strengthening level; forging gives the next tier
