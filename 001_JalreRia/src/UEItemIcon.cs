@@ -425,7 +425,7 @@ namespace JalreRia
             return bSelectedWithBlack;
         }
 
-        public void SetSelectedWithFrame(bool bShow)
+        public void SetSelectedWithFrame(bool bShow = true)
         {
             bSelectedWithFrame = bShow;
             if (bShow)

@@ -181,7 +181,7 @@ namespace JalreRia
             txt_xingji_h30_t1.text = item.fight_soul.star.ToString();
         }
 
-        public void SetSelectedWithFrame(bool bShow)
+        public void SetSelectedWithFrame(bool bShow = true)
         {
             if (bShow)
             {

@@ -11,7 +11,7 @@ namespace JalreRia
     public class UGUI_mergeItem
     {
         private GameObject _obj;
-        private UGUIBase _view;
+        public UGUIBase _view;
         private Image _head;
         private Text _name;
         private Text _star;
