@@ -6,7 +6,7 @@ namespace JalreRia
     /// Sends the gem combine request. On success it hides the merge screen and broadcasts
     /// eItemCombieSucc.
     /// </summary>
-    public class UGUI_mergeCtrl : UGUIController
+    public partial class UGUI_mergeCtrl : UGUIController
     {
         public static UGUI_mergeCtrl Instance
         {
