@@ -25,6 +25,7 @@ namespace protocol
         [ProtoMember(1)]
         public PlayerProfile profile { get; set; }
 
+        /// <summary>The book as it stands (level, claimable points) with the activated hero (id, activation).</summary>
         [ProtoMember(2)]
         public CollectionBuddy buddy { get; set; }
     }
