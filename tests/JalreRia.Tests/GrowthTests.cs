@@ -146,5 +146,31 @@ namespace JalreRia.Tests
                 souls.Remove(97302);
             }
         }
+
+        // A spirit in the bag lights its assembly badge while owned heroes outnumber the spirits
+        // put on; the put-on info (buddy_demon, as the demon spirit screens hand it over) that
+        // puts it on a hero puts the badge out, and a put-down lights it again.
+        [Fact]
+        public void PutOnInfoDecidesTheDemonSpiritAssemblyBadge()
+        {
+            DemonSpiritModel demons = ModelLayer.Instance.demonSpiritModel;
+            C2SMasterGetAllResponse all = new C2SMasterGetAllResponse();
+            all.items.Add(new Item { guid = 41, item_id = 9001, count = 1, demon = new DemonInfo { guid = 41 } });
+            Messenger.Broadcast(DgMsgID.GetAllMaterItem, all);
+            Messenger.Broadcast(DgMsgID.ResBuddyList, new List<BuddyInfo> { new BuddyInfo { guid = 11, template_id = 101 } });
+            DemonSpiritItemAssemblyCondition condition = new DemonSpiritItemAssemblyCondition(41);
+            int n;
+            Assert.True(condition.CheckCondition(out n));
+
+            BuddyDemon on = new BuddyDemon { buddy_guid = 11 };
+            on.demon_guids.Add(41);
+            demons.RefreshDemonBuddyIndex(new List<BuddyDemon> { on });
+            Assert.Equal(11UL, demons.GetBuddyGuidByDemonSpiritGuid(41));
+            Assert.False(condition.CheckCondition(out n));
+
+            // the put-down reply: the hero now carries none
+            demons.SetDemonSpiritDown(new List<BuddyDemon> { new BuddyDemon { buddy_guid = 11 } });
+            Assert.True(condition.CheckCondition(out n));
+        }
     }
 }
