@@ -172,5 +172,51 @@ namespace JalreRia.Tests
             demons.SetDemonSpiritDown(new List<BuddyDemon> { new BuddyDemon { buddy_guid = 11 } });
             Assert.True(condition.CheckCondition(out n));
         }
+
+        // The full master fetch (as the login hands it on) gives the talismans and their study
+        // level; the study badge lights once all five stars pass the study level and the bag
+        // holds the next study level's cost.
+        [Fact]
+        public void TalismansFromTheMasterFetchLightTheStudyBadge()
+        {
+            Dictionary<int, StrucCTblMasterWuXingLuStudy> study = tablemgr.Instance.g_oTblMasterWuXingLuStudy.m_hTblMasterWuXingLuStudy;
+            study[1] = new StrucCTblMasterWuXingLuStudy { m_nID = 1, m_strConsume = "97401;2" };
+            study[2] = new StrucCTblMasterWuXingLuStudy { m_nID = 2, m_strConsume = "97401;2" };
+            try
+            {
+                FiveEleTalismanModel talismans = ModelLayer.Instance.fiveEleTalismanModel;
+                FiveTalismanUpCondition condition = new FiveTalismanUpCondition(null);
+                int n;
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, Fetch(1, 2, 1));
+                Assert.Equal(1, talismans.m_studyLevel);
+                Assert.False(condition.CheckCondition(out n));
+
+                // the fire talisman a star up: all five stars now pass study level 1
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, Fetch(1, 2, 2));
+                Assert.Equal(2, talismans.GetMasterWuXingLus(FiveElements.FIRE).star);
+                Assert.True(condition.CheckCondition(out n));
+
+                // at the top study level nothing is left to study
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, Fetch(2, 3, 3));
+                Assert.False(condition.CheckCondition(out n));
+            }
+            finally
+            {
+                study.Remove(1);
+                study.Remove(2);
+            }
+        }
+
+        // A full master fetch: two of the study cost items, the study level and the talismans'
+        // stars (fire's apart).
+        static C2SMasterGetAllResponse Fetch(int studyLevel, int star, int fireStar)
+        {
+            C2SMasterGetAllResponse all = new C2SMasterGetAllResponse();
+            all.items.Add(new Item { guid = 51, item_id = 97401, count = 2 });
+            all.wuxinglus_info = new WuxinglusInfo { study_level = studyLevel };
+            for (int e = 1; e <= 5; e++)
+                all.wuxinglus_info.wuxinglus.Add(new MasterWuXingLuInfo { template_id = e, level = 1, star = e == (int)FiveElements.FIRE ? fireStar : star });
+            return all;
+        }
     }
 }

@@ -720,5 +720,9 @@ namespace protocol
 
         [ProtoMember(1)]
         public int study_level { get; set; }
+
+        /// <summary>Each element's talisman (template_id: the element).</summary>
+        [ProtoMember(2)]
+        public List<MasterWuXingLuInfo> wuxinglus { get; } = new List<MasterWuXingLuInfo>();
     }
 }
