@@ -39,6 +39,30 @@ namespace JalreRia.Tests
             Assert.Equal(3, model.GetCollectionBuddy().level);
         }
 
+        // An owned hero whose stars pass its record in the book lights its badge; the
+        // activation reply that records those stars puts it out.
+        [Fact]
+        public void HeroStarsAboveTheBookLightItsBadgeUntilActivated()
+        {
+            Dictionary<int, StrucCTblBuddyStar> stars = tablemgr.Instance.g_oTblBuddyStar.m_hTblBuddyStar;
+            stars[9751] = new StrucCTblBuddyStar { m_nID = 9751, m_nGrade = 1, m_nStar = 97, m_nShowBigStar = 3 };
+            try
+            {
+                CollectionModel model = ModelLayer.Instance.collectionModel;
+                Messenger.Broadcast(DgMsgID.ResBuddyList, new List<BuddyInfo> { new BuddyInfo { guid = 61, template_id = 101, star = 97 } });
+                CollectionBuddiesCondition condition = new CollectionBuddiesCondition(101);
+                int n;
+                Assert.True(condition.CheckCondition(out n));
+
+                model.SetCollectionBuddyInfo(new CollectionBuddy { id = 101, activation = 3 });
+                Assert.False(condition.CheckCondition(out n));
+            }
+            finally
+            {
+                stars.Remove(9751);
+            }
+        }
+
         // A tie whose heroes are all in the book lights until it is activated at the level their
         // stars earn.
         [Fact]

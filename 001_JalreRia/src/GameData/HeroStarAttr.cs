@@ -1,28 +1,28 @@
 namespace GameData
 {
-    // The hero's star index attribute (what RoleData.GetCurIndexStar turns into shown stars), under
+    // The hero's star attribute (its star index, as BuddyInfo.star gives it) (what RoleData.GetCurIndexStar turns into shown stars), under
     // the names the collection, demon spirit and soul screens read it by.
 
     public enum HeroAttributeId
     {
-        InitQuality = AttrID.starIndex,
+        InitQuality = AttrID.STAR,
     }
 
     public enum EAttriType
     {
-        E_ATT_HEROTABLEID = AttrID.starIndex,
+        E_ATT_HEROTABLEID = AttrID.STAR,
     }
 
     public static partial class PropertyDefine
     {
-        public const int STAR = (int)AttrID.starIndex;
+        public const int STAR = (int)AttrID.STAR;
     }
 
     public partial class AttrOfHero
     {
         public enum Enum_HeroAttrName
         {
-            nStar = AttrID.starIndex,
+            nStar = AttrID.STAR,
         }
     }
 

@@ -35,7 +35,7 @@ namespace GameModel
         private CollectionRelicInfo m_relic = new CollectionRelicInfo();
         private readonly List<int> m_taskDone = new List<int>();
         private readonly Dictionary<int, MissionInfo> m_missions = new Dictionary<int, MissionInfo>();
-        private List<CollectionHeroState> m_sortHeros = new List<CollectionHeroState>();
+        private List<CollectionHeroState> m_sortHeros;
 
         /// <summary>Takes the whole collection (the info response at login or on opening).</summary>
         public void SetCollectionInfo(C2SCollectionInfoResponse res)
@@ -177,15 +177,18 @@ namespace GameModel
             m_sortHeros = list;
         }
 
+        /// <summary>The collection's hero list (built from the owned heroes on first use).</summary>
         public List<CollectionHeroState> GetSortHeros()
         {
+            if (m_sortHeros == null)
+                InitSortHeroList();
             return m_sortHeros;
         }
 
         /// <summary>A hero's activation changed: its sort group is worked out again.</summary>
         public void SetHeroState(int templateId)
         {
-            foreach (CollectionHeroState s in m_sortHeros)
+            foreach (CollectionHeroState s in GetSortHeros())
             {
                 if (s.templateid == templateId)
                     UpdateActive(s);
@@ -195,7 +198,7 @@ namespace GameModel
         /// <summary>The stars a hero shows now (its star index turned into big stars).</summary>
         public int GetHeroStars(int templateId)
         {
-            int index = (int)ModelLayer.Instance.heroModel.GetAttrValueInt(templateId, (int)GameData.AttrID.starIndex);
+            int index = (int)ModelLayer.Instance.heroModel.GetAttrValueInt(templateId, (int)GameData.AttrID.STAR);
             return DataLayer.Instance.roleData.GetCurIndexStar(index);
         }
 
