@@ -1,7 +1,8 @@
 namespace GameData
 {
-    // The hero's star attribute (its star index, as BuddyInfo.star gives it) (what RoleData.GetCurIndexStar turns into shown stars), under
-    // the names the collection, demon spirit and soul screens read it by.
+    // The hero's star attribute (its star index, as BuddyInfo.star fills it; RoleData.GetCurIndexStar
+    // turns it into shown stars), under the names the collection, demon spirit and soul screens
+    // read it by.
 
     public enum HeroAttributeId
     {
