@@ -56,6 +56,12 @@ namespace GameData
             return null;
         }
 
+        /// <summary>The three-star reward of the copy's first difficulty was taken.</summary>
+        public bool IsThreeStarRewardGetted()
+        {
+            return levelInfo.three_star_reward_received;
+        }
+
         /// <summary>Battles fought at the difficulty (0 when it is not open).</summary>
         public int GetBattleTime(NewCopyLevel level)
         {
