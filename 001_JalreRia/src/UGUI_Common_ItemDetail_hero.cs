@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GameData;
 using GameModel;
-using protocol.MasterInfo;
+using static protocol.MasterInfo;
 
 namespace JalreRia
 {

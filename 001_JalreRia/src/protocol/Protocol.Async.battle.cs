@@ -29,11 +29,16 @@ namespace protocol
 
     public partial class MasterInfo
     {
+        /// <summary>A hero of a player's team as his profile shows it.</summary>
         public partial class Buddy
         {
             /// <summary>The guid of the player's hero standing at the place (a team's place).</summary>
             [ProtoMember(6)]
             public long buddy_guid { get; set; }
+
+            /// <summary>The hero's big stars (its star stage).</summary>
+            [ProtoMember(7)]
+            public int big_star { get; set; }
         }
     }
 
