@@ -74,7 +74,7 @@ namespace JalreRia
                     // Defaults to true, so a target with no matching entry in the hero list is
                     // treated as not fallen.
                     bool removaleState = true;
-                    HeroPosState[] allHersoInfos = ModelLayer.Instance.heroModel.GetAllHeroStateList(MatrixType.NONE,true,true);
+                    HeroPosState[] allHersoInfos = ModelLayer.Instance.heroModel.GetAllHeroStateList(MatrixType.NONE,true,true).ToArray();
                     for (int i=0;i< allHersoInfos.Length;i++)
                     {
                         // Only the first entry with a matching templateId is checked; the loop
