@@ -5,7 +5,7 @@ namespace JalreRia
     /// <summary>
     /// 选择礼物框
     /// </summary>
-    public class UGUI_bag_chooseGiftDialogCtrl : UGUIController
+    public partial class UGUI_bag_chooseGiftDialogCtrl : UGUIController
     {
         /// <summary>
         /// Controller for the gift-choice dialog. It sends the player's chosen rewards as an

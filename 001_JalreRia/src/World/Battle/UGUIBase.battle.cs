@@ -17,6 +17,12 @@ namespace JalreRia
                 onDone(sprite);
         }
 
+        /// <summary>Sets a sprite known by its name alone; nativeSize sizes the image to it.</summary>
+        public void SetSprite(UnityEngine.UI.Image img, string spriteName, bool nativeSize)
+        {
+            SetSprite(img, null, spriteName, nativeSize);
+        }
+
         /// <summary>Refreshes the view's buttons that a system's opening locks; a view with such buttons overrides it.</summary>
         protected virtual void UpdateButtonLock()
         {
