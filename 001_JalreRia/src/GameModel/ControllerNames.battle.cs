@@ -1,11 +1,6 @@
 namespace JalreRia
 {
-    // The names the bag and prompt screens are shown and hidden by (their class names).
-
-    public partial class UGUI_Prompt_TipsCtrl
-    {
-        public const string ModelName = "UGUI_Prompt_TipsCtrl";
-    }
+    // The name the bag's gift dialog is shown and hidden by (its class name).
 
     public partial class UGUI_bag_chooseGiftDialogCtrl
     {
