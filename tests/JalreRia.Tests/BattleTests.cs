@@ -57,6 +57,32 @@ namespace JalreRia.Tests
             Assert.DoesNotContain(p1, h => h.superHero);
         }
 
+        // The season info fills the model; the sports main screen (first commit) refuses to start a
+        // fight when the day's fights are used up, and says the match is not open outside its time.
+        [Fact]
+        public void SportsStartButtonChecksFightsLeftAndOpenTime()
+        {
+            List<object> prompts = new List<object>();
+            Callback<string, object> onPrompt = (ctrl, text) => prompts.Add(text);
+            Messenger.AddListener<string, object>(DgMsgID.SHOW_PROMPT, onPrompt);
+            try
+            {
+                TSportsModel sports = ModelLayer.Instance.tsportsModel;
+                sports.SetBaseInfo(new C2STopSportsAllInfoResponse { battle_times = 3, max_battle_times = 3, start_hour = 0, end_hour = 0 });
+                new UGUI_Sport_main().On_ClickBtn_BTN_1st01(null);
+                Assert.Equal(PromptData.GetPrompt("TSportNoCount"), Assert.Single(prompts));
+
+                sports.SetBaseInfo(new C2STopSportsAllInfoResponse { battle_times = 1, max_battle_times = 3, start_hour = 0, end_hour = 0 });
+                Assert.Equal(TSportsState.State_End, sports.GetTSportsState());
+                new UGUI_Sport_main().On_ClickBtn_BTN_1st01(null);
+                Assert.Equal(PromptData.GetPrompt("TSportNotStart"), prompts[1]);
+            }
+            finally
+            {
+                Messenger.RemoveListener<string, object>(DgMsgID.SHOW_PROMPT, onPrompt);
+            }
+        }
+
         // A hero entry of the pick (first commit) masks a hero the player does not own.
         [Fact]
         public void PickEntryMasksAHeroNotOwned()
