@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GameData;
 
 namespace GameModel
@@ -13,22 +14,8 @@ namespace GameModel
         public int m_curMatchmaking_id;
         /// <summary>The battle server room the current match plays in (from the lobby room reply).</summary>
         public long m_battle_server_room_unique_id;
-    }
-}
-
-namespace GameModel
-{
-    public partial class MatchModuleModel
-    {
         /// <summary>The players of the ranked match found (the local player among them).</summary>
-        public System.Collections.Generic.List<MatchMemberInfo> m_PkMatchMember = new System.Collections.Generic.List<MatchMemberInfo>();
-    }
-}
-
-namespace GameModel
-{
-    public partial class MatchModuleModel
-    {
+        public List<MatchMemberInfo> m_PkMatchMember = new List<MatchMemberInfo>();
         /// <summary>The match now played is a friend's challenge (not matchmaking).</summary>
         public bool m_bFriendPk;
 
