@@ -9,7 +9,7 @@ namespace JalreRia
 		{
 			base.InitCtrl();
 			// This listener must be removed in Finalized with the same ID and delegate.
-			Global.Messenger.AddListener((global::DgMsgID)ClientMsgID.ContinueAnimPlay, this.continueAnimPlay);
+			Global.Messenger.AddListener((Global.DgMsgID)ClientMsgID.ContinueAnimPlay, this.continueAnimPlay);
 		}
 
 		public override void Show(object arg = null)
@@ -32,7 +32,7 @@ namespace JalreRia
 		{
 			base.Finalized();
 			// Matches the AddListener call in InitCtrl.
-			Global.Messenger.RemoveListener((global::DgMsgID)ClientMsgID.ContinueAnimPlay, this.continueAnimPlay);
+			Global.Messenger.RemoveListener((Global.DgMsgID)ClientMsgID.ContinueAnimPlay, this.continueAnimPlay);
 		}
     }
 }

@@ -138,4 +138,12 @@ namespace Global
         DGMSG_PVM_EVALUATE_HIDE = 0x1B000001,
         DGMSG_PVM_EVALUATE_SHOW,
     }
+
+    /// <summary>
+    /// Ids of the client's own animation messages. Each id class has a range of its own, so no two meet in the messenger.
+    /// </summary>
+    public enum ClientMsgID
+    {
+        ContinueAnimPlay = 0x1C000001,
+    }
 }
