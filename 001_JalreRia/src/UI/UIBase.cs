@@ -121,10 +121,10 @@ namespace JalreRia
         {
         }
 
-        /// <summary>Destroys the view's object; OnDestroy runs first.</summary>
+        /// <summary>Destroys the view's object. (The controller runs OnDestroy before it; a view's
+        /// OnDestroy may call Destroy itself.)</summary>
         public override void Destroy()
         {
-            OnDestroy();
             base.Destroy();
             IsShow = false;
             if (m_objUI != null)

@@ -165,6 +165,7 @@ namespace JalreRia
             UIBase old = m_viewer;
             m_viewer = null;
             PlugOutMsgPipe(old);
+            old.OnDestroy();
             old.Destroy();
         }
 
