@@ -121,10 +121,23 @@ namespace JalreRia
         {
         }
 
-        /// <summary>Destroys the view's object; OnDestroy runs first.</summary>
+        // set while Destroy runs: a view's OnDestroy may call Destroy (its base's) again
+        private bool m_bDestroying;
+
+        /// <summary>Destroys the view's object; OnDestroy runs first (once, even when it calls Destroy).</summary>
         public override void Destroy()
         {
-            OnDestroy();
+            if (m_bDestroying)
+                return;
+            m_bDestroying = true;
+            try
+            {
+                OnDestroy();
+            }
+            finally
+            {
+                m_bDestroying = false;
+            }
             base.Destroy();
             IsShow = false;
             if (m_objUI != null)
