@@ -39,6 +39,30 @@ namespace JalreRia.Tests
             Assert.Equal(3, model.GetCollectionBuddy().level);
         }
 
+        // An owned hero whose stars pass its record in the book lights its badge; the
+        // activation reply that records those stars puts it out.
+        [Fact]
+        public void HeroStarsAboveTheBookLightItsBadgeUntilActivated()
+        {
+            Dictionary<int, StrucCTblBuddyStar> stars = tablemgr.Instance.g_oTblBuddyStar.m_hTblBuddyStar;
+            stars[9751] = new StrucCTblBuddyStar { m_nID = 9751, m_nGrade = 1, m_nStar = 97, m_nShowBigStar = 3 };
+            try
+            {
+                CollectionModel model = ModelLayer.Instance.collectionModel;
+                Messenger.Broadcast(DgMsgID.ResBuddyList, new List<BuddyInfo> { new BuddyInfo { guid = 61, template_id = 101, star = 97 } });
+                CollectionBuddiesCondition condition = new CollectionBuddiesCondition(101);
+                int n;
+                Assert.True(condition.CheckCondition(out n));
+
+                model.SetCollectionBuddyInfo(new CollectionBuddy { id = 101, activation = 3 });
+                Assert.False(condition.CheckCondition(out n));
+            }
+            finally
+            {
+                stars.Remove(9751);
+            }
+        }
+
         // A tie whose heroes are all in the book lights until it is activated at the level their
         // stars earn.
         [Fact]
@@ -145,6 +169,78 @@ namespace JalreRia.Tests
                 souls.Remove(97301);
                 souls.Remove(97302);
             }
+        }
+
+        // A spirit in the bag lights its assembly badge while owned heroes outnumber the spirits
+        // put on; the put-on info (buddy_demon, as the demon spirit screens hand it over) that
+        // puts it on a hero puts the badge out, and a put-down lights it again.
+        [Fact]
+        public void PutOnInfoDecidesTheDemonSpiritAssemblyBadge()
+        {
+            DemonSpiritModel demons = ModelLayer.Instance.demonSpiritModel;
+            C2SMasterGetAllResponse all = new C2SMasterGetAllResponse();
+            all.items.Add(new Item { guid = 41, item_id = 9001, count = 1, demon = new DemonInfo { guid = 41 } });
+            Messenger.Broadcast(DgMsgID.GetAllMaterItem, all);
+            Messenger.Broadcast(DgMsgID.ResBuddyList, new List<BuddyInfo> { new BuddyInfo { guid = 11, template_id = 101 } });
+            DemonSpiritItemAssemblyCondition condition = new DemonSpiritItemAssemblyCondition(41);
+            int n;
+            Assert.True(condition.CheckCondition(out n));
+
+            BuddyDemon on = new BuddyDemon { buddy_guid = 11 };
+            on.demon_guids.Add(41);
+            demons.RefreshDemonBuddyIndex(new List<BuddyDemon> { on });
+            Assert.Equal(11UL, demons.GetBuddyGuidByDemonSpiritGuid(41));
+            Assert.False(condition.CheckCondition(out n));
+
+            // the put-down reply: the hero now carries none
+            demons.SetDemonSpiritDown(new List<BuddyDemon> { new BuddyDemon { buddy_guid = 11 } });
+            Assert.True(condition.CheckCondition(out n));
+        }
+
+        // The full master fetch (as the login hands it on) gives the talismans and their study
+        // level; the study badge lights once all five stars pass the study level and the bag
+        // holds the next study level's cost.
+        [Fact]
+        public void TalismansFromTheMasterFetchLightTheStudyBadge()
+        {
+            Dictionary<int, StrucCTblMasterWuXingLuStudy> study = tablemgr.Instance.g_oTblMasterWuXingLuStudy.m_hTblMasterWuXingLuStudy;
+            study[1] = new StrucCTblMasterWuXingLuStudy { m_nID = 1, m_strConsume = "97401;2" };
+            study[2] = new StrucCTblMasterWuXingLuStudy { m_nID = 2, m_strConsume = "97401;2" };
+            try
+            {
+                FiveEleTalismanModel talismans = ModelLayer.Instance.fiveEleTalismanModel;
+                FiveTalismanUpCondition condition = new FiveTalismanUpCondition(null);
+                int n;
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, Fetch(1, 2, 1));
+                Assert.Equal(1, talismans.m_studyLevel);
+                Assert.False(condition.CheckCondition(out n));
+
+                // the fire talisman a star up: all five stars now pass study level 1
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, Fetch(1, 2, 2));
+                Assert.Equal(2, talismans.GetMasterWuXingLus(FiveElements.FIRE).star);
+                Assert.True(condition.CheckCondition(out n));
+
+                // at the top study level nothing is left to study
+                Messenger.Broadcast(DgMsgID.GetAllMaterItem, Fetch(2, 3, 3));
+                Assert.False(condition.CheckCondition(out n));
+            }
+            finally
+            {
+                study.Remove(1);
+                study.Remove(2);
+            }
+        }
+
+        // A full master fetch: two of the study cost items, the study level and the talismans'
+        // stars (fire's apart).
+        static C2SMasterGetAllResponse Fetch(int studyLevel, int star, int fireStar)
+        {
+            C2SMasterGetAllResponse all = new C2SMasterGetAllResponse();
+            all.items.Add(new Item { guid = 51, item_id = 97401, count = 2 });
+            all.wuxinglus_info = new WuxinglusInfo { study_level = studyLevel };
+            for (int e = 1; e <= 5; e++)
+                all.wuxinglus_info.wuxinglus.Add(new MasterWuXingLuInfo { template_id = e, level = 1, star = e == (int)FiveElements.FIRE ? fireStar : star });
+            return all;
         }
     }
 }
