@@ -1,4 +1,2 @@
 // The input widget is named without "using UEGUI;" by the login screen, as by the files that import it.
 global using UETMPInputField = UEGUI.UETMPInputField;
-// The scroll list is named UGUIScrollView by the sport screens.
-global using UGUIScrollView = UEGUI.UEScrollView;

@@ -33,12 +33,6 @@ namespace JalreRia
             SetSprite(img, null, spriteName, false);
         }
 
-        /// <summary>Sets a sprite known by its name alone; nativeSize sizes the image to it.</summary>
-        public void SetSprite(Image img, string spriteName, bool nativeSize)
-        {
-            SetSprite(img, null, spriteName, nativeSize);
-        }
-
         /// <summary>
         /// Sets the sprite of a text drawn as an image, from the language atlas of the group
         /// (battle, nobattle ...): "{group}_language_atlas".
