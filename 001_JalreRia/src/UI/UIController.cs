@@ -165,7 +165,6 @@ namespace JalreRia
             UIBase old = m_viewer;
             m_viewer = null;
             PlugOutMsgPipe(old);
-            old.OnDestroy();
             old.Destroy();
         }
 
