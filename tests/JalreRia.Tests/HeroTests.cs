@@ -208,5 +208,23 @@ namespace JalreRia.Tests
             Assert.Equal(1550, Assert.Single(expand).attrValue);
             Assert.Null(heroes.GetOneHeroAttrAll(99));
         }
+
+        // A hero's talents open one a big star, in the order of its talent list ("1;2"): star
+        // points 1 show one big star, 3 show two.
+        [Fact]
+        public void TalentsOpenOneABigStar()
+        {
+            GiveHero101();
+            AttributeComp attrs = new EntityBase { TemplateID = 101 }.attrComp;
+
+            Assert.True(attrs.IsBuddyTalentActived(1));
+            Assert.False(attrs.IsBuddyTalentActived(2));
+            Assert.False(attrs.IsBuddyTalentActived(9));
+
+            BuddyInfo starred = new BuddyInfo { guid = 11, template_id = 101 };
+            starred.buddy_attrs.Add(new AttrItem { id = 7, value = 3 });
+            Messenger.Broadcast(DgMsgID.BuddyInfo, starred);
+            Assert.True(attrs.IsBuddyTalentActived(2));
+        }
     }
 }

@@ -71,14 +71,19 @@ namespace GameData
         }
 
         /// <summary>
-        /// The big stars shown at a star (small star index); grade 0 looks in any grade. 0 when
+        /// The big stars shown at a star (small star index) of an entity type: the screens pass
+        /// 1 (EntityType.HERO), whose stars are the BuddyStar rows; another type has none. 0 when
         /// no row has the star.
         /// </summary>
-        public int GetCurIndexStar(int star, int grade = 0)
+        public int GetCurIndexStar(int star, int entityType = (int)EntityType.HERO)
         {
+            if (entityType != 0 && entityType != (int)EntityType.HERO)
+            {
+                return 0;
+            }
             foreach (StrucCTblBuddyStar row in tablemgr.Instance.g_oTblBuddyStar.m_hTblBuddyStar.Values)
             {
-                if (row.m_nStar == star && (grade == 0 || row.m_nGrade == grade))
+                if (row.m_nStar == star)
                 {
                     return row.m_nShowBigStar;
                 }
