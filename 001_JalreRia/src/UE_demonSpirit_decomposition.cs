@@ -12,7 +12,7 @@ namespace JalreRia
     /// relative to m_uiTrans, so renaming or moving a node in the prefab silently breaks the
     /// matching getter.
     /// </summary>
-    public class UE_demonSpirit_decomposition : UGUIBase
+    public partial class UE_demonSpirit_decomposition : UGUIBase
     {
         /// <summary>
         /// Each widget getter follows the same lazy pattern: the cached field starts null and is

@@ -32,10 +32,10 @@ namespace JalreRia
         void OnClickIcon(UnityEngine.GameObject go)
         {
             UIHistory.ReplaceHistoryData("UGUI_optimizedRoleCtrl", new object[] { OptimizedCardType.StarViewType, owner.m_curiTemplate });
-            Global.Messenger.Broadcast<string, object>(GlobalDefine.DgMsgID.BackPack_OpenItemTooltip, "UGUI_Bag_dialogCtrl", new object[]
+            Global.Messenger.Broadcast<string, object>(DgMsgID.BackPack_OpenItemTooltip, "UGUI_Bag_dialogCtrl", new object[]
                     {
                         m_item,
-                        UGUI_Bag_dialogCtrl.itemOperationType.itemOperation_Get,
+                        itemOperationType.itemOperation_Get,
                         needCount,
                     });
         }
@@ -124,10 +124,10 @@ namespace JalreRia
             protocol.Item item = new protocol.Item();
             BuddyJH buddyJH = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(m_curItemplate);
             item.item_id = buddyJH.nbuddyFrag;
-            Global.Messenger.Broadcast<string, object>(GlobalDefine.DgMsgID.BackPack_OpenItemTooltip, "UGUI_Bag_dialogCtrl", new object[]
+            Global.Messenger.Broadcast<string, object>(DgMsgID.BackPack_OpenItemTooltip, "UGUI_Bag_dialogCtrl", new object[]
                     {
                         item,
-                        UGUI_Bag_dialogCtrl.itemOperationType.itemOperation_Get,
+                        itemOperationType.itemOperation_Get,
                         -1,
                     });
         }
@@ -137,10 +137,10 @@ namespace JalreRia
             UIHistory.ReplaceHistoryData("UGUI_optimizedRoleCtrl", new object[] { OptimizedCardType.StarViewType, owner.m_curiTemplate });
             protocol.Item item = new protocol.Item();
             item.item_id = data.m_nItemID;
-            Global.Messenger.Broadcast<string, object>(GlobalDefine.DgMsgID.BackPack_OpenItemTooltip, "UGUI_Bag_dialogCtrl", new object[]
+            Global.Messenger.Broadcast<string, object>(DgMsgID.BackPack_OpenItemTooltip, "UGUI_Bag_dialogCtrl", new object[]
                     {
                         item,
-                        UGUI_Bag_dialogCtrl.itemOperationType.itemOperation_Get,
+                        itemOperationType.itemOperation_Get,
                         -1,
                     });
         }

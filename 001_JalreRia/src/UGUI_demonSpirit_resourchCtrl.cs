@@ -54,7 +54,7 @@ namespace JalreRia
             C2SDemonRefineRequest requestStub = new C2SDemonRefineRequest();
             requestStub.guid = guid;
 
-            RpcNet stubItemService = RpcNet.stubItemS;
+            C2SItemService.Stub stubItemService = RpcNet.stubItemS;
 
             stubItemService.DemonRefine(RpcNet.Instance.SetCallBack(OnC2SDemonRefineResponse), requestStub);
         }
@@ -68,7 +68,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI.UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;
@@ -108,7 +108,7 @@ namespace JalreRia
             // matches the locked == 1 check used to count locks for the refine cost.
             requestStub.state = bLock ? 1 : 0;
 
-            RpcNet stubItemService = RpcNet.stubItemS;
+            C2SItemService.Stub stubItemService = RpcNet.stubItemS;
 
             stubItemService.DemonAttrLock(RpcNet.Instance.SetCallBack(OnC2SDemonAttrLockResponse), requestStub);
         }
@@ -118,7 +118,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI.UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;

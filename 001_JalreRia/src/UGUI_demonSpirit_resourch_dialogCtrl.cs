@@ -14,7 +14,7 @@ namespace JalreRia
     /// <summary>
     /// Controller for the dialog where the player keeps or discards a pending refinement result.
     /// </summary>
-    public class UGUI_demonSpirit_resourch_dialogCtrl : UGUIController
+    public partial class UGUI_demonSpirit_resourch_dialogCtrl : UGUIController
     {
         #region Property
         BagData bagModelData
@@ -49,7 +49,7 @@ namespace JalreRia
             // spirit with this guid.
             requestStub.save = bSave;
 
-            RpcNet stubItemService = RpcNet.stubItemS;
+            C2SItemService.Stub stubItemService = RpcNet.stubItemS;
 
             stubItemService.DemonRefineResult(RpcNet.Instance.SetCallBack(OnDemonRefineResuleResponse), requestStub);
         }
@@ -59,7 +59,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI.UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;

@@ -63,7 +63,7 @@ namespace JalreRia
             {
                 requestStub.consume_guids.Add(item);
             }
-            RpcNet stubItemService = RpcNet.stubItemS;
+            C2SItemService.Stub stubItemService = RpcNet.stubItemS;
 
             stubItemService.DemonStarUp(RpcNet.Instance.SetCallBack(OnC2SDemonStarUpResponse), requestStub);
         }
@@ -75,7 +75,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI.UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;

@@ -155,6 +155,7 @@ namespace JalreRia
 		ItemDetailType_fiveElement,
 		ItemDetailType_headFrame,
 		ItemDetailType_designation,
+		ItemDetailType_wuhun,
 	}
 
 	public struct ItemParentPos

@@ -19,6 +19,9 @@ namespace GameData
         public Dictionary<int, int> qhAttr = new Dictionary<int, int>();
         /// <summary>The equipment this one is forged into, 0 for the last tier; and the items that forging takes (item id to count).</summary>
         public int NewEquipID;
+        /// <summary>the master level needed to wear it, and its score (accessories show both)</summary>
+        public int nNeedLevel;
+        public int nScore;
         public Dictionary<int, int> consumeMataril = new Dictionary<int, int>();
 
         public MasterEquipTemplate()
@@ -38,6 +41,8 @@ namespace GameData
             baseAttr = EquipTplData.AttrDic(row.m_strBaseAttr);
             qhAttr = EquipTplData.AttrDic(row.m_strQhAttr);
             NewEquipID = row.m_nNewEquipID;
+            nNeedLevel = row.m_nNeedLevel;
+            nScore = row.m_nScore;
             consumeMataril = EquipTplData.AttrDic(row.m_strConsumeMataril);
         }
     }

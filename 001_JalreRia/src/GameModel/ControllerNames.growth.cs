@@ -5,6 +5,12 @@ namespace JalreRia
     public partial class UGUI_Prompt_TipsCtrl
     {
         public const string ModelName = Name;
+        public const string StrName = Name;
+    }
+
+    public partial class UGUI_demonSpirit_resourch_dialogCtrl
+    {
+        public const string StrName = "UGUI_demonSpirit_resourch_dialogCtrl";
     }
 
     public partial class UGUI_mergeCtrl

@@ -63,6 +63,7 @@ namespace Global
         Back,
         BackPage,
         BackPrevUICtrl,
+        BackPack_OpenItemTooltip,
         BagCtrl,
         BattleBegin,
         BattleComboCountDown,

@@ -14,7 +14,8 @@ namespace JalreRia
         {
             BgCommonMessageID.UGUICTRL_PROMPT_TIP, BgCommonMessageID.UGUICTRL_SHOW, DgMsgID.ADD_CONTROLLER,
             DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.BAZAR_BULING,
-            DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BagCtrl,
+            DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
+            DgMsgID.BagCtrl,
             DgMsgID.CALLBACK_VIEW, DgMsgID.CM208, DgMsgID.CM211, DgMsgID.CREATE_SYSTEMUI, DgMsgID.CTRL_SHOW,
             DgMsgID.C_UGUICtrlOpen, DgMsgID.C_UGUICtrlShow, DgMsgID.C_UGUICtrlShowRefresh,
             DgMsgID.ClickPageBtn, DgMsgID.CreateNotificationShow, DgMsgID.DAMSG_TO_VIEW,

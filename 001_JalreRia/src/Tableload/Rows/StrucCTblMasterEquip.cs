@@ -15,5 +15,7 @@ namespace Tableload
         public string m_strQhAttr;
         public int m_nNewEquipID;
         public string m_strConsumeMataril;
+        public int m_nNeedLevel;
+        public int m_nScore;
     }
 }

@@ -50,7 +50,7 @@ namespace BattleLogic
         public LSGame(LSBattleSeedData seed, LSGameDelegate gameDelegate = null)
         {
             BattleSeedData = seed ?? new LSBattleSeedData();
-            seedType = BattleSeedData.type;
+            seedType = (CopyAndSceneType)BattleSeedData.type;
             Visual_EntityWorld = Main_EntityWorld;
             Main_EntityWorld.Game = this;
             MatchFightTimer = new LSMatchFightTimer(GameModel, BattleSeedData.timeLimitSecond);
@@ -256,7 +256,7 @@ namespace GameData
     /// <summary>what a fight starts from: the copy, the tower or city, the player's side</summary>
     public partial class LSBattleSeedData
     {
-        public BattleLogic.CopyAndSceneType type;
+        public int type;
         public int copyID;
         public int groupID;
         public int towerID;
