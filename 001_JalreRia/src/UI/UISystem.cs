@@ -142,6 +142,7 @@ namespace JalreRia
         /// </summary>
         public bool GetAssetInfo(string strAssetID, ref sAssetInfo info)
         {
+            ReadAssetTable();
             sAssetInfo found;
             bool known = m_dictAssetInfo.TryGetValue(strAssetID, out found);
             if (!known)
