@@ -68,6 +68,14 @@ namespace JalreRia.Tests
                 Assert.False(login.viewer.IsShow);
                 Assert.Equal(GameStateType.Gaming, WorldManager.Instance().GetGameChildStateID());
                 Assert.Equal("Tester", GameModel.ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName));
+
+                // a main-screen jump (the advertisement's, system 38) opens the settings through
+                // JumpManager; its head-frame page takes its icons from the pool's template
+                JumpManager.Instance.JumpToSystem(new int[] { 38 });
+                UGUI_playerInfo_Setting_headFrameCtrl headFrame = layer.GetUICtrl<UGUI_playerInfo_Setting_headFrameCtrl>();
+                RunFrames(() => headFrame.viewer != null && headFrame.viewer.IsShow);
+                Assert.True(layer.GetUICtrl<UGUI_playerInfo_Setting_mainCtrl>().viewer.IsShow);
+                Assert.NotNull(GameObject.Find("UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame"));
             }
             finally
             {
