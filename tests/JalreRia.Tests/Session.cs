@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using GameServer;
+using net;
+using UnityEngine;
+using UnityPlayer;
+
+namespace JalreRia.Tests
+{
+    /// <summary>
+    /// A user's session for the flow tests: the server stand-in on free ports from the shipped
+    /// seed (or a given one), the start through GameStart, the README's login (the account typed,
+    /// btn_enter tapped), then the player's own commands. Runs in the "Frame" collection only.
+    /// </summary>
+    public sealed class Session : IDisposable
+    {
+        public const string Login = "UILayer/Canvas/immediately/RUP_uguiLogin/safetyarea/center";
+        public const string Main = "UILayer/Canvas/immediately/RUP_uguimainPanel/safetyarea";
+
+        public readonly StandInServer server;
+        public readonly List<string> errors = new List<string>();
+        readonly Player m_player = new Player(TextWriter.Null);
+
+        /// <summary>Starts and signs in; seedJson null takes stubs/GameServer/seed.json.</summary>
+        public Session(string seedJson = null)
+        {
+            FrameLoop.Reset();
+            GameModel.ModelLayer.Clear();
+            Application.logMessageReceived += OnLog;
+            Seed seed = seedJson == null ? Seed.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")) : Seed.Parse(seedJson);
+            int httpPort;
+            using (var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0)) { l.Start(); httpPort = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop(); }
+            server = new StandInServer(seed, 0, httpPort);
+            server.Start();
+            HttpServer.hCurServer = null;
+            net.NetSettings.Load().serverListUrl = "http://127.0.0.1:" + httpPort + "/serverlist";
+            new GameObject("GameStart").AddComponent<GameStart>();
+            FrameLoop.RunFrame();
+            UGUI_LoginCtrl login = UIManager.Instance().GetLayer().GetUICtrl<UGUI_LoginCtrl>();
+            Until(() => HttpServer.hCurServer != null);
+            Run("type " + Login + "/account local_player", "click " + Login + "/btn_enter");
+            UE_ugui_mainCtrl main = UIManager.Instance().GetLayer().GetUICtrl<UE_ugui_mainCtrl>();
+            Until(() => main.viewer != null && main.viewer.IsShow);
+        }
+
+        void OnLog(string condition, string stack, LogType type)
+        {
+            if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert) errors.Add(type + ": " + condition);
+        }
+
+        /// <summary>Player commands, one a string ("click PATH", "type PATH TEXT", "frames N").</summary>
+        public void Run(params string[] commands)
+        {
+            foreach (string c in commands) m_player.Run(c);
+        }
+
+        /// <summary>Runs frames in real time (the answers come between frames) until done or 10 s.</summary>
+        public static bool Until(Func<bool> done)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < 10000)
+            {
+                FrameLoop.RunFrame();
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        /// <summary>The controller of a screen, once its view shows (false after 10 s).</summary>
+        public static bool Shows<T>() where T : UGUIController
+        {
+            T ctrl = UIManager.Instance().GetLayer().GetUICtrl<T>();
+            return Until(() => ctrl.viewer != null && ctrl.viewer.IsShow);
+        }
+
+        public void Dispose()
+        {
+            Application.logMessageReceived -= OnLog;
+            net.Controller.RpcNet.Instance.Close();
+            server.Stop();
+            FrameLoop.Reset();
+        }
+    }
+}
