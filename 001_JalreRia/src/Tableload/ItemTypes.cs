@@ -12,7 +12,8 @@ namespace Tableload
         EXCHANGE_HERO = 14,
         E_ITEM_POINT = 15,
         E_ITEM_YUANSHI = 16,
-        ITEM_TYPE_TITLE = 17,
+        // a title item: the designation screens put titles on and off by this type (6)
+        ITEM_TYPE_TITLE = 6,
         MOUNT = 18,
     }
 
