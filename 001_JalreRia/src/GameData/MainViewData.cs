@@ -28,6 +28,7 @@ namespace GameData
                             soundId = row.m_strSound ?? "",
                             dynamicVisible = row.m_nDynamicVisible != 0,
                             visible = row.m_nVisible != 0,
+                            lockState = row.m_nLockState,
                             redPointId = TableText.Ints(row.m_strRedPointIds),
                         };
                         foreach (int id in TableText.Ints(row.m_strSystemIds))

@@ -14,5 +14,6 @@ namespace Tableload
         public string m_strRedPointIds;
         public int m_nDynamicVisible;
         public int m_nVisible;
+        public int m_nLockState;
     }
 }
