@@ -76,5 +76,18 @@ namespace JalreRia.Tests
             Assert.True(original == null);
             Assert.False(copy == null);
         }
+
+        [Fact]
+        public void PlaceholderPrefabHandsBackABlankChildByIndexWhileARealNodeStillThrows()
+        {
+            // a missing prefab loads as a placeholder: code that takes its boxes by index gets blank ones
+            GameObject boxes = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/missing_boxes"));
+            Transform third = boxes.transform.GetChild(2);
+            Assert.Equal(3, boxes.transform.childCount);
+            Assert.Same(third, boxes.transform.GetChild(2));
+            Assert.NotNull(third.Find("icon"));
+
+            Assert.Throws<UnityException>(() => new GameObject("real").transform.GetChild(0));
+        }
     }
 }

@@ -38,8 +38,12 @@ namespace UnityEngine
         public int childCount { get { return m_Children.Count; } }
         public bool hasChanged { get; set; }
 
+        // On a placeholder node (a missing asset) an index past the last child is filled up with blank
+        // placeholder children, as Find does for a path; childCount then counts them.
         public Transform GetChild(int index)
         {
+            while (index >= m_Children.Count && index >= 0 && gameObject.m_IsPlaceholder && !m_Destroyed)
+                GameObject.CreateAsset("child" + m_Children.Count, true).transform.SetParentInternal(this, false);
             if (index < 0 || index >= m_Children.Count) throw new UnityException("Transform child out of bounds");
             return m_Children[index];
         }
