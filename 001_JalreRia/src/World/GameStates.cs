@@ -97,6 +97,11 @@ namespace JalreRia
         {
         }
 
+        /// <summary>a frame passes in the state</summary>
+        public virtual void Update()
+        {
+        }
+
         public virtual void GotoSubState(GAME_SUBSTATE sub, object arg = null)
         {
             CurSubState = sub;

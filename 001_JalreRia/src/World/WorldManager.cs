@@ -68,6 +68,13 @@ namespace JalreRia
             get { return CurLSGame != null ? CurLSGame.lsFramework : null; }
         }
 
+        /// <summary>the states a fight runs in</summary>
+        public static readonly GameStateType[] BATTLE_STATES =
+        {
+            GameStateType.PVM, GameStateType.PVM_BATTLE, GameStateType.PVMBgKill, GameStateType.PVP,
+            GameStateType.GST_CopyPk, GameStateType.Battle_Credit, GameStateType.STATE_CHALLENGE_COPY, GameStateType.TowerCopy,
+        };
+
         public CityGame m_CityGame = new CityGame();
         public GuideManager GuideManager = new GuideManager();
         public ScreenUnit screenUnit = new ScreenUnit();
@@ -78,7 +85,10 @@ namespace JalreRia
         {
             m_stateGameMain = new GameState();
             m_states[GameStateType.Gaming] = m_stateGameMain;
+            foreach (GameStateType id in BATTLE_STATES)
+                m_states[id] = new BattleState(id);
             m_curState = GetState(GameStateType.Login);
+            CopyEntryCtrl.Init();
         }
 
         // ---- layers and managers ----
@@ -119,8 +129,7 @@ namespace JalreRia
                 layer.Update();
             foreach (Manager manager in m_managers.ToArray())
                 manager.Update();
-            if (CurLSGame != null)
-                CurLSGame.Tick();
+            m_curState.Update();
             m_CityGame.Update();
             TimerManager.GetInstance().Update(UnityEngine.Time.deltaTime);
             WwiseManager.Instance.Update();

@@ -41,6 +41,9 @@ namespace BattleLogic
         public bool EnableInputCommand = true;
         public bool m_bIsFreeFight = false;
         public GameOverResult gameResult = GameOverResult.NULL;
+        /// <summary>how the fight ended (a side dead or the time out), and whether it is against another player</summary>
+        public FFGameOverType endType = FFGameOverType.FFGameOver_DEADOVER;
+        public bool bPvp;
         /// <summary>whether the frame now run is predicted, guessed or rolled back (lockstep)</summary>
         public PredictUpdateType curUpdateType = PredictUpdateType.Normal;
 
@@ -90,6 +93,7 @@ namespace BattleLogic
                 return;
             GameModel.CurFrameIndex++;
             GameModel.FRAME_NO++;
+            LSFightSim.Step(this);
         }
     }
 

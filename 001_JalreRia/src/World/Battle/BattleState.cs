@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using BattleLogic;
+using GameData;
+
+namespace JalreRia
+{
+    /// <summary>
+    /// The game state of a fight: it shows the HUD of the fight's kind when entered (the heads of a
+    /// copy, of a match or of a team, the skill bar, the blood bars, the damage, the joystick, the
+    /// settings), runs the fight each frame, and closes the HUD and the end screens when left.
+    /// </summary>
+    public partial class BattleState : FsmState
+    {
+        /// <summary>the HUD every fight shows</summary>
+        public static readonly string[] HUD_COMMON =
+        {
+            "UIBattleMainCtrl", "UINewBattleSkillControl", "UIBattleBloodCtrl", "UIDamageCtrl",
+            "UGUI_JoystickCtrl", "UGUI_BattleSettingCtrl",
+        };
+
+        /// <summary>the end screens a fight may leave open</summary>
+        public static readonly string[] END_SCREENS =
+        {
+            "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
+        };
+
+        private readonly List<string> m_shown = new List<string>();
+
+        public BattleState(GameStateType id) : base(id)
+        {
+        }
+
+        /// <summary>the HUD screens of a fight of the kind (the heads differ: a copy's, a match's, a team's)</summary>
+        public static List<string> GetHud(BattleKind kind)
+        {
+            List<string> list = new List<string>(HUD_COMMON);
+            if (CopyEntryCtrl.IsPvp(kind))
+                list.Insert(1, "UGUIBattleFightHeadPVPCtrl");
+            else
+                list.Insert(1, "UGUIBattleFightHeadCtrl");
+            return list;
+        }
+
+        public override void Enter(object arg)
+        {
+            base.Enter(arg);
+            m_shown.Clear();
+            UILayer layer = UIManager.Instance().GetLayer();
+            LSGame game = WorldManager.Instance().CurLSGame;
+            foreach (string key in GetHud(CopyEntryCtrl.CurKind))
+            {
+                m_shown.Add(key);
+                if (key == "UGUIBattleFightHeadCtrl")
+                    layer.Show(key, game != null ? (object)game.seedType : null);
+                else
+                    layer.Show(key);
+            }
+        }
+
+        public override void Exit()
+        {
+            UILayer layer = UIManager.Instance().GetLayer();
+            foreach (string key in m_shown)
+                layer.Hide(key);
+            foreach (string key in END_SCREENS)
+                layer.Hide(key);
+            m_shown.Clear();
+            base.Exit();
+        }
+
+        public override void Update()
+        {
+            LSGame game = WorldManager.Instance().CurLSGame;
+            if (game == null)
+                return;
+            game.Tick();
+            CopyEntryCtrl.UpdateBattle(game);
+        }
+    }
+}

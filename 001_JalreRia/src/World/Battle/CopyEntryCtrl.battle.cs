@@ -1,0 +1,382 @@
+using System;
+using System.Collections.Generic;
+using BattleLogic;
+using GameData;
+using GameModel;
+using Global;
+using net.Controller;
+using protocol;
+
+namespace JalreRia
+{
+    /// <summary>the kinds of fight the game offers, each with its loading, HUD and end screens</summary>
+    public enum BattleKind
+    {
+        Stage = 0,
+        RankArena,
+        Tower,
+        DailyChallenge,
+        FiveEleTrial,
+        RunningHero,
+        Western,
+        Practice,
+        GuildCopy,
+        BossWar,
+        Fight3v3,
+        Sports,
+        HeroesWar,
+    }
+
+    /// <summary>
+    /// A fight from its entry to its end: the entry screens' messages (a copy unit) send the enter
+    /// request to the gate; its answer shows the loading screen and starts the fight (an LSGame in
+    /// the game state of the unit's kind, which shows the HUD); the end sends the settle request and
+    /// shows the kind's end screen with the rewards; leaving it ends the fight, back in the city with
+    /// the screens the player came from.
+    /// </summary>
+    public static partial class CopyEntryCtrl
+    {
+        public const string LOADING_PVE = "UILoadingCtrl";
+
+        private static sCopyUnit s_unit;
+        private static BattleKind s_kind;
+        private static C2GEnterDynamicBattleResponse s_enter;
+        private static bool s_bSettleSent;
+        private static C2SBattleGetScoreResponse s_score;
+        /// <summary>the screens shown when the fight began, shown again after it</summary>
+        private static readonly List<UnityEngine.GameObject> s_hiddenScreens = new List<UnityEngine.GameObject>();
+
+        public static BattleKind CurKind
+        {
+            get { return s_kind; }
+        }
+
+        /// <summary>the last settle answer (null before a fight ended)</summary>
+        public static C2SBattleGetScoreResponse LastScore
+        {
+            get { return s_score; }
+        }
+
+        /// <summary>the entries' messages start a fight (called once a world is made)</summary>
+        public static void Init()
+        {
+            Messenger.RemoveListener<sCopyUnit>(DgMsgID.OnEnterCopy, OnEnterCopy);
+            Messenger.AddListener<sCopyUnit>(DgMsgID.OnEnterCopy, OnEnterCopy);
+            Messenger.RemoveListener<sCopyUnit>(DgMsgID.MSG_PVP_ENTER, OnPvpEnter);
+            Messenger.AddListener<sCopyUnit>(DgMsgID.MSG_PVP_ENTER, OnPvpEnter);
+            Messenger.RemoveListener<MatrixInfo, int>(DgMsgID.UpdataMatrixInfo, OnMatrixInfo);
+            Messenger.AddListener<MatrixInfo, int>(DgMsgID.UpdataMatrixInfo, OnMatrixInfo);
+            Messenger.RemoveListener(DgMsgID.OnBeginQueMingEffect, OnLoadingDone);
+            Messenger.AddListener(DgMsgID.OnBeginQueMingEffect, OnLoadingDone);
+            bEnterBattle = false;
+            s_bSettleSent = false;
+            s_hiddenScreens.Clear();
+        }
+
+        /// <summary>the team a copy is entered with (the answer of putting it on the battle) is the layout's team in use</summary>
+        private static void OnMatrixInfo(MatrixInfo matrix, int matrixType)
+        {
+            if (matrix != null)
+                ModelLayer.Instance.heroLayOut.SetMatrix(matrixType > 0 ? matrixType : ModelLayer.Instance.heroLayOut.CurrentMatrixIndex, matrix);
+        }
+
+        private static void OnEnterCopy(sCopyUnit unit)
+        {
+            EnterBattle(BattleKind.Stage, unit);
+        }
+
+        private static void OnPvpEnter(sCopyUnit unit)
+        {
+            EnterBattle(BattleKind.RankArena, unit);
+        }
+
+        private static UILayer Layer
+        {
+            get { return UIManager.Instance().GetLayer(); }
+        }
+
+        /// <summary>the screen the kind loads with</summary>
+        public static string GetLoadingCtrl(BattleKind kind)
+        {
+            switch (kind)
+            {
+                case BattleKind.RankArena: return "UGUI_ugui_pvpRankLoadingCtrl";
+            }
+            return LOADING_PVE;
+        }
+
+        /// <summary>whether the fight is against another player (it is kept in step through the gate)</summary>
+        public static bool IsPvp(BattleKind kind)
+        {
+            return kind == BattleKind.RankArena;
+        }
+
+        /// <summary>
+        /// Enters a fight of the unit: the gate's address is taken (once a login), the enter request
+        /// is sent and the loading screen shown. A fight already entering or running is left alone.
+        /// </summary>
+        public static void EnterBattle(BattleKind kind, sCopyUnit unit)
+        {
+            if (bEnterBattle || unit == null || WorldManager.Instance().CurLSGame != null)
+                return;
+            bEnterBattle = true;
+            s_kind = kind;
+            s_unit = unit;
+            s_enter = null;
+            s_score = null;
+            s_bSettleSent = false;
+            if (bIsNeedReqBattleAddr)
+            {
+                RpcConnection main = RpcNet.Instance.GetServer(ServerType.PST_SLBS) ?? RpcNet.Instance.GetServer(ServerType.Game);
+                if (main != null)
+                {
+                    RpcNet.Instance.Connect(ServerType.Gate, main.ip, main.port, main.zoneId);
+                    bIsNeedReqBattleAddr = false;
+                }
+            }
+            C2GEnterDynamicBattleRequest req = new C2GEnterDynamicBattleRequest();
+            req.state_type = (int)unit.type;
+            req.copy_id = unit.nCopyID;
+            req.group_id = unit.nGroupID;
+            req.level = unit.nLevel;
+            req.match_type = (int)unit.MatchType;
+            req.challenge_type = unit.ChallengeCopyType;
+            RpcNet.stubBattleS.EnterDynamicBattle(RpcNet.Instance.SetCallBack(OnEnterAnswer, ServerType.Gate), req);
+            if (GetLoadingCtrl(kind) == LOADING_PVE)
+                Layer.Show(LOADING_PVE);
+        }
+
+        private static void OnEnterAnswer(ProtoBuf.IExtensible requestStub, ProtoBuf.IExtensible responseStub, ProtoBuf.IExtensible errorStub)
+        {
+            if (errorStub != null || responseStub == null)
+            {
+                bEnterBattle = false;
+                Layer.Hide(LOADING_PVE);
+                if (errorStub != null)
+                    Messenger.Broadcast<string, object>(DgMsgID.ShowTips, "UGUI_Prompt_TipsCtrl", ((Error)errorStub).code);
+                return;
+            }
+            s_enter = (C2GEnterDynamicBattleResponse)responseStub;
+            GateServerConnection gate = RpcNet.Instance.GetServer(ServerType.GateServer) as GateServerConnection;
+            long self = ModelLayer.Instance.playerModel.GetPlayerAttrInt64(PlayerAttrID.PA_UserID);
+            MatchModuleModel match = ModelLayer.Instance.matchModuleModel;
+            match.m_PkMatchMember.Clear();
+            foreach (PlayerInfo p in s_enter.player_list)
+            {
+                if (gate != null)
+                    gate.SetBattlePing(p.user_id, p.ping);
+                MatchMemberInfo member = new MatchMemberInfo();
+                member.user_id = p.user_id;
+                match.m_PkMatchMember.Add(member);
+                if (p.user_id != self && p.profile != null)
+                    ModelLayer.Instance.playerOtherListData.SetPlayer(p.user_id, p.profile, p.buddies, p.is_robot);
+            }
+            string loading = GetLoadingCtrl(s_kind);
+            if (loading == LOADING_PVE)
+                StartFight();
+            else
+                Layer.Show(loading);
+        }
+
+        /// <summary>a match's loading screen is done: its fight starts</summary>
+        private static void OnLoadingDone()
+        {
+            if (s_enter != null && bEnterBattle && WorldManager.Instance().CurLSGame == null)
+                StartFight();
+        }
+
+        /// <summary>the game state a unit's fight runs in</summary>
+        public static GameStateType GetState(sCopyUnit unit)
+        {
+            return unit.type == GameStateType.None || unit.type == GameStateType.Gaming ? GameStateType.PVM : unit.type;
+        }
+
+        /// <summary>the fight's seed from the unit and the enter answer</summary>
+        public static LSBattleSeedData MakeSeed(sCopyUnit unit, C2GEnterDynamicBattleResponse answer)
+        {
+            LSBattleSeedData seed = new LSBattleSeedData();
+            Tableload.StrucCTblCopy copy = tablemgr.Instance.g_oTblCopy.Get(unit.nCopyID);
+            seed.type = copy != null ? copy.m_nCopyAndSceneType : 0;
+            seed.copyID = unit.nCopyID;
+            seed.groupID = unit.nGroupID;
+            seed.challenge_type = unit.ChallengeCopyType;
+            if (unit.type == GameStateType.TowerCopy)
+                seed.towerID = ModelLayer.Instance.pvmModel.m_curCopyId;
+            if (answer != null && answer.time_limit > 0)
+                seed.timeLimitSecond = answer.time_limit;
+            seed.lsLocalPlayerSeedData.playerGuid = ModelLayer.Instance.playerModel.GetPlayerAttrInt64(PlayerAttrID.PA_UserID);
+            seed.lsLocalPlayerSeedData.sNickName = ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.nickname);
+            seed.lsLocalPlayerSeedData.camp = (int)PlayerType.Player1;
+            foreach (LiteEntity e in ModelLayer.Instance.heroLayOut.GetLiteEntities(ModelLayer.Instance.heroLayOut.CurrentMatrixIndex))
+                seed.lsLocalPlayerSeedData.lstHeros.Add(new LSHeroSeedData { templateID = e.templateId, level = 1 });
+            seed.listPlayerSeeds.Add(seed.lsLocalPlayerSeedData);
+            if (answer == null)
+                return seed;
+            foreach (PlayerInfo p in answer.player_list)
+            {
+                if (p.user_id == seed.lsLocalPlayerSeedData.playerGuid)
+                {
+                    // the own heroes come from the layout; the answer's only where the layout has none
+                    if (seed.lsLocalPlayerSeedData.lstHeros.Count == 0)
+                        foreach (BuddyInfo b in p.buddies)
+                            seed.lsLocalPlayerSeedData.lstHeros.Add(new LSHeroSeedData { templateID = b.template_id, level = 1, star = b.star });
+                    continue;
+                }
+                LSLocalPlayerSeedData other = new LSLocalPlayerSeedData();
+                other.playerGuid = p.user_id;
+                other.sNickName = p.nickName ?? "";
+                other.camp = (int)PlayerType.Player2;
+                other.isRobot = p.is_robot ? 1 : 0;
+                foreach (BuddyInfo b in p.buddies)
+                    other.lstHeros.Add(new LSHeroSeedData { templateID = b.template_id, level = 1, star = b.star });
+                seed.listPlayerSeeds.Add(other);
+            }
+            return seed;
+        }
+
+        /// <summary>the fight of the seed: the player's team, and the other side (the opponent's team, else the copy's monsters)</summary>
+        public static LSGame MakeGame(LSBattleSeedData seed, bool bPvp)
+        {
+            LSGame game = new LSGame(seed);
+            game.bPvp = bPvp;
+            LSLocalPlayerSeedData me = seed.lsLocalPlayerSeedData;
+            List<int> heroes = me.lstHeros.ConvertAll(h => h.templateID);
+            LSPlayerTeamManager mgr = game.Main_EntityWorld.PlayerTeamManager;
+            mgr.MyPlayerTeam = LSFightSim.MakeTeam(game, me.playerGuid, me.sNickName, heroes, false, false);
+            mgr.AllyPlayerTeams.Add(mgr.MyPlayerTeam);
+            mgr.EntitySelf = mgr.MyPlayerTeam.CurEntity;
+            if (mgr.EntitySelf != null)
+                mgr.EntitySelf.IsLocalPlayer = true;
+            LSLocalPlayerSeedData other = seed.listPlayerSeeds.Find(p => p != me && p.lstHeros.Count > 0);
+            if (bPvp && other != null)
+                mgr.EnemyPlayerTeams.Add(LSFightSim.MakeTeam(game, other.playerGuid, other.sNickName, other.lstHeros.ConvertAll(h => h.templateID), false, other.isRobot == 1));
+            else
+                mgr.EnemyPlayerTeams.Add(LSFightSim.MakeTeam(game, 0, "", LSFightSim.GetCopyMonsters(seed.copyID), true, true));
+            return game;
+        }
+
+        private static void StartFight()
+        {
+            LSBattleSeedData seed = MakeSeed(s_unit, s_enter);
+            LSGame game = MakeGame(seed, IsPvp(s_kind));
+            HideScreens();
+            WorldManager.Instance().StartBattle(game, GetState(s_unit));
+            bEnterBattle = false;
+        }
+
+        /// <summary>the screens shown now step aside for the fight (they come back after it)</summary>
+        private static void HideScreens()
+        {
+            s_hiddenScreens.Clear();
+            foreach (sUIUseInfo info in Layer.GetUISystem().m_dictAllUICtrl.Values)
+            {
+                UIController ctrl = info.uiCtrl;
+                if (ctrl == null || ctrl.viewer == null || !ctrl.viewer.IsShow || ctrl.viewer.m_objUI == null || !ctrl.viewer.m_objUI.activeSelf)
+                    continue;
+                if (ctrl.strCtrl == "UDisConnectionCtrl" || ctrl.strCtrl == "UE_ugui_main_MoveTipCtrl")
+                    continue;
+                if (ctrl.strCtrl == GetLoadingCtrl(s_kind) || ctrl.strCtrl == GameState.MAIN_SCREEN_CTRL)
+                {
+                    ctrl.Hide();
+                    continue;
+                }
+                ctrl.viewer.m_objUI.SetActive(false);
+                s_hiddenScreens.Add(ctrl.viewer.m_objUI);
+            }
+        }
+
+        /// <summary>each frame of a fight: its logic, then the settle once it is over, then the way out once left</summary>
+        public static void UpdateBattle(LSGame game)
+        {
+            if (game.gameResult != LSGame.GameOverResult.NULL && !s_bSettleSent)
+                Settle(game);
+            if (game.GameDelegate.bQuit)
+                BackToCity();
+        }
+
+        /// <summary>the fight's stars: one for the pass, one for no unit lost, one for ending in half the time</summary>
+        public static int GetStars(LSGame game)
+        {
+            if (game.gameResult != LSGame.GameOverResult.YOURSIDE_WIN)
+                return 0;
+            int stars = 1;
+            if (game.Main_EntityWorld.PlayerTeamManager.MyPlayerTeam.Members.TrueForAll(m => m.Attribute.IsAlive))
+                stars++;
+            if (game.MatchFightTimer.GetPassingTimeToSecond() * 2 <= game.MatchFightTimer.TimeLimitSecond)
+                stars++;
+            return stars;
+        }
+
+        private static int ResultCode(LSGame.GameOverResult r)
+        {
+            return r == LSGame.GameOverResult.YOURSIDE_WIN ? 1 : r == LSGame.GameOverResult.DRAW ? 3 : 2;
+        }
+
+        /// <summary>the fight is over: its banner shows and the settle request goes</summary>
+        public static void Settle(LSGame game)
+        {
+            s_bSettleSent = true;
+            game.EnableInputCommand = false;
+            Layer.Show("UIBattleEndCtrl", game.endType);
+            C2SBattleGetScoreRequest req = new C2SBattleGetScoreRequest();
+            req.state_type = (int)GetState(s_unit);
+            req.copy_id = game.BattleSeedData.copyID;
+            req.result = ResultCode(game.gameResult);
+            req.time = (int)(LSDefine.FrameToTime(game.GameModel.CurFrameIndex) * 1000);
+            req.stars = GetStars(game);
+            req.damage = game.Main_EntityWorld.MatchFightRecord.GetScoreParamByGuid(game.BattleSeedData.lsLocalPlayerSeedData.playerGuid).nDamage;
+            RpcNet.stubBattleS.GetScore(RpcNet.Instance.SetCallBack(OnSettleAnswer, ServerType.Gate), req);
+        }
+
+        private static void OnSettleAnswer(ProtoBuf.IExtensible requestStub, ProtoBuf.IExtensible responseStub, ProtoBuf.IExtensible errorStub)
+        {
+            LSGame game = WorldManager.Instance().CurLSGame;
+            if (game == null)
+                return;
+            C2SBattleGetScoreRequest req = (C2SBattleGetScoreRequest)requestStub;
+            s_score = responseStub as C2SBattleGetScoreResponse ?? new C2SBattleGetScoreResponse();
+            if (errorStub != null)
+                Messenger.Broadcast<string, object>(DgMsgID.ShowTips, "UGUI_Prompt_TipsCtrl", ((Error)errorStub).code);
+            ShowEndScreen(game, req, s_score);
+        }
+
+        /// <summary>the end screen of the fight's kind, with the settle answer's rewards</summary>
+        public static void ShowEndScreen(LSGame game, C2SBattleGetScoreRequest req, C2SBattleGetScoreResponse score)
+        {
+            bool bWin = game.gameResult == LSGame.GameOverResult.YOURSIDE_WIN;
+            switch (s_kind)
+            {
+                case BattleKind.RankArena:
+                    ModelLayer.Instance.pkModuleModel.SetPKScoreInfo(score.pk_score);
+                    Layer.Show("UGUI_ugui_pvpRankSettlementCtrl", score);
+                    break;
+                default:
+                    if (!bWin)
+                    {
+                        Layer.Show("UGUI_Battle_EndCtrl");
+                        break;
+                    }
+                    BattleScoreData data = new BattleScoreData();
+                    data.copyId = game.BattleSeedData.copyID;
+                    data.level = s_unit.nLevel;
+                    data.stars = req.stars;
+                    data.time = req.time;
+                    data.time_best = score.time_best > 0 ? score.time_best : req.time;
+                    data.prize_show_item.AddRange(score.prize_show_item);
+                    UGUI_PvmWinCtrl.ShowWin(data);
+                    break;
+            }
+        }
+
+        /// <summary>the fight is left: the end and HUD screens close, the city and the screens the player came from show again</summary>
+        public static void BackToCity()
+        {
+            WorldManager.Instance().EndBattle();
+            foreach (UnityEngine.GameObject go in s_hiddenScreens)
+                if (go != null)
+                    go.SetActive(true);
+            s_hiddenScreens.Clear();
+            bEnterBattle = false;
+        }
+    }
+}
