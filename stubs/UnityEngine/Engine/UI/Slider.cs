@@ -21,7 +21,17 @@ namespace UnityEngine.UI
 
         protected Slider() { }
 
-        public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; } }
+        // On a placeholder node (a missing asset) the handle is its blank child, as a slider prefab has one.
+        public RectTransform handleRect
+        {
+            get
+            {
+                if (m_HandleRect == null && gameObject != null && gameObject.m_IsPlaceholder)
+                    m_HandleRect = transform.Find("Handle Slide Area/Handle") as RectTransform;
+                return m_HandleRect;
+            }
+            set { m_HandleRect = value; }
+        }
         public Direction direction { get { return m_Direction; } set { m_Direction = value; } }
         public float minValue { get { return m_MinValue; } set { m_MinValue = value; Set(m_Value, true); } }
         public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; Set(m_Value, true); } }
@@ -86,7 +96,17 @@ namespace UnityEngine.UI
 
         protected Scrollbar() { }
 
-        public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; } }
+        // On a placeholder node (a missing asset) the handle is its blank child, as a slider prefab has one.
+        public RectTransform handleRect
+        {
+            get
+            {
+                if (m_HandleRect == null && gameObject != null && gameObject.m_IsPlaceholder)
+                    m_HandleRect = transform.Find("Handle Slide Area/Handle") as RectTransform;
+                return m_HandleRect;
+            }
+            set { m_HandleRect = value; }
+        }
         public Direction direction { get { return m_Direction; } set { m_Direction = value; } }
         public float size { get { return m_Size; } set { m_Size = Mathf.Clamp01(value); } }
         public ScrollEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
