@@ -18,7 +18,7 @@ namespace GameData
             get
             {
                 List<TblGroupData> list = new List<TblGroupData>();
-                foreach (TblGroupData group in GetCopyList())
+                foreach (TblGroupData group in GetAllGroups())
                 {
                     if (group.typeId == (int)eGroupType.Guild)
                     {

@@ -116,18 +116,24 @@ namespace GameData
         }
 
         /// <summary>Every group, by id.</summary>
-        public List<TblGroupData> GetCopyList()
+        public List<TblGroupData> GetAllGroups()
         {
             List<TblGroupData> list = new List<TblGroupData>(Groups.Values);
             list.Sort((a, b) => a.groupId.CompareTo(b.groupId));
             return list;
         }
 
+        /// <summary>The story chapters (groups of kind Dungeon) that the chapter screen lists, by id.</summary>
+        public List<TblGroupData> GetCopyList()
+        {
+            return GetAllGroups().FindAll(g => g.typeId == (int)eGroupType.Dungeon);
+        }
+
         /// <summary>The groups of a kind, by id.</summary>
         public List<int> GetGroupIDByTypeID(int typeId)
         {
             List<int> ids = new List<int>();
-            foreach (TblGroupData group in GetCopyList())
+            foreach (TblGroupData group in GetAllGroups())
             {
                 if (group.typeId == typeId)
                 {
