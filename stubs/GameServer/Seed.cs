@@ -12,13 +12,16 @@ namespace GameServer
     /// <summary>
     /// seed.json: "responses" maps a response type (short or full name) to the JSON of its fields;
     /// "errors" maps a response type to the protocol.Error answered in its place; "serverList" is
-    /// the list of server entries served over HTTP.
+    /// the list of server entries served over HTTP; "pushes" lists the messages the server sends on
+    /// its own, each {"after": response type, "type": message type, "fields": {...}}: sent right
+    /// after the answer of that response type.
     /// </summary>
     public class Seed
     {
         private readonly Dictionary<string, JsonData> m_responses = new Dictionary<string, JsonData>();
         private readonly Dictionary<string, JsonData> m_errors = new Dictionary<string, JsonData>();
         public JsonData serverList;
+        private readonly List<JsonData> m_pushes = new List<JsonData>();
 
         public static Seed Load(string path)
         {
@@ -34,6 +37,8 @@ namespace GameServer
             if (root.ContainsKey("errors"))
                 foreach (string k in root["errors"].Keys) s.m_errors[k] = root["errors"][k];
             s.serverList = root.ContainsKey("serverList") ? root["serverList"] : null;
+            if (root.ContainsKey("pushes"))
+                for (int i = 0; i < root["pushes"].Count; i++) s.m_pushes.Add(root["pushes"][i]);
             return s;
         }
 
@@ -56,6 +61,22 @@ namespace GameServer
         {
             JsonData d = Find(m_responses, responseType);
             return d == null ? (IExtensible)Activator.CreateInstance(responseType) : (IExtensible)Fill(responseType, d);
+        }
+
+        /// <summary>The messages pushed after the answer of this response type, in the seed's order.</summary>
+        public List<IExtensible> PushesAfter(Type responseType)
+        {
+            List<IExtensible> r = new List<IExtensible>();
+            foreach (JsonData p in m_pushes)
+            {
+                string after = (string)p["after"];
+                if (after != responseType.FullName && after != responseType.Name) continue;
+                string name = (string)p["type"];
+                Type t = net.Controller.RpcNet.FindType(name) ?? net.Controller.RpcNet.FindType("protocol." + name);
+                if (t == null) throw new InvalidDataException("seed: no message type " + name);
+                r.Add(p.ContainsKey("fields") ? (IExtensible)Fill(t, p["fields"]) : (IExtensible)Activator.CreateInstance(t));
+            }
+            return r;
         }
 
         /// <summary>Builds a value of the contract type from JSON, member by member.</summary>

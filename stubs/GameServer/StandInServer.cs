@@ -82,8 +82,14 @@ namespace GameServer
                     RpcFrame req = RpcFrame.Read(stream);
                     if (req == null) break;
                     if (req.kind != RpcFrame.KindRequest) continue;
-                    byte[] bytes = Answer(req).ToBytes();
+                    RpcFrame ans = Answer(req);
+                    byte[] bytes = ans.ToBytes();
                     stream.Write(bytes, 0, bytes.Length);
+                    foreach (RpcFrame push in Pushes(ans))
+                    {
+                        bytes = push.ToBytes();
+                        stream.Write(bytes, 0, bytes.Length);
+                    }
                 }
             }
             catch (IOException) { }
@@ -136,6 +142,28 @@ namespace GameServer
             ans.typeName = respType.FullName;
             ans.body = RpcNet.Serialize(response);
             return ans;
+        }
+
+        /// <summary>The pushes the seed names after this answer (none after an error).</summary>
+        public List<RpcFrame> Pushes(RpcFrame answer)
+        {
+            List<RpcFrame> r = new List<RpcFrame>();
+            Type respType = answer.kind == RpcFrame.KindResponse ? RpcNet.FindType(answer.typeName) : null;
+            if (respType == null) return r;
+            List<IExtensible> msgs;
+            try
+            {
+                msgs = m_seed.PushesAfter(respType);
+            }
+            catch (Exception e) when (e is InvalidDataException || e is InvalidOperationException || e is FormatException || e is InvalidCastException || e is KeyNotFoundException)
+            {
+                // pushes that don't fit their type: none is sent, the person gets the reason
+                Console.Error.WriteLine("seed pushes after " + respType.Name + " don't fit: " + e.Message);
+                return r;
+            }
+            foreach (IExtensible msg in msgs)
+                r.Add(new RpcFrame { kind = RpcFrame.KindPush, callId = 0, typeName = msg.GetType().FullName, body = RpcNet.Serialize(msg) });
+            return r;
         }
 
         private void HttpLoop()

@@ -75,6 +75,27 @@ namespace GameModel
             Messenger.Broadcast(DgMsgID.ShowInviterUI);
         }
 
+        /// <summary>The server's invitation push: the inviter and the copy of his room join the list.</summary>
+        public void AddInvite(protocol.S2CLobbyInviteNtf ntf)
+        {
+            InviterInfo info = new InviterInfo
+            {
+                userID = ntf.inviter_user_id,
+                nickname = ntf.nickname ?? "",
+                userLevel = ntf.level,
+                fight_score = ntf.fight_score,
+                nHeadIcon = ntf.head_icon,
+                matchmakingID = ntf.matchmaking_id,
+                roomid = ntf.room_id,
+            };
+            sCopyInfo copy = null;
+            if (DataLayer.Instance.sceneDirInfo.GetPvmCopyInfo(ntf.copy_id, ref copy))
+                info.copyInfo = copy;
+            else
+                info.copyInfo.nCopyID = ntf.copy_id;
+            AddInvite(info);
+        }
+
         /// <summary>The invitation was answered (or ran out): it leaves the list.</summary>
         public void RemoveInvite(InviterInfo info)
         {

@@ -31,6 +31,8 @@ namespace net.Controller
             Relay<S2CTopSportsFinalStartNtf>(net, DgMsgID.DgMsgID_TopSportsFinalStartNtf);
             net.RegisterNtf<Cht2CChatMessageNtf>(msg => GameModel.ModelLayer.Instance.uChatModel.AddMessage(msg));
             net.RegisterNtf<S2CChatAuthNtf>(msg => GameModel.ModelLayer.Instance.uChatModel.ChatAuthNtf = msg);
+            net.RegisterNtf<S2CLobbyInviteNtf>(msg => GameModel.ModelLayer.Instance.friendModuleData.AddInvite(msg));
+            net.RegisterNtf<S2CMatchmakingMatchedNtf>(msg => GameModel.ModelLayer.Instance.matchModuleModel.OnMatched(msg));
         }
 
         static void Relay<T>(RpcNet net, DgMsgID id) where T : class, ProtoBuf.IExtensible

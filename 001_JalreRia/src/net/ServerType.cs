@@ -29,11 +29,12 @@ namespace net.Controller
         SocialServer = PST_SLBS,
         Gate,
         GateServer = Gate,
-        Center,
-        ST_CENTER = Center,
         BTL,
         PVM = BTL,
         TGS = BTL,
         WatchCenter,
+        // the center (matchmaking) is the social server's link
+        Center = PST_SLBS,
+        ST_CENTER = Center,
     }
 }

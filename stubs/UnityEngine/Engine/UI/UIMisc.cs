@@ -147,8 +147,10 @@ namespace UnityEngine.UI
 
         protected Dropdown() { }
 
-        public RectTransform template { get { return m_Template; } set { m_Template = value; } }
-        public Text captionText { get { return m_CaptionText; } set { m_CaptionText = value; RefreshShownValue(); } }
+        // On a placeholder node (a missing prefab) the dropdown has its parts as a prefab's has them:
+        // the "Template" list and the "Label" caption, as blank placeholder children.
+        public RectTransform template { get { if (m_Template == null && gameObject.m_IsPlaceholder) m_Template = transform.Find("Template").gameObject.GetComponent<RectTransform>(); return m_Template; } set { m_Template = value; } }
+        public Text captionText { get { if (m_CaptionText == null && gameObject.m_IsPlaceholder) m_CaptionText = transform.Find("Label").gameObject.GetComponent<Text>(); return m_CaptionText; } set { m_CaptionText = value; RefreshShownValue(); } }
         public List<OptionData> options { get { return m_Options.options; } set { m_Options.options = value; RefreshShownValue(); } }
         public DropdownEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
         public int value { get { return m_Value; } set { Set(value, true); } }
