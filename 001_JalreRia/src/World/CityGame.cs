@@ -34,9 +34,16 @@ namespace JalreRia
         public City city = new City();
         public MapNavManager m_NavMgr = new MapNavManager();
 
-        /// <summary>goes to another city scene</summary>
+        /// <summary>the guild's scene: its hub screen (the guild main) stands for it</summary>
+        public const uint GuildSceneID = 100;
+
+        /// <summary>goes to another city scene; the guild's shows its hub, leaving it hides it</summary>
         public void SwitchScene(uint sceneId)
         {
+            if (sceneId == GuildSceneID)
+                Global.Messenger.Broadcast<string>(Global.DgMsgID.OpenPage, "UGUI_guildMainCtrl");
+            else if (nCurSceneID == GuildSceneID)
+                Global.Messenger.Broadcast<string>(Global.DgMsgID.ClosePage, "UGUI_guildMainCtrl");
             nCurSceneID = sceneId;
             nCurDialogNpcID = 0;
         }
