@@ -120,10 +120,10 @@ namespace SDK
             };
         }
 
-        /// <summary>a feature the SDK has (for purchases: none)</summary>
+        /// <summary>a feature the SDK has: the purchase call only (which answers unpaid)</summary>
         public static bool IsSupported(string feature)
         {
-            return false;
+            return feature == "yapForProduct";
         }
     }
 }

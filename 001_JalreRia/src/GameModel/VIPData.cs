@@ -24,6 +24,12 @@ namespace GameModel
         /// <summary>what the thew (stamina) reward info request answered</summary>
         public int thewRewardInfoList;
 
+        public VIPData()
+        {
+            // the money store's month card answer is broadcast before the month card screen opens
+            ModelLayer.Listen<List<MonthCardInfo>>(Global.DgMsgID.MSG_MONTH_CARD_GET_INFO_RESPONSE, UpdateMonthCardGiftBag);
+        }
+
         /// <summary>the server's day number of a time stamp (seconds)</summary>
         private static long DayOf(long timeStamp)
         {

@@ -21,7 +21,8 @@ namespace GameModel
     {
         public int m_nID;
         public int m_nPayID;
-        public int m_nPrice;
+        /// <summary>the price, a float as the pay dialog takes it</summary>
+        public float m_nPrice;
         public int m_nDiamond;
         public int m_nExtraDiamond;
         /// <summary>0 plain diamonds; other values are the direct-buy kinds</summary>

@@ -21,7 +21,16 @@ namespace UnityEngine.UI
 
         protected Slider() { }
 
-        public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; } }
+        // a slider of a missing asset (a placeholder) has the handle of the default slider
+        public RectTransform handleRect
+        {
+            get
+            {
+                if (m_HandleRect == null && gameObject.m_IsPlaceholder) m_HandleRect = transform.Find("Handle Slide Area/Handle") as RectTransform;
+                return m_HandleRect;
+            }
+            set { m_HandleRect = value; }
+        }
         public Direction direction { get { return m_Direction; } set { m_Direction = value; } }
         public float minValue { get { return m_MinValue; } set { m_MinValue = value; Set(m_Value, true); } }
         public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; Set(m_Value, true); } }
