@@ -394,7 +394,7 @@ namespace JalreRia
 
                 pStub.lobby_room_info = room;
             }
-            Debug.LogError(string.Format("SendC2SChatMessageRequest:{0}", voiceid));
+            Debug.Log(string.Format("SendC2SChatMessageRequest:{0}", voiceid));
             RpcNet.stubChat.ChatMessage(RpcNet.Instance.SetCallBack(this.OnC2SChatMessageResponse), pStub);
         }
 
