@@ -12,13 +12,14 @@ namespace GameServer
     /// <summary>
     /// seed.json: "responses" maps a response type (short or full name) to the JSON of its fields;
     /// "errors" maps a response type to the protocol.Error answered in its place; "serverList" is
-    /// the list of server entries served over HTTP.
+    /// the list of server entries served over HTTP; "platform" maps a platform API method to its answer.
     /// </summary>
     public class Seed
     {
         private readonly Dictionary<string, JsonData> m_responses = new Dictionary<string, JsonData>();
         private readonly Dictionary<string, JsonData> m_errors = new Dictionary<string, JsonData>();
         public JsonData serverList;
+        public JsonData platform;
 
         public static Seed Load(string path)
         {
@@ -34,6 +35,7 @@ namespace GameServer
             if (root.ContainsKey("errors"))
                 foreach (string k in root["errors"].Keys) s.m_errors[k] = root["errors"][k];
             s.serverList = root.ContainsKey("serverList") ? root["serverList"] : null;
+            s.platform = root.ContainsKey("platform") ? root["platform"] : null;
             return s;
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the game server: answers each request with its response type from the seed, and
-// serves the server list over HTTP; both on 127.0.0.1 only.
+// serves the server list and the platform API's answers over HTTP; both on 127.0.0.1 only.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -153,6 +153,11 @@ namespace GameServer
                         ctx.Response.StatusCode = 200;
                         body = Encoding.UTF8.GetBytes(ServerListJson());
                     }
+                    else if (PlatformJson(ctx.Request.QueryString["method"]) != null)
+                    {
+                        ctx.Response.StatusCode = 200;
+                        body = Encoding.UTF8.GetBytes(PlatformJson(ctx.Request.QueryString["method"]));
+                    }
                     else
                     {
                         ctx.Response.StatusCode = 404;
@@ -166,6 +171,13 @@ namespace GameServer
                     ctx.Response.Close();
                 }
             }
+        }
+
+        /// <summary>The seeded answer of the platform API's method (the client's "?method=..."), or null.</summary>
+        public string PlatformJson(string method)
+        {
+            if (m_seed.platform == null || method == null || !m_seed.platform.ContainsKey(method)) return null;
+            return m_seed.platform[method].ToJson();
         }
 
         /// <summary>The seeded server list; entries without an address point at this server.</summary>

@@ -30,8 +30,9 @@ namespace JalreRia
     /// <summary>the platform's web addresses (notice board, game api)</summary>
     public partial class PlatformUrlData
     {
-        public string noticeURL = "http://127.0.0.1:8080/notice";
-        public string gapiURL = "http://127.0.0.1:8080";
+        public string noticeURL { get { return gapiURL + "/notice"; } }
+        /// <summary>host and port without the scheme (the callers put "http://" or "https://" before it): the stand-in's http side in Data/net/net.json</summary>
+        public string gapiURL { get { return new System.Uri(net.NetSettings.Load().serverListUrl).Authority; } }
     }
 
     /// <summary>

@@ -40,7 +40,7 @@ namespace net
             parames.Add("game_id", gameId ?? "");
             parames.Add("method", "platform.setting.get");
             parames.Add("ts", GameData.TimeUtil.TimeStamp.ToString());
-            string url = JalreRia.GameConfig.platformUrlData.gapiURL.TrimEnd('/') + "/?method=" + parames["method"]
+            string url = (JalreRia.GameConfig.bUseHttps ? "https://" : "http://") + JalreRia.GameConfig.platformUrlData.gapiURL.TrimEnd('/') + "/?method=" + parames["method"]
                 + "&game_id=" + parames["game_id"] + "&channel_string=" + parames["channel_string"]
                 + "&ts=" + parames["ts"] + "&sign=" + JalreRia.WorldManager.manHttp.GetParamSign(parames);
             ProtoParam param = new ProtoParam();

@@ -1,0 +1,26 @@
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The main screen's buttons: the MainButton rows by area, shown while the seed opens their systems.
+    [Collection("Frame")]
+    public class MainButtonTests
+    {
+        // The base systems' "more" button opens the more-button menu (area 8); its settings button
+        // goes through the main screen's button action to the game settings screen.
+        [Fact]
+        public void MoreMenuSettingsButtonOpensGameSettings()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottom/gongneng/gongneng_ScrollView/Viewport/Content/btn_more/button");
+                Assert.True(Session.Shows<UE_ugui_main_moreBtnCtrl>());
+                s.Run("click " + MoreMenu + "/btn_setup/button");
+                Assert.True(Session.Shows<UGUI_ugui_GameSettingCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
+        const string MoreMenu = "UILayer/Canvas/immediately/RUP_uguimoreBtn/safetyarea/center/moreBtnNode/settingMore_ScrollView/Viewport/Content";
+    }
+}
