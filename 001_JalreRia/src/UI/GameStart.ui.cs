@@ -2,8 +2,8 @@ using GameData;
 
 namespace JalreRia
 {
-    // Waits for UILayer.cs and BRIRATORGameUI.cs (UILayer registers every screen, so it builds only
-    // when all of them do); until then the start shows no screen.
+    // The start's interface half: BRIRATORGameUI and UILayer (which registers every screen) start
+    // the interface, then the login screen shows.
     public partial class GameStart
     {
         /// <summary>the interface app: the UI layer, its managers and the screen messages</summary>
