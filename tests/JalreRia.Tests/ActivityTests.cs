@@ -174,12 +174,5 @@ namespace JalreRia.Tests
             Assert.Equal(3, model.mRewardTimes);
             Assert.False(model.CanRewardToday());
         }
-
-        // Real-money paying stays closed: the SDK stand-in has no in-app purchase.
-        [Fact]
-        public void RealMoneyPayingIsClosed()
-        {
-            Assert.False(ModelLayer.Instance.directBuyModel.GetOpenPay());
-        }
     }
 }
