@@ -14,6 +14,11 @@ namespace JalreRia.Tests
     {
         const string Skill1 = "UILayer/Canvas/immediately/RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01";
 
+        public FightFlowTests()
+        {
+            tablemgr.Instance.Load();
+        }
+
         static LSGame Game
         {
             get { return WorldManager.Instance().CurLSGame; }
@@ -61,10 +66,103 @@ namespace JalreRia.Tests
             }
         }
 
+        // The rank arena's fight button (its copy unit): the enter answer's opponent is loaded on
+        // the rank loading screen, the match fights with the PvP heads (the opponent's latency from
+        // the gate connection), the settle answer's score goes to the PK record, the settlement's
+        // continue goes back to the city.
+        [Fact]
+        public void RankArenaMatchFromItsEntryToTheSettlementAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                sCopyUnit unit = new sCopyUnit { nGroupID = (int)GameGroupType.GROUP_PK, nCopyID = 10101, nLevel = 1, type = GameStateType.GST_CopyPk, MatchType = MatchType.MatchType_SEAL };
+                Global.Messenger.Broadcast<sCopyUnit>((int)Global.DgMsgID.MSG_PVP_ENTER, unit);
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankLoadingCtrl>());
+                Assert.True(Session.Until(() => Game != null));
+                Assert.Equal(GameStateType.GST_CopyPk, WorldManager.Instance().GetGameChildStateID());
+                Assert.True(Session.Shows<UGUIBattleFightHeadPVPCtrl>());
+                LSPlayerTeam rival = Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam();
+                Assert.Equal(20001, rival.PlayerGuid);
+                net.Controller.GateServerConnection gate = net.Controller.RpcNet.Instance.GetServer(net.Controller.ServerType.GateServer) as net.Controller.GateServerConnection;
+                Assert.Equal(60, gate.GetBattlePing(20001, false));
+
+                FightWithSkill(s);
+                Assert.NotEqual(LSGame.GameOverResult.NULL, Game.gameResult);
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankSettlementCtrl>());
+                Assert.Equal(1, ModelLayer.Instance.pkModuleModel.GetPkInfo().curStarChange);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_PVPRankSettlement/safetyarea/bottom/continueBtn", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                // The rank loading screen's hero slots are the children of its hero lists, which a
+                // placeholder prefab doesn't have (the engine stand-in): its Show stops there.
+                s.errors.RemoveAll(e => e.Contains("UGUI_ugui_pvpRankloadingPanel.Show"));
+                AssertNoErrors(s);
+            }
+        }
+
+        static LSGame StageGame()
+        {
+            LSBattleSeedData seed = new LSBattleSeedData { copyID = 10101, timeLimitSecond = 2 };
+            seed.lsLocalPlayerSeedData.playerGuid = 1;
+            seed.lsLocalPlayerSeedData.lstHeros.Add(new LSHeroSeedData { templateID = 101 });
+            seed.listPlayerSeeds.Add(seed.lsLocalPlayerSeedData);
+            return CopyEntryCtrl.MakeGame(seed, false);
+        }
+
+        // A tapped skill (the first key: 10101) hurts the monster by attack x percent / 10000 +
+        // value of its level-1 SkillDevelop row (120 x 11000 / 10000 + 20 = 152), then cools down
+        // (3 s of the SkillLevel row) and a second tap does nothing.
+        [Fact]
+        public void TappedSkillHurtsByTheSkillTablesAndCoolsDown()
+        {
+            LSGame game = StageGame();
+            LSEntity imp = game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().CurEntity;
+            Assert.Equal(300, imp.Attribute.GetCurHP());
+            game.lsFramework.GameInput.OnUIKeySkill(2);
+            game.Tick();
+            Assert.Equal(300 - 152, imp.Attribute.GetCurHP());
+            Assert.Equal(45, game.Main_EntityWorld.EntitySelf.LsSkill.GetSkill(10101).nCurCoolDown);
+            game.lsFramework.GameInput.OnUIKeySkill(2);
+            game.Tick();
+            Assert.Equal(300 - 152, imp.Attribute.GetCurHP());
+        }
+
+        // The fight ends as won when the other side has no HP left (the next monster takes the
+        // first one's place until then), and as lost when the copy's time runs out first.
+        [Fact]
+        public void FightEndsWhenASideHasNoHPOrTheTimeRunsOut()
+        {
+            LSGame game = StageGame();
+            LSPlayerTeam monsters = game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam();
+            for (int i = 0; i < 3; i++)
+            {
+                game.lsFramework.GameInput.OnUIKeySkill(1);
+                game.Tick();
+            }
+            Assert.Equal(0, monsters.Members[0].Attribute.GetCurHP());
+            Assert.Equal(monsters.Members[1], LSFightSim.GetFighter(monsters));
+            Assert.Equal(LSGame.GameOverResult.NULL, game.gameResult);
+            for (int i = 0; i < 5; i++)
+            {
+                game.lsFramework.GameInput.OnUIKeySkill(1);
+                game.Tick();
+            }
+            Assert.Equal(LSGame.GameOverResult.YOURSIDE_WIN, game.gameResult);
+            Assert.Equal(FFGameOverType.FFGameOver_DEADOVER, game.endType);
+
+            game = StageGame();
+            for (int i = 0; i < 2 * LSDefine.LS_FRAME_RATE; i++)
+                game.Tick();
+            Assert.Equal(LSGame.GameOverResult.YOURSIDE_LOSE, game.gameResult);
+            Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
+        }
+
         // The login's platform-settings request (no platform host here) logs its own error, apart from the fight.
         static void AssertNoErrors(Session s)
         {
-            Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting"));
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
 }

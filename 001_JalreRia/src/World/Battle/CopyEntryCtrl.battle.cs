@@ -66,6 +66,8 @@ namespace JalreRia
             Messenger.AddListener<sCopyUnit>(DgMsgID.MSG_PVP_ENTER, OnPvpEnter);
             Messenger.RemoveListener<MatrixInfo, int>(DgMsgID.UpdataMatrixInfo, OnMatrixInfo);
             Messenger.AddListener<MatrixInfo, int>(DgMsgID.UpdataMatrixInfo, OnMatrixInfo);
+            Messenger.RemoveListener(DgMsgID.OnPKResult_ShowEnd, OnRewardQuit);
+            Messenger.AddListener(DgMsgID.OnPKResult_ShowEnd, OnRewardQuit);
             Messenger.RemoveListener(DgMsgID.OnBeginQueMingEffect, OnLoadingDone);
             Messenger.AddListener(DgMsgID.OnBeginQueMingEffect, OnLoadingDone);
             bEnterBattle = false;
@@ -167,6 +169,13 @@ namespace JalreRia
                     gate.SetBattlePing(p.user_id, p.ping);
                 MatchMemberInfo member = new MatchMemberInfo();
                 member.user_id = p.user_id;
+                member.nickname = p.nickName ?? "";
+                List<int> tpls = p.user_id == self
+                    ? ModelLayer.Instance.heroLayOut.GetLiteEntities(ModelLayer.Instance.heroLayOut.CurrentMatrixIndex).ConvertAll(e => e.templateId)
+                    : p.buddies.ConvertAll(b => b.template_id);
+                member.MainHeroTpl = tpls.Count > 0 ? tpls[0] : 0;
+                member.left_heroTpl = tpls.Count > 1 ? tpls[1] : 0;
+                member.right_heroTpl = tpls.Count > 2 ? tpls[2] : 0;
                 match.m_PkMatchMember.Add(member);
                 if (p.user_id != self && p.profile != null)
                     ModelLayer.Instance.playerOtherListData.SetPlayer(p.user_id, p.profile, p.buddies, p.is_robot);
@@ -175,7 +184,19 @@ namespace JalreRia
             if (loading == LOADING_PVE)
                 StartFight();
             else
+            {
+                // the fight's loading begins: the match's loading screen runs its progress
+                UISystem.bStartProcess = true;
                 Layer.Show(loading);
+            }
+        }
+
+        /// <summary>an end screen is left (its continue): the fight is left</summary>
+        private static void OnRewardQuit()
+        {
+            LSGame game = WorldManager.Instance().CurLSGame;
+            if (game != null)
+                game.GameDelegate.OnBtnRewardUIQuitGame();
         }
 
         /// <summary>a match's loading screen is done: its fight starts</summary>
