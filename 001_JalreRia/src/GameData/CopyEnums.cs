@@ -19,12 +19,15 @@ namespace GameData
         JP_LadderStart = 5,
     }
 
-    /// <summary>Difficulty of a copy: normal or hard (elite).</summary>
+    /// <summary>
+    /// Difficulty of a copy: normal or hard (elite). Normal is the zero value: the stages screen
+    /// starts at it (CopyLevel = 0) and the stage info takes it for a story stage.
+    /// </summary>
     public enum NewCopyLevel
     {
         NCopyDefault = 0,
-        COPY_LEVEL_NOMAL = 1,
-        COPY_LEVEL_HARD = 2,
+        COPY_LEVEL_NOMAL = NCopyDefault,
+        COPY_LEVEL_HARD = 1,
         NCopyNormal = COPY_LEVEL_NOMAL, Normal = COPY_LEVEL_NOMAL, NormalCopy = COPY_LEVEL_NOMAL, Story = COPY_LEVEL_NOMAL,
         eLevelCopy = COPY_LEVEL_NOMAL, JD = COPY_LEVEL_NOMAL,
         Hard = COPY_LEVEL_HARD, KN = COPY_LEVEL_HARD, Boss = COPY_LEVEL_HARD,
