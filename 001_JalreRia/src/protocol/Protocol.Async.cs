@@ -103,7 +103,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public int async_report { get; set; }
+        public List<AsyncReport> async_report { get; } = new List<AsyncReport>();
     }
 
     [ProtoContract]
