@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using System.IO;
+using GameData;
+using GameModel;
+using Global;
+using LitJson;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The guild as a user reaches it: the main screen's guild button, the guild's scene and its
+    // hub, the home, a donation; the lobby for a player without a guild; the rules they rest on.
+    [Collection("Frame")]
+    public class GuildFlowTests
+    {
+        const string GuildButton = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_guild/button";
+        const string Hub = "UILayer/Canvas/immediately/RUP_uguiguildMain/safetyarea";
+        const string Donate = "UILayer/Canvas/immediately/RUP_uguiguildDonate/safetyarea";
+        const string Lobby = "UILayer/Canvas/immediately/RUP_uguiguildLobby/safetyarea/center";
+        const string Create = "UILayer/Canvas/immediately/RUP_uguiguildCreate/safetyarea/center";
+
+        // The shipped seed holds the player in a guild: the button moves the city to the guild's
+        // scene, its hub opens the home, the scene's prayer hall (its donation building) opens the
+        // donations, and a donation shows its reward and the guild's new count.
+        [Fact]
+        public void GuildButtonLeadsIntoTheHomeAndADonationShowsItsReward()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                Assert.Equal(CityGame.GuildSceneID, WorldManager.Instance().m_CityGame.nCurSceneID);
+
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                Assert.Equal("Riverside Lions", Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1"));
+                Assert.Equal("0/3", Text(home, "safetyarea/center/guildHomeInfo/xinxi/list_title_shuxing01/guildDonation"));
+
+                Messenger.Broadcast(DgMsgID.Msg_ActiveDiscussInfo);
+                Assert.True(Session.Shows<UGUI_guildDonateCtrl>());
+                s.Run("click " + Donate + "/bottomright/putongqifu/BTN_putongqifu");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal(13, ModelLayer.Instance.guildMyModel._GuildDonateCounts);
+                UGUI_guildDonateView donate = (UGUI_guildDonateView)UGUI_guildDonateCtrl.Instance.viewer;
+                Assert.Equal("13", donate.m_objUI.transform.Find("safetyarea/left/cmn_xvlie_bai_num1_size80").GetComponent<UnityEngine.UI.Text>().text);
+
+                // the hub's way back leaves the guild's scene
+                s.Run("click " + Hub + "/topleft/back");
+                Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // Without a guild (the seed's guild info answer taken out) the button asks for the guild
+        // list; the user applies to one, then creates his own, which moves him into its scene.
+        [Fact]
+        public void WithoutAGuildTheButtonListsGuildsAndCreatingOneEntersIt()
+        {
+            JsonData seed = JsonMapper.ToObject(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            ((System.Collections.IDictionary)seed["responses"]).Remove("C2SGuildGuildInfoResponse");
+            using (Session s = new Session(seed.ToJson()))
+            {
+                s.errors.Clear();
+                Assert.False(GuildMyModelData.bHasGuild);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
+                Assert.Equal(2, ModelLayer.Instance.guildListModel.GetAllGuildListData().Count);
+
+                s.Run("click " + Lobby + "/gonghuixin/BTN_shenqing");
+                Assert.True(Session.Shows<UGUI_Prompt_TipsCtrl>());
+
+                s.Run("click " + Lobby + "/gonghuixin/chuangjian");
+                Assert.True(Session.Shows<UGUI_guildCreateCtrl>());
+                s.Run("type " + Create + "/name/InputField Riverside Lions", "click " + Create + "/BTN_chuangjian");
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                Assert.True(GuildMyModelData.bHasGuild);
+                Assert.Equal(EnPositionType.GPT_Leader, ModelLayer.Instance.guildMyModel._SelfTitle);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The tech red point of guild skills: lit while a skill is below what the guild's level
+        // allows and the guild's resources pay its row; dark once the level allows no more.
+        [Fact]
+        public void SkillTechRedPointFollowsTheGuildLevelCapAndResources()
+        {
+            ModelLayer.Clear();
+            GuildMyModelData guild = ModelLayer.Instance.guildMyModel;
+            guild._SelfTitle = EnPositionType.Captain;
+            guild._DetailInfo.nLevel = 2;
+            guild._DetailInfo.nResourceValue = 250;
+            guild.UpdateSkills(new List<protocol.GuildSkillInfo> { new protocol.GuildSkillInfo { id = 601, level = 1 } });
+            GuildTecCondition condition = new GuildTecCondition(EnGuildTechType.Skill);
+            int n;
+            Assert.True(condition.CheckCondition(out n));
+
+            guild._DetailInfo.nResourceValue = 150;
+            Assert.False(condition.CheckCondition(out n));
+
+            // level 2 of skill 602 asks for a guild of level 3
+            guild._DetailInfo.nResourceValue = 1000;
+            guild.UpdateSkills(new List<protocol.GuildSkillInfo> { new protocol.GuildSkillInfo { id = 601, level = 2 }, new protocol.GuildSkillInfo { id = 602, level = 1 } });
+            Assert.False(condition.CheckCondition(out n));
+        }
+
+        static string Text(UIBase view, string path)
+        {
+            return view.m_objUI.transform.Find(path).GetComponent<UEGUI.UETMPText>().text;
+        }
+    }
+}
