@@ -21,12 +21,13 @@ namespace UnityEngine.UI
 
         protected Slider() { }
 
-        // a slider of a missing asset (a placeholder) has the handle of the default slider
+        // On a placeholder node (a missing asset) the handle is its blank child, as a slider prefab has one.
         public RectTransform handleRect
         {
             get
             {
-                if (m_HandleRect == null && gameObject.m_IsPlaceholder) m_HandleRect = transform.Find("Handle Slide Area/Handle") as RectTransform;
+                if (m_HandleRect == null && gameObject != null && gameObject.m_IsPlaceholder)
+                    m_HandleRect = transform.Find("Handle Slide Area/Handle") as RectTransform;
                 return m_HandleRect;
             }
             set { m_HandleRect = value; }
@@ -95,7 +96,17 @@ namespace UnityEngine.UI
 
         protected Scrollbar() { }
 
-        public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; } }
+        // On a placeholder node (a missing asset) the handle is its blank child, as a slider prefab has one.
+        public RectTransform handleRect
+        {
+            get
+            {
+                if (m_HandleRect == null && gameObject != null && gameObject.m_IsPlaceholder)
+                    m_HandleRect = transform.Find("Handle Slide Area/Handle") as RectTransform;
+                return m_HandleRect;
+            }
+            set { m_HandleRect = value; }
+        }
         public Direction direction { get { return m_Direction; } set { m_Direction = value; } }
         public float size { get { return m_Size; } set { m_Size = Mathf.Clamp01(value); } }
         public ScrollEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
