@@ -89,8 +89,16 @@ namespace GameModel
                 m_nPlayerID = (long)profile.user_id;
             if (profile.profile_items == null)
                 return;
+            int oldLevel = GetPlayerAttrInt(PlayerAttrID.Level);
+            long oldFight = GetFightPower();
             foreach (ProfileItem item in profile.profile_items)
                 m_dicAttr[item.ID] = item;
+            // The master's level rose (not the first profile): the level-up popup shows the old
+            // and new level and fight power.
+            int newLevel = GetPlayerAttrInt(PlayerAttrID.Level);
+            if (oldLevel > 0 && newLevel > oldLevel)
+                Messenger.Broadcast<string, object>(DgMsgID.SHOW_UI, "UE_LevelUpCtrl",
+                    new object[] { oldLevel, newLevel, (int)oldFight, (int)GetFightPower() });
         }
 
         /// <summary>The profile as the profile request answers it (the same items).</summary>

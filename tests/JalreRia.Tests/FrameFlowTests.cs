@@ -1,0 +1,116 @@
+using GameData;
+using GameModel;
+using UnityEngine;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The frame's screens as a user reaches them from the main screen, against the shipped seed.
+    [Collection("Frame")]
+    public class FrameFlowTests
+    {
+        const string Chat = "UILayer/Canvas/defer/RUP_uguichat/safetyarea";
+        const string More = Session.Main + "/bottom/gongneng/gongneng_ScrollView/Viewport/Content/btn_more/button";
+        const string MoreMenu = "UILayer/Canvas/immediately/RUP_uguimoreBtn/safetyarea/center/moreBtnNode/settingMore_ScrollView/Viewport/Content";
+
+        // a screen's controller by its key (some controllers are internal to the game)
+        static UIController Ctrl(string key)
+        {
+            return UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById(key);
+        }
+
+        static bool Shows(string key)
+        {
+            UIController c = Ctrl(key);
+            return Session.Until(() => c.viewer != null && c.viewer.IsShow);
+        }
+
+        static string Text(string path)
+        {
+            return GameObject.Find(path).GetComponent<UEGUI.UETMPText>().text;
+        }
+
+        // A tap on the head asks the master's info and shows it: level and exp of the level table,
+        // the seed's attributes, its team of three and the equipment, stone, talisman and spell.
+        [Fact]
+        public void HeadShowsTheMastersInfo()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                string content = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content";
+                Assert.Equal("120/200", Text(content + "/baseInfo/lv/shuzhi_h34_t2"));
+                Assert.Equal("120", Text(content + "/AttrListInfo/shuxing/Viewport/Content/item0/gongjili01_left"));
+                Assert.Equal(3, GameObject.Find(content + "/matrixInfo/zhenrongScrollView/Viewport/Content").transform.childCount);
+                foreach (string part in new[] { "equipInfo", "stoneInfo", "fiveEleTalismanInfo", "spellInfo" })
+                    Assert.True(GameObject.Find(content + "/" + part).activeInHierarchy, part);
+
+                // each section's "view" opens its detail with the same info
+                s.Run("click " + content + "/spellInfo/chakan");
+                Assert.True(Session.Shows<UGUI_playerInfo_Detail_modelAttrCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The more-button menu's mail: the seed's mails, the first one's gold claimed.
+        [Fact]
+        public void MailPrizeIsClaimed()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + More, "frames 2", "click " + MoreMenu + "/btn_friend/button");
+                Assert.True(Shows("UIMailCtrl"));
+                Assert.True(Session.Until(() => ModelLayer.Instance.mailData.GetMails().Count == 3));
+                string center = "UILayer/Canvas/immediately/RUP_uguimail/safetyarea/center";
+                Assert.Equal("Welcome gift", Text(center + "/title_h34"));
+
+                s.Run("click " + center + "/lingqu");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.True(ModelLayer.Instance.mailData.GetMail(10001).bPrizeGeted);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // A line typed in the chat is sent; the seed's reply comes back into the world tab.
+        [Fact]
+        public void ChatMessageIsSent()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Chat + "/bottom/chatBar/shuru",
+                      "type " + Chat + "/left/leftPt/bottomleft/caozuolan/liaotian Hi all",
+                      "click " + Chat + "/left/leftPt/bottomleft/caozuolan/send");
+                CommonMessage world = (CommonMessage)ModelLayer.Instance.uChatModel.GetMessageChannel(MessageType.WORLD);
+                Assert.True(Session.Until(() => world.GetMessages().Exists(m => m.chat_message == "Hello there!")));
+                Assert.Equal("Moonblade:Hello there!", Text(Chat + "/bottom/chatBar/shuru/QuickText"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // A profile that raises the master's level (as a reward's answer brings it) shows the
+        // level-up popup with the old and new level.
+        [Fact]
+        public void LevelRiseShowsLevelUp()
+        {
+            using (Session s = new Session())
+            {
+                protocol.PlayerProfile p = new protocol.PlayerProfile { user_id = 10001 };
+                p.profile_items.Add(new protocol.ProfileItem { ID = (int)PlayerAttrID.Level, int_value = 2 });
+                Global.Messenger.Broadcast<protocol.PlayerProfile>(Global.DgMsgID.UpdataPlayerProfile, p);
+                Assert.True(Shows("UE_LevelUpCtrl"));
+                UE_LevelUpPanel panel = (UE_LevelUpPanel)Ctrl("UE_LevelUpCtrl").viewer;
+                Assert.Equal("Lv.1", panel.txt_old.text);
+                Assert.Equal("Lv.2", panel.txt_new.text);
+
+                // the same level again shows nothing new
+                panel.On_ClickBtn_closeBtn(null);
+                Global.Messenger.Broadcast<protocol.PlayerProfile>(Global.DgMsgID.UpdataPlayerProfile, p);
+                s.Run("frames 5");
+                UIBase view = Ctrl("UE_LevelUpCtrl").viewer;
+                Assert.True(view == null || !view.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+    }
+}
