@@ -53,6 +53,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // The info's settings menu opens the head-frame page (its argument an array), where the
+        // owned frame is put on and the info behind it is drawn again.
+        [Fact]
+        public void InfoSettingsPutOnAHeadFrame()
+        {
+            using (Session s = new Session())
+            {
+                string baseInfo = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/baseInfo";
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn2");
+                Assert.True(Session.Shows<UGUI_playerInfo_Setting_headFrameCtrl>());
+                Assert.Equal("Jade Frame", Text("UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/touxiang/name_h40_t2"));
+
+                s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The more-button menu's mail: the seed's mails, the first one's gold claimed.
         [Fact]
         public void MailPrizeIsClaimed()
