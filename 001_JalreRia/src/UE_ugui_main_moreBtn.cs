@@ -61,6 +61,13 @@ namespace JalreRia
             List<MainButtonInfo> menuList = mainButtonData.GetButtonInfoByPos((int)moreBtnItem.mainButtonArea);
             scv_settingMore_ScrollView.itemCount = menuList.Count;
             Transform trans = scv_settingMore_ScrollView.scrollRect.content;
+            // The two menus (more and play) share the cells: a cell that held the other menu's
+            // button drops that button's tap handler before it is bound again.
+            foreach (UE_ugui_main_buttonInfo item in dictItems.Values)
+            {
+                if (item.m_objUI != null)
+                    item.btn_item.RemoveClickAction(item.On_ClickBtn_item);
+            }
 
             for (int i = 0; i < trans.childCount; i++)
             {
