@@ -26,9 +26,10 @@ namespace protocol
     [ProtoContract]
     public enum ITEM_TYPE
     {
-        CARD_PIECE = 0,
-        CARD = 1,
-        MOUNT = 2,
+        // the Item table's kinds (m_nType), as Tableload.ITEM_TYPE names them
+        CARD_PIECE = 12,
+        CARD = 5,
+        MOUNT = 18,
     }
 
     [ProtoContract]

@@ -1,0 +1,49 @@
+using GameModel;
+using UnityPlayer;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The growth screens as a user reaches them from the main screen, against the seed.
+    [Collection("Frame")]
+    public class GrowthFlowTests
+    {
+        const string Bag = "UILayer/Canvas/immediately/RUP_BagMain/safetyarea";
+        const string BagDialog = "UILayer/Canvas/defer_2/RUP_bagdialog/safetyarea/center";
+        const string Rewards = "UILayer/Canvas/immediately/RUP_CommonItemDialog/safetyarea/center";
+
+        static string Text(string path)
+        {
+            return Player.Find(path).GetComponent<UEGUI.UETMPText>().text;
+        }
+
+        // The login's platform-settings request (no platform host here) logs its own error.
+        static void AssertNoErrors(Session s)
+        {
+            Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+        }
+
+        // The bag button opens the bag on its items page with the seed's tonics (12) selected;
+        // using them opens the quantity dialog at the whole stack, and its confirm shows the use
+        // answer's reward (500 gold).
+        [Fact]
+        public void BagUsesAnItemAndShowsItsReward()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button");
+                Assert.True(Session.Shows<UGUI_Bag_MainCtrl>());
+                Assert.Equal("x12", Text(Bag + "/left/daoju.ScrollView/Viewport/Content/item0/daoju_item/shuliang_h30"));
+                Assert.Equal("12", Text(Bag + "/right/shuoming/holding_h30"));
+
+                s.Run("click " + Bag + "/right/saleAndUse/Use");
+                Assert.True(Session.Shows<UGUI_Bag_dialogCtrl>());
+                Assert.Equal("12", Text(BagDialog + "/set/tiaozheng/shuliang_right_h30"));
+                s.Run("click " + BagDialog + "/set/queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal("x500", Text(Rewards + "/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
+    }
+}
