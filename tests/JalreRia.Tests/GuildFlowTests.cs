@@ -17,6 +17,8 @@ namespace JalreRia.Tests
         const string Hub = "UILayer/Canvas/immediately/RUP_uguiguildMain/safetyarea";
         const string Donate = "UILayer/Canvas/immediately/RUP_uguiguildDonate/safetyarea";
         const string Lobby = "UILayer/Canvas/immediately/RUP_uguiguildLobby/safetyarea/center";
+        const string Treasure = "UILayer/Canvas/immediately/RUP_uguiguildTreasure/safetyarea";
+        const string Rule = "UILayer/Canvas/immediately/RUP_uguiguildTreasureDistRule/safetyarea/center";
         const string Create = "UILayer/Canvas/immediately/RUP_uguiguildCreate/safetyarea/center";
 
         // The shipped seed holds the player in a guild: the button moves the city to the guild's
@@ -28,6 +30,7 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
+                SignedIn(true);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
                 Assert.Equal(CityGame.GuildSceneID, WorldManager.Instance().m_CityGame.nCurSceneID);
@@ -63,7 +66,7 @@ namespace JalreRia.Tests
             using (Session s = new Session(seed.ToJson()))
             {
                 s.errors.Clear();
-                Assert.False(GuildMyModelData.bHasGuild);
+                SignedIn(false);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
                 Assert.Equal(2, ModelLayer.Instance.guildListModel.GetAllGuildListData().Count);
@@ -77,6 +80,31 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
                 Assert.True(GuildMyModelData.bHasGuild);
                 Assert.Equal(EnPositionType.GPT_Leader, ModelLayer.Instance.guildMyModel._SelfTitle);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The hub's guild tasks: a task's way there jumps to the guild treasure (the week's boxes
+        // and members); the leader's new distribution rule is saved and the rule window closes.
+        [Fact]
+        public void GuildTaskJumpsToTheTreasureWhoseRuleIsSaved()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng02");
+                Assert.True(Session.Until(() => ModelLayer.Instance.growthGuideModel._guildMission() != null));
+                s.Run("frames 2", "click UILayer/Canvas/immediately/RUP_uguidaily/safetyarea/center/sr1/Viewport/Content/0/list/qianwang");
+                Assert.True(Session.Shows<UGUI_guildTreasureCtrl>());
+                Assert.Equal(3, ModelLayer.Instance.guildMyModel._GuildTreasure.global_info.member_list.Count);
+
+                s.Run("click \"" + Treasure + "/center/huizhang_btn /BTN_xiugaifenpei\"");
+                Assert.True(Session.Shows<UGUI_guildTreasureDistRuleCtrl>());
+                s.Run("click " + Rule + "/guize02/_gouxuan_big02", "click " + Rule + "/BTN_baocun");
+                Assert.True(Session.Until(() => !UGUI_guildTreasureDistRuleCtrl.Instance.viewer.IsShow));
                 Assert.Empty(s.errors);
             }
         }
@@ -103,6 +131,13 @@ namespace JalreRia.Tests
             guild._DetailInfo.nResourceValue = 1000;
             guild.UpdateSkills(new List<protocol.GuildSkillInfo> { new protocol.GuildSkillInfo { id = 601, level = 2 }, new protocol.GuildSkillInfo { id = 602, level = 1 } });
             Assert.False(condition.CheckCondition(out n));
+        }
+
+        // the sign-in's answers are in (the systems opened, the guild or none) before a tap
+        static void SignedIn(bool inGuild)
+        {
+            Assert.True(Session.Until(() => ModelLayer.Instance.systemOpenModel.IsSystemOpen(ENSystemID.eSystemID_guild)
+                && GuildMyModelData.bHasGuild == inGuild));
         }
 
         static string Text(UIBase view, string path)

@@ -260,7 +260,6 @@ namespace Global
         DgMsgID_Hide,
         DgMsgID_HideGo,
         DgMsgID_LockResId_Show,
-        DgMsgID_OnOpenGuildTreasure,
         DgMsgID_OnOpenPrivilegeSearch,
         DgMsgID_OpenUGUI,
         DgMsgID_OpenUGUIWithParam,
@@ -1107,5 +1106,7 @@ namespace Global
         呼叫_呼叫_实体发送角色死亡交换,
         客户端消息_音效开关改变,
         客户端消息_音效拖动改变,
+        /// <summary>the jump to the guild treasure: the treasure controller listens to it as MSG_SHOW_GUILD_TREASURE</summary>
+        DgMsgID_OnOpenGuildTreasure = MSG_SHOW_GUILD_TREASURE,
     }
 }
