@@ -19,6 +19,8 @@ namespace JalreRia
             // These listeners are removed in Finalized. Both sides must name the same message ids
             // and handlers.
             Messenger.AddListener<int>(DgMsgID.Recruit_ReqInfo, ReqRecruitInfo);
+            // the main screen's recruit button asks under this name
+            Messenger.AddListener<int>(DgMsgID.InitView_DrawCard, ReqRecruitInfo);
             Messenger.AddListener(DgMsgID.UE_RecruitCenter_RefreshView, refreshView);
 
         }
@@ -135,6 +137,7 @@ namespace JalreRia
         {
             base.Finalized();
               Messenger.RemoveListener<int>(DgMsgID.Recruit_ReqInfo, ReqRecruitInfo);
+              Messenger.RemoveListener<int>(DgMsgID.InitView_DrawCard, ReqRecruitInfo);
             Messenger.RemoveListener(DgMsgID.UE_RecruitCenter_RefreshView, refreshView);
         }
     }

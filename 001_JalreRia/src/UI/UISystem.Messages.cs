@@ -13,6 +13,7 @@ namespace JalreRia
         private static readonly Enum[] s_arrShowMsg =
         {
             BgCommonMessageID.UGUICTRL_PROMPT_TIP, BgCommonMessageID.UGUICTRL_SHOW, DgMsgID.ADD_CONTROLLER,
+            DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window,
             DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.BAZAR_BULING,
             DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
             DgMsgID.BagCtrl,
@@ -97,6 +98,7 @@ namespace JalreRia
         private static readonly Enum[] s_arrHideMsg =
         {
             BgCommonMessageID.UGUICTRL_HIDETHIS, DgMsgID.BACK, DgMsgID.BackPage, DgMsgID.BackPrevUICtrl,
+            DgMsgID.E_Close_A_Window,
             DgMsgID.CLOSEBOXANDCALLBACK, DgMsgID.CLOSEUI_UGUI, DgMsgID.CLOSE_COMMONUI,
             DgMsgID.CLOSE_CONTROLLER, DgMsgID.CLOSE_FULLUI, DgMsgID.CLOSE_UI, DgMsgID.CLOSE_UICTRLER,
             DgMsgID.CLOSE_VIEW, DgMsgID.CLOSE_WND_VIEW, DgMsgID.CTRL_CLOSE, DgMsgID.C_UGUICtrlHide,
