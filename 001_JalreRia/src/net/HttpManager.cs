@@ -145,6 +145,8 @@ namespace net
                 RpcNet.Instance.Post(() => done(null));
                 return;
             }
+            // taken here, on the main loop: the answers come back on worker threads at once
+            RpcNet rpc = RpcNet.Instance;
             Task.Run(async () =>
             {
                 string text = null;
@@ -157,7 +159,7 @@ namespace net
                 {
                     text = null;
                 }
-                RpcNet.Instance.Post(() => done(text));
+                rpc.Post(() => done(text));
             });
         }
     }
