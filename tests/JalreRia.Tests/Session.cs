@@ -39,10 +39,12 @@ namespace JalreRia.Tests
             new GameObject("GameStart").AddComponent<GameStart>();
             FrameLoop.RunFrame();
             UGUI_LoginCtrl login = UIManager.Instance().GetLayer().GetUICtrl<UGUI_LoginCtrl>();
-            Until(() => HttpServer.hCurServer != null);
+            if (!Until(() => HttpServer.hCurServer != null))
+                throw new InvalidOperationException("no server list: " + string.Join(" | ", errors));
             Run("type " + Login + "/account local_player", "click " + Login + "/btn_enter");
             UE_ugui_mainCtrl main = UIManager.Instance().GetLayer().GetUICtrl<UE_ugui_mainCtrl>();
-            Until(() => main.viewer != null && main.viewer.IsShow);
+            if (!Until(() => main.viewer != null && main.viewer.IsShow))
+                throw new InvalidOperationException("the login did not reach the main screen: " + string.Join(" | ", errors));
         }
 
         void OnLog(string condition, string stack, LogType type)
@@ -56,11 +58,11 @@ namespace JalreRia.Tests
             foreach (string c in commands) m_player.Run(c);
         }
 
-        /// <summary>Runs frames in real time (the answers come between frames) until done or 10 s.</summary>
+        /// <summary>Runs frames in real time (the answers come between frames) until done or 30 s (a busy machine is slow).</summary>
         public static bool Until(Func<bool> done)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 10000)
+            while (!done() && sw.ElapsedMilliseconds < 30000)
             {
                 FrameLoop.RunFrame();
                 System.Threading.Thread.Sleep(5);
@@ -68,7 +70,7 @@ namespace JalreRia.Tests
             return done();
         }
 
-        /// <summary>The controller of a screen, once its view shows (false after 10 s).</summary>
+        /// <summary>The controller of a screen, once its view shows (false after 30 s).</summary>
         public static bool Shows<T>() where T : UGUIController
         {
             T ctrl = UIManager.Instance().GetLayer().GetUICtrl<T>();
