@@ -15,6 +15,7 @@ namespace JalreRia.Tests
     {
         const string GuildButton = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_guild/button";
         const string Hub = "UILayer/Canvas/immediately/RUP_uguiguildMain/safetyarea";
+        const string Home = "UILayer/Canvas/immediately/RUP_uguiguildHome/safetyarea";
         const string Donate = "UILayer/Canvas/immediately/RUP_uguiguildDonate/safetyarea";
         const string Lobby = "UILayer/Canvas/immediately/RUP_uguiguildLobby/safetyarea/center";
         const string Treasure = "UILayer/Canvas/immediately/RUP_uguiguildTreasure/safetyarea";
@@ -52,6 +53,39 @@ namespace JalreRia.Tests
                 // the hub's way back leaves the guild's scene
                 s.Run("click " + Hub + "/topleft/back");
                 Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The leader's home: the applications list the seed's applicant, the member tab the
+        // members, and a new name typed in the rename window shows on the home.
+        [Fact]
+        public void LeaderSeesApplicantsAndMembersAndRenamesTheGuild()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                s.Run("click " + Home + "/bottomright/guildHomeInv");
+                Assert.True(Session.Shows<UGUI_guildApplyCtrl>());
+                Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
+                s.Run("click UILayer/Canvas/immediately/RUP_uguiguildApply/safetyarea/topleft/back");
+
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                Assert.True(home.m_objUI.transform.Find("safetyarea/center/guildmembers").gameObject.activeSelf);
+                Assert.False(home.m_objUI.transform.Find("safetyarea/center/guildHomeInfo").gameObject.activeSelf);
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+
+                s.Run("click " + Home + "/bottomright/guildScrollView/Viewport/Content/guildNameBtn");
+                Assert.True(Session.Shows<UGUI_guildRenameCtrl>());
+                s.Run("type UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/name Riverside Tigers",
+                    "click UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/Chuangjian");
+                Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1") == "Riverside Tigers"));
                 Assert.Empty(s.errors);
             }
         }
