@@ -90,6 +90,31 @@ namespace JalreRia.Tests
             }
         }
 
+        // Leaving the guild (the home's exit, confirmed) leaves its scene; the button then lists
+        // the guilds.
+        [Fact]
+        public void LeavingTheGuildLeavesItsSceneAndTheButtonListsGuilds()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                s.Run("click " + Home + "/bottomleft/guildHomeExit");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => !GuildMyModelData.bHasGuild));
+                Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
+
+                s.Run("frames 40", "click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
         // Without a guild (the seed's guild info answer taken out) the button asks for the guild
         // list; the user applies to one, then creates his own, which moves him into its scene.
         [Fact]
