@@ -192,6 +192,24 @@ namespace JalreRia.Tests
             Assert.False(condition.CheckCondition(out n));
         }
 
+        // The donation red point: lit while the bag holds more than the donation costs and today's
+        // donations are under the daily limit (Misc 1015).
+        [Fact]
+        public void DonationRedPointNeedsMoreThanTheCostAndDonationsLeft()
+        {
+            ModelLayer.Clear();
+            GuildDonateCondition condition = new GuildDonateCondition(EnDiscussType.Normal);
+            int n;
+            ModelLayer.Instance.bagModelData.UpdateItem(new protocol.Item { guid = 1, item_id = 1, count = 1000 });
+            Assert.False(condition.CheckCondition(out n));
+
+            ModelLayer.Instance.bagModelData.UpdateItem(new protocol.Item { guid = 1, item_id = 1, count = 1001 });
+            Assert.True(condition.CheckCondition(out n));
+
+            ModelLayer.Instance.guildMyModel._MyDiscussedTimes = DataLayer.Instance.miscData._nGuildDayDiscussLimit;
+            Assert.False(condition.CheckCondition(out n));
+        }
+
         // the sign-in's answers are in (the systems opened, the guild or none) before a tap
         static void SignedIn(bool inGuild)
         {
