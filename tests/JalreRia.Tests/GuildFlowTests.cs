@@ -42,6 +42,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Riverside Lions", Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1"));
                 Assert.Equal("0/3", Text(home, "safetyarea/center/guildHomeInfo/xinxi/list_title_shuxing01/guildDonation"));
 
+                // the scene's donation building asks for the donations (the stand-in scene has no buildings to tap)
                 Messenger.Broadcast(DgMsgID.Msg_ActiveDiscussInfo);
                 Assert.True(Session.Shows<UGUI_guildDonateCtrl>());
                 s.Run("click " + Donate + "/bottomright/putongqifu/BTN_putongqifu");
