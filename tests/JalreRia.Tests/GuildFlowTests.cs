@@ -15,8 +15,11 @@ namespace JalreRia.Tests
     {
         const string GuildButton = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_guild/button";
         const string Hub = "UILayer/Canvas/immediately/RUP_uguiguildMain/safetyarea";
+        const string Home = "UILayer/Canvas/immediately/RUP_uguiguildHome/safetyarea";
         const string Donate = "UILayer/Canvas/immediately/RUP_uguiguildDonate/safetyarea";
         const string Lobby = "UILayer/Canvas/immediately/RUP_uguiguildLobby/safetyarea/center";
+        const string Treasure = "UILayer/Canvas/immediately/RUP_uguiguildTreasure/safetyarea";
+        const string Rule = "UILayer/Canvas/immediately/RUP_uguiguildTreasureDistRule/safetyarea/center";
         const string Create = "UILayer/Canvas/immediately/RUP_uguiguildCreate/safetyarea/center";
 
         // The shipped seed holds the player in a guild: the button moves the city to the guild's
@@ -28,6 +31,7 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
+                SignedIn(true);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
                 Assert.Equal(CityGame.GuildSceneID, WorldManager.Instance().m_CityGame.nCurSceneID);
@@ -38,6 +42,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Riverside Lions", Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1"));
                 Assert.Equal("0/3", Text(home, "safetyarea/center/guildHomeInfo/xinxi/list_title_shuxing01/guildDonation"));
 
+                // the scene's donation building asks for the donations (the stand-in scene has no buildings to tap)
                 Messenger.Broadcast(DgMsgID.Msg_ActiveDiscussInfo);
                 Assert.True(Session.Shows<UGUI_guildDonateCtrl>());
                 s.Run("click " + Donate + "/bottomright/putongqifu/BTN_putongqifu");
@@ -53,6 +58,64 @@ namespace JalreRia.Tests
             }
         }
 
+        // The leader's home: the applications list the seed's applicant, the member tab the
+        // members, and a new name typed in the rename window shows on the home.
+        [Fact]
+        public void LeaderSeesApplicantsAndMembersAndRenamesTheGuild()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                s.Run("click " + Home + "/bottomright/guildHomeInv");
+                Assert.True(Session.Shows<UGUI_guildApplyCtrl>());
+                Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
+                s.Run("click UILayer/Canvas/immediately/RUP_uguiguildApply/safetyarea/topleft/back");
+
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                Assert.True(home.m_objUI.transform.Find("safetyarea/center/guildmembers").gameObject.activeSelf);
+                Assert.False(home.m_objUI.transform.Find("safetyarea/center/guildHomeInfo").gameObject.activeSelf);
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+
+                s.Run("click " + Home + "/bottomright/guildScrollView/Viewport/Content/guildNameBtn");
+                Assert.True(Session.Shows<UGUI_guildRenameCtrl>());
+                s.Run("type UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/name Riverside Tigers",
+                    "click UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/Chuangjian");
+                Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1") == "Riverside Tigers"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // Leaving the guild (the home's exit, confirmed) leaves its scene; the button then lists
+        // the guilds.
+        [Fact]
+        public void LeavingTheGuildLeavesItsSceneAndTheButtonListsGuilds()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                s.Run("click " + Home + "/bottomleft/guildHomeExit");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => !GuildMyModelData.bHasGuild));
+                Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
+
+                s.Run("frames 40", "click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
         // Without a guild (the seed's guild info answer taken out) the button asks for the guild
         // list; the user applies to one, then creates his own, which moves him into its scene.
         [Fact]
@@ -63,7 +126,7 @@ namespace JalreRia.Tests
             using (Session s = new Session(seed.ToJson()))
             {
                 s.errors.Clear();
-                Assert.False(GuildMyModelData.bHasGuild);
+                SignedIn(false);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
                 Assert.Equal(2, ModelLayer.Instance.guildListModel.GetAllGuildListData().Count);
@@ -77,6 +140,31 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
                 Assert.True(GuildMyModelData.bHasGuild);
                 Assert.Equal(EnPositionType.GPT_Leader, ModelLayer.Instance.guildMyModel._SelfTitle);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The hub's guild tasks: a task's way there jumps to the guild treasure (the week's boxes
+        // and members); the leader's new distribution rule is saved and the rule window closes.
+        [Fact]
+        public void GuildTaskJumpsToTheTreasureWhoseRuleIsSaved()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng02");
+                Assert.True(Session.Until(() => ModelLayer.Instance.growthGuideModel._guildMission() != null));
+                s.Run("frames 2", "click UILayer/Canvas/immediately/RUP_uguidaily/safetyarea/center/sr1/Viewport/Content/0/list/qianwang");
+                Assert.True(Session.Shows<UGUI_guildTreasureCtrl>());
+                Assert.Equal(3, ModelLayer.Instance.guildMyModel._GuildTreasure.global_info.member_list.Count);
+
+                s.Run("click \"" + Treasure + "/center/huizhang_btn /BTN_xiugaifenpei\"");
+                Assert.True(Session.Shows<UGUI_guildTreasureDistRuleCtrl>());
+                s.Run("click " + Rule + "/guize02/_gouxuan_big02", "click " + Rule + "/BTN_baocun");
+                Assert.True(Session.Until(() => !UGUI_guildTreasureDistRuleCtrl.Instance.viewer.IsShow));
                 Assert.Empty(s.errors);
             }
         }
@@ -103,6 +191,31 @@ namespace JalreRia.Tests
             guild._DetailInfo.nResourceValue = 1000;
             guild.UpdateSkills(new List<protocol.GuildSkillInfo> { new protocol.GuildSkillInfo { id = 601, level = 2 }, new protocol.GuildSkillInfo { id = 602, level = 1 } });
             Assert.False(condition.CheckCondition(out n));
+        }
+
+        // The donation red point: lit while the bag holds more than the donation costs and today's
+        // donations are under the daily limit (Misc 1015).
+        [Fact]
+        public void DonationRedPointNeedsMoreThanTheCostAndDonationsLeft()
+        {
+            ModelLayer.Clear();
+            GuildDonateCondition condition = new GuildDonateCondition(EnDiscussType.Normal);
+            int n;
+            ModelLayer.Instance.bagModelData.UpdateItem(new protocol.Item { guid = 1, item_id = 1, count = 1000 });
+            Assert.False(condition.CheckCondition(out n));
+
+            ModelLayer.Instance.bagModelData.UpdateItem(new protocol.Item { guid = 1, item_id = 1, count = 1001 });
+            Assert.True(condition.CheckCondition(out n));
+
+            ModelLayer.Instance.guildMyModel._MyDiscussedTimes = DataLayer.Instance.miscData._nGuildDayDiscussLimit;
+            Assert.False(condition.CheckCondition(out n));
+        }
+
+        // the sign-in's answers are in (the systems opened, the guild or none) before a tap
+        static void SignedIn(bool inGuild)
+        {
+            Assert.True(Session.Until(() => ModelLayer.Instance.systemOpenModel.IsSystemOpen(ENSystemID.eSystemID_guild)
+                && GuildMyModelData.bHasGuild == inGuild));
         }
 
         static string Text(UIBase view, string path)
