@@ -101,6 +101,73 @@ namespace JalreRia.Tests
             }
         }
 
+        // The tower's challenge (its copy unit on CopyBattleStart) fights in the tower's state, the
+        // win shows the tower victory with the settle answer's rewards, its return goes to the city.
+        [Fact]
+        public void TowerFightReachesTheTowerVictoryAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
+                Assert.True(Session.Until(() => Game != null));
+                Assert.Equal(GameStateType.TowerCopy, WorldManager.Instance().GetGameChildStateID());
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_towerVictoryCtrl>());
+                Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_uguitowervictory/safetyarea/center/tiaozhanchenggong/fanhui", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // A 3v3 challenge (MSG_BATTLE_BEGIN_START) is a team fight: the team head shows, the other
+        // side is the opponent's team of the enter answer, the 3v3 result closes back to the city.
+        [Fact]
+        public void TeamFight3v3AgainstTheAnswersTeamToItsResult()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                sCopyUnit unit = new sCopyUnit { nCopyID = 10101, nLevel = 1, type = GameStateType.Battle_Credit };
+                Global.Messenger.Broadcast<sCopyUnit, int, long>(Global.DgMsgID.MSG_BATTLE_BEGIN_START, unit, 5, 20001);
+                Assert.True(Session.Until(() => Game != null));
+                Assert.True(Session.Shows<UGUIBattleFightHeadTeamCtrl>());
+                Assert.Equal(20001, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().PlayerGuid);
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_Fight3v3ResultCtrl>());
+
+                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3Result/safetyarea/center/jiesuan_di", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // The copy's time (the enter answer's limit, 1 s here) runs out untouched: the tower fight
+        // is lost by time and the tower defeat shows; its return goes to the city.
+        [Fact]
+        public void TimeOutLosesTheTowerFight()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"time_limit\": 90", "\"time_limit\": 1")))
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
+                Assert.True(Session.Shows<UGUI_towerDefeatCtrl>());
+                Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, Game.endType);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_uguitowerdefeat/safetyarea/center/tiaozhanshibai/fanhui", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
         static LSGame StageGame()
         {
             LSBattleSeedData seed = new LSBattleSeedData { copyID = 10101, timeLimitSecond = 2 };

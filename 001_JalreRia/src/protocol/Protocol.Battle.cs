@@ -84,6 +84,21 @@ namespace protocol
         /// <summary>The copy's best time (ms) before this fight, 0 when none.</summary>
         [ProtoMember(21)]
         public int time_best { get; set; }
+
+        /// <summary>A challenge's or trial's score (its damage, time, runs), for its result screen.</summary>
+        [ProtoMember(22)]
+        public ScoreInfo score_info { get; set; }
+
+        /// <summary>The boss war's boss and this fight's rank and damage on it.</summary>
+        [ProtoMember(23)]
+        public WorldBossBossInfo world_boss_info { get; set; }
+
+        [ProtoMember(24)]
+        public WorldBossScoreInfo world_boss_score { get; set; }
+
+        /// <summary>The running hero's state after the fight (its copies' conditions).</summary>
+        [ProtoMember(25)]
+        public RunningHeroInfo running_hero_info { get; set; }
     }
 
     public partial class C2SBattleService : net.Controller.RpcService

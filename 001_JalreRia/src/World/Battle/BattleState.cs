@@ -22,6 +22,10 @@ namespace JalreRia
         public static readonly string[] END_SCREENS =
         {
             "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
+            "UGUI_towerVictoryCtrl", "UGUI_towerDefeatCtrl", "UGUI_dailyChallengesResultCtrl", "UGUI_eleTrialResultCtrl",
+            "UGUI_runningHero_SettlementCtrl", "UGUI_WesternJourneyVictoryCtrl", "UGUI_WesternJourneyDefeatCtrl",
+            "UGUI_guildBattleResultCtrl", "UGUI_BossWar_SettlementCtrl", "UGUI_Fight3v3ResultCtrl",
+            "UGUI_Sport_settlementCtrl", "UGUI_heroesWarResultCtrl",
         };
 
         private readonly List<string> m_shown = new List<string>();
@@ -38,6 +42,8 @@ namespace JalreRia
                 list.Insert(1, "UGUIBattleFightHeadPVPCtrl");
             else
                 list.Insert(1, "UGUIBattleFightHeadCtrl");
+            if (CopyEntryCtrl.IsTeamFight(kind))
+                list.Insert(2, "UGUIBattleFightHeadTeamCtrl");
             return list;
         }
 

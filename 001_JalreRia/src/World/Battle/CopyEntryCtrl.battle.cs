@@ -43,6 +43,9 @@ namespace JalreRia
         private static C2GEnterDynamicBattleResponse s_enter;
         private static bool s_bSettleSent;
         private static C2SBattleGetScoreResponse s_score;
+        /// <summary>the end screen shown (null before), and whether it has been seen showing</summary>
+        private static string s_endCtrl;
+        private static bool s_bEndShown;
         /// <summary>the screens shown when the fight began, shown again after it</summary>
         private static readonly List<UnityEngine.GameObject> s_hiddenScreens = new List<UnityEngine.GameObject>();
 
@@ -70,6 +73,16 @@ namespace JalreRia
             Messenger.AddListener(DgMsgID.OnPKResult_ShowEnd, OnRewardQuit);
             Messenger.RemoveListener(DgMsgID.OnBeginQueMingEffect, OnLoadingDone);
             Messenger.AddListener(DgMsgID.OnBeginQueMingEffect, OnLoadingDone);
+            Listen<sCopyUnit>(DgMsgID.CopyBattleStart, OnTowerEnter);
+            Listen<sCopyUnit>(DgMsgID.CHANGE_SCENE, OnChallengeEnter);
+            Listen<sCopyUnit>(DgMsgID.ENTER_COPY, OnTrialEnter);
+            Listen<sCopyUnit>(DgMsgID.RunningConditionPVMBegin, OnRunningHeroEnter);
+            Listen<sCopyUnit>(DgMsgID.COPY_START, OnBossWarEnter);
+            Listen<sCopyUnit>(DgMsgID.OPEN_BATTLE_READY, OnSportsEnter);
+            Listen<LobbyStartFightParam>(DgMsgID.LobbyStartFight, OnLobbyStartFight);
+            Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
+            Messenger.RemoveListener<sCopyUnit, int, long>(DgMsgID.MSG_BATTLE_BEGIN_START, On3v3Enter);
+            Messenger.AddListener<sCopyUnit, int, long>(DgMsgID.MSG_BATTLE_BEGIN_START, On3v3Enter);
             bEnterBattle = false;
             s_bSettleSent = false;
             s_hiddenScreens.Clear();
@@ -92,6 +105,36 @@ namespace JalreRia
             EnterBattle(BattleKind.RankArena, unit);
         }
 
+        private static void Listen<T>(DgMsgID id, Callback<T> handler)
+        {
+            Messenger.RemoveListener<T>(id, handler);
+            Messenger.AddListener<T>(id, handler);
+        }
+
+        private static void OnTowerEnter(sCopyUnit unit) { EnterBattle(BattleKind.Tower, unit); }
+        private static void OnChallengeEnter(sCopyUnit unit) { EnterBattle(BattleKind.DailyChallenge, unit); }
+        private static void OnTrialEnter(sCopyUnit unit) { EnterBattle(BattleKind.FiveEleTrial, unit); }
+        private static void OnRunningHeroEnter(sCopyUnit unit) { EnterBattle(BattleKind.RunningHero, unit); }
+        private static void OnBossWarEnter(sCopyUnit unit) { EnterBattle(BattleKind.BossWar, unit); }
+        private static void OnSportsEnter(sCopyUnit unit) { EnterBattle(BattleKind.Sports, unit); }
+        private static void On3v3Enter(sCopyUnit unit, int rank, long rival) { EnterBattle(BattleKind.Fight3v3, unit); }
+
+        /// <summary>a lobby room's fight (western journey, the guild battle copy): the copy of its match</summary>
+        private static void OnLobbyStartFight(LobbyStartFightParam param)
+        {
+            sCopyUnit unit = new sCopyUnit { type = GameState.M_Game_Battle_PVE, nLevel = 1 };
+            int matchType;
+            DataLayer.Instance.matchModuleData.GetCopyIDByMatchID(param.matchmaking_id, out unit.nCopyID, out matchType);
+            ModelLayer.Instance.matchModuleModel.m_curMatchmaking_id = param.matchmaking_id;
+            EnterBattle(param.room_type == LobbyRoomType.GUILD_BATTLE_NEW ? BattleKind.GuildCopy : BattleKind.Western, unit);
+        }
+
+        /// <summary>a heroes-war city's fight: the copy the battle answer names</summary>
+        private static void OnHeroesWarEnter(CopyConnect cp)
+        {
+            EnterBattle(BattleKind.HeroesWar, new sCopyUnit { nCopyID = cp.nCopyID, nGroupID = cp.nGroupID, nLevel = 1, type = GameStateType.Battle_Credit });
+        }
+
         private static UILayer Layer
         {
             get { return UIManager.Instance().GetLayer(); }
@@ -102,7 +145,8 @@ namespace JalreRia
         {
             switch (kind)
             {
-                case BattleKind.RankArena: return "UGUI_ugui_pvpRankLoadingCtrl";
+                case BattleKind.RankArena:
+                case BattleKind.Sports: return "UGUI_ugui_pvpRankLoadingCtrl";
             }
             return LOADING_PVE;
         }
@@ -110,7 +154,13 @@ namespace JalreRia
         /// <summary>whether the fight is against another player (it is kept in step through the gate)</summary>
         public static bool IsPvp(BattleKind kind)
         {
-            return kind == BattleKind.RankArena;
+            return kind == BattleKind.RankArena || kind == BattleKind.Sports;
+        }
+
+        /// <summary>whether the fight is of a team against a team (3v3, heroes war: the team head shows)</summary>
+        public static bool IsTeamFight(BattleKind kind)
+        {
+            return kind == BattleKind.Fight3v3 || kind == BattleKind.HeroesWar;
         }
 
         /// <summary>
@@ -127,6 +177,8 @@ namespace JalreRia
             s_enter = null;
             s_score = null;
             s_bSettleSent = false;
+            s_endCtrl = null;
+            s_bEndShown = false;
             if (bIsNeedReqBattleAddr)
             {
                 RpcConnection main = RpcNet.Instance.GetServer(ServerType.PST_SLBS) ?? RpcNet.Instance.GetServer(ServerType.Game);
@@ -279,7 +331,7 @@ namespace JalreRia
         private static void StartFight()
         {
             LSBattleSeedData seed = MakeSeed(s_unit, s_enter);
-            LSGame game = MakeGame(seed, IsPvp(s_kind));
+            LSGame game = MakeGame(seed, IsPvp(s_kind) || IsTeamFight(s_kind));
             HideScreens();
             WorldManager.Instance().StartBattle(game, GetState(s_unit));
             bEnterBattle = false;
@@ -311,6 +363,15 @@ namespace JalreRia
         {
             if (game.gameResult != LSGame.GameOverResult.NULL && !s_bSettleSent)
                 Settle(game);
+            if (s_endCtrl != null)
+            {
+                sUIUseInfo info;
+                bool bShows = Layer.GetUISystem().m_dictAllUICtrl.TryGetValue(s_endCtrl, out info) && info.uiCtrl.viewer != null && info.uiCtrl.viewer.IsShow;
+                if (bShows)
+                    s_bEndShown = true;
+                else if (s_bEndShown)
+                    game.GameDelegate.OnBtnRewardUIQuitGame();
+            }
             if (game.GameDelegate.bQuit)
                 BackToCity();
         }
@@ -369,12 +430,47 @@ namespace JalreRia
             {
                 case BattleKind.RankArena:
                     ModelLayer.Instance.pkModuleModel.SetPKScoreInfo(score.pk_score);
-                    Layer.Show("UGUI_ugui_pvpRankSettlementCtrl", score);
+                    ShowEnd("UGUI_ugui_pvpRankSettlementCtrl", score);
+                    break;
+                case BattleKind.Tower:
+                    ShowEnd(bWin ? "UGUI_towerVictoryCtrl" : "UGUI_towerDefeatCtrl", new object[] { game.gameResult, score.prize_show_item });
+                    break;
+                case BattleKind.DailyChallenge:
+                    ShowEnd("UGUI_dailyChallengesResultCtrl", new object[] { game.seedType, game.gameResult, score.prize_show_item, score.score_info });
+                    break;
+                case BattleKind.FiveEleTrial:
+                    ShowEnd("UGUI_eleTrialResultCtrl", new object[] { game.gameResult, s_unit.trialId, score.prize_show_item, score.score_info });
+                    break;
+                case BattleKind.RunningHero:
+                    ModelLayer.Instance.runningHeroModel.UpdateSettlementData(score.running_hero_info);
+                    ShowEnd("UGUI_runningHero_SettlementCtrl", new object[] { game.gameResult, ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo, req.copy_id });
+                    break;
+                case BattleKind.Western:
+                    if (bWin)
+                        ShowEnd("UGUI_WesternJourneyVictoryCtrl", score.prize_show_item);
+                    else
+                        ShowEnd("UGUI_WesternJourneyDefeatCtrl", null);
+                    break;
+                case BattleKind.GuildCopy:
+                    ShowEnd("UGUI_guildBattleResultCtrl", score);
+                    break;
+                case BattleKind.BossWar:
+                    ShowEnd("UGUI_BossWar_SettlementCtrl", new object[] { score.world_boss_info, score.world_boss_score });
+                    break;
+                case BattleKind.Fight3v3:
+                    ShowEnd("UGUI_Fight3v3ResultCtrl", new object[] { score });
+                    break;
+                case BattleKind.Sports:
+                    // the sports result's asset key is the rank result's (registered first): the settlement shows
+                    ShowEnd("UGUI_Sport_settlementCtrl", score);
+                    break;
+                case BattleKind.HeroesWar:
+                    ShowEnd("UGUI_heroesWarResultCtrl", new object[] { 0, score });
                     break;
                 default:
                     if (!bWin)
                     {
-                        Layer.Show("UGUI_Battle_EndCtrl");
+                        ShowEnd("UGUI_Battle_EndCtrl", null);
                         break;
                     }
                     BattleScoreData data = new BattleScoreData();
@@ -385,8 +481,16 @@ namespace JalreRia
                     data.time_best = score.time_best > 0 ? score.time_best : req.time;
                     data.prize_show_item.AddRange(score.prize_show_item);
                     UGUI_PvmWinCtrl.ShowWin(data);
+                    s_endCtrl = "UGUI_PvmWinCtrl";
                     break;
             }
+        }
+
+        /// <summary>the kind's end screen shows; once it is closed the fight is left</summary>
+        private static void ShowEnd(string key, object arg)
+        {
+            s_endCtrl = key;
+            Layer.Show(key, arg);
         }
 
         /// <summary>the fight is left: the end and HUD screens close, the city and the screens the player came from show again</summary>
