@@ -48,6 +48,7 @@ namespace JalreRia.Tests
                 Assert.Equal(GameStateType.PVM, WorldManager.Instance().GetGameChildStateID());
                 Assert.True(Session.Shows<UGUIBattleFightHeadCtrl>());
                 Assert.True(Session.Shows<UINewBattleSkillControl>());
+                Assert.True(Session.Shows<UICopyNameDisplayCtrl>());
                 Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
 
@@ -109,6 +110,7 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
                 Assert.True(Session.Until(() => Game != null));
@@ -132,6 +134,7 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 sCopyUnit unit = new sCopyUnit { nCopyID = 10101, nLevel = 1, type = GameStateType.Battle_Credit };
                 Global.Messenger.Broadcast<sCopyUnit, int, long>(Global.DgMsgID.MSG_BATTLE_BEGIN_START, unit, 5, 20001);
                 Assert.True(Session.Until(() => Game != null));
@@ -155,7 +158,9 @@ namespace JalreRia.Tests
             string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
             using (Session s = new Session(seed.Replace("\"time_limit\": 90", "\"time_limit\": 1")))
             {
+                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
                 Assert.True(Session.Shows<UGUI_towerDefeatCtrl>());

@@ -61,6 +61,10 @@ namespace JalreRia
                 else
                     layer.Show(key);
             }
+            // the fight enters its copy's first room (the copy-name banner takes it)
+            Tableload.StrucCTblCopy copy = game != null ? tablemgr.Instance.g_oTblCopy.Get(game.BattleSeedData.copyID) : null;
+            if (copy != null)
+                Global.Messenger.Broadcast<object, object, DgMsgID>(DgMsgID.ENTER_STAGE, copy.m_nFirstRoom, copy.m_nCopyID, DgMsgID.ENTER_STAGE);
         }
 
         public override void Exit()

@@ -55,7 +55,8 @@ namespace DG.Tweening
             Complete();
         }
 
-        // to the end value, with onComplete; a completed tween is killed (DOTween's autoKill)
+        // to the end value, with onComplete; a completed tween is killed (DOTween's autoKill) before its
+        // callback runs, so a callback that completes it again finds it done
         public void Complete()
         {
             if (!active) return;
@@ -64,8 +65,8 @@ namespace DG.Tweening
             Render();
             if (!active) return;
             isPlaying = false;
-            onComplete?.Invoke();
             Kill();
+            onComplete?.Invoke();
         }
 
         public void Kill(bool complete = false)
