@@ -294,7 +294,7 @@ namespace JalreRia
             // instead.
             if (openModel.IsSystemOpen((int)ENSystemID.ENSystem_109))
             {
-                Global.Messenger.Broadcast(DgMsgID.SYSTEM_SETTING_SHOW, true);
+                Global.Messenger.Broadcast(DgMsgID.MSG_SHOW_BATTLE_DIALOG_WINDOW_UI, true);
                if (WorldManager.Instance().CurLSGame != null)
                {
                     // 记录副本功能

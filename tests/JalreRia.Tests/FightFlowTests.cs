@@ -173,6 +173,32 @@ namespace JalreRia.Tests
             }
         }
 
+        // The HUD's settings button opens the battle settings, which pause the fight; leaving from
+        // them loses it and goes back to the city.
+        [Fact]
+        public void SettingsPauseTheFightAndItsLeaveLosesIt()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
+                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
+                Assert.True(Session.Until(() => Game != null));
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
+                UIController panel = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUI_BattleSettingPanelCtrl");
+                Assert.True(Session.Until(() => panel.viewer != null && panel.viewer.IsShow));
+                int frame = Game.GameModel.CurFrameIndex;
+                s.Run("frames 10");
+                Assert.Equal(frame, Game.GameModel.CurFrameIndex);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
         static LSGame StageGame()
         {
             LSBattleSeedData seed = new LSBattleSeedData { copyID = 10101, timeLimitSecond = 2 };

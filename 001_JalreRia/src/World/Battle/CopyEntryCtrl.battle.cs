@@ -81,6 +81,8 @@ namespace JalreRia
             Listen<sCopyUnit>(DgMsgID.OPEN_BATTLE_READY, OnSportsEnter);
             Listen<LobbyStartFightParam>(DgMsgID.LobbyStartFight, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
+            Messenger.RemoveListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
+            Messenger.AddListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
             Messenger.RemoveListener<sCopyUnit, int, long>(DgMsgID.MSG_BATTLE_BEGIN_START, On3v3Enter);
             Messenger.AddListener<sCopyUnit, int, long>(DgMsgID.MSG_BATTLE_BEGIN_START, On3v3Enter);
             bEnterBattle = false;
@@ -118,6 +120,15 @@ namespace JalreRia
         private static void OnBossWarEnter(sCopyUnit unit) { EnterBattle(BattleKind.BossWar, unit); }
         private static void OnSportsEnter(sCopyUnit unit) { EnterBattle(BattleKind.Sports, unit); }
         private static void On3v3Enter(sCopyUnit unit, int rank, long rival) { EnterBattle(BattleKind.Fight3v3, unit); }
+
+        /// <summary>the battle settings pause the fight and resume it</summary>
+        private static void OnPause(bool bPause, bool bFromServer)
+        {
+            if (bPause)
+                WorldManager.Instance().PauseGame();
+            else
+                WorldManager.Instance().ResumeGame();
+        }
 
         /// <summary>a lobby room's fight (western journey, the guild battle copy): the copy of its match</summary>
         private static void OnLobbyStartFight(LobbyStartFightParam param)
