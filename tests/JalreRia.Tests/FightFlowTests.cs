@@ -110,7 +110,6 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
                 Assert.True(Session.Until(() => Game != null));
@@ -134,7 +133,6 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 sCopyUnit unit = new sCopyUnit { nCopyID = 10101, nLevel = 1, type = GameStateType.Battle_Credit };
                 Global.Messenger.Broadcast<sCopyUnit, int, long>(Global.DgMsgID.MSG_BATTLE_BEGIN_START, unit, 5, 20001);
                 Assert.True(Session.Until(() => Game != null));
@@ -158,9 +156,7 @@ namespace JalreRia.Tests
             string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
             using (Session s = new Session(seed.Replace("\"time_limit\": 90", "\"time_limit\": 1")))
             {
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
                 Assert.True(Session.Shows<UGUI_towerDefeatCtrl>());
@@ -181,7 +177,6 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
                 ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
                 Assert.True(Session.Until(() => Game != null));
@@ -256,10 +251,11 @@ namespace JalreRia.Tests
             Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
         }
 
-        // The login's platform-settings request (no platform host here) logs its own error, apart from the fight.
+        // The login's platform-settings request (no platform host here) logs its own error, and so
+        // does its notice request (the stand-in's HTTP side answers no notice XML), apart from the fight.
         static void AssertNoErrors(Session s)
         {
-            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting"));
+            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("Data at the root level"));
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }

@@ -190,6 +190,10 @@ namespace JalreRia
             s_bSettleSent = false;
             s_endCtrl = null;
             s_bEndShown = false;
+            // the copy fought is the current copy's group (its banner and settings read it)
+            Tableload.StrucCTblCopy copy = tablemgr.Instance.g_oTblCopy.Get(unit.nCopyID);
+            if (copy != null)
+                ModelLayer.Instance.pvmModel.m_curGroupId = copy.m_nGroupID;
             if (bIsNeedReqBattleAddr)
             {
                 RpcConnection main = RpcNet.Instance.GetServer(ServerType.PST_SLBS) ?? RpcNet.Instance.GetServer(ServerType.Game);
