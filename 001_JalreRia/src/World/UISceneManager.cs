@@ -237,7 +237,7 @@ namespace JalreRia
                 onLoaded(sceneId, type);
         }
 
-        /// <summary>shows the scene now, with its units, and calls allOKCallBack</summary>
+        /// <summary>shows the scene now, with its units; allOKCallBack comes once they have loaded (the next frame)</summary>
         public void ShowUISceneImmediate(UISceneShowParam param)
         {
             if (param == null)
@@ -256,8 +256,15 @@ namespace JalreRia
             scene.IsShowPost = param.isShowPost;
             scene.SetEntities(param.entityInfos);
             scene.Show();
+            // the units' models load over a frame: the screen's "all loaded" call comes after it,
+            // once the screen has set up its camera
             if (param.allOKCallBack != null)
-                param.allOKCallBack();
+            {
+                UISceneLoading loading = scene.Root.GetComponent<UISceneLoading>();
+                if (loading == null)
+                    loading = scene.Root.AddComponent<UISceneLoading>();
+                loading.onLoaded = param.allOKCallBack;
+            }
         }
 
         /// <summary>the units of the current scene change (their places swapped)</summary>
@@ -297,6 +304,20 @@ namespace JalreRia
                 scene.Destroy();
                 m_scenes.Remove(key);
             }
+        }
+    }
+
+    /// <summary>Calls a scene's "all loaded" callback on the frame after its models were set.</summary>
+    public partial class UISceneLoading : MonoBehaviour
+    {
+        public System.Action onLoaded;
+
+        void Update()
+        {
+            System.Action done = onLoaded;
+            onLoaded = null;
+            if (done != null)
+                done();
         }
     }
 }
