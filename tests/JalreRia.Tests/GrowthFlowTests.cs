@@ -45,5 +45,32 @@ namespace JalreRia.Tests
                 AssertNoErrors(s);
             }
         }
+        const string Role = "UILayer/Canvas/immediately/RUP_uguirole/safetyarea/right";
+
+        // The role screen shows the seed's hero at one star; its star page's upgrade sends the
+        // request, the answer's hero (two stars) goes to the hero model, and the page shows the
+        // second star's gains as the current ones, the third's as the next.
+        [Fact]
+        public void HeroStarUpShowsTheNextStar()
+        {
+            using (Session s = new Session())
+            {
+                // the role controller is internal to the game: its ShowRoleMain (scene 7 preloaded, then the screen)
+                UIController role = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUI_RoleMainCtrl");
+                role.GetType().GetMethod("ShowRoleMain").Invoke(role, null);
+                Assert.True(Session.Until(() => role.viewer != null && role.viewer.IsShow));
+                Assert.Equal("Wandering Monk", Text(Role + "/role_common/jiaoseXinxi/jiaose"));
+                s.Run("click " + Role + "/role_common/peiyan", "frames 3", "click " + Role + "/sub/YX_qieye/upStarView/shengxing", "frames 3");
+                string attrs = Role + "/sub/RoleUpStarView/content/shengji/shuxing";
+                Assert.Equal("Attack +10", Text(attrs + "/dangqian/attack"));
+
+                s.Run("click " + Role + "/sub/RoleUpStarView/content/shengji/consumeRoot/shengxin");
+                Assert.True(Session.Until(() => ModelLayer.Instance.heroModel.GetAttrValueInt(101, (int)GameData.AttrID.STAR) == 2));
+                s.Run("frames 3");
+                Assert.Equal("Attack +20", Text(attrs + "/dangqian/attack"));
+                Assert.Equal("Attack +30", Text(attrs + "/xiajieduan/nextattack"));
+                AssertNoErrors(s);
+            }
+        }
     }
 }

@@ -13,6 +13,9 @@ namespace GameModel
             ModelLayer.Listen<List<BuddyInfo>>(DgMsgID.ResBuddyList, OnBuddyList);
             ModelLayer.Listen<BuddyInfo>(DgMsgID.BuddyInfo, UpdateData);
             ModelLayer.Listen<BuddyInfo>(DgMsgID._MsgOnReqBuddyInfo, UpdateData);
+            // the role screens and the hero info hand on the buddy answers' lists
+            ModelLayer.Listen<List<BuddyInfo>>(DgMsgID.BuddyInfo, UpdateData);
+            ModelLayer.Listen<List<BuddyInfo>>(DgMsgID._MsgOnReqBuddyInfo, UpdateData);
         }
 
         private void OnBuddyList(List<BuddyInfo> list)
