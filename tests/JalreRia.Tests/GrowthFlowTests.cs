@@ -47,9 +47,9 @@ namespace JalreRia.Tests
         }
         const string Role = "UILayer/Canvas/immediately/RUP_uguirole/safetyarea/right";
 
-        // The role screen shows the seed's hero at one star; its star page's upgrade sends the
-        // request, the answer's hero (two stars) goes to the hero model, and the page shows the
-        // second star's gains as the current ones, the third's as the next.
+        // The role screen shows the seed's hero at two stars; its star page's upgrade sends the
+        // request, the answer's hero (three stars) goes to the hero model, and the page shows the
+        // third star's gains as the current ones, the fourth's as the next.
         [Fact]
         public void HeroStarUpShowsTheNextStar()
         {
@@ -62,13 +62,13 @@ namespace JalreRia.Tests
                 Assert.Equal("Wandering Monk", Text(Role + "/role_common/jiaoseXinxi/jiaose"));
                 s.Run("click " + Role + "/role_common/peiyan", "frames 3", "click " + Role + "/sub/YX_qieye/upStarView/shengxing", "frames 3");
                 string attrs = Role + "/sub/RoleUpStarView/content/shengji/shuxing";
-                Assert.Equal("Attack +10", Text(attrs + "/dangqian/attack"));
+                Assert.Equal("Attack +20", Text(attrs + "/dangqian/attack"));
 
                 s.Run("click " + Role + "/sub/RoleUpStarView/content/shengji/consumeRoot/shengxin");
-                Assert.True(Session.Until(() => ModelLayer.Instance.heroModel.GetAttrValueInt(101, (int)GameData.AttrID.STAR) == 2));
+                Assert.True(Session.Until(() => ModelLayer.Instance.heroModel.GetAttrValueInt(101, (int)GameData.AttrID.STAR) == 3));
                 s.Run("frames 3");
-                Assert.Equal("Attack +20", Text(attrs + "/dangqian/attack"));
-                Assert.Equal("Attack +30", Text(attrs + "/xiajieduan/nextattack"));
+                Assert.Equal("Attack +30", Text(attrs + "/dangqian/attack"));
+                Assert.Equal("Attack +40", Text(attrs + "/xiajieduan/nextattack"));
                 AssertNoErrors(s);
             }
         }
