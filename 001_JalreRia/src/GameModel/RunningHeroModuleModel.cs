@@ -7,7 +7,7 @@ namespace GameModel
 {
     /// <summary>
     /// The expedition (running hero) state: the server's info (copies, difficulty, perfect areas,
-    /// resets) broadcast as RefreshrunningHeroInfo, the chosen buddies (RefreshrunningHeroBuddyInfo),
+    /// resets) broadcast as RefreshrunningHeroInfo (and after a chest claim), the chosen buddies (RefreshrunningHeroBuddyInfo),
     /// and the areas opened since the map last showed them.
     /// </summary>
     public partial class RunningHeroModuleModel
@@ -21,6 +21,8 @@ namespace GameModel
         {
             ModelLayer.Listen<RunningHeroInfo>(DgMsgID.RefreshrunningHeroInfo, UpdateRunningHeroInfo);
             ModelLayer.Listen<RunningHeroInfo>(DgMsgID.MRARunningUpdateState, UpdateRunningHeroInfo);
+            // a claimed chest's answer, handed on by the map
+            ModelLayer.Listen<RunningHeroInfo>(DgMsgID.RUNNINGHERO_COPY_REFRESH, UpdateRunningHeroInfo);
             ModelLayer.Listen<List<RunningHeroBuddyInfo>>(DgMsgID.RefreshrunningHeroBuddyInfo, UpdateBuddyInfo);
         }
 

@@ -61,7 +61,7 @@ namespace JalreRia
             DgMsgID.SYSTEM_OPEN_PANEL, DgMsgID.Show, DgMsgID.ShowDialog, DgMsgID.ShowLevelName,
             DgMsgID.ShowMessageTips, DgMsgID.ShowPrompt, DgMsgID.ShowProntTip, DgMsgID.ShowTips,
             DgMsgID.ShowTipsNotify, DgMsgID.ShowTipsUI, DgMsgID.ShowUIByString, DgMsgID.ShowUIEvent,
-            DgMsgID.ShowUIWithParam, DgMsgID.ShowUI_BySwitchUIPath, DgMsgID.ShowUI_Ctrl, DgMsgID.ShowWnd,
+            DgMsgID.ShowUIAndHideOther, DgMsgID.ShowUIWithParam, DgMsgID.ShowUI_BySwitchUIPath, DgMsgID.ShowUI_Ctrl, DgMsgID.ShowWnd,
             DgMsgID.ShowWndWithArg, DgMsgID.Show_BasePrompt, DgMsgID.Show_UI, DgMsgID.SwitchUI,
             DgMsgID.SwitchUIOther, DgMsgID.TDM_OPEN_COMMON_TIPSDIALOG_JAVA, DgMsgID.TIP,
             DgMsgID.TO_CONTROLER, DgMsgID.TSports_TechDesc_TipsCtrl, DgMsgID.UDebugCommand,

@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using GameData;
+using GameModel;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    /// <summary>
+    /// The PvE screens as a user reaches them from the main screen (the seed's copy progress, the
+    /// tower floor, the running hero's map), and the rules they rest on.
+    /// </summary>
+    [Collection("Frame")]
+    public class PveFlowTests
+    {
+        const string Canvas = "UILayer/Canvas/immediately/";
+        const string Hub = Canvas + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/";
+
+        // The adventure button asks for the copy progress and opens the chapters at the seed's
+        // chapter; entering shows its stages with the stars won, and the first stage's tap its
+        // info: the copy's star rules, its rewards and the battles left today (seed: 1 of 3 fought).
+        [Fact]
+        public void AdventureGoesThroughChaptersAndStagesToTheStageInfo()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/btn_adventure/button");
+                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
+                Assert.Equal(101, ModelLayer.Instance.pvmModel.m_curGroupId);
+
+                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                Assert.True(Session.Shows<UGUI_StagesCtrl>());
+                UGUI_Stages stages = (UGUI_Stages)UGUI_StagesCtrl.Instance.viewer;
+                Assert.Equal("3", stages.txt_totalshuliang_h40.text);
+
+                s.Run("click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0");
+                Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
+                UGUI_StageInfo info = (UGUI_StageInfo)UGUI_StageInfoCtrl.Instance.viewer;
+                Assert.Equal(10101, ModelLayer.Instance.pvmModel.m_curCopyId);
+                Assert.Equal("Attempts 2/3", info.txt_cishu_h28.text);
+                Assert.Equal("Time: clear within 2:00", info.txt_shuoming_h30_3.text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The challenge button opens the hub; the tower's entrance asks for the tower and shows the
+        // floor after the one the seed says was passed.
+        [Fact]
+        public void ChallengeHubOpensTheTowerAtTheNextFloor()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
+
+                s.Run("click " + Hub + "1004/rukou01");
+                Assert.True(Session.Shows<UGUI_towerCtrl>());
+                Assert.True(Session.Until(() => DataLayer.Instance.townerData.finishedStorey == 1));
+                s.Run("frames 3");
+                Assert.Equal("Floor 2", ((UGUI_towerView)UGUI_towerCtrl.Instance.viewer).txt_cenji_s55.text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The running hero's entrance asks for its info; a chest of a finished area not yet claimed
+        // sends the claim, and the answer's info marks it claimed.
+        [Fact]
+        public void RunningHeroMapClaimsAFinishedAreasChest()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
+                s.Run("click " + Hub + "407/rukou01");
+                Assert.True(Session.Shows<UGUI_runningHero_MainCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.IsInitServerData()));
+                Assert.False(ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.copy_list[1].reward_received);
+
+                s.Run("click " + Canvas + "RUP_runningHeroMain/safetyarea/center/ditu_nandu_item/baoxiang/posNode02/baoxiang");
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.copy_list[1].reward_received));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The chapter screen lists the story chapters only, in id order, not the groups of the
+        // other copy kinds (guild, team challenge, peak) that share the CopyGroup table.
+        [Fact]
+        public void ChapterListHoldsTheStoryChaptersOnly()
+        {
+            List<TblGroupData> chapters = DataLayer.Instance.pvmData.GetCopyList();
+            Assert.Equal(new[] { 101, 102 }, chapters.ConvertAll(g => g.groupId).ToArray());
+            Assert.Contains(1501, DataLayer.Instance.pvmData.m_tblGuildGroup.ConvertAll(g => g.groupId));
+        }
+
+        // The copy progress keeps the two levels apart: the server's level 0 is the normal one the
+        // stages screen starts at, its level 1 the hard one.
+        [Fact]
+        public void CopyProgressKeepsNormalAndHardApart()
+        {
+            protocol.CopyItemInfo item = new protocol.CopyItemInfo { copyid = 10101 };
+            item.levels.Add(new protocol.CopyLevelInfo { copylevel = 0, star = 3, times = 1 });
+            item.levels.Add(new protocol.CopyLevelInfo { copylevel = 1, star = 1, times = 0 });
+            CopyData data = CopyData.FromInfo(101, item);
+            Assert.Equal(3, data.GetLevelInfo((NewCopyLevel)0).Value.star);
+            Assert.Equal(3, data.GetLevelInfo(NewCopyLevel.Story).Value.star);
+            Assert.Equal(1, data.GetLevelInfo(NewCopyLevel.Boss).Value.star);
+        }
+    }
+}
