@@ -27,7 +27,7 @@ namespace JalreRia
             DgMsgID.DG_OPEN_VIEW_NOTIFY, DgMsgID.DG_SHOWMSG, DgMsgID.DG_SHOW_SERVER_ERR_MSG,
             DgMsgID.DG_SHOW_TIPS_DIALOG, DgMsgID.DG_ShowClientTip, DgMsgID.DIALOG, DgMsgID.DIALOG_SHOW_UI,
             DgMsgID.DM_ID_COM_BATTLE_VIDEO_OPEN, DgMsgID.DM_ID_LOBBY_ERRORCODE_OTHERCMD,
-            DgMsgID.DgMsgID_LockResId_Show, DgMsgID.DgMsgID_OpenUGUI, DgMsgID.DgMsgID_OpenUGUIWithParam, DgMsgID.DgMsgID_Open_Dialog,
+            DgMsgID.DgMsgID_LockResId_Show, DgMsgID.DialogRefresh, DgMsgID.DgMsgID_OpenUGUI, DgMsgID.DgMsgID_OpenUGUIWithParam, DgMsgID.DgMsgID_Open_Dialog,
             DgMsgID.DgMsgID_Open_Panel, DgMsgID.DgMsgID_Open_Panel_Param, DgMsgID.DgMsgID_PromptMessage,
             DgMsgID.DgMsgID_ShowDialog, DgMsgID.DgMsgID_UIModuleOpen, DgMsgID.DgMsgID_showprompttips,
             DgMsgID.DgMsg_PreFocus, DgMsgID.DgUI_Show, DgMsgID.DgUI_ShowNew, DgMsgID.DgUI_ShowWithArg,
