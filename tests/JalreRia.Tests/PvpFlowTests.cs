@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using GameData;
+using GameModel;
+using protocol;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // PvP as a user reaches it: the main screen's PvP button, the arena hub (with the invitation
+    // the server pushes there), the 3v3 arena with the seed's opponents, the ranking from the
+    // sports; then the rules the invitation and the match found rest on.
+    [Collection("Frame")]
+    public class PvpFlowTests
+    {
+        const string PvpButton = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_pvp/button";
+        const string Hub = "UILayer/Canvas/immediately/RUP_uguipvpRankEnterView/safetyarea/center/rukou/ScrollView/Viewport/Content";
+        const string SportRanking = "UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/topright/paiming";
+
+        static List<string> Texts(UGUIBase view)
+        {
+            List<string> r = new List<string>();
+            foreach (UEGUI.UETMPText t in view.m_objUI.GetComponentsInChildren<UEGUI.UETMPText>(true))
+                r.Add(t.text);
+            foreach (UnityEngine.UI.Text t in view.m_objUI.GetComponentsInChildren<UnityEngine.UI.Text>(true))
+                r.Add(t.text);
+            return r;
+        }
+
+        // The PvP button opens the hub; the server's invitation push shows its pop; the 3v3 entry
+        // shows the seed's offline opponents and the player's rank; the sports' ranking button
+        // shows the seed's ranking with its first three.
+        [Fact]
+        public void ArenaShowsTheSeedsOpponentsAndTheRankingItsEntries()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
+                s.Run("click " + PvpButton);
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankEnterCtrl>());
+                Assert.True(Session.Shows<UGUI_InvitationPopCtrl>());
+                UGUIBase pop = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_InvitationPopCtrl>().viewer;
+                Assert.Contains("Swiftwind", Texts(pop));
+
+                s.Run("click " + Hub + "/item1/btn");
+                Assert.True(Session.Shows<UGUI_Fight3v3mainCtrl>());
+                UGUIBase arena = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3mainCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(arena).Contains("Moonblade")));
+                Assert.Contains("Ironfist", Texts(arena));
+                Assert.Contains("12", Texts(arena));
+
+                s.Run("click " + Hub + "/item2/btn");
+                Assert.True(Session.Shows<UGUI_Sport_mainCtrl>());
+                s.Run("click " + SportRanking);
+                Assert.True(Session.Shows<UGUI_RankingOverviewCtrl>());
+                UGUIBase ranking = (UGUIBase)UGUI_RankingOverviewCtrl.Instance.viewer;
+                Assert.True(Session.Until(() => Texts(ranking).Contains("Ironfist")));
+                Assert.Contains("Swiftwind", Texts(ranking));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        static S2CLobbyInviteNtf Invite(long user, long room, int copy)
+        {
+            return new S2CLobbyInviteNtf { inviter_user_id = user, nickname = "Mei", level = 9, fight_score = 900, head_icon = 101, matchmaking_id = 7, room_id = room, copy_id = copy };
+        }
+
+        // An invitation takes its copy from the copy tables; the same inviter's room again
+        // replaces the first, and the newest is last (the pop shows the last).
+        [Fact]
+        public void AnInvitationTakesItsCopyAndTheSameRoomReplacesTheOld()
+        {
+            FriendModuleData friends = new FriendModuleData();
+            friends.AddInvite(Invite(8, 100, 10101));
+            friends.AddInvite(Invite(9, 200, 99999));
+            friends.AddInvite(Invite(8, 100, 10101));
+
+            Assert.Equal(2, friends._listAllInvite.Count);
+            InviterInfo last = friends._listAllInvite[1];
+            Assert.Equal(8, last.userID);
+            Assert.Equal(7, last.matchmakingID);
+            Assert.Equal("key_copy_10101_name", last.copyInfo.strCopyName);
+            // a copy the tables don't hold keeps its id only
+            Assert.Equal(99999, friends._listAllInvite[0].copyInfo.nCopyID);
+            Assert.Equal("", friends._listAllInvite[0].copyInfo.strCopyName);
+        }
+
+        static MatchedPlayer Player(long user, string name, bool robot, int heroes)
+        {
+            MatchedPlayer p = new MatchedPlayer { member = new LobbyRoomMember { user_id = user, nickname = name, main_hero = 101, left_hero = 10102, right_hero = 10103 }, is_robot = robot };
+            p.profile = new PlayerProfile { user_id = user };
+            p.profile.profile_items.Add(new ProfileItem { ID = (int)PlayerAttrID.NAME, str_value = name });
+            for (int i = 0; i < heroes; i++)
+                p.buddies.Add(new BuddyInfo { template_id = 101, guid = user * 10 + i });
+            return p;
+        }
+
+        // The match found keeps its players in the server's order with their heroes; each other
+        // player is met with his profile, heroes and robot flag, the player himself is not.
+        [Fact]
+        public void TheMatchFoundKeepsItsPlayersAndMeetsEachOther()
+        {
+            ModelLayer.Clear();
+            ModelLayer.Instance.playerModel.UpdateProfile(new PlayerProfile { user_id = 10001, profile_items = { new ProfileItem { ID = (int)PlayerAttrID.PA_UserID, int_value = 10001 } } });
+            S2CMatchmakingMatchedNtf ntf = new S2CMatchmakingMatchedNtf { matchmaking_id = 501 };
+            ntf.players.Add(Player(20001, "Rival", true, 2));
+            ntf.players.Add(Player(10001, "Player", false, 3));
+            ModelLayer.Instance.matchModuleModel.OnMatched(ntf);
+
+            MatchModuleModel match = ModelLayer.Instance.matchModuleModel;
+            Assert.Equal(501, match.m_curMatchmaking_id);
+            Assert.Equal(new long[] { 20001, 10001 }, match.m_PkMatchMember.ConvertAll(m => m.user_id).ToArray());
+            Assert.Equal(10102, match.m_PkMatchMember[0].left_heroTpl);
+            PlayerCommonInfo rival = ModelLayer.Instance.playerOtherListData.GetPlayerCommonInfo(20001);
+            Assert.True(rival.bIsRobot);
+            Assert.Equal("Rival", rival.playerData.GetPlayerAttrString(PlayerAttrID.NAME));
+            Assert.Equal(2, rival.attrData.m_dictHeroAttr.Count);
+            Assert.Null(ModelLayer.Instance.playerOtherListData.GetPlayerCommonInfo(10001));
+            ModelLayer.Clear();
+        }
+    }
+}
