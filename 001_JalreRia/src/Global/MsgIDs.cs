@@ -126,8 +126,9 @@ namespace Global
     /// </summary>
     public enum HeroesWarMessageID
     {
-        HEROES_WAR_SHOW_CITY_INFO = 0x1A000001,
-        UPDATE_CITIES_BATTLE_TIMES,
+        /// <summary>A city of the cities screen is tapped: the city screen opens it (its id the argument).</summary>
+        HEROES_WAR_SHOW_CITY_INFO = (int)DgMsgID.C_HeroesWarCity_Open,
+        UPDATE_CITIES_BATTLE_TIMES = 0x1A000002,
     }
 
     /// <summary>
