@@ -45,10 +45,16 @@ namespace GameModel
             return m_dicCollect.TryGetValue(groupId, out collect) ? collect : null;
         }
 
-        /// <summary>the group's node in the red point tree</summary>
+        /// <summary>the group's node in the red point tree: one of the tree's activity roots</summary>
         public string getGroupName(ActivityGroupType groupId)
         {
-            return string.Format("activity_group_{0}", (int)groupId);
+            switch (groupId)
+            {
+                case ActivityGroupType.ActivityGroupType_welfare: return "Activity_OpenSever";
+                case ActivityGroupType.ActivityGroupType_exchange: return "Activity_NewPlayer";
+                case ActivityGroupType.eAGT_FoundationCampaign: return "Activity_FunDevelop";
+                default: return "Activity_Normal";
+            }
         }
 
         /// <summary>how many running campaigns of a group have something to claim</summary>

@@ -13,7 +13,7 @@ namespace JalreRia
         private static readonly Enum[] s_arrShowMsg =
         {
             BgCommonMessageID.UGUICTRL_PROMPT_TIP, BgCommonMessageID.UGUICTRL_SHOW, DgMsgID.ADD_CONTROLLER,
-            DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window,
+            DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_UPDATECTRL,
             DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.BAZAR_BULING,
             DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
             DgMsgID.BagCtrl,
@@ -98,7 +98,7 @@ namespace JalreRia
         private static readonly Enum[] s_arrHideMsg =
         {
             BgCommonMessageID.UGUICTRL_HIDETHIS, DgMsgID.BACK, DgMsgID.BackPage, DgMsgID.BackPrevUICtrl,
-            DgMsgID.E_Close_A_Window,
+            DgMsgID.E_Close_A_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_SELFUIHIDE,
             DgMsgID.CLOSEBOXANDCALLBACK, DgMsgID.CLOSEUI_UGUI, DgMsgID.CLOSE_COMMONUI,
             DgMsgID.CLOSE_CONTROLLER, DgMsgID.CLOSE_FULLUI, DgMsgID.CLOSE_UI, DgMsgID.CLOSE_UICTRLER,
             DgMsgID.CLOSE_VIEW, DgMsgID.CLOSE_WND_VIEW, DgMsgID.CTRL_CLOSE, DgMsgID.C_UGUICtrlHide,
@@ -138,6 +138,7 @@ namespace JalreRia
         // Messages that close a screen and unload its view.
         private static readonly Enum[] s_arrUnloadMsg =
         {
+            DgMsgID.MESSAGE_UGUI_SYSTEM_UNLOAD,
             DgMsgID.DESTROY_UI, DgMsgID.DestroyUI, DgMsgID.DialogDestroy, DgMsgID.MSG_UGUI_DESTORYWINDOW,
             DgMsgID.Msg_DestroyUI, DgMsgID.UGUI_Destory, DgMsgID.UIMSG_UIDESTROY, DgMsgID.UIVIEW_DESTORY,
             DgMsgID.UIVIEW_DESTROY, DgMsgID.UI_DeInit, DgMsgID.UNLOAD_VIEW
