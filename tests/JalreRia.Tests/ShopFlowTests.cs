@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+using GameData;
+using GameModel;
+using protocol;
+using UnityEngine.UI;
+using Xunit;
+
+namespace JalreRia.Tests
+{
+    // The stores and activities as a user reaches them from the main screen, against the seed's
+    // goods, prices and currencies; then the limits and time windows the screens rest on.
+    [Collection("Frame")]
+    public class ShopFlowTests
+    {
+        const string Ui = "UILayer/Canvas/immediately/";
+        const string VipArea = Session.Main + "/topright/vipArea/vip_ScrollView/Viewport/Content/";
+        const string GoldGood = Ui + "RUP_goldStore/viewNode/RUP_AcitityTempgoldStore/safetyarea/center/shangpin.ScrollView/Viewport/Content/item0/shangpin_neirong/shangpin_di";
+
+        // A gold-store good is bought with the seed's gold: the store lists the seed's goods, the
+        // dialog takes the price in gold, and the answer's reward is shown.
+        [Fact]
+        public void GoldStoreGoodIsBoughtWithTheSeedsGold()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(ModelLayer.Instance.bagModelData.getItemCount(1) >= 500);
+                s.Run("click " + VipArea + "btn_starroad/button");
+                Assert.True(Session.Shows<UGUI_goldStoreCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.storeModelData.GetStoreInfo(701) != null));
+                s.Run("frames 2", "click " + GoldGood);
+                Assert.True(Session.Shows<UGUI_goldStore_dialogCtrl>());
+                s.Run("click " + Ui + "RUP_goldStoredialog/safetyarea/center/queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A pay-store purchase goes through the pay dialog to the server's pay request and stays
+        // unpaid: the stand-in's answer credits nothing.
+        [Fact]
+        public void PayStorePurchaseStaysUnpaid()
+        {
+            using (Session s = new Session())
+            {
+                long diamonds = ModelLayer.Instance.bagModelData.getItemCount(2);
+                s.Run("click " + VipArea + "btn_recharge/button");
+                Assert.True(Session.Shows<UGUI_MoneyStore_mainCtrl>());
+                s.Run("frames 2", "click " + Ui + "RUP_MoneyStoremain/safetyarea/left/btnScrollView/Viewport/Content/item2/normal");
+                Assert.True(Session.Shows<UGUI_PayStore_mainCtrl>());
+                s.Run("frames 2", "click " + Ui + PayItem);
+                Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
+                s.Run("click " + Ui + "RUP_CommonGMPayDialog/safetyarea/center/renwujiangli/btn01", "frames 30");
+                Assert.Equal(diamonds, ModelLayer.Instance.bagModelData.getItemCount(2));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        const string PayItem = "RUP_PayStore/safetyarea/center/chongzhi.ScrollView/Viewport/Content/item0/chongzhi";
+
+        // The buy dialog's range is capped by the good's stock left (10 in stock, 5 bought), though
+        // the seed's gold would pay for far more.
+        [Fact]
+        public void GoldStoreDialogIsCappedByTheStockLeft()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + VipArea + "btn_starroad/button");
+                Assert.True(Session.Until(() => ModelLayer.Instance.storeModelData.GetStoreInfo(701) != null));
+                s.Run("frames 2", "click " + GoldGood);
+                Assert.True(Session.Shows<UGUI_goldStore_dialogCtrl>());
+                UGUI_goldStore_dialogCtrl dialog = UIManager.Instance().GetLayer().GetUICtrl<UGUI_goldStore_dialogCtrl>();
+                Slider slider = ((UGUI_goldStore_dialogPanel)dialog.viewer).slider_shuliang_Slider.GetComponent<Slider>();
+                Assert.Equal(1f, slider.minValue);
+                Assert.Equal(5f, slider.maxValue);
+            }
+        }
+
+        // A campaign (or a unit of it) outside its time window is not listed; one with no end
+        // stays open.
+        [Fact]
+        public void ActivitiesOutsideTheirWindowAreNotListed()
+        {
+            long now = TimeUtil.TimeStamp;
+            C2SCampaignListResponse response = new C2SCampaignListResponse();
+            response.campaigns.Add(Campaign(1, now - 100, now + 100, Unit(11, now - 100, 0), Unit(12, now - 200, now - 100)));
+            response.campaigns.Add(Campaign(2, now - 200, now - 100, Unit(21, now - 200, 0)));
+            response.campaigns.Add(Campaign(3, now + 100, now + 200, Unit(31, 0, 0)));
+            ActivityCollect collect = new ActivityCollect(1, response);
+            List<ActivitySchedule> open = collect.GetOpenSchedules();
+            Assert.Single(open);
+            Assert.Equal(1, open[0].id);
+            Assert.Equal(new[] { 11 }, open[0].GetModules_Id_Name(true).Keys);
+        }
+
+        static CampaignScheduleInfo Campaign(int id, long start, long end, params CampaignUnitInfo[] units)
+        {
+            CampaignScheduleInfo c = new CampaignScheduleInfo { id = id, type = 1, name = "c" + id, start_time = start, end_time = end };
+            c.units.AddRange(units);
+            return c;
+        }
+
+        static CampaignUnitInfo Unit(int id, long start, long end)
+        {
+            return new CampaignUnitInfo { id = id, type = ActivityModuleType.TASK, name = "u" + id, start_time = start, end_time = end };
+        }
+    }
+}
