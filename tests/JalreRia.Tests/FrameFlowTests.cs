@@ -40,7 +40,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
                 Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
                 string content = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content";
-                Assert.Equal("120/200", Text(content + "/baseInfo/lv/shuzhi_h34_t2"));
+                Assert.True(Session.Until(() => Text(content + "/baseInfo/lv/shuzhi_h34_t2") == "120/200"));
                 Assert.Equal("120", Text(content + "/AttrListInfo/shuxing/Viewport/Content/item0/gongjili01_left"));
                 Assert.Equal(3, GameObject.Find(content + "/matrixInfo/zhenrongScrollView/Viewport/Content").transform.childCount);
                 foreach (string part in new[] { "equipInfo", "stoneInfo", "fiveEleTalismanInfo", "spellInfo" })
@@ -68,7 +68,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Jade Frame", Text("UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/touxiang/name_h40_t2"));
 
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
-                Assert.Empty(s.errors);
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
 
