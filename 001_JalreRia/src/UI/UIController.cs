@@ -72,7 +72,9 @@ namespace JalreRia
             else
             {
                 m_viewer.Show(arg);
-                m_viewer.CheckResBundleFinished();
+                // a view may unload itself as it shows (UNLOAD_VIEW, e.g. a banner with nothing to show)
+                if (m_viewer != null)
+                    m_viewer.CheckResBundleFinished();
             }
             m_bIsShow = m_viewer != null && m_viewer.IsShow;
             if (m_uiSystem != null)
@@ -153,7 +155,9 @@ namespace JalreRia
             if (bflag && m_viewer != null)
             {
                 m_viewer.Show(arg);
-                m_viewer.CheckResBundleFinished();
+                // a view may unload itself as it shows (UNLOAD_VIEW, e.g. a banner with nothing to show)
+                if (m_viewer != null)
+                    m_viewer.CheckResBundleFinished();
             }
         }
 
