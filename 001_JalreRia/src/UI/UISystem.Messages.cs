@@ -13,7 +13,7 @@ namespace JalreRia
         private static readonly Enum[] s_arrShowMsg =
         {
             BgCommonMessageID.UGUICTRL_PROMPT_TIP, BgCommonMessageID.UGUICTRL_SHOW, DgMsgID.ADD_CONTROLLER,
-            DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window,
+            DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_UPDATECTRL,
             DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.BAZAR_BULING,
             DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
             DgMsgID.BagCtrl,
@@ -27,7 +27,7 @@ namespace JalreRia
             DgMsgID.DG_OPEN_VIEW_NOTIFY, DgMsgID.DG_SHOWMSG, DgMsgID.DG_SHOW_SERVER_ERR_MSG,
             DgMsgID.DG_SHOW_TIPS_DIALOG, DgMsgID.DG_ShowClientTip, DgMsgID.DIALOG, DgMsgID.DIALOG_SHOW_UI,
             DgMsgID.DM_ID_COM_BATTLE_VIDEO_OPEN, DgMsgID.DM_ID_LOBBY_ERRORCODE_OTHERCMD,
-            DgMsgID.DgMsgID_LockResId_Show, DgMsgID.DgMsgID_OpenUGUI, DgMsgID.DgMsgID_OpenUGUIWithParam, DgMsgID.DgMsgID_Open_Dialog,
+            DgMsgID.DgMsgID_LockResId_Show, DgMsgID.DialogRefresh, DgMsgID.DgMsgID_OpenUGUI, DgMsgID.DgMsgID_OpenUGUIWithParam, DgMsgID.DgMsgID_Open_Dialog,
             DgMsgID.DgMsgID_Open_Panel, DgMsgID.DgMsgID_Open_Panel_Param, DgMsgID.DgMsgID_PromptMessage,
             DgMsgID.DgMsgID_ShowDialog, DgMsgID.DgMsgID_UIModuleOpen, DgMsgID.DgMsgID_showprompttips,
             DgMsgID.DgMsg_PreFocus, DgMsgID.DgUI_Show, DgMsgID.DgUI_ShowNew, DgMsgID.DgUI_ShowWithArg,
@@ -62,7 +62,7 @@ namespace JalreRia
             DgMsgID.SYSTEM_OPEN_PANEL, DgMsgID.Show, DgMsgID.ShowDialog, DgMsgID.ShowLevelName,
             DgMsgID.ShowMessageTips, DgMsgID.ShowPrompt, DgMsgID.ShowProntTip, DgMsgID.ShowTips,
             DgMsgID.ShowTipsNotify, DgMsgID.ShowTipsUI, DgMsgID.ShowUIByString, DgMsgID.ShowUIEvent,
-            DgMsgID.ShowUIWithParam, DgMsgID.ShowUI_BySwitchUIPath, DgMsgID.ShowUI_Ctrl, DgMsgID.ShowWnd,
+            DgMsgID.ShowUIAndHideOther, DgMsgID.ShowUIWithParam, DgMsgID.ShowUI_BySwitchUIPath, DgMsgID.ShowUI_Ctrl, DgMsgID.ShowWnd,
             DgMsgID.ShowWndWithArg, DgMsgID.Show_BasePrompt, DgMsgID.Show_UI, DgMsgID.SwitchUI,
             DgMsgID.SwitchUIOther, DgMsgID.TDM_OPEN_COMMON_TIPSDIALOG_JAVA, DgMsgID.TIP,
             DgMsgID.TO_CONTROLER, DgMsgID.TSports_TechDesc_TipsCtrl, DgMsgID.UDebugCommand,
@@ -72,7 +72,8 @@ namespace JalreRia
             DgMsgID.UGUI_OPEN_DEMONSPIRIT_DECOMPOSITION, DgMsgID.UGUI_OPEN_ITEM_HINT, DgMsgID.UGUI_OpenPanel,
             DgMsgID.UGUI_PROMPT_TIP_MSG, DgMsgID.UGUI_Prompt_Tips, DgMsgID.UGUI_Ranking,
             DgMsgID.UGUI_TIPS_MSG, DgMsgID.UGUI_Tips, DgMsgID.UGUI_UI_MENU_SHOW, DgMsgID.UIBROAD,
-            DgMsgID.UIForm_ShowReq, DgMsgID.UIMsg, DgMsgID.UIOpen, DgMsgID.UISceneShow, DgMsgID.UIShowPanel,
+            DgMsgID.UIForm_ShowReq, DgMsgID.UIMsg, DgMsgID.UIMsg_PushForm, DgMsgID.UIMsg_PushTopForm,
+            DgMsgID.UIMsg_Single, DgMsgID.UIOpen, DgMsgID.UISceneShow, DgMsgID.UIShowPanel,
             DgMsgID.UIVIEW_OPEN, DgMsgID.UIVIEW_OPEN_PARAM, DgMsgID.UIVIEW_SHOW, DgMsgID.UI_AddDialog,
             DgMsgID.UI_COMMON_PROMPTWORD_SHOW, DgMsgID.UI_Init, DgMsgID.UI_LIST_ADD, DgMsgID.UI_MAINUI_MALL,
             DgMsgID.UI_OPEN, DgMsgID.UI_OPEN_2, DgMsgID.UI_OPEN_BY_CTRL, DgMsgID.UI_OPEN_GAME_OBJ_UI,
@@ -98,7 +99,7 @@ namespace JalreRia
         private static readonly Enum[] s_arrHideMsg =
         {
             BgCommonMessageID.UGUICTRL_HIDETHIS, DgMsgID.BACK, DgMsgID.BackPage, DgMsgID.BackPrevUICtrl,
-            DgMsgID.E_Close_A_Window,
+            DgMsgID.E_Close_A_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_SELFUIHIDE,
             DgMsgID.CLOSEBOXANDCALLBACK, DgMsgID.CLOSEUI_UGUI, DgMsgID.CLOSE_COMMONUI,
             DgMsgID.CLOSE_CONTROLLER, DgMsgID.CLOSE_FULLUI, DgMsgID.CLOSE_UI, DgMsgID.CLOSE_UICTRLER,
             DgMsgID.CLOSE_VIEW, DgMsgID.CLOSE_WND_VIEW, DgMsgID.CTRL_CLOSE, DgMsgID.C_UGUICtrlHide,
@@ -138,6 +139,7 @@ namespace JalreRia
         // Messages that close a screen and unload its view.
         private static readonly Enum[] s_arrUnloadMsg =
         {
+            DgMsgID.MESSAGE_UGUI_SYSTEM_UNLOAD,
             DgMsgID.DESTROY_UI, DgMsgID.DestroyUI, DgMsgID.DialogDestroy, DgMsgID.MSG_UGUI_DESTORYWINDOW,
             DgMsgID.Msg_DestroyUI, DgMsgID.UGUI_Destory, DgMsgID.UIMSG_UIDESTROY, DgMsgID.UIVIEW_DESTORY,
             DgMsgID.UIVIEW_DESTROY, DgMsgID.UI_DeInit, DgMsgID.UNLOAD_VIEW
@@ -158,6 +160,8 @@ namespace JalreRia
             {
                 AddUIListener<string>(id, OnShowMsg);
                 AddUIListener<string, object>(id, ShowByMsg);
+                // an argument array given as such (Broadcast infers object[]) reaches the same show
+                AddUIListener<string, object[]>(id, ShowByMsg);
             }
             foreach (Enum id in s_arrHideMsg)
             {
