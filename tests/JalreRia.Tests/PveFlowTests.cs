@@ -14,6 +14,8 @@ namespace JalreRia.Tests
     {
         const string Canvas = "UILayer/Canvas/immediately/";
         const string Hub = Canvas + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/";
+        // the main screen takes one tap a second: a tap of the session before may still hold it
+        const string AfterTapBlock = "frames 35";
 
         // The adventure button asks for the copy progress and opens the chapters at the seed's
         // chapter; entering shows its stages with the stars won, and the first stage's tap its
@@ -23,7 +25,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run("click " + Session.Main + "/bottomright/btn_adventure/button");
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
                 Assert.True(Session.Shows<UGUI_ChapterCtrl>());
                 Assert.Equal(101, ModelLayer.Instance.pvmModel.m_curGroupId);
 
@@ -49,7 +51,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
 
                 s.Run("click " + Hub + "1004/rukou01");
@@ -68,7 +70,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
                 s.Run("click " + Hub + "407/rukou01");
                 Assert.True(Session.Shows<UGUI_runningHero_MainCtrl>());
@@ -77,6 +79,48 @@ namespace JalreRia.Tests
 
                 s.Run("click " + Canvas + "RUP_runningHeroMain/safetyarea/center/ditu_nandu_item/baoxiang/posNode02/baoxiang");
                 Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.copy_list[1].reward_received));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The hero trial button opens the hub's daily page; the treasure cave asks for its info and
+        // shows the battles left of the seed's (1 of 3 fought).
+        [Fact]
+        public void HeroTrialOpensTheTreasureCaveWithTheBattlesLeft()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial);
+                Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
+                s.Run("click " + Hub + "1001/rukou01");
+                Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
+                UGUI_dailyChallengesView view = (UGUI_dailyChallengesView)UGUI_dailyChallengesCtrl.Instance.viewer;
+                Assert.True(Session.Until(() => view.txt_tiaozhancishu_h30_t1.text == "2/3"));
+                Assert.Equal("Treasure Cave", view.txt_title_s48_t4.text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A three-star stage's sweep opens the quick pass; its confirm sends the sweep and shows
+        // the runs the answer gives, and the copy's battles fought follow the answer.
+        [Fact]
+        public void ThreeStarStageSweepsThroughTheQuickPass()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
+                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
+                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                s.Run("click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0");
+                Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
+
+                s.Run("click " + Canvas + "RUP_uguistageinfo/safetyarea/bottomright/saodang");
+                Assert.True(Session.Shows<UGUI_QuickPass_prepareCtrl>());
+                s.Run("click " + Canvas + "RUP_QuickPassprepare/safetyarea/center/queding");
+                Assert.True(Session.Shows<UGUI_QuickPass_mainCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.pvmModel.GetSLevelInfo(10101, NewCopyLevel.Story).Value.times == 2));
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
