@@ -48,6 +48,7 @@ namespace JalreRia.Tests
                 Assert.Equal(GameStateType.PVM, WorldManager.Instance().GetGameChildStateID());
                 Assert.True(Session.Shows<UGUIBattleFightHeadCtrl>());
                 Assert.True(Session.Shows<UINewBattleSkillControl>());
+                Assert.True(Session.Shows<UICopyNameDisplayCtrl>());
                 Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
 
@@ -97,6 +98,98 @@ namespace JalreRia.Tests
                 // The rank loading screen's hero slots are the children of its hero lists, which a
                 // placeholder prefab doesn't have (the engine stand-in): its Show stops there.
                 s.errors.RemoveAll(e => e.Contains("UGUI_ugui_pvpRankloadingPanel.Show"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The tower's challenge (its copy unit on CopyBattleStart) fights in the tower's state, the
+        // win shows the tower victory with the settle answer's rewards, its return goes to the city.
+        [Fact]
+        public void TowerFightReachesTheTowerVictoryAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
+                Assert.True(Session.Until(() => Game != null));
+                Assert.Equal(GameStateType.TowerCopy, WorldManager.Instance().GetGameChildStateID());
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_towerVictoryCtrl>());
+                Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_uguitowervictory/safetyarea/center/tiaozhanchenggong/fanhui", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // A 3v3 challenge (MSG_BATTLE_BEGIN_START) is a team fight: the team head shows, the other
+        // side is the opponent's team of the enter answer, the 3v3 result closes back to the city.
+        [Fact]
+        public void TeamFight3v3AgainstTheAnswersTeamToItsResult()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                sCopyUnit unit = new sCopyUnit { nCopyID = 10101, nLevel = 1, type = GameStateType.Battle_Credit };
+                Global.Messenger.Broadcast<sCopyUnit, int, long>(Global.DgMsgID.MSG_BATTLE_BEGIN_START, unit, 5, 20001);
+                Assert.True(Session.Until(() => Game != null));
+                Assert.True(Session.Shows<UGUIBattleFightHeadTeamCtrl>());
+                Assert.Equal(20001, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().PlayerGuid);
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_Fight3v3ResultCtrl>());
+
+                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3Result/safetyarea/center/jiesuan_di", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // The copy's time (the enter answer's limit, 1 s here) runs out untouched: the tower fight
+        // is lost by time and the tower defeat shows; its return goes to the city.
+        [Fact]
+        public void TimeOutLosesTheTowerFight()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"time_limit\": 90", "\"time_limit\": 1")))
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
+                Assert.True(Session.Shows<UGUI_towerDefeatCtrl>());
+                Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, Game.endType);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_uguitowerdefeat/safetyarea/center/tiaozhanshibai/fanhui", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // The HUD's settings button opens the battle settings, which pause the fight; leaving from
+        // them loses it and goes back to the city.
+        [Fact]
+        public void SettingsPauseTheFightAndItsLeaveLosesIt()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
+                Assert.True(Session.Until(() => Game != null));
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
+                UIController panel = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUI_BattleSettingPanelCtrl");
+                Assert.True(Session.Until(() => panel.viewer != null && panel.viewer.IsShow));
+                int frame = Game.GameModel.CurFrameIndex;
+                s.Run("frames 10");
+                Assert.Equal(frame, Game.GameModel.CurFrameIndex);
+
+                s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 3");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
                 AssertNoErrors(s);
             }
         }
@@ -158,10 +251,11 @@ namespace JalreRia.Tests
             Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
         }
 
-        // The login's platform-settings request (no platform host here) logs its own error, apart from the fight.
+        // The login's platform-settings request (no platform host here) logs its own error, and so
+        // does its notice request (the stand-in's HTTP side answers no notice XML), apart from the fight.
         static void AssertNoErrors(Session s)
         {
-            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting"));
+            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("Data at the root level"));
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }

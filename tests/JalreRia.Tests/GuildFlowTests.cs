@@ -15,6 +15,7 @@ namespace JalreRia.Tests
     {
         const string GuildButton = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_guild/button";
         const string Hub = "UILayer/Canvas/immediately/RUP_uguiguildMain/safetyarea";
+        const string Home = "UILayer/Canvas/immediately/RUP_uguiguildHome/safetyarea";
         const string Donate = "UILayer/Canvas/immediately/RUP_uguiguildDonate/safetyarea";
         const string Lobby = "UILayer/Canvas/immediately/RUP_uguiguildLobby/safetyarea/center";
         const string Treasure = "UILayer/Canvas/immediately/RUP_uguiguildTreasure/safetyarea";
@@ -41,6 +42,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Riverside Lions", Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1"));
                 Assert.Equal("0/3", Text(home, "safetyarea/center/guildHomeInfo/xinxi/list_title_shuxing01/guildDonation"));
 
+                // the scene's donation building asks for the donations (the stand-in scene has no buildings to tap)
                 Messenger.Broadcast(DgMsgID.Msg_ActiveDiscussInfo);
                 Assert.True(Session.Shows<UGUI_guildDonateCtrl>());
                 s.Run("click " + Donate + "/bottomright/putongqifu/BTN_putongqifu");
@@ -52,6 +54,64 @@ namespace JalreRia.Tests
                 // the hub's way back leaves the guild's scene
                 s.Run("click " + Hub + "/topleft/back");
                 Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The leader's home: the applications list the seed's applicant, the member tab the
+        // members, and a new name typed in the rename window shows on the home.
+        [Fact]
+        public void LeaderSeesApplicantsAndMembersAndRenamesTheGuild()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                s.Run("click " + Home + "/bottomright/guildHomeInv");
+                Assert.True(Session.Shows<UGUI_guildApplyCtrl>());
+                Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
+                s.Run("click UILayer/Canvas/immediately/RUP_uguiguildApply/safetyarea/topleft/back");
+
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                Assert.True(home.m_objUI.transform.Find("safetyarea/center/guildmembers").gameObject.activeSelf);
+                Assert.False(home.m_objUI.transform.Find("safetyarea/center/guildHomeInfo").gameObject.activeSelf);
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+
+                s.Run("click " + Home + "/bottomright/guildScrollView/Viewport/Content/guildNameBtn");
+                Assert.True(Session.Shows<UGUI_guildRenameCtrl>());
+                s.Run("type UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/name Riverside Tigers",
+                    "click UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/Chuangjian");
+                Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1") == "Riverside Tigers"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // Leaving the guild (the home's exit, confirmed) leaves its scene; the button then lists
+        // the guilds.
+        [Fact]
+        public void LeavingTheGuildLeavesItsSceneAndTheButtonListsGuilds()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                s.Run("click " + Home + "/bottomleft/guildHomeExit");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => !GuildMyModelData.bHasGuild));
+                Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
+
+                s.Run("frames 40", "click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
                 Assert.Empty(s.errors);
             }
         }
@@ -130,6 +190,24 @@ namespace JalreRia.Tests
             // level 2 of skill 602 asks for a guild of level 3
             guild._DetailInfo.nResourceValue = 1000;
             guild.UpdateSkills(new List<protocol.GuildSkillInfo> { new protocol.GuildSkillInfo { id = 601, level = 2 }, new protocol.GuildSkillInfo { id = 602, level = 1 } });
+            Assert.False(condition.CheckCondition(out n));
+        }
+
+        // The donation red point: lit while the bag holds more than the donation costs and today's
+        // donations are under the daily limit (Misc 1015).
+        [Fact]
+        public void DonationRedPointNeedsMoreThanTheCostAndDonationsLeft()
+        {
+            ModelLayer.Clear();
+            GuildDonateCondition condition = new GuildDonateCondition(EnDiscussType.Normal);
+            int n;
+            ModelLayer.Instance.bagModelData.UpdateItem(new protocol.Item { guid = 1, item_id = 1, count = 1000 });
+            Assert.False(condition.CheckCondition(out n));
+
+            ModelLayer.Instance.bagModelData.UpdateItem(new protocol.Item { guid = 1, item_id = 1, count = 1001 });
+            Assert.True(condition.CheckCondition(out n));
+
+            ModelLayer.Instance.guildMyModel._MyDiscussedTimes = DataLayer.Instance.miscData._nGuildDayDiscussLimit;
             Assert.False(condition.CheckCondition(out n));
         }
 

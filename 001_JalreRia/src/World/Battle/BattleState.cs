@@ -22,6 +22,10 @@ namespace JalreRia
         public static readonly string[] END_SCREENS =
         {
             "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
+            "UGUI_towerVictoryCtrl", "UGUI_towerDefeatCtrl", "UGUI_dailyChallengesResultCtrl", "UGUI_eleTrialResultCtrl",
+            "UGUI_runningHero_SettlementCtrl", "UGUI_WesternJourneyVictoryCtrl", "UGUI_WesternJourneyDefeatCtrl",
+            "UGUI_guildBattleResultCtrl", "UGUI_BossWar_SettlementCtrl", "UGUI_Fight3v3ResultCtrl",
+            "UGUI_Sport_settlementCtrl", "UGUI_heroesWarResultCtrl",
         };
 
         private readonly List<string> m_shown = new List<string>();
@@ -38,6 +42,8 @@ namespace JalreRia
                 list.Insert(1, "UGUIBattleFightHeadPVPCtrl");
             else
                 list.Insert(1, "UGUIBattleFightHeadCtrl");
+            if (CopyEntryCtrl.IsTeamFight(kind))
+                list.Insert(2, "UGUIBattleFightHeadTeamCtrl");
             return list;
         }
 
@@ -55,6 +61,10 @@ namespace JalreRia
                 else
                     layer.Show(key);
             }
+            // the fight enters its copy's first room (the copy-name banner takes it)
+            Tableload.StrucCTblCopy copy = game != null ? tablemgr.Instance.g_oTblCopy.Get(game.BattleSeedData.copyID) : null;
+            if (copy != null)
+                Global.Messenger.Broadcast<object, object, DgMsgID>(DgMsgID.ENTER_STAGE, copy.m_nFirstRoom, copy.m_nCopyID, DgMsgID.ENTER_STAGE);
         }
 
         public override void Exit()
