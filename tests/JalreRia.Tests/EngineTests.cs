@@ -89,5 +89,15 @@ namespace JalreRia.Tests
 
             Assert.Throws<UnityException>(() => new GameObject("real").transform.GetChild(0));
         }
+
+        [Fact]
+        public void PlaceholderNodeHasTheChildrenItsPrefabShapeGivesAndNoneWithoutOne()
+        {
+            // placeholders.json: the rank arena's loading screen has three slots a side
+            Transform loading = UnityEngine.Object.Instantiate(Placeholder.Prefab("RUP_UGUIPVPRankLoading")).transform;
+            Assert.Equal(3, loading.Find("safetyarea/left/xinxi_blue/jueselist").childCount);
+            Assert.Equal(0, loading.Find("safetyarea/left/xinxi_blue/name").childCount);
+            Assert.Equal(0, Placeholder.Prefab("RUP_other").transform.Find("safetyarea/left/xinxi_blue/jueselist").childCount);
+        }
     }
 }

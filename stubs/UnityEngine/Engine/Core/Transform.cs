@@ -133,6 +133,7 @@ namespace UnityEngine
                     GameObject child = GameObject.CreateAsset(part, true);
                     child.transform.SetParentInternal(cur, false);
                     next = child.transform;
+                    PlaceholderShapes.AddChildren(next);
                 }
                 if (next == null) return null;
                 cur = next;
