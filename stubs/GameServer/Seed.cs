@@ -13,6 +13,7 @@ namespace GameServer
     /// seed.json: "responses" maps a response type (short or full name) to the JSON of its fields;
     /// "errors" maps a response type to the protocol.Error answered in its place; "serverList" is
     /// the list of server entries served over HTTP; "platform" maps a platform API method to its answer;
+    /// "notices" maps a path of the notice board (/notice/...) to the XML text served there;
     /// "pushes" lists the messages the server sends on
     /// its own, each {"after": response type, "type": message type, "fields": {...}}: sent right
     /// after the answer of that response type.
@@ -23,6 +24,7 @@ namespace GameServer
         private readonly Dictionary<string, JsonData> m_errors = new Dictionary<string, JsonData>();
         public JsonData serverList;
         public JsonData platform;
+        public JsonData notices;
         private readonly List<JsonData> m_pushes = new List<JsonData>();
 
         public static Seed Load(string path)
@@ -40,6 +42,7 @@ namespace GameServer
                 foreach (string k in root["errors"].Keys) s.m_errors[k] = root["errors"][k];
             s.serverList = root.ContainsKey("serverList") ? root["serverList"] : null;
             s.platform = root.ContainsKey("platform") ? root["platform"] : null;
+            s.notices = root.ContainsKey("notices") ? root["notices"] : null;
             if (root.ContainsKey("pushes"))
                 for (int i = 0; i < root["pushes"].Count; i++) s.m_pushes.Add(root["pushes"][i]);
             return s;

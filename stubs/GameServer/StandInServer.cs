@@ -1,5 +1,5 @@
 // Stand-in for the game server: answers each request with its response type from the seed, and
-// serves the server list and the platform API's answers over HTTP; both on 127.0.0.1 only.
+// serves the server list, the platform API's answers and the notice board over HTTP; both on 127.0.0.1 only.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -176,6 +176,7 @@ namespace GameServer
                 try
                 {
                     byte[] body;
+                    string notice = NoticeXml(ctx.Request.Url.AbsolutePath);
                     if (ctx.Request.Url.AbsolutePath.TrimEnd('/') == "/serverlist")
                     {
                         ctx.Response.StatusCode = 200;
@@ -186,12 +187,17 @@ namespace GameServer
                         ctx.Response.StatusCode = 200;
                         body = Encoding.UTF8.GetBytes(PlatformJson(ctx.Request.QueryString["method"]));
                     }
+                    else if (notice != null)
+                    {
+                        ctx.Response.StatusCode = 200;
+                        body = Encoding.UTF8.GetBytes(notice);
+                    }
                     else
                     {
                         ctx.Response.StatusCode = 404;
                         body = Encoding.UTF8.GetBytes("{}");
                     }
-                    ctx.Response.ContentType = "application/json";
+                    ctx.Response.ContentType = notice != null ? "text/xml" : "application/json";
                     ctx.Response.OutputStream.Write(body, 0, body.Length);
                 }
                 finally
@@ -206,6 +212,13 @@ namespace GameServer
         {
             if (m_seed.platform == null || method == null || !m_seed.platform.ContainsKey(method)) return null;
             return m_seed.platform[method].ToJson();
+        }
+
+        /// <summary>The seeded XML of a notice board path (the platform map, a notice file), or null.</summary>
+        public string NoticeXml(string path)
+        {
+            if (m_seed.notices == null || path == null || !m_seed.notices.ContainsKey(path)) return null;
+            return (string)m_seed.notices[path];
         }
 
         /// <summary>The seeded server list; entries without an address point at this server.</summary>

@@ -25,8 +25,11 @@ namespace JalreRia
             C2SNotifyInfoResponse response = responseStub as C2SNotifyInfoResponse;
             if (response == null)
                 return;
+            // the banner takes pushed notices once it is up (it stays up, kept by HideAllPanel)
+            if (response.notices.Count > 0)
+                Messenger.Broadcast<string>(DgMsgID.UI_OPEN, "UE_ugui_main_MoveTipCtrl");
             foreach (string notice in response.notices)
-                Messenger.Broadcast<string>(DgMsgID.NotifyPres_PushNotice, notice);
+                Messenger.Broadcast<string, bool, bool>(DgMsgID.NotifyPres_PushNotice, notice, false, false);
         }
     }
 }
