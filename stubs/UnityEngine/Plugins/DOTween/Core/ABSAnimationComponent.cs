@@ -4,9 +4,9 @@ using UnityEngine;
 namespace DG.Tweening.Core
 {
     // Concrete here, so that a placeholder node can hand one back; without a tween the calls do nothing.
-    // On a placeholder node (a missing asset) it makes a blank tween of a second when it wakes, as an
-    // animation component makes the tween it was set up with; the tween runs its callbacks, and ends
-    // with the component.
+    // On a placeholder node (a missing asset) it makes a blank tween of three seconds (an animation's
+    // time on screen) when it wakes, as an animation component makes the tween it was set up with;
+    // the tween runs its callbacks, and ends with the component.
     public class ABSAnimationComponent : MonoBehaviour
     {
         public bool hasOnPlay;
@@ -16,7 +16,7 @@ namespace DG.Tweening.Core
         {
             if (tween == null && gameObject.m_IsPlaceholder)
             {
-                tween = DOTween.To(() => 0f, v => { }, 1f, 1f);
+                tween = DOTween.To(() => 0f, v => { }, 1f, 3f);
                 tween.target = this;
             }
         }
