@@ -95,9 +95,6 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_PVPRankSettlement/safetyarea/bottom/continueBtn", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                // The rank loading screen's hero slots are the children of its hero lists, which a
-                // placeholder prefab doesn't have (the engine stand-in): its Show stops there.
-                s.errors.RemoveAll(e => e.Contains("UGUI_ugui_pvpRankloadingPanel.Show"));
                 AssertNoErrors(s);
             }
         }
