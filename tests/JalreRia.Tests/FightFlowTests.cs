@@ -248,11 +248,10 @@ namespace JalreRia.Tests
             Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
         }
 
-        // The login's platform-settings request (no platform host here) logs its own error, and so
-        // does its notice request (the stand-in's HTTP side answers no notice XML), apart from the fight.
+        // The login's platform-settings request (no platform host here) logs its own error, apart from the fight.
         static void AssertNoErrors(Session s)
         {
-            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("Data at the root level"));
+            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting"));
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
