@@ -99,18 +99,23 @@ namespace JalreRia.Tests
             }
         }
 
-        // The tower's challenge (its copy unit on CopyBattleStart) fights in the tower's state, the
-        // win shows the tower victory with the settle answer's rewards, its return goes to the city.
+        // The tower's first floor (its copy 50001 on CopyBattleStart) fights the floor's monster in
+        // the tower's state until the tapped skills win; the tower victory shows the settle answer's
+        // rewards, its return goes to the city.
         [Fact]
         public void TowerFightReachesTheTowerVictoryAndTheCity()
         {
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
+                sCopyUnit unit = new sCopyUnit { nGroupID = 250, nCopyID = 50001, nLevel = 1, type = GameStateType.TowerCopy };
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
                 Assert.True(Session.Until(() => Game != null));
                 Assert.Equal(GameStateType.TowerCopy, WorldManager.Instance().GetGameChildStateID());
+                Assert.Equal(50001, Game.BattleSeedData.copyID);
+                s.Run("frames 10");
+                Assert.Equal(LSGame.GameOverResult.NULL, Game.gameResult);
+                Assert.Single(Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members);
                 FightWithSkill(s);
                 Assert.True(Session.Shows<UGUI_towerVictoryCtrl>());
                 Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
