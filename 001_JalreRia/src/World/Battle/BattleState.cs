@@ -7,7 +7,7 @@ namespace JalreRia
     /// <summary>
     /// The game state of a fight: it shows the HUD of the fight's kind when entered (the heads of a
     /// copy, of a match or of a team, the skill bar, the blood bars, the damage, the joystick, the
-    /// settings), runs the fight each frame, and closes the HUD and the end screens when left.
+    /// settings, the start's countdown), runs the fight each frame, and closes the HUD and the end screens when left.
     /// </summary>
     public partial class BattleState : FsmState
     {
@@ -15,7 +15,7 @@ namespace JalreRia
         public static readonly string[] HUD_COMMON =
         {
             "UIBattleMainCtrl", "UINewBattleSkillControl", "UIBattleBloodCtrl", "UIDamageCtrl",
-            "UGUI_JoystickCtrl", "UGUI_BattleSettingCtrl",
+            "UGUI_JoystickCtrl", "UGUI_BattleSettingCtrl", "UICountDownCtrl",
         };
 
         /// <summary>the end screens a fight may leave open</summary>
@@ -61,6 +61,8 @@ namespace JalreRia
                 else
                     layer.Show(key);
             }
+            // the fight starts with its countdown (3, 2, 1, then the start)
+            Global.Messenger.Broadcast(DgMsgID.BeginCountDown);
             // the fight enters its copy's first room (the copy-name banner takes it)
             Tableload.StrucCTblCopy copy = game != null ? tablemgr.Instance.g_oTblCopy.Get(game.BattleSeedData.copyID) : null;
             if (copy != null)
