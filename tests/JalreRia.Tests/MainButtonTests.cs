@@ -15,7 +15,8 @@ namespace JalreRia.Tests
             {
                 s.Run("click " + Session.Main + "/bottom/gongneng/gongneng_ScrollView/Viewport/Content/btn_more/button");
                 Assert.True(Session.Shows<UE_ugui_main_moreBtnCtrl>());
-                s.Run("click " + MoreMenu + "/btn_setup/button");
+                // a second later, past the main screen's one-second tap block, as a user taps
+                s.Run("frames 35", "click " + MoreMenu + "/btn_setup/button");
                 Assert.True(Session.Shows<UGUI_ugui_GameSettingCtrl>());
                 Assert.Empty(s.errors);
             }
