@@ -59,6 +59,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // Nothing in the game opens the spectator yet: opened as its layer opens it, it asks the
+        // server for the live rooms and lists the seed's PvP rooms, with their heat.
+        [Fact]
+        public void TheSpectatorListsTheSeedsLiveRooms()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                UIManager.Instance().GetLayer().Show("UIGameSpectatorCtrl", null, true);
+                Assert.True(Session.Shows<UIGameSpectatorCtrl>());
+                UGUIBase view = (UGUIBase)UIGameSpectatorCtrl.Instance.viewer;
+                Assert.True(Session.Until(() => Texts(view).Contains("Moonblade's duel")));
+                Assert.Contains("Ironfist's duel", Texts(view));
+                Assert.Contains("120", Texts(view));
+                Assert.DoesNotContain("Swiftwind's party", Texts(view));
+                Assert.Empty(s.errors);
+            }
+        }
+
         static S2CLobbyInviteNtf Invite(long user, long room, int copy)
         {
             return new S2CLobbyInviteNtf { inviter_user_id = user, nickname = "Mei", level = 9, fight_score = 900, head_icon = 101, matchmaking_id = 7, room_id = room, copy_id = copy };

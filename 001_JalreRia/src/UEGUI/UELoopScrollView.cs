@@ -22,7 +22,12 @@ namespace UEGUI
 
         protected override ScrollRect Rect()
         {
-            return UnityExtensions.GetOrAddComponent<LoopScrollRect>(gameObject);
+            LoopScrollRect rect = UnityExtensions.GetOrAddComponent<LoopScrollRect>(gameObject);
+            if (rect.content == null)
+            {
+                rect.content = FindContent(transform);
+            }
+            return rect;
         }
 
         /// <summary>The grid that lays the cells out.</summary>
