@@ -78,6 +78,23 @@ namespace JalreRia.Tests
             }
         }
 
+        // The challenge hub's boss war entrance opens the boss war with the seed's boss.
+        [Fact]
+        public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01");
+                Assert.True(Session.Shows<UGUI_BossWarMainCtrl>());
+                UGUIBase boss = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWarMainCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(boss).Contains("Forest Wolf")));
+                Assert.Empty(s.errors);
+            }
+        }
+
         static S2CLobbyInviteNtf Invite(long user, long room, int copy)
         {
             return new S2CLobbyInviteNtf { inviter_user_id = user, nickname = "Mei", level = 9, fight_score = 900, head_icon = 101, matchmaking_id = 7, room_id = room, copy_id = copy };
