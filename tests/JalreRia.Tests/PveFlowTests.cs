@@ -148,5 +148,31 @@ namespace JalreRia.Tests
             Assert.Equal(3, data.GetLevelInfo(NewCopyLevel.Story).Value.star);
             Assert.Equal(1, data.GetLevelInfo(NewCopyLevel.Boss).Value.star);
         }
+
+        // The western journey's lobby creates a room: the create answer fills the room model and
+        // moves the state into the room, which opens the room screen; its back leaves the room
+        // and the leave answer closes the screen.
+        [Fact]
+        public void WesternLobbyCreatesARoomAndTheRoomScreenOpens()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1006/rukou01");
+                Assert.True(Session.Shows<UGUI_WesterJourneyCtrl>());
+                string copy = "click " + Canvas + "RUP_uguiwesternJourneyadventrues/safetyarea/center/ScrollView/Viewport/Content/0/guanqia/jiandanguanqia/guanqia01";
+                s.Run("frames 30", copy, "frames 5", copy);
+                Assert.True(Session.Shows<UGUI_WestJourneyLobbyCtrl>());
+
+                s.Run("click " + Canvas + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/chuanjian");
+                Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
+                Assert.Equal(45001, ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom().lRoomId);
+                Assert.Equal(GAME_SUBSTATE.WESTERN_ROOM, WorldManager.Instance().m_stateGameMain.CurSubState);
+
+                s.Run("click " + Canvas + "RUP_uguiwesternJourneyroom/safetyarea/topleft/back");
+                Assert.True(Session.Until(() => !UGUI_WesternJourneyRoomCtrl.Instance.viewer.IsShow));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
     }
 }

@@ -133,7 +133,8 @@ namespace JalreRia
             DgMsgID.eCloseDialog, DgMsgID.eDispatchUIPanelHide, DgMsgID.eLocal_CloseForMgr,
             DgMsgID.eLocal_CloseForm, DgMsgID.hide_ui, DgMsgID.msgId_CloseUI, DgMsgID.msgId_CloseUI_SceneUI,
             DgMsgID.uguiDisable, DgMsgID.ui_CloseDialogUi, MessengerEvent.HideUI,
-            ProtoMsgID.IDUIMSG_TowerClose, ProtoMsgID.IDUI_TowerRewardsPreClose, UIMsgID.ePopUI
+            ProtoMsgID.IDUIMSG_TowerClose, ProtoMsgID.IDUI_TowerRewardsPreClose, UIMsgID.ePopUI,
+            DgMsgID.MSG_CHECK_CAN_BACK_WAITING
         };
 
         // Messages that close a screen and unload its view.
