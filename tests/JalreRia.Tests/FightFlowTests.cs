@@ -95,9 +95,6 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_PVPRankSettlement/safetyarea/bottom/continueBtn", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                // The rank loading screen's hero slots are the children of its hero lists, which a
-                // placeholder prefab doesn't have (the engine stand-in): its Show stops there.
-                s.errors.RemoveAll(e => e.Contains("UGUI_ugui_pvpRankloadingPanel.Show"));
                 AssertNoErrors(s);
             }
         }
@@ -251,11 +248,10 @@ namespace JalreRia.Tests
             Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
         }
 
-        // The login's platform-settings request (no platform host here) logs its own error, and so
-        // does its notice request (the stand-in's HTTP side answers no notice XML), apart from the fight.
+        // The login's platform-settings request (no platform host here) logs its own error, apart from the fight.
         static void AssertNoErrors(Session s)
         {
-            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("Data at the root level"));
+            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting"));
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
