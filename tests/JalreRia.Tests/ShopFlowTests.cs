@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using GameData;
 using GameModel;
 using protocol;
+using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
@@ -72,6 +73,60 @@ namespace JalreRia.Tests
                 Slider slider = ((UGUI_goldStore_dialogPanel)dialog.viewer).slider_shuliang_Slider.GetComponent<Slider>();
                 Assert.Equal(1f, slider.minValue);
                 Assert.Equal(5f, slider.maxValue);
+            }
+        }
+
+        const string ActivityArea = Session.Main + "/topright/huodongqu/huodongqu_ScrollView/Viewport/Content/";
+        const string ShowList = Ui + "RUP_uguiactivityshow/safetyarea/center/ScrollView/Viewport/Content/";
+        const string Tabs = Ui + "RUP_uguiActivityMain/safetyarea/left/zuoyeqian01/zuoqiei01_ScrollView/Viewport/Content/";
+
+        // The activity list's second answer binds its items again to the same cells: a tap on an
+        // item still opens its template (here the fund, with the seed's tiers and its unpaid buy).
+        [Fact]
+        public void ReboundActivityItemStillOpensItsTemplate()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_activitynormal/button");
+                Assert.True(Session.Shows<UGUI_AcitityShowCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.activitiyModel.GetActivityCollect((int)ActivityGroupType.ActivityGroupType_normal) != null));
+                UGUI_ActivityShow show = (UGUI_ActivityShow)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityShowCtrl>().viewer;
+                show.OnResponseActivity(ModelLayer.Instance.activitiyModel.GetActivityCollect((int)ActivityGroupType.ActivityGroupType_normal));
+                s.Run("click " + ShowList + "item3/huodongrukou");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_FundCtrl>());
+                UGUI_AcitityTemp_FundPanel fund = (UGUI_AcitityTemp_FundPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_FundCtrl>().viewer;
+                Assert.True(Session.Until(() => fund.txt_time_h44_t1.text == "Level 12"));
+                long diamonds = ModelLayer.Instance.bagModelData.getItemCount(2);
+                s.Run("click " + Ui + "RUP_uguiactivityshow/viewNode/RUP_openServerFund/safetyarea/center/anniu/fufei_1st01");
+                Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
+                Assert.Equal(diamonds, ModelLayer.Instance.bagModelData.getItemCount(2));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The rank and luck-treasure templates draw their info answers (the seed's rank list, the
+        // draws made), and a draw shows its reward.
+        [Fact]
+        public void RankAndLuckTreasureShowTheirInfo()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_welfare/button");
+                Assert.True(Session.Shows<UGUI_AcitityMainCtrl>());
+                s.Run("frames 30", "click " + Tabs + "item1");
+                Assert.True(Session.Until(() => GameObject.Find(Tabs + "item1/sec_tab_content/item(Clone)") != null));
+                s.Run("frames 30", "click " + Tabs + "item1/sec_tab_content/item(Clone)");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_RankCtrl>());
+                UGUI_AcitityTemp_RankPanel rank = (UGUI_AcitityTemp_RankPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_RankCtrl>().viewer;
+                Assert.True(Session.Until(() => rank.txt_name_h30_t1.text == "Swiftwind"));
+                GameObject.Find(Tabs + "item1/sec_tab_content").transform.GetChild(3).name = "luck";
+                s.Run("click " + Tabs + "item1/sec_tab_content/luck");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_LuckTreasureCtrl>());
+                UGUI_AcitityTemp_LuckTreasurePanel luck = (UGUI_AcitityTemp_LuckTreasurePanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_LuckTreasureCtrl>().viewer;
+                Assert.True(Session.Until(() => luck.txt_leijishuliang.text == "3"));
+                s.Run("click " + Ui + "RUP_uguiActivityMain/viewNode/RUP_uguiActivityTempLuckTreasure/safetyarea/center/Info/chou1/BTN_chou1");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
 

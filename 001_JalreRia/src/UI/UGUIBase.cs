@@ -6,11 +6,11 @@ namespace JalreRia
     /// A view made of a UGUI prefab: its object is an instance of its asset id's prefab (loaded by
     /// its controller before Create, or given to SetObjUI); Create calls OnCreate, where the
     /// generated views find their children by path and wire their buttons. OnUpdate runs each
-    /// frame while the view is shown.
+    /// frame while the view is shown. Each Create calls OnCreate: a controller creates its view
+    /// once, and a list item bound again to an entry's object (SetObjUI) is wired again by it.
     /// </summary>
     public partial class UGUIBase : UIBase
     {
-        private bool m_bCreated;
         private UEGUI.UEPage m_page;
 
         /// <summary>The page component on the view's root, null while it has none.</summary>
@@ -26,11 +26,8 @@ namespace JalreRia
 
         public override bool Create()
         {
-            if (m_bCreated)
-                return true;
             if (!LoadObjUI())
                 return false;
-            m_bCreated = true;
             return OnCreate();
         }
 
@@ -77,7 +74,6 @@ namespace JalreRia
         public override void Destroy()
         {
             base.Destroy();
-            m_bCreated = false;
             AssetManager.UnloadAndRemoveUsedAsset(this);
         }
     }
