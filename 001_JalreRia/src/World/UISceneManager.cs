@@ -204,7 +204,7 @@ namespace JalreRia
 
         private static string Key(int sceneId, EUISceneType type)
         {
-            return sceneId + "_" + (int)type;
+            return sceneId.ToString(); // a scene is one asset by its id; the kind is how a screen loads it
         }
 
         /// <summary>the scene, null when it was not loaded</summary>
