@@ -172,6 +172,13 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_uguiwesternJourneyroom/safetyarea/topleft/back");
                 Assert.True(Session.Until(() => !UGUI_WesternJourneyRoomCtrl.Instance.viewer.IsShow));
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+
+                // the room's fight button starts the room's fight
+                s.Run("click " + Canvas + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/chuanjian");
+                Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
+                s.Run("click " + Canvas + "RUP_uguiwesternJourneyroom/safetyarea/bottonright/kaizhan");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
     }

@@ -80,6 +80,7 @@ namespace JalreRia
             Listen<sCopyUnit>(DgMsgID.COPY_START, OnBossWarEnter);
             Listen<sCopyUnit>(DgMsgID.OPEN_BATTLE_READY, OnSportsEnter);
             Listen<LobbyStartFightParam>(DgMsgID.LobbyStartFight, OnLobbyStartFight);
+            Listen<LobbyStartFightParam>(DgMsgID.MSG_LOBBY_START_MATCH, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
             Messenger.RemoveListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
             Messenger.AddListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
