@@ -32,9 +32,9 @@ namespace JalreRia.Tests
         }
 
         // Copy 10101's stage: the challenge button enters the fight (its two monsters from the
-        // copy's rooms, the hero from the team put on the battle), the HUD shows, the tapped skill
-        // wins it, the win screen shows the settle answer's rewards, and its tap goes back to the
-        // city with the stage screen.
+        // copy's rooms, the hero from the team put on the battle), the HUD and the start's countdown
+        // show, the tapped skill wins it, the win screen shows the settle answer's rewards, and its
+        // tap goes back to the city with the stage screen.
         [Fact]
         public void StageFightFromTheChallengeButtonToTheCityAgain()
         {
@@ -49,6 +49,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUIBattleFightHeadCtrl>());
                 Assert.True(Session.Shows<UINewBattleSkillControl>());
                 Assert.True(Session.Shows<UICopyNameDisplayCtrl>());
+                Assert.True(UnityEngine.GameObject.Find("UILayer/Canvas/immediately/RUP_countdown").activeInHierarchy);
                 Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
 
@@ -99,18 +100,23 @@ namespace JalreRia.Tests
             }
         }
 
-        // The tower's challenge (its copy unit on CopyBattleStart) fights in the tower's state, the
-        // win shows the tower victory with the settle answer's rewards, its return goes to the city.
+        // The tower's first floor (its copy 50001 on CopyBattleStart) fights the floor's monster in
+        // the tower's state until the tapped skills win; the tower victory shows the settle answer's
+        // rewards, its return goes to the city.
         [Fact]
         public void TowerFightReachesTheTowerVictoryAndTheCity()
         {
             using (Session s = new Session())
             {
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                sCopyUnit unit = new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.TowerCopy };
+                sCopyUnit unit = new sCopyUnit { nGroupID = 250, nCopyID = 50001, nLevel = 1, type = GameStateType.TowerCopy };
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.CopyBattleStart, unit);
                 Assert.True(Session.Until(() => Game != null));
                 Assert.Equal(GameStateType.TowerCopy, WorldManager.Instance().GetGameChildStateID());
+                Assert.Equal(50001, Game.BattleSeedData.copyID);
+                s.Run("frames 10");
+                Assert.Equal(LSGame.GameOverResult.NULL, Game.gameResult);
+                Assert.Single(Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members);
                 FightWithSkill(s);
                 Assert.True(Session.Shows<UGUI_towerVictoryCtrl>());
                 Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
