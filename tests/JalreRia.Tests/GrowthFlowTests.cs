@@ -74,5 +74,20 @@ namespace JalreRia.Tests
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("GetModel_2DPos")));
             }
         }
+
+        // The develop menu's gem button opens the gem screen; its list has a row for the table's
+        // holy item (Jade Seal), and the screen opens without errors (the seed's stones of each hole's kind).
+        [Fact]
+        public void GemScreenListsTheHolyItems()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_gem/button");
+                Assert.True(Session.Shows<UGUI_gemMainCtrl>());
+                Assert.Equal("Jade Seal", Text("UILayer/Canvas/immediately/RUP_uguigemmain/safetyarea/left/zuoyeqian01/zuoqieiScrollView/Viewport/Content/Holyitem/fenlei/fenlei_name/txt_normal_name"));
+                AssertNoErrors(s);
+            }
+        }
     }
 }
