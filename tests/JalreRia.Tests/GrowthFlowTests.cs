@@ -69,9 +69,7 @@ namespace JalreRia.Tests
                 s.Run("frames 3");
                 Assert.Equal("Attack +30", Text(attrs + "/dangqian/attack"));
                 Assert.Equal("Attack +40", Text(attrs + "/xiajieduan/nextattack"));
-                // The screen's first show projects the model's head before its camera is set up: the
-                // UI scene stand-in reports the models loaded at once, inside the show (a known gap).
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("GetModel_2DPos")));
+                AssertNoErrors(s);
             }
         }
 
