@@ -69,9 +69,22 @@ namespace JalreRia.Tests
                 s.Run("frames 3");
                 Assert.Equal("Attack +30", Text(attrs + "/dangqian/attack"));
                 Assert.Equal("Attack +40", Text(attrs + "/xiajieduan/nextattack"));
-                // The screen's first show projects the model's head before its camera is set up: the
-                // UI scene stand-in reports the models loaded at once, inside the show (a known gap).
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("GetModel_2DPos")));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The develop menu's gem button opens the gem screen; its list has a row for the table's
+        // holy item (Jade Seal), and the screen opens without errors (the seed's stones of each hole's kind).
+        [Fact]
+        public void GemScreenListsTheHolyItems()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_gem/button");
+                Assert.True(Session.Shows<UGUI_gemMainCtrl>());
+                Assert.Equal("Jade Seal", Text("UILayer/Canvas/immediately/RUP_uguigemmain/safetyarea/left/zuoyeqian01/zuoqieiScrollView/Viewport/Content/Holyitem/fenlei/fenlei_name/txt_normal_name"));
+                AssertNoErrors(s);
             }
         }
     }
