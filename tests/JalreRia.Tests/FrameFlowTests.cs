@@ -63,11 +63,43 @@ namespace JalreRia.Tests
                 string baseInfo = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/baseInfo";
                 s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
                 Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
-                s.Run("click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn2");
+                s.Run("frames 10", "click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn2");
                 Assert.True(Session.Shows<UGUI_playerInfo_Setting_headFrameCtrl>());
                 Assert.Equal("Jade Frame", Text("UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/touxiang/name_h40_t2"));
 
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
+        // The notice that the server keeps for the player scrolls across the main screen at sign-in.
+        [Fact]
+        public void ServerNoticeScrollsOnTheMainScreen()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Shows("UE_ugui_main_MoveTipCtrl"));
+                Assert.Equal("Welcome to the server stand-in.", Text("UILayer/Canvas/defer_2/RUP_UGUIGameNotice/safetyarea/center/zoumadeng/mask/zoumadeng_h28"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The info's settings menu renames the master: the random name comes from the server and
+        // the confirmed one becomes the master's name.
+        [Fact]
+        public void InfoSettingsRenameTheMaster()
+        {
+            using (Session s = new Session())
+            {
+                string baseInfo = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/baseInfo";
+                string dialog = "UILayer/Canvas/immediately/RUP_ChangeName/safetyarea/center";
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn4");
+                Assert.True(Session.Shows<UGUI_playerInfo_changeName_dialogCtrl>());
+
+                s.Run("click " + dialog + "/random", "frames 10", "click " + dialog + "/queding");
+                Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName) == "Kestra"));
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
