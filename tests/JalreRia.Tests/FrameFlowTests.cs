@@ -72,6 +72,31 @@ namespace JalreRia.Tests
             }
         }
 
+        // Another player's info (a server that answers the ranking's player 50001): a tap on the
+        // ranking's row shows the short dialog, its "view" the full info, whose compare button
+        // asks the own info again and shows the two side by side.
+        [Fact]
+        public void RankingPlayerInfoComparesWithOwn()
+        {
+            string seed = System.Text.RegularExpressions.Regex.Replace(
+                System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json")),
+                "(\"C2SGetMasterInfoResponse\": \\{\\s*\"info\": \\{\\s*\"user_id\": )10001(,\\s*\"name\": )\"Player\"", "${1}50001${2}\"Ironfist\"");
+            using (Session s = new Session(seed))
+            {
+                s.Run("click " + More, "frames 35", "click " + MoreMenu + "/btn_ranking/button");
+                Assert.True(Session.Shows<UGUI_RankingOverviewCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_uguirankingOverview/safetyarea/center/paiming_ScrollView/Viewport/Content/0/list/jiaose_chaoxiao/jiaose/wj_longma_size50");
+                Assert.True(Session.Shows<UGUI_playerInfo_otherBase_dialogCtrl>());
+                Assert.Equal("Ironfist", Text("UILayer/Canvas/immediately/RUP_playerInfootherBasedialog/safetyarea/center/xinxi/player_h34_t2"));
+
+                s.Run("click UILayer/Canvas/immediately/RUP_playerInfootherBasedialog/safetyarea/center/btn/BTN_chakan");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/duibi");
+                Assert.True(Session.Shows<UGUI_playerInfo_compareCtrl>());
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
         // The notice that the server keeps for the player scrolls across the main screen at sign-in.
         [Fact]
         public void ServerNoticeScrollsOnTheMainScreen()
