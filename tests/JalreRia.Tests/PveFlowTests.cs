@@ -103,6 +103,32 @@ namespace JalreRia.Tests
             }
         }
 
+        // The daily page's five-element trial shows the five elements; the metal one opens its
+        // trial with its boss, whose rewards and counter buttons open their dialogs.
+        [Fact]
+        public void FiveElementTrialOpensTheMetalTrialItsRewardsAndCounter()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial);
+                s.Run("click " + Hub + "408/rukou01");
+                Assert.True(Session.Shows<UGUI_fiveEleTrialCtrl>());
+                // the element's tap waits for the trial info's answer
+                s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
+                Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
+                UGUI_eleTrialView view = (UGUI_eleTrialView)UGUI_eleTrialCtrl.Instance.viewer;
+                Assert.Equal("Metal Warden", view.txt_name_s60_t1.text);
+
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/jiangli");
+                Assert.True(Session.Shows<UGUI_fiveEleRewardsCtrl>());
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/right/kezhi");
+                Assert.True(Session.Shows<UGUI_fiveEleCounterCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A three-star stage's sweep opens the quick pass; its confirm sends the sweep and shows
         // the runs the answer gives, and the copy's battles fought follow the answer.
         [Fact]
