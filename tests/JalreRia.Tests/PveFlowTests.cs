@@ -83,6 +83,27 @@ namespace JalreRia.Tests
             }
         }
 
+        // The running hero's info holds the buddies chosen (seed: two); with them the auto fight
+        // opens, sends the sweep of the difficulty and lists a row a copy swept, and the totals.
+        [Fact]
+        public void RunningHeroAutoFightSweepsWithTheChosenBuddies()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "407/rukou01");
+                Assert.True(Session.Shows<UGUI_runningHero_MainCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.IsInitServerData()));
+                Assert.Equal(2, ModelLayer.Instance.runningHeroModel.CurBuddyInfo.Count);
+
+                s.Run("click " + Canvas + "RUP_runningHeroMain/safetyarea/bottomright/zidong");
+                Assert.True(Session.Shows<UGUI_runningHero_AutoFightCtrl>());
+                UGUI_runningHero_AutoFightPanel fight = (UGUI_runningHero_AutoFightPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_runningHero_AutoFightCtrl>().viewer;
+                Assert.True(Session.Until(() => fight.cont_zidongScrollView.itemCount == 3));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The hero trial button opens the hub's daily page; the treasure cave asks for its info and
         // shows the battles left of the seed's (1 of 3 fought).
         [Fact]

@@ -7,7 +7,7 @@ namespace GameModel
 {
     /// <summary>
     /// The expedition (running hero) state: the server's info (copies, difficulty, perfect areas,
-    /// resets) broadcast as RefreshrunningHeroInfo (and after a chest claim), the chosen buddies (RefreshrunningHeroBuddyInfo),
+    /// resets, the chosen buddies) broadcast as RefreshrunningHeroInfo (and after a chest claim), the chosen buddies set anew (RefreshrunningHeroBuddyInfo),
     /// and the areas opened since the map last showed them.
     /// </summary>
     public partial class RunningHeroModuleModel
@@ -72,6 +72,8 @@ namespace GameModel
                 m_newOpenAreas.Clear();
             }
             m_info = info;
+            // the info holds the buddies chosen for the expedition, with their HP left
+            m_buddies = info.buddy_list;
         }
 
         public void UpdateBuddyInfo(List<RunningHeroBuddyInfo> buddies)
