@@ -78,6 +78,35 @@ namespace JalreRia.Tests
             }
         }
 
+        // In a season of the final (sport kind 1, which the first entry's answer brings) the
+        // sports open on the final's panel from the second entry on; its referee's entry opens the
+        // final's room with the seed's players, the two seated and their score.
+        [Fact]
+        public void TheFinalsRefereeEntersItsRoomWithTheSeedsPlayers()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"sport_pk_type\": 0", "\"sport_pk_type\": 1")))
+            {
+                s.errors.Clear();
+                s.Run("click " + PvpButton);
+                s.Run("click " + Hub + "/item2/btn");
+                Assert.True(Session.Shows<UGUI_Sport_mainCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.tsportsModel.GetSportPKType() == 1));
+                s.Run("click UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/topleft/back", "frames 10");
+                s.Run("click " + Hub + "/item2/btn");
+                Assert.True(Session.Until(() => ModelLayer.Instance.tsportsModel.bTopSportsFinalReferee()));
+                s.Run("click UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/left/offline/jingsairukou");
+                Assert.True(Session.Shows<UGUI_Sport_ReadyCtrl>());
+                UGUIBase room = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_ReadyCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(room).Contains("Ironfist")));
+                Assert.Contains("Moonblade", Texts(room));
+                Assert.Contains("Player No. 2", Texts(room));
+                UnityEngine.Transform score = room.m_objUI.transform.Find("safetyarea/top/bifen/1p/InputField");
+                Assert.Equal("02", score.GetComponent<UnityEngine.UI.InputField>().text);
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The challenge hub's boss war entrance opens the boss war with the seed's boss.
         [Fact]
         public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
