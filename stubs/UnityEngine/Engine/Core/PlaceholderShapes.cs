@@ -1,7 +1,7 @@
 // Stand-in for the shapes of the missing prefabs: placeholders.json (copied beside this assembly) says, for a
 // prefab (its asset id) and a node path inside it, the children that node was authored with (a count of blank
-// children, or their names). A placeholder node made by Find on such a path gets them at once; a node with no
-// entry starts with no children, as every placeholder node does.
+// children, or their names). A placeholder node made by Find on such a path, or named by its parent's entry,
+// gets them at once; a node with no entry starts with no children, as every placeholder node does.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -56,7 +56,11 @@ namespace UnityEngine
             string prefab = root.name.EndsWith("(Clone)", StringComparison.Ordinal) ? root.name.Substring(0, root.name.Length - 7) : root.name;
             if (!Shapes.TryGetValue(prefab + "|" + path, out List<string> names)) return;
             foreach (string n in names)
-                GameObject.CreateAsset(n, true).transform.SetParentInternal(node, false);
+            {
+                Transform child = GameObject.CreateAsset(n, true).transform;
+                child.SetParentInternal(node, false);
+                AddChildren(child); // a named child may have an entry of its own
+            }
         }
     }
 }
