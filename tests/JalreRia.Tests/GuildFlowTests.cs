@@ -76,17 +76,52 @@ namespace JalreRia.Tests
                 Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
                 s.Run("click UILayer/Canvas/immediately/RUP_uguiguildApply/safetyarea/topleft/back");
 
-                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/guildTabItem1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
                 UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
                 Assert.True(home.m_objUI.transform.Find("safetyarea/center/guildmembers").gameObject.activeSelf);
                 Assert.False(home.m_objUI.transform.Find("safetyarea/center/guildHomeInfo").gameObject.activeSelf);
-                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/child0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/guildTabItem0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
 
                 s.Run("click " + Home + "/bottomright/guildScrollView/Viewport/Content/guildNameBtn");
                 Assert.True(Session.Shows<UGUI_guildRenameCtrl>());
                 s.Run("type UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/name Riverside Tigers",
                     "click UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/Chuangjian");
                 Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1") == "Riverside Tigers"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The leader's settings menu: the requirements open on the guild's own and the server's
+        // answer replaces them; a new notice is sent and the home shows the server's notice.
+        [Fact]
+        public void LeaderSetsTheRequirementsAndTheNoticeFromTheSettingsMenu()
+        {
+            const string Menu = Home + "/bottomright/guildScrollView/Viewport/Content";
+            const string Req = "UILayer/Canvas/immediately/RUP_uguiguildRequirements/safetyarea/center/ruhuitiaojian";
+            const string Notice = "UILayer/Canvas/immediately/RUP_uguiguildNotice/safetyarea/center";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng01");
+                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+
+                s.Run("click " + Home + "/bottomright/guildSetting", "click " + Menu + "/guildRequire");
+                Assert.True(Session.Shows<UGUI_guildRequirementsCtrl>());
+                UGUI_guildRequirementsView req = (UGUI_guildRequirementsView)UGUI_guildRequirementsCtrl.Instance.viewer;
+                Assert.Equal("1000", req.input_InputField.text);
+                s.Run("type " + Req + "/tiaojian02/InputField 2000", "click " + Req + "/BTN_queren");
+                Assert.True(Session.Until(() => !req.IsShow));
+                Assert.Equal(0, ModelLayer.Instance.guildMyModel._DetailInfo.nNeedPower);
+
+                s.Run("click " + Home + "/bottomright/guildSetting", "click " + Menu + "/guildNotice");
+                Assert.True(Session.Shows<UGUI_guildNoticeCtrl>());
+                s.Run("type " + Notice + "/InputField Boss on Saturday", "click " + Notice + "/BTN_queren");
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/gonggao/gonggao_h30_t2") == "New notice"));
+                Assert.False(UGUI_guildNoticeCtrl.Instance.viewer.IsShow);
                 Assert.Empty(s.errors);
             }
         }
