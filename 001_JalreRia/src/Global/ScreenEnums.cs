@@ -115,14 +115,14 @@ namespace JalreRia
         state_cannotUp_isMax,
     }
 
-    /// <summary>the ids of the profile props a rank entry carries</summary>
+    /// <summary>the ids of the profile props a rank entry carries (as the other rank lists read them)</summary>
     public enum ProfileProp
     {
-        PROP_PROFILE_NAME = 1,
-        PROP_PROFILE_AVATAR,
-        PROP_PROFILE_AVATAR_FRAME,
-        PROP_PROFILE_MASTER_TITLE,
-        PROP_PROFILE_HEAD3D_ICON,
+        PROP_PROFILE_NAME = 102,
+        PROP_PROFILE_AVATAR = 115,
+        PROP_PROFILE_AVATAR_FRAME = 116,
+        PROP_PROFILE_MASTER_TITLE = 114,
+        PROP_PROFILE_HEAD3D_ICON = 308,
     }
 
     /// <summary>the sub types of a chat/mail message</summary>

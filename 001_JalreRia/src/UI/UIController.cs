@@ -64,6 +64,9 @@ namespace JalreRia
         /// </summary>
         public virtual void Show(object arg = null)
         {
+            // a page shown inside another screen goes with that screen's object when it unloads
+            if (m_viewer != null && m_viewer.m_objUI == null)
+                FinalViewer();
             if (m_viewer == null)
             {
                 if (!CreateViewer(arg, true))
