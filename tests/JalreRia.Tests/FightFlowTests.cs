@@ -29,6 +29,8 @@ namespace JalreRia.Tests
         {
             for (int i = 0; i < 200 && Game != null && Game.gameResult == LSGame.GameOverResult.NULL; i++)
                 s.Run("click " + Skill1, "frames 5");
+            // the last hit's blood bar tween ends
+            s.Run("frames 15");
         }
 
         // Copy 10101's stage: the challenge button enters the fight (its two monsters from the

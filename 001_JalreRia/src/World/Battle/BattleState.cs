@@ -18,9 +18,10 @@ namespace JalreRia
             "UGUI_JoystickCtrl", "UGUI_BattleSettingCtrl", "UICountDownCtrl",
         };
 
-        /// <summary>the end screens a fight may leave open</summary>
+        /// <summary>the end screens and the passing screens (splash, way on, black screen) a fight may leave open</summary>
         public static readonly string[] END_SCREENS =
         {
+            LSFightSim.UNITE_SHOW_CTRL, LSFightSim.GO_CTRL, "UIBlackScreenCtrl", "UGUI_BattleWordsCtrl",
             "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
             "UGUI_towerVictoryCtrl", "UGUI_towerDefeatCtrl", "UGUI_dailyChallengesResultCtrl", "UGUI_eleTrialResultCtrl",
             "UGUI_runningHero_SettlementCtrl", "UGUI_WesternJourneyVictoryCtrl", "UGUI_WesternJourneyDefeatCtrl",
@@ -44,6 +45,11 @@ namespace JalreRia
                 list.Insert(1, "UGUIBattleFightHeadCtrl");
             if (CopyEntryCtrl.IsTeamFight(kind))
                 list.Insert(2, "UGUIBattleFightHeadTeamCtrl");
+            // a match shows where the other side's units stand; a copy, its monsters' blood bars
+            if (CopyEntryCtrl.IsPvp(kind) || CopyEntryCtrl.IsTeamFight(kind))
+                list.Add("UIBattleEnemyPosCtrl");
+            else
+                list.Add("UIBattleMonsterBloodBarCtrl");
             return list;
         }
 
@@ -63,10 +69,23 @@ namespace JalreRia
             }
             // the fight starts with its countdown (3, 2, 1, then the start)
             Global.Messenger.Broadcast(DgMsgID.BeginCountDown);
+            // a tower floor's fight shows the floor's words
+            TowerStoreyUnitData floor = game != null && CopyEntryCtrl.CurKind == BattleKind.Tower ? GetTowerFloor(game.BattleSeedData.copyID) : null;
+            if (floor != null && floor.m_words.Count > 0)
+                layer.Show("UGUI_BattleWordsCtrl", floor.m_words.ConvertAll(w => int.Parse(w)));
             // the fight enters its copy's first room (the copy-name banner takes it)
             Tableload.StrucCTblCopy copy = game != null ? tablemgr.Instance.g_oTblCopy.Get(game.BattleSeedData.copyID) : null;
             if (copy != null)
-                Global.Messenger.Broadcast<object, object, DgMsgID>(DgMsgID.ENTER_STAGE, copy.m_nFirstRoom, copy.m_nCopyID, DgMsgID.ENTER_STAGE);
+                LSFightSim.EnterRoom(game, copy.m_nFirstRoom);
+        }
+
+        /// <summary>the tower floor fought in the copy, or null</summary>
+        public static TowerStoreyUnitData GetTowerFloor(int copyId)
+        {
+            foreach (TowerStoreyUnitData floor in DataLayer.Instance.townerData.GetAllTower().Values)
+                if (floor.copyId == copyId.ToString())
+                    return floor;
+            return null;
         }
 
         public override void Exit()

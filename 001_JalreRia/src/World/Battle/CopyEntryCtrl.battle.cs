@@ -37,6 +37,9 @@ namespace JalreRia
     public static partial class CopyEntryCtrl
     {
         public const string LOADING_PVE = "UILoadingCtrl";
+        /// <summary>the versus loading of a heroes-war fight, and the cover of a scene change (a stage or the city)</summary>
+        public const string VERSUS_LOADING = "UGUI_offlineLoadingCtrl";
+        public const string ROOM_LOADING = "UIRoomLoadingCtrl";
 
         private static sCopyUnit s_unit;
         private static BattleKind s_kind;
@@ -82,6 +85,9 @@ namespace JalreRia
             Listen<LobbyStartFightParam>(DgMsgID.LobbyStartFight, OnLobbyStartFight);
             Listen<LobbyStartFightParam>(DgMsgID.MSG_LOBBY_START_MATCH, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
+            Listen<bool>(DgMsgID.cancellUGUI_loadingUICtrl, OnVersusLoadingDone);
+            Messenger.RemoveListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
+            Messenger.AddListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
             Messenger.RemoveListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
             Messenger.AddListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
             Messenger.RemoveListener<sCopyUnit, int, long>(DgMsgID.MSG_BATTLE_BEGIN_START, On3v3Enter);
@@ -159,6 +165,7 @@ namespace JalreRia
             {
                 case BattleKind.RankArena:
                 case BattleKind.Sports: return "UGUI_ugui_pvpRankLoadingCtrl";
+                case BattleKind.HeroesWar: return VERSUS_LOADING;
             }
             return LOADING_PVE;
         }
@@ -267,6 +274,18 @@ namespace JalreRia
                 game.GameDelegate.OnBtnRewardUIQuitGame();
         }
 
+        /// <summary>the versus loading's bar is full: its fight starts</summary>
+        private static void OnVersusLoadingDone(bool bDone)
+        {
+            OnLoadingDone();
+        }
+
+        /// <summary>the scene-change cover has faded out: it goes (its view hides only so)</summary>
+        private static void OnRoomLoadingClose()
+        {
+            Messenger.Broadcast(DgMsgID.UNLOAD_VIEW, ROOM_LOADING);
+        }
+
         /// <summary>a match's loading screen is done: its fight starts</summary>
         private static void OnLoadingDone()
         {
@@ -340,7 +359,11 @@ namespace JalreRia
             if (bPvp && other != null)
                 mgr.EnemyPlayerTeams.Add(LSFightSim.MakeTeam(game, other.playerGuid, other.sNickName, other.lstHeros.ConvertAll(h => h.templateID), false, other.isRobot == 1));
             else
-                mgr.EnemyPlayerTeams.Add(LSFightSim.MakeTeam(game, 0, "", LSFightSim.GetCopyMonsters(seed.copyID), true, true));
+            {
+                LSPlayerTeam monsters = LSFightSim.MakeTeam(game, 0, "", LSFightSim.GetCopyMonsters(seed.copyID), true, true);
+                LSFightSim.PlaceInRooms(monsters, seed.copyID);
+                mgr.EnemyPlayerTeams.Add(monsters);
+            }
             return game;
         }
 
@@ -349,8 +372,11 @@ namespace JalreRia
             LSBattleSeedData seed = MakeSeed(s_unit, s_enter);
             LSGame game = MakeGame(seed, IsPvp(s_kind) || IsTeamFight(s_kind));
             HideScreens();
+            // the stage's cover shows while its scene loads, and fades once its resources are in
+            Layer.Show(ROOM_LOADING);
             WorldManager.Instance().StartBattle(game, GetState(s_unit));
             bEnterBattle = false;
+            Messenger.Broadcast(DgMsgID.CLIENT_RES_COMPLETE);
         }
 
         /// <summary>the screens shown now step aside for the fight (they come back after it)</summary>
@@ -513,6 +539,8 @@ namespace JalreRia
         public static void BackToCity()
         {
             WorldManager.Instance().EndBattle();
+            // the city's cover (no resources to wait for)
+            Layer.Show(ROOM_LOADING, false);
             foreach (UnityEngine.GameObject go in s_hiddenScreens)
                 if (go != null)
                     go.SetActive(true);

@@ -14,7 +14,7 @@ namespace BattleLogic
     /// other side's current unit by the skill tables' damage (attack x percent / 10000 + value). The
     /// fight ends when a side has no HP left or the time runs out.
     /// </summary>
-    public static class LSFightSim
+    public static partial class LSFightSim
     {
         /// <summary>the hot key of the normal attack, and the input ids the skill bar sends</summary>
         public const int HOTKEY_NORMAL_ATTACK = 20;
@@ -90,6 +90,8 @@ namespace BattleLogic
                     e.LsSkill.m_keySkills[(int)s_inputKeys[i]] = skillId;
                 }
             }
+            if (!bMonster)
+                SetUniteSkill(e);
             return e;
         }
 
@@ -115,21 +117,7 @@ namespace BattleLogic
         /// <summary>the monsters of a copy: the entities its rooms (stages) place</summary>
         public static List<int> GetCopyMonsters(int copyId)
         {
-            List<int> list = new List<int>();
-            Tableload.StrucCTblCopy copy = tablemgr.Instance.g_oTblCopy.Get(copyId);
-            if (copy == null)
-                return list;
-            string rooms = string.IsNullOrEmpty(copy.m_strAllRoom) ? copy.m_nFirstRoom.ToString() : copy.m_strAllRoom;
-            foreach (string s in rooms.Split(';'))
-            {
-                int stageId;
-                List<Tableload.StrucCTblPlaceEntity> rows;
-                if (!int.TryParse(s, out stageId) || !tablemgr.Instance.g_oTblPlaceEntity.m_hTblPlaceEntity.TryGetValue(stageId, out rows) || rows == null)
-                    continue;
-                foreach (Tableload.StrucCTblPlaceEntity r in rows)
-                    list.Add(r.m_nTemplateID);
-            }
-            return list;
+            return GetCopyRoomMonsters(copyId).ConvertAll(r => r.Value);
         }
 
         /// <summary>a side's team of the templates, added to the game's world</summary>
@@ -182,6 +170,7 @@ namespace BattleLogic
             target.Attribute.SetAttr(AttrID.CUR_HP, hp - dealt);
             target.SetAttrDouble(AttrID.CUR_HP, hp - dealt);
             game.Main_EntityWorld.MatchFightRecord.AddEntityDamage(caster.PlayerGUID, caster.BuddyID, dealt, game.GameModel.CurFrameIndex);
+            OnHurt(game, caster, skill, target, dealt);
             return dealt;
         }
 
@@ -221,8 +210,15 @@ namespace BattleLogic
             if (self != null)
                 mgr.EntitySelf = self;
             List<int> keys = game.lsFramework.GameInput.m_keySkills;
+            if (StepRooms(game, foe))
+            {
+                keys.Clear();
+                return;
+            }
             foreach (int input in keys.ToArray())
             {
+                if ((input == INPUT_UNITE_1 || input == INPUT_UNITE_2) && CastUnite(game, self, mine, input, GetFighter(enemy)))
+                    continue;
                 bool bNormal;
                 LSBaseSkill skill = GetInputSkill(self, input, out bNormal);
                 if (skill != null || bNormal)
