@@ -164,28 +164,29 @@ namespace JalreRia.Tests
             }
         }
 
-        // A profile that raises the master's level (as a reward's answer brings it) shows the
-        // level-up popup with the old and new level.
+        // A reward whose profile raises the master's level (the peak challenge's three-star
+        // reward) shows the level-up popup with the old and new level; a second claim at the same
+        // level shows nothing new.
         [Fact]
         public void LevelRiseShowsLevelUp()
         {
             using (Session s = new Session())
             {
-                protocol.PlayerProfile p = new protocol.PlayerProfile { user_id = 10001 };
-                p.profile_items.Add(new protocol.ProfileItem { ID = (int)PlayerAttrID.Level, int_value = 2 });
-                Global.Messenger.Broadcast<protocol.PlayerProfile>(Global.DgMsgID.UpdataPlayerProfile, p);
+                const string Awards = "UILayer/Canvas/immediately/RUP_uguipeakAwards/safetyarea/center/ScrollView/Viewport/Content/peakAwarditem/list/lingqu";
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button", "frames 10",
+                      "click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/1005/rukou01", "frames 10",
+                      "click UILayer/Canvas/immediately/RUP_uguipeakSpirit/safetyarea/bottomleft/jiangli", "frames 10",
+                      "click " + Awards);
                 Assert.True(Shows("UE_LevelUpCtrl"));
                 UE_LevelUpPanel panel = (UE_LevelUpPanel)Ctrl("UE_LevelUpCtrl").viewer;
                 Assert.Equal("Lv.1", panel.txt_old.text);
                 Assert.Equal("Lv.2", panel.txt_new.text);
 
-                // the same level again shows nothing new
                 panel.On_ClickBtn_closeBtn(null);
-                Global.Messenger.Broadcast<protocol.PlayerProfile>(Global.DgMsgID.UpdataPlayerProfile, p);
-                s.Run("frames 5");
+                s.Run("frames 5", "click " + Awards, "frames 5");
                 UIBase view = Ctrl("UE_LevelUpCtrl").viewer;
                 Assert.True(view == null || !view.IsShow);
-                Assert.Empty(s.errors);
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
     }
