@@ -97,6 +97,28 @@ namespace JalreRia.Tests
             }
         }
 
+        // A battle head's buff icon (as the fight head makes it for a buff's slot) opens the buff
+        // tip with its buffs when tapped; the last buff taken off closes it.
+        [Fact]
+        public void BuffIconOpensBuffTip()
+        {
+            using (Session s = new Session())
+            {
+                GameObject icon = new GameObject("BuffIcon");
+                icon.AddComponent<UEGUI.UEButton>();
+                UGUIBuffItem item = new UGUIBuffItem(icon);
+                BattleLogic.LSBuffInstanceData buff = new BattleLogic.LSBuffInstanceData { buffId = 1, bPermanent = true };
+                item.Show();
+                item.AddBuffData(buff);
+                s.Run("click BuffIcon");
+                Assert.True(Session.Shows<UGUI_BuffTipCtrl>());
+
+                item.RemoveBuffData(buff);
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_BuffTipCtrl>().viewer.IsShow);
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
         // The notice that the server keeps for the player scrolls across the main screen at sign-in.
         [Fact]
         public void ServerNoticeScrollsOnTheMainScreen()
