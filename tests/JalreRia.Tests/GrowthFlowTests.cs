@@ -45,6 +45,47 @@ namespace JalreRia.Tests
                 AssertNoErrors(s);
             }
         }
+        const string Gift = "UILayer/Canvas/immediately/RUP_bagchooseGiftDialog/safetyarea/center";
+
+        // The rune page's third item is the seed's Forge Master's Box (3, a choose-one chest):
+        // its use opens the gift choice for all three, whose picks count up to three; confirming
+        // them sends the use and shows the answer's reward.
+        [Fact]
+        public void BagChestOpensTheGiftChoice()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/fushi/fushi", "click " + Bag + "/left/daoju.ScrollView/Viewport/Content/item2/daoju_item");
+                Assert.Equal("Forge Master's Box", Text(Bag + "/right/shuoming/title_h34"));
+                s.Run("click " + Bag + "/right/saleAndUse/Use");
+                Assert.True(Session.Shows<UGUI_bag_chooseGiftDialogCtrl>());
+                string plus = Gift + "/daoju.ScrollView/Viewport/Content/item0/daoju/tiaozheng/btn_jia";
+                s.Run("click " + plus, "click " + plus, "click " + plus);
+                Assert.Equal("Chosen:3/3", Text(Gift + "/shouming_h34_t5"));
+                s.Run("click " + Gift + "/BTN_queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // The box's sources list the growth systems its table row names; the spell row's go
+        // button jumps to the spell screen.
+        [Fact]
+        public void ItemSourceJumpsToItsSystem()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/fushi/fushi", "click " + Bag + "/left/daoju.ScrollView/Viewport/Content/item2/daoju_item",
+                    "click " + Bag + "/right/shuoming/laiyuan");
+                Assert.True(Session.Shows<UGUI_Bag_dialogCtrl>());
+                s.Run("click " + BagDialog + "/Acquire/yinyue.ScrollView/Viewport/Content/item5/laiyuan_list/qianwang", "frames 30");
+                Assert.True(Session.Shows<UGUI_spell_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
         const string Role = "UILayer/Canvas/immediately/RUP_uguirole/safetyarea/right";
 
         // The role screen shows the seed's hero at two stars; its star page's upgrade sends the

@@ -314,13 +314,15 @@ namespace GameData
     /// <summary>SubType: the values the files name; names of one thing share a value.</summary>
     public enum SubType
     {
-        CommonGift = 1,
+        // The bag's use button reads the choose-one chest as sub type 2.
+        CommonGift = 2,
     }
 
     /// <summary>BagTypeList: the values the files name; names of one thing share a value.</summary>
     public enum BagTypeList
     {
-        Gift = 1,
+        // The bag's use button reads a gift as item type 4.
+        Gift = 4,
     }
 
     /// <summary>MainViewButtonPos: the values the files name; names of one thing share a value.</summary>

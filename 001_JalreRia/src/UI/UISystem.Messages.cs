@@ -53,7 +53,7 @@ namespace JalreRia
             DgMsgID.OpenAndShowUIPanel, DgMsgID.OpenDgUIForm, DgMsgID.OpenDialog, DgMsgID.OpenDialogBox,
             DgMsgID.OpenDlg, DgMsgID.OpenPage, DgMsgID.OpenUI, DgMsgID.OpenUIBase, DgMsgID.OpenUIWithParam,
             DgMsgID.OpenWindow, DgMsgID.Open_UIWindow, DgMsgID.PLAYER_INFO_CONTROLLER_OPEN,
-            DgMsgID.PROMPT_INPUT, DgMsgID.PopTips, DgMsgID.Popup_UI, DgMsgID.QueueMessage,
+            DgMsgID.PROMPT_INPUT, DgMsgID.PopTips, DgMsgID.Popup_UI, DgMsgID.QueueMessage, DgMsgID.REFRESH_RESONANCE_GUIDE,
             DgMsgID.REQ_OPEN_UI, DgMsgID.SHOW, DgMsgID.SHOW_CONTROLLER, DgMsgID.SHOW_HINT,
             DgMsgID.SHOW_MESSAGE_BOX, DgMsgID.SHOW_PANEL, DgMsgID.SHOW_PROMPT, DgMsgID.SHOW_PROMPT_TIPS,
             DgMsgID.SHOW_PROMPT_WINDOW, DgMsgID.SHOW_SYSTEM, DgMsgID.SHOW_TIP, DgMsgID.SHOW_TIPS,
