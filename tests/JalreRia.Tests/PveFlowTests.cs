@@ -105,7 +105,7 @@ namespace JalreRia.Tests
         }
 
         // The hero trial button opens the hub's daily page; the treasure cave asks for its info and
-        // shows the battles left of the seed's (1 of 3 fought).
+        // shows the battles left of the seed's (1 of 3 fought), its explore button the pass.
         [Fact]
         public void HeroTrialOpensTheTreasureCaveWithTheBattlesLeft()
         {
@@ -120,6 +120,9 @@ namespace JalreRia.Tests
                 UGUI_dailyChallengesView view = (UGUI_dailyChallengesView)UGUI_dailyChallengesCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => view.txt_tiaozhancishu_h30_t1.text == "2/3"));
                 Assert.Equal("Treasure Cave", view.txt_title_s48_t4.text);
+                // the explore button opens the pass with the battles left to spend
+                s.Run("click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomright/tansuo");
+                Assert.True(Session.Shows<UGUI_dailyChallengesPassCtrl>());
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
