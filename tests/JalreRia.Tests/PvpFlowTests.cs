@@ -107,6 +107,37 @@ namespace JalreRia.Tests
             }
         }
 
+        // Nothing in the game sends the message the heroes war map asks its war by: sent as the
+        // map listens for it, the map opens on the seed's war; a state's tap opens its cities with
+        // their lords, a city's tap the city with its defenders, and its report the seed's fight.
+        [Fact]
+        public void TheHeroesWarMapLeadsToACityItsDefendersAndItsReport()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
+                Assert.True(Session.Shows<UGUI_heroesWarMapCtrl>());
+                s.Run("click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01");
+                Assert.True(Session.Shows<UGUI_heroesWarCitiesCtrl>());
+                List<string> cities = Texts((UGUIBase)UGUI_heroesWarCitiesCtrl.Instance.viewer);
+                Assert.Contains("Jade Capital", cities);
+                Assert.Contains("Lord\u00b7Ironfist", cities);
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem0/jingdi01");
+                Assert.True(Session.Shows<UGUI_heroesWarCityCtrl>());
+                List<string> city = Texts((UGUIBase)UGUI_heroesWarCityCtrl.Instance.viewer);
+                Assert.Contains("Swiftwind", city);
+                Assert.Contains("3200", city);
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomleft/zhanbao");
+                Assert.True(Session.Shows<UGUI_heroesWarReportCtrl>());
+                UGUIBase report = (UGUIBase)UGUI_heroesWarReportCtrl.Instance.viewer;
+                Assert.True(Session.Until(() => Texts(report).Contains("Ironfist")));
+                Assert.Contains("Player", Texts(report));
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The challenge hub's boss war entrance opens the boss war with the seed's boss.
         [Fact]
         public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
