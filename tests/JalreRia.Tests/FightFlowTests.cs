@@ -85,6 +85,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Game != null));
                 Assert.Equal(GameStateType.GST_CopyPk, WorldManager.Instance().GetGameChildStateID());
                 Assert.True(Session.Shows<UGUIBattleFightHeadPVPCtrl>());
+                Assert.True(ShowsKey("UIBattleEnemyPosCtrl"));
                 LSPlayerTeam rival = Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam();
                 Assert.Equal(20001, rival.PlayerGuid);
                 net.Controller.GateServerConnection gate = net.Controller.RpcNet.Instance.GetServer(net.Controller.ServerType.GateServer) as net.Controller.GateServerConnection;
@@ -119,6 +120,7 @@ namespace JalreRia.Tests
                 s.Run("frames 10");
                 Assert.Equal(LSGame.GameOverResult.NULL, Game.gameResult);
                 Assert.Single(Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members);
+                Assert.True(Session.Shows<UGUI_BattleWordsCtrl>());
                 FightWithSkill(s);
                 Assert.True(Session.Shows<UGUI_towerVictoryCtrl>());
                 Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
@@ -197,6 +199,106 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
                 AssertNoErrors(s);
             }
+        }
+
+        // Copy 10101's two rooms: once the first room's monster is down the way on shows ("go"),
+        // the team walks on and the second room comes behind the black screen, its boss born on
+        // the blood bars. The tapped skills' collected energy fills the bar; the second hero's
+        // unite button then casts the unite skill: its splash shows and the energy is spent.
+        [Fact]
+        public void StageRoomsOneAfterAnotherAndTheUniteSkillWhenTheBarFills()
+        {
+            using (Session s = new Session())
+            {
+                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
+                Assert.True(Session.Until(() => Game != null));
+                Assert.True(ShowsKey("UIBattleMonsterBloodBarCtrl"));
+                LSPlayerTeam monsters = Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam();
+                for (int i = 0; i < 50 && monsters.Members[0].Attribute.IsAlive; i++)
+                    s.Run("click " + Skill1, "frames 5");
+                Assert.True(ShowsKey(LSFightSim.GO_CTRL));
+                Assert.Equal(1010101, Game.CurRoomID);
+                Assert.True(Session.Until(() => Game.CurRoomID == 1010102));
+                Assert.True(ShowsKey("UIBlackScreenCtrl"));
+                Assert.True(UIManager.Instance().GetLayer().GetUICtrl<UIBattleBloodCtrl>().hpDict.ContainsKey(monsters.Members[1].NetID));
+
+                LSEntity self = Game.Main_EntityWorld.EntitySelf;
+                for (int i = 0; i < 50 && self.CollectEnergyComp.CurEnergy < 100; i++)
+                    s.Run("click " + Skill1, "frames 5");
+                Assert.Equal(100, self.Attribute.TeamCurCollectEnergy);
+                long hp = monsters.Members[1].Attribute.GetCurHP();
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_FightHead/safetyarea/topleft/rw_tx_1/Hetiji", "frames 3");
+                Assert.True(ShowsKey(LSFightSim.UNITE_SHOW_CTRL));
+                Assert.Equal(0, self.CollectEnergyComp.CurEnergy);
+                Assert.True(monsters.Members[1].Attribute.GetCurHP() < hp);
+                FightWithSkill(s);
+                Assert.Equal(LSGame.GameOverResult.YOURSIDE_WIN, Game.gameResult);
+                Assert.True(Session.Shows<UGUI_PvmWinCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_uguipvmwin/safetyarea/right/PVEjiesuanBG", "frames 30");
+                Assert.Null(Game);
+                AssertNoErrors(s);
+            }
+        }
+
+        // A stage lost (its time, 1 s here, runs out) ends on the battle end screen; its back
+        // button goes to the city.
+        [Fact]
+        public void LostStageEndsOnTheBattleEndScreen()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"time_limit\": 90", "\"time_limit\": 1")))
+            {
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
+                Assert.True(Session.Shows<UGUI_Battle_EndCtrl>());
+                Assert.Equal(LSGame.GameOverResult.YOURSIDE_LOSE, Game.gameResult);
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                AssertNoErrors(s);
+            }
+        }
+
+        // The practice (the main screen's practice button): the heroes chosen on its select
+        // screen go into the training fight (MATCH_TRAINING) against the practice court's targets,
+        // with its target panel; the fight won, the battle end screen's back goes to the city.
+        [Fact]
+        public void PracticeFromItsHeroChoiceToItsEndAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                Global.Messenger.Broadcast<string>(Global.DgMsgID.NotifyLogic_requestDynamic, "UIPracticeSelectHeroCtrl");
+                s.Run("frames 3");
+                UnityEngine.Transform view = UIManager.Instance().GetLayer().GetUICtrl<UIPracticeSelectHeroCtrl>().viewer.m_uiTrans;
+                string root = PathOf(view) + "/centerAnchor/center/A/";
+                s.Run("click " + root + "ScrollView1/Viewport/Content/buddy_101", "click " + root + "tianjia");
+                Assert.True(Session.Until(() => Game != null));
+                Assert.Equal(GAME_SUBSTATE.MATCH_TRAINING, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
+                Assert.IsType<LSDelegate_Practice>(Game.GameDelegate);
+                Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
+                Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
+                Assert.True(ShowsKey("UIPracticeSelectTargetCtrl"));
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_Battle_EndCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
+                Assert.Null(Game);
+                Assert.Equal(GAME_SUBSTATE.CITY, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
+                AssertNoErrors(s);
+            }
+        }
+
+        static string PathOf(UnityEngine.Transform t)
+        {
+            string p = t.name;
+            for (t = t.parent; t != null; t = t.parent)
+                p = t.name + "/" + p;
+            return p;
+        }
+
+        static bool ShowsKey(string key)
+        {
+            UIController c = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById(key);
+            return Session.Until(() => c != null && c.viewer != null && c.viewer.IsShow);
         }
 
         static LSGame StageGame()

@@ -50,6 +50,9 @@ namespace JalreRia
                 list.Add("UIBattleEnemyPosCtrl");
             else
                 list.Add("UIBattleMonsterBloodBarCtrl");
+            // the practice's panel: its targets, its timer and its tools
+            if (kind == BattleKind.Practice)
+                list.Add("UIPracticeSelectTargetCtrl");
             return list;
         }
 

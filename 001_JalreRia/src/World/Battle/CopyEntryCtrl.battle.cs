@@ -86,6 +86,7 @@ namespace JalreRia
             Listen<LobbyStartFightParam>(DgMsgID.MSG_LOBBY_START_MATCH, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
             Listen<bool>(DgMsgID.cancellUGUI_loadingUICtrl, OnVersusLoadingDone);
+            Listen<eSceneType>(DgMsgID.MSG_CHANGESCENE_IN_LOADING_EVENT, OnSceneLoading);
             Messenger.RemoveListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
             Messenger.AddListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
             Messenger.RemoveListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
@@ -145,6 +146,37 @@ namespace JalreRia
             DataLayer.Instance.matchModuleData.GetCopyIDByMatchID(param.matchmaking_id, out unit.nCopyID, out matchType);
             ModelLayer.Instance.matchModuleModel.m_curMatchmaking_id = param.matchmaking_id;
             EnterBattle(param.room_type == LobbyRoomType.GUILD_BATTLE_NEW ? BattleKind.GuildCopy : BattleKind.Western, unit);
+        }
+
+        /// <summary>the practice's heroes are chosen: its scene loads and its fight (MATCH_TRAINING) starts</summary>
+        private static void OnSceneLoading(eSceneType scene)
+        {
+            if (scene == eSceneType.MatchTaining)
+                EnterBattle(BattleKind.Practice, new sCopyUnit { nLevel = 1, type = GameStateType.PVM_BATTLE });
+        }
+
+        /// <summary>the heroes the practice was entered with (the training sub state's), null when none</summary>
+        private static List<int> PracticeHeroes()
+        {
+            GameState main = WorldManager.Instance().m_stateGameMain as GameState;
+            return main != null && main.CurSubState == GAME_SUBSTATE.MATCH_TRAINING ? main.SubStateArg as List<int> : null;
+        }
+
+        /// <summary>the practice's targets: the practice court's boss list, the monsters on the other side</summary>
+        private static void MakePractice(LSGame game)
+        {
+            game.GameDelegate = new LSDelegate_Practice { Game = game };
+            Tableload.StrucCTblPracticleConfig config = tablemgr.Instance.g_oTblPracticleConfig.Get(1);
+            List<int> targets = new List<int>();
+            foreach (string id in config != null ? (config.m_strBossList ?? "").Split(';') : new string[0])
+            {
+                int tid;
+                if (int.TryParse(id, out tid))
+                    targets.Add(tid);
+            }
+            LSPlayerTeamManager mgr = game.Main_EntityWorld.PlayerTeamManager;
+            mgr.EnemyPlayerTeams.Clear();
+            mgr.EnemyPlayerTeams.Add(LSFightSim.MakeTeam(game, 0, "", targets, true, true));
         }
 
         /// <summary>a heroes-war city's fight: the copy the battle answer names</summary>
@@ -315,8 +347,12 @@ namespace JalreRia
             seed.lsLocalPlayerSeedData.playerGuid = ModelLayer.Instance.playerModel.GetPlayerAttrInt64(PlayerAttrID.PA_UserID);
             seed.lsLocalPlayerSeedData.sNickName = ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.nickname);
             seed.lsLocalPlayerSeedData.camp = (int)PlayerType.Player1;
-            foreach (LiteEntity e in ModelLayer.Instance.heroLayOut.GetLiteEntities(ModelLayer.Instance.heroLayOut.CurrentMatrixIndex))
-                seed.lsLocalPlayerSeedData.lstHeros.Add(new LSHeroSeedData { templateID = e.templateId, level = 1 });
+            List<int> chosen = s_kind == BattleKind.Practice ? PracticeHeroes() : null;
+            if (chosen != null)
+                chosen.ForEach(t => seed.lsLocalPlayerSeedData.lstHeros.Add(new LSHeroSeedData { templateID = t, level = 1 }));
+            else
+                foreach (LiteEntity e in ModelLayer.Instance.heroLayOut.GetLiteEntities(ModelLayer.Instance.heroLayOut.CurrentMatrixIndex))
+                    seed.lsLocalPlayerSeedData.lstHeros.Add(new LSHeroSeedData { templateID = e.templateId, level = 1 });
             seed.listPlayerSeeds.Add(seed.lsLocalPlayerSeedData);
             if (answer == null)
                 return seed;
@@ -371,6 +407,8 @@ namespace JalreRia
         {
             LSBattleSeedData seed = MakeSeed(s_unit, s_enter);
             LSGame game = MakeGame(seed, IsPvp(s_kind) || IsTeamFight(s_kind));
+            if (s_kind == BattleKind.Practice)
+                MakePractice(game);
             HideScreens();
             // the stage's cover shows while its scene loads, and fades once its resources are in
             Layer.Show(ROOM_LOADING);
@@ -509,6 +547,9 @@ namespace JalreRia
                 case BattleKind.HeroesWar:
                     ShowEnd("UGUI_heroesWarResultCtrl", new object[] { 0, score });
                     break;
+                case BattleKind.Practice:
+                    ShowEnd("UGUI_Battle_EndCtrl", null);
+                    break;
                 default:
                     if (!bWin)
                     {
@@ -539,8 +580,10 @@ namespace JalreRia
         public static void BackToCity()
         {
             WorldManager.Instance().EndBattle();
-            // the city's cover (no resources to wait for)
+            // the city's cover (no resources to wait for); a practice's training is over
             Layer.Show(ROOM_LOADING, false);
+            if (PracticeHeroes() != null)
+                ((GameState)WorldManager.Instance().m_stateGameMain).GotoSubState(GAME_SUBSTATE.CITY);
             foreach (UnityEngine.GameObject go in s_hiddenScreens)
                 if (go != null)
                     go.SetActive(true);

@@ -133,10 +133,12 @@ namespace BattleLogic
             return true;
         }
 
-        /// <summary>a unit was hurt: a monster's blood bars take it; the player's team collects energy by its skills</summary>
+        /// <summary>a unit was hurt: a monster's blood bars take it, a player's unit its head's; the player's team collects energy by its skills</summary>
         public static void OnHurt(LSGame game, LSEntity caster, LSBaseSkill skill, LSEntity target, long dealt)
         {
-            if (target.RoomID != 0)
+            if (target.RoomID == 0)
+                Global.Messenger.Broadcast<LSEntity, long, long, long>(DgMsgID.呼叫_ResEventEntityParamData_OnPlayerBuddyLifeChange, target, target.Attribute.GetCurHP(), target.PlayerGUID, target.BuddyID);
+            else
             {
                 HPChangeParam change = new HPChangeParam { nNetID = target.NetID, nCurHp = target.Attribute.GetCurHP(), nDamage = dealt };
                 Global.Messenger.Broadcast<HPChangeParam, bool>(DgMsgID.SMsgBattlePlayEventHPChanged, change, IsBoss(target));
@@ -161,6 +163,8 @@ namespace BattleLogic
                 m.Attribute.TeamCurCollectEnergy = m.CollectEnergyComp.CurEnergy;
                 m.Attribute.TeamCurCollectEnergyStage = m.CollectEnergyComp.CurStage;
             }
+            if (team.CurEntity != null)
+                Global.Messenger.Broadcast<LSEntity, long, long>(DgMsgID.呼叫_ResEventEntityParamData_ChangeEnergy, team.CurEntity, team.PlayerGuid, team.CurEntity.BuddyID);
         }
 
         /// <summary>a hero's unite skill: the UniteSkill row of its element, paid for by a full energy bar</summary>
