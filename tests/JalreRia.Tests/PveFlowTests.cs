@@ -83,6 +83,27 @@ namespace JalreRia.Tests
             }
         }
 
+        // The running hero's info holds the buddies chosen (seed: two); with them the auto fight
+        // opens, sends the sweep of the difficulty and lists a row a copy swept, and the totals.
+        [Fact]
+        public void RunningHeroAutoFightSweepsWithTheChosenBuddies()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "407/rukou01");
+                Assert.True(Session.Shows<UGUI_runningHero_MainCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.IsInitServerData()));
+                Assert.Equal(2, ModelLayer.Instance.runningHeroModel.CurBuddyInfo.Count);
+
+                s.Run("click " + Canvas + "RUP_runningHeroMain/safetyarea/bottomright/zidong");
+                Assert.True(Session.Shows<UGUI_runningHero_AutoFightCtrl>());
+                UGUI_runningHero_AutoFightPanel fight = (UGUI_runningHero_AutoFightPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_runningHero_AutoFightCtrl>().viewer;
+                Assert.True(Session.Until(() => fight.cont_zidongScrollView.itemCount == 3));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The hero trial button opens the hub's daily page; the treasure cave asks for its info and
         // shows the battles left of the seed's (1 of 3 fought).
         [Fact]
@@ -99,6 +120,32 @@ namespace JalreRia.Tests
                 UGUI_dailyChallengesView view = (UGUI_dailyChallengesView)UGUI_dailyChallengesCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => view.txt_tiaozhancishu_h30_t1.text == "2/3"));
                 Assert.Equal("Treasure Cave", view.txt_title_s48_t4.text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The daily page's five-element trial shows the five elements; the metal one opens its
+        // trial with its boss, whose rewards and counter buttons open their dialogs.
+        [Fact]
+        public void FiveElementTrialOpensTheMetalTrialItsRewardsAndCounter()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial);
+                s.Run("click " + Hub + "408/rukou01");
+                Assert.True(Session.Shows<UGUI_fiveEleTrialCtrl>());
+                // the element's tap waits for the trial info's answer
+                s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
+                Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
+                UGUI_eleTrialView view = (UGUI_eleTrialView)UGUI_eleTrialCtrl.Instance.viewer;
+                Assert.Equal("Metal Warden", view.txt_name_s60_t1.text);
+
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/jiangli");
+                Assert.True(Session.Shows<UGUI_fiveEleRewardsCtrl>());
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/right/kezhi");
+                Assert.True(Session.Shows<UGUI_fiveEleCounterCtrl>());
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
