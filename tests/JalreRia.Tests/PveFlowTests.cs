@@ -34,7 +34,10 @@ namespace JalreRia.Tests
                 UGUI_Stages stages = (UGUI_Stages)UGUI_StagesCtrl.Instance.viewer;
                 Assert.Equal("3", stages.txt_totalshuliang_h40.text);
 
-                s.Run("click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0");
+                // the list centres the stage the player is at; the first tap centres the first
+                // stage, the second enters it
+                string first = "click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
+                s.Run(first, "frames 5", first);
                 Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
                 UGUI_StageInfo info = (UGUI_StageInfo)UGUI_StageInfoCtrl.Instance.viewer;
                 Assert.Equal(10101, ModelLayer.Instance.pvmModel.m_curCopyId);
@@ -163,7 +166,8 @@ namespace JalreRia.Tests
                 s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
                 Assert.True(Session.Shows<UGUI_ChapterCtrl>());
                 s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
-                s.Run("click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0");
+                string first = "click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
+                s.Run(first, "frames 5", first);
                 Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
 
                 s.Run("click " + Canvas + "RUP_uguistageinfo/safetyarea/bottomright/saodang");
