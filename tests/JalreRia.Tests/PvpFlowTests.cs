@@ -109,7 +109,8 @@ namespace JalreRia.Tests
 
         // Nothing in the game sends the message the heroes war map asks its war by: sent as the
         // map listens for it, the map opens on the seed's war; a state's tap opens its cities with
-        // their lords, a city's tap the city with its defenders, and its report the seed's fight.
+        // their lords, a city's tap the city (where the player's team is) with its defenders, its
+        // report the seed's fight, and a defender's compare both teams hero by hero.
         [Fact]
         public void TheHeroesWarMapLeadsToACityItsDefendersAndItsReport()
         {
@@ -124,16 +125,19 @@ namespace JalreRia.Tests
                 List<string> cities = Texts((UGUIBase)UGUI_heroesWarCitiesCtrl.Instance.viewer);
                 Assert.Contains("Jade Capital", cities);
                 Assert.Contains("Lord\u00b7Ironfist", cities);
-                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem0/jingdi01");
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem1/jingdi01");
                 Assert.True(Session.Shows<UGUI_heroesWarCityCtrl>());
                 List<string> city = Texts((UGUIBase)UGUI_heroesWarCityCtrl.Instance.viewer);
-                Assert.Contains("Swiftwind", city);
+                Assert.Contains("Pine Ford", city);
                 Assert.Contains("3200", city);
                 s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomleft/zhanbao");
                 Assert.True(Session.Shows<UGUI_heroesWarReportCtrl>());
                 UGUIBase report = (UGUIBase)UGUI_heroesWarReportCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => Texts(report).Contains("Ironfist")));
                 Assert.Contains("Player", Texts(report));
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/center/duishouScrollView/Viewport/Content/0/btn_button");
+                Assert.True(Session.Shows<UGUI_heroesWarTeamMergeCtrl>());
+                Assert.Contains("Swift Archer", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_heroesWarTeamMergeCtrl>().viewer));
                 Assert.Empty(s.errors);
             }
         }
