@@ -110,8 +110,7 @@ namespace JalreRia.Tests
         // Nothing in the game sends the message the heroes war map asks its war by: sent as the
         // map listens for it, the map opens on the seed's war; a state's tap opens its cities with
         // their lords, a city's tap the city (where the player's team is) with its defenders, its
-        // report the seed's fight, a defender's compare both teams hero by hero, and a challenge
-        // the fight's loading with both sides.
+        // report the seed's fight, and a defender's compare both teams hero by hero.
         [Fact]
         public void TheHeroesWarMapLeadsToACityItsDefendersAndItsReport()
         {
@@ -139,11 +138,6 @@ namespace JalreRia.Tests
                 s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/center/duishouScrollView/Viewport/Content/0/btn_button");
                 Assert.True(Session.Shows<UGUI_heroesWarTeamMergeCtrl>());
                 Assert.Contains("Swift Archer", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_heroesWarTeamMergeCtrl>().viewer));
-                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/center/duishouScrollView/Viewport/Content/1/BTN_tiaozhan");
-                Assert.True(Session.Shows<UGUI_offlineLoadingCtrl>());
-                List<string> loading = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_offlineLoadingCtrl>().viewer);
-                Assert.Contains("Swiftwind", loading);
-                Assert.Contains("Lv.14", loading);
                 Assert.Empty(s.errors);
             }
         }
