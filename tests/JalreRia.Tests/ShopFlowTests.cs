@@ -119,7 +119,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_AcitityTemp_RankCtrl>());
                 UGUI_AcitityTemp_RankPanel rank = (UGUI_AcitityTemp_RankPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_RankCtrl>().viewer;
                 Assert.True(Session.Until(() => rank.txt_name_h30_t1.text == "Swiftwind"));
-                GameObject.Find(Tabs + "item1/sec_tab_content").transform.GetChild(3).name = "luck";
+                GameObject.Find(Tabs + "item1/sec_tab_content").transform.GetChild(2).name = "luck";
                 s.Run("click " + Tabs + "item1/sec_tab_content/luck");
                 Assert.True(Session.Shows<UGUI_AcitityTemp_LuckTreasureCtrl>());
                 UGUI_AcitityTemp_LuckTreasurePanel luck = (UGUI_AcitityTemp_LuckTreasurePanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_LuckTreasureCtrl>().viewer;

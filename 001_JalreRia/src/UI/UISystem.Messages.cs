@@ -18,7 +18,7 @@ namespace JalreRia
             DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
             DgMsgID.BagCtrl,
             DgMsgID.CALLBACK_VIEW, DgMsgID.CM208, DgMsgID.CM211, DgMsgID.CREATE_SYSTEMUI, DgMsgID.CTRL_SHOW,
-            DgMsgID.C_UGUICtrlOpen, DgMsgID.C_UGUICtrlShow, DgMsgID.C_UGUICtrlShowRefresh,
+            DgMsgID.C_UGUICtrlOpen, DgMsgID.C_UGUICtrlShow, DgMsgID.C_UGUICtrlShowRefresh, DgMsgID.DgMsgIDBroadcastOpenPannel,
             DgMsgID.ClickPageBtn, DgMsgID.CreateNotificationShow, DgMsgID.DAMSG_TO_VIEW,
             DgMsgID.DGMSGID_OPENUI, DgMsgID.DGMSGID_UGUI_ELEMENT_ACTIVECTRL,
             DgMsgID.DGMSGID_UGUI_ELEMENT_OPENCTRL, DgMsgID.DGMSGID_UGUI_INIT, DgMsgID.DG_MSG_UISYS_OPEN,
