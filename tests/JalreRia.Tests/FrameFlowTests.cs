@@ -63,11 +63,90 @@ namespace JalreRia.Tests
                 string baseInfo = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/baseInfo";
                 s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
                 Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
-                s.Run("click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn2");
+                s.Run("frames 10", "click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn2");
                 Assert.True(Session.Shows<UGUI_playerInfo_Setting_headFrameCtrl>());
                 Assert.Equal("Jade Frame", Text("UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/touxiang/name_h40_t2"));
 
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
+        // Another player's info (a server that answers the ranking's player 50001): a tap on the
+        // ranking's row shows the short dialog, its "view" the full info, whose compare button
+        // asks the own info again and shows the two side by side.
+        [Fact]
+        public void RankingPlayerInfoComparesWithOwn()
+        {
+            string seed = System.Text.RegularExpressions.Regex.Replace(
+                System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json")),
+                "(\"C2SGetMasterInfoResponse\": \\{\\s*\"info\": \\{\\s*\"user_id\": )10001(,\\s*\"name\": )\"Player\"", "${1}50001${2}\"Ironfist\"");
+            using (Session s = new Session(seed))
+            {
+                s.Run("click " + More, "frames 35", "click " + MoreMenu + "/btn_ranking/button");
+                Assert.True(Session.Shows<UGUI_RankingOverviewCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_uguirankingOverview/safetyarea/center/paiming_ScrollView/Viewport/Content/0/list/jiaose_chaoxiao/jiaose/wj_longma_size50");
+                Assert.True(Session.Shows<UGUI_playerInfo_otherBase_dialogCtrl>());
+                Assert.Equal("Ironfist", Text("UILayer/Canvas/immediately/RUP_playerInfootherBasedialog/safetyarea/center/xinxi/player_h34_t2"));
+
+                s.Run("click UILayer/Canvas/immediately/RUP_playerInfootherBasedialog/safetyarea/center/btn/BTN_chakan");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/duibi");
+                Assert.True(Session.Shows<UGUI_playerInfo_compareCtrl>());
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
+        // A battle head's buff icon (as the fight head makes it for a buff's slot) opens the buff
+        // tip with its buffs when tapped; the last buff taken off closes it.
+        [Fact]
+        public void BuffIconOpensBuffTip()
+        {
+            using (Session s = new Session())
+            {
+                GameObject icon = new GameObject("BuffIcon");
+                icon.AddComponent<UEGUI.UEButton>();
+                UGUIBuffItem item = new UGUIBuffItem(icon);
+                BattleLogic.LSBuffInstanceData buff = new BattleLogic.LSBuffInstanceData { buffId = 1, bPermanent = true };
+                item.Show();
+                item.AddBuffData(buff);
+                s.Run("click BuffIcon");
+                Assert.True(Session.Shows<UGUI_BuffTipCtrl>());
+
+                item.RemoveBuffData(buff);
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_BuffTipCtrl>().viewer.IsShow);
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
+        // The notice that the server keeps for the player scrolls across the main screen at sign-in.
+        [Fact]
+        public void ServerNoticeScrollsOnTheMainScreen()
+        {
+            using (Session s = new Session())
+            {
+                Assert.True(Shows("UE_ugui_main_MoveTipCtrl"));
+                Assert.Equal("Welcome to the server stand-in.", Text("UILayer/Canvas/defer_2/RUP_UGUIGameNotice/safetyarea/center/zoumadeng/mask/zoumadeng_h28"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The info's settings menu renames the master: the random name comes from the server and
+        // the confirmed one becomes the master's name.
+        [Fact]
+        public void InfoSettingsRenameTheMaster()
+        {
+            using (Session s = new Session())
+            {
+                string baseInfo = "UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/baseInfo";
+                string dialog = "UILayer/Canvas/immediately/RUP_ChangeName/safetyarea/center";
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click " + baseInfo + "/settingBtn", "click " + baseInfo + "/content/btn4");
+                Assert.True(Session.Shows<UGUI_playerInfo_changeName_dialogCtrl>());
+
+                s.Run("click " + dialog + "/random", "frames 10", "click " + dialog + "/queding");
+                Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName) == "Kestra"));
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
@@ -107,28 +186,29 @@ namespace JalreRia.Tests
             }
         }
 
-        // A profile that raises the master's level (as a reward's answer brings it) shows the
-        // level-up popup with the old and new level.
+        // A reward whose profile raises the master's level (the peak challenge's three-star
+        // reward) shows the level-up popup with the old and new level; a second claim at the same
+        // level shows nothing new.
         [Fact]
         public void LevelRiseShowsLevelUp()
         {
             using (Session s = new Session())
             {
-                protocol.PlayerProfile p = new protocol.PlayerProfile { user_id = 10001 };
-                p.profile_items.Add(new protocol.ProfileItem { ID = (int)PlayerAttrID.Level, int_value = 2 });
-                Global.Messenger.Broadcast<protocol.PlayerProfile>(Global.DgMsgID.UpdataPlayerProfile, p);
+                const string Awards = "UILayer/Canvas/immediately/RUP_uguipeakAwards/safetyarea/center/ScrollView/Viewport/Content/peakAwarditem/list/lingqu";
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button", "frames 10",
+                      "click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/1005/rukou01", "frames 10",
+                      "click UILayer/Canvas/immediately/RUP_uguipeakSpirit/safetyarea/bottomleft/jiangli", "frames 10",
+                      "click " + Awards);
                 Assert.True(Shows("UE_LevelUpCtrl"));
                 UE_LevelUpPanel panel = (UE_LevelUpPanel)Ctrl("UE_LevelUpCtrl").viewer;
                 Assert.Equal("Lv.1", panel.txt_old.text);
                 Assert.Equal("Lv.2", panel.txt_new.text);
 
-                // the same level again shows nothing new
                 panel.On_ClickBtn_closeBtn(null);
-                Global.Messenger.Broadcast<protocol.PlayerProfile>(Global.DgMsgID.UpdataPlayerProfile, p);
-                s.Run("frames 5");
+                s.Run("frames 5", "click " + Awards, "frames 5");
                 UIBase view = Ctrl("UE_LevelUpCtrl").viewer;
                 Assert.True(view == null || !view.IsShow);
-                Assert.Empty(s.errors);
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
     }

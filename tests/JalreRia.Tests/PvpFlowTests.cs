@@ -78,6 +78,66 @@ namespace JalreRia.Tests
             }
         }
 
+        // In a season of the final (sport kind 1, which the first entry's answer brings) the
+        // sports open on the final's panel from the second entry on; its referee's entry opens the
+        // final's room with the seed's players, the two seated and their score.
+        [Fact]
+        public void TheFinalsRefereeEntersItsRoomWithTheSeedsPlayers()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"sport_pk_type\": 0", "\"sport_pk_type\": 1")))
+            {
+                s.errors.Clear();
+                s.Run("click " + PvpButton);
+                s.Run("click " + Hub + "/item2/btn");
+                Assert.True(Session.Shows<UGUI_Sport_mainCtrl>());
+                Assert.True(Session.Until(() => ModelLayer.Instance.tsportsModel.GetSportPKType() == 1));
+                s.Run("click UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/topleft/back", "frames 10");
+                s.Run("click " + Hub + "/item2/btn");
+                Assert.True(Session.Until(() => ModelLayer.Instance.tsportsModel.bTopSportsFinalReferee()));
+                s.Run("click UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/left/offline/jingsairukou");
+                Assert.True(Session.Shows<UGUI_Sport_ReadyCtrl>());
+                UGUIBase room = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_ReadyCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(room).Contains("Ironfist")));
+                Assert.Contains("Moonblade", Texts(room));
+                Assert.Contains("Player No. 2", Texts(room));
+                UnityEngine.Transform score = room.m_objUI.transform.Find("safetyarea/top/bifen/1p/InputField");
+                Assert.Equal("02", score.GetComponent<UnityEngine.UI.InputField>().text);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // Nothing in the game sends the message the heroes war map asks its war by: sent as the
+        // map listens for it, the map opens on the seed's war; a state's tap opens its cities with
+        // their lords, a city's tap the city with its defenders, and its report the seed's fight.
+        [Fact]
+        public void TheHeroesWarMapLeadsToACityItsDefendersAndItsReport()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
+                Assert.True(Session.Shows<UGUI_heroesWarMapCtrl>());
+                s.Run("click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01");
+                Assert.True(Session.Shows<UGUI_heroesWarCitiesCtrl>());
+                List<string> cities = Texts((UGUIBase)UGUI_heroesWarCitiesCtrl.Instance.viewer);
+                Assert.Contains("Jade Capital", cities);
+                Assert.Contains("Lord\u00b7Ironfist", cities);
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem0/jingdi01");
+                Assert.True(Session.Shows<UGUI_heroesWarCityCtrl>());
+                List<string> city = Texts((UGUIBase)UGUI_heroesWarCityCtrl.Instance.viewer);
+                Assert.Contains("Swiftwind", city);
+                Assert.Contains("3200", city);
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomleft/zhanbao");
+                Assert.True(Session.Shows<UGUI_heroesWarReportCtrl>());
+                UGUIBase report = (UGUIBase)UGUI_heroesWarReportCtrl.Instance.viewer;
+                Assert.True(Session.Until(() => Texts(report).Contains("Ironfist")));
+                Assert.Contains("Player", Texts(report));
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The challenge hub's boss war entrance opens the boss war with the seed's boss.
         [Fact]
         public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
