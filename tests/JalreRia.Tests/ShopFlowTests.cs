@@ -130,6 +130,25 @@ namespace JalreRia.Tests
             }
         }
 
+        const string Recruit = Ui + "RUP_Recruitcenter/safetyarea/";
+
+        // The recruit button opens the center on its first pool; the high-level pool's wish list
+        // and the limited pool's tasks open from the side button each of these pools shows.
+        [Fact]
+        public void RecruitPoolsOpenTheirWishListAndTasks()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_drawcard/button");
+                Assert.True(Session.Shows<UGUI_Recruit_centerCtrl>());
+                s.Run("click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/HighLevel/banner", "click " + Recruit + "right/group/node_xinyuandan/xinyuandan");
+                Assert.True(Session.Shows<UGUI_Recruit_wiseListCtrl>());
+                s.Run("click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/LimitTime/banner", "click " + Recruit + "right/group/node_jiangli/jiangli");
+                Assert.True(Session.Shows<UGUI_Recruit_taskCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
