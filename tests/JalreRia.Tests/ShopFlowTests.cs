@@ -119,13 +119,32 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_AcitityTemp_RankCtrl>());
                 UGUI_AcitityTemp_RankPanel rank = (UGUI_AcitityTemp_RankPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_RankCtrl>().viewer;
                 Assert.True(Session.Until(() => rank.txt_name_h30_t1.text == "Swiftwind"));
-                GameObject.Find(Tabs + "item1/sec_tab_content").transform.GetChild(3).name = "luck";
+                GameObject.Find(Tabs + "item1/sec_tab_content").transform.GetChild(2).name = "luck";
                 s.Run("click " + Tabs + "item1/sec_tab_content/luck");
                 Assert.True(Session.Shows<UGUI_AcitityTemp_LuckTreasureCtrl>());
                 UGUI_AcitityTemp_LuckTreasurePanel luck = (UGUI_AcitityTemp_LuckTreasurePanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_AcitityTemp_LuckTreasureCtrl>().viewer;
                 Assert.True(Session.Until(() => luck.txt_leijishuliang.text == "3"));
                 s.Run("click " + Ui + "RUP_uguiActivityMain/viewNode/RUP_uguiActivityTempLuckTreasure/safetyarea/center/Info/chou1/BTN_chou1");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        const string Recruit = Ui + "RUP_Recruitcenter/safetyarea/";
+
+        // The recruit button opens the center on its first pool; the high-level pool's wish list
+        // and the limited pool's tasks open from the side button each of these pools shows.
+        [Fact]
+        public void RecruitPoolsOpenTheirWishListAndTasks()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_drawcard/button");
+                Assert.True(Session.Shows<UGUI_Recruit_centerCtrl>());
+                s.Run("click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/HighLevel/banner", "click " + Recruit + "right/group/node_xinyuandan/xinyuandan");
+                Assert.True(Session.Shows<UGUI_Recruit_wiseListCtrl>());
+                s.Run("click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/LimitTime/banner", "click " + Recruit + "right/group/node_jiangli/jiangli");
+                Assert.True(Session.Shows<UGUI_Recruit_taskCtrl>());
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
