@@ -287,6 +287,29 @@ namespace JalreRia.Tests
             }
         }
 
+        // A heroes-war city's fight (its join, both sides set for the loading): it loads on the
+        // versus screen until the bar is full, fights the answer's opponent as a team fight and
+        // ends on the heroes-war result; closing it goes back to the city.
+        [Fact]
+        public void HeroesWarFightLoadsOnTheVersusScreenToItsResult()
+        {
+            using (Session s = new Session())
+            {
+                ModelLayer.Instance.heroesWarModel.SetLoadingPlayerInfo(new HeroesWarPlayer { player_name = "Player", player_level = 1 }, new HeroesWarPlayer { player_name = "Rival", player_level = 1, rank = -1 });
+                Global.Messenger.Broadcast<CopyConnect>(Global.DgMsgID.C_RequestJionCopy, new CopyConnect { nCopyID = 10101, nGroupID = 101 });
+                Assert.True(Session.Until(() => Game != null));
+                UIController loading = UIManager.Instance().GetLayer().GetUICtrl<UGUI_offlineLoadingCtrl>();
+                Assert.NotNull(loading.viewer);
+                Assert.False(loading.viewer.IsShow);
+                Assert.True(Session.Shows<UGUIBattleFightHeadTeamCtrl>());
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_heroesWarResultCtrl>());
+                UIManager.Instance().GetLayer().Hide("UGUI_heroesWarResultCtrl");
+                Assert.True(Session.Until(() => Game == null));
+                AssertNoErrors(s);
+            }
+        }
+
         static string PathOf(UnityEngine.Transform t)
         {
             string p = t.name;

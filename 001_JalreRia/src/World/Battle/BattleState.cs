@@ -21,7 +21,7 @@ namespace JalreRia
         /// <summary>the end screens and the passing screens (splash, way on, black screen) a fight may leave open</summary>
         public static readonly string[] END_SCREENS =
         {
-            LSFightSim.UNITE_SHOW_CTRL, LSFightSim.GO_CTRL, "UIBlackScreenCtrl", "UGUI_BattleWordsCtrl",
+            LSFightSim.UNITE_SHOW_CTRL, LSFightSim.GO_CTRL, LSFightSim.STAGE_COUNTDOWN_CTRL, "UIBlackScreenCtrl", "UGUI_BattleWordsCtrl",
             "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
             "UGUI_towerVictoryCtrl", "UGUI_towerDefeatCtrl", "UGUI_dailyChallengesResultCtrl", "UGUI_eleTrialResultCtrl",
             "UGUI_runningHero_SettlementCtrl", "UGUI_WesternJourneyVictoryCtrl", "UGUI_WesternJourneyDefeatCtrl",

@@ -292,9 +292,14 @@ namespace JalreRia
                 StartFight();
             else
             {
-                // the fight's loading begins: the match's loading screen runs its progress
+                // the fight's loading begins: its screen runs its progress over what is loaded (the
+                // screens and assets the UI system has loaded stand loaded; a screen that clears the
+                // start as it is built gets it again)
                 UISystem.bStartProcess = true;
                 Layer.Show(loading);
+                UISystem.CurUISceneCount = UISystem.MaxUISceneCount;
+                UISystem.CurAssetCount = UISystem.MaxAssetCount;
+                UISystem.bStartProcess = true;
             }
         }
 

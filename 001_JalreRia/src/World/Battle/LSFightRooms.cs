@@ -33,6 +33,13 @@ namespace BattleLogic
         public const int INPUT_UNITE_2 = 15;
         public const string UNITE_SHOW_CTRL = "UIBattleUniteSkillControl";
         public const string GO_CTRL = "UIGogo2DCtrl";
+        public const string STAGE_COUNTDOWN_CTRL = "UGUIStageChangeCountDownCtrl";
+
+        /// <summary>whether the copy is fought by a lobby's team (western journey, the guild copy): its rooms change on a countdown</summary>
+        public static bool IsTeamCopy(BattleKind kind)
+        {
+            return kind == BattleKind.Western || kind == BattleKind.GuildCopy;
+        }
 
         /// <summary>the rooms of a copy and the monster each places, in the copy's order</summary>
         public static List<KeyValuePair<int, int>> GetCopyRoomMonsters(int copyId)
@@ -122,6 +129,7 @@ namespace BattleLogic
                 UIController go = Layer.GetUISystem().GetUIControllerById(GO_CTRL);
                 if (go != null)
                     go.ProcessMsg((int)DgMsgID.DgMsgID_EndGo, MsgDispatchDir.MChild);
+                Layer.Hide(STAGE_COUNTDOWN_CTRL);
                 Layer.Show("UIBlackScreenCtrl", new LSVector(0, LSVector.SCALE / 2, 2));
                 EnterRoom(game, foe.RoomID);
                 return false;
@@ -130,6 +138,13 @@ namespace BattleLogic
                 return false;
             game.nRoomWalkFrames = ROOM_WALK_FRAMES;
             Layer.Show(GO_CTRL, "Right");
+            // a team's copy moves on when its countdown (the misc table's seconds) is over
+            int seconds = DataLayer.Instance.miscData._nLevelTeam_StageChangeCountDown;
+            if (IsTeamCopy(CopyEntryCtrl.CurKind) && seconds > 0)
+            {
+                game.nRoomWalkFrames = seconds * LSDefine.LS_FRAME_RATE;
+                Layer.Show(STAGE_COUNTDOWN_CTRL);
+            }
             return true;
         }
 
