@@ -190,6 +190,12 @@ namespace JalreRia
             get { return UIManager.Instance().GetLayer(); }
         }
 
+        private static bool IsShown(string key)
+        {
+            UIController ctrl = Layer.GetUISystem().GetUIControllerById(key);
+            return ctrl != null && ctrl.viewer != null && ctrl.viewer.IsShow;
+        }
+
         /// <summary>the screen the kind loads with</summary>
         public static string GetLoadingCtrl(BattleKind kind)
         {
@@ -216,11 +222,12 @@ namespace JalreRia
 
         /// <summary>
         /// Enters a fight of the unit: the gate's address is taken (once a login), the enter request
-        /// is sent and the loading screen shown. A fight already entering or running is left alone.
+        /// is sent and the loading screen shown. A fight running, or entering behind its loading
+        /// screen, is left alone; one whose loading screen was closed is given up.
         /// </summary>
         public static void EnterBattle(BattleKind kind, sCopyUnit unit)
         {
-            if (bEnterBattle || unit == null || WorldManager.Instance().CurLSGame != null)
+            if (unit == null || WorldManager.Instance().CurLSGame != null || (bEnterBattle && IsShown(GetLoadingCtrl(s_kind))))
                 return;
             bEnterBattle = true;
             s_kind = kind;
