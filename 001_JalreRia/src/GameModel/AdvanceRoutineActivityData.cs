@@ -24,6 +24,8 @@ namespace GameModel
             m_activityInfoLst.Clear();
             foreach (AdvanceRoutineActivityProgress progress in response.activities)
                 m_activityInfoLst.Add(new AdvanRoutineActivityInfo(progress));
+            // the screen redraws on this answer, its stage list scrolled to the current stage
+            Global.Messenger.Broadcast<bool>(Global.DgMsgID.C2SADVANCEROUTINEACTIVITYINFORESPONSE, true);
         }
 
         public List<AdvanRoutineTaskInfo> GetTaskInfoLst()
