@@ -34,7 +34,18 @@ namespace UnityEngine.UI
 
         protected ScrollRect() { }
 
-        public RectTransform content { get { return m_Content; } set { m_Content = value; } }
+        // On a placeholder node (a missing prefab) the content is the one such a prefab's scroll view is
+        // authored with: its Viewport/Content child.
+        public RectTransform content
+        {
+            get
+            {
+                if (m_Content == null && gameObject.m_IsPlaceholder)
+                    m_Content = transform.Find("Viewport/Content") as RectTransform;
+                return m_Content;
+            }
+            set { m_Content = value; }
+        }
         public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
         public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
         public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
