@@ -72,8 +72,8 @@ namespace JalreRia.Tests
 
         // The rank arena's fight button (its copy unit): the enter answer's opponent is loaded on
         // the rank loading screen, the match fights with the PvP heads (the opponent's latency from
-        // the gate connection), the settle answer's score goes to the PK record, the settlement's
-        // continue goes back to the city.
+        // the gate connection), the settle answer's score goes to the PK record, the result banner
+        // hands on to the settlement, whose continue goes back to the city.
         [Fact]
         public void RankArenaMatchFromItsEntryToTheSettlementAndTheCity()
         {
@@ -93,7 +93,8 @@ namespace JalreRia.Tests
 
                 FightWithSkill(s);
                 Assert.NotEqual(LSGame.GameOverResult.NULL, Game.gameResult);
-                Assert.True(Session.Shows<UGUI_ugui_pvpRankSettlementCtrl>());
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankResultCtrl>());
+                Assert.True(Session.Until(() => Session.Shows<UGUI_ugui_pvpRankSettlementCtrl>()));
                 Assert.Equal(1, ModelLayer.Instance.pkModuleModel.GetPkInfo().curStarChange);
 
                 s.Run("click UILayer/Canvas/immediately/RUP_PVPRankSettlement/safetyarea/bottom/continueBtn", "frames 3");
@@ -132,16 +133,18 @@ namespace JalreRia.Tests
             }
         }
 
-        // A 3v3 challenge (MSG_BATTLE_BEGIN_START) is a team fight: the team head shows, the other
-        // side is the opponent's team of the enter answer, the 3v3 result closes back to the city.
+        // A 3v3 arena's challenge (MSG_BATTLE_BEGIN_START) loads on the 3v3 loading and is a team
+        // fight: the team head shows, the other side is the opponent's team of the enter answer, the
+        // 3v3 result closes back to the city.
         [Fact]
         public void TeamFight3v3AgainstTheAnswersTeamToItsResult()
         {
             using (Session s = new Session())
             {
-                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                sCopyUnit unit = new sCopyUnit { nCopyID = 10101, nLevel = 1, type = GameStateType.Battle_Credit };
-                Global.Messenger.Broadcast<sCopyUnit, int, long>(Global.DgMsgID.MSG_BATTLE_BEGIN_START, unit, 5, 20001);
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_pvp/button", "frames 32",
+                    "click UILayer/Canvas/immediately/RUP_uguipvpRankEnterView/safetyarea/center/rukou/ScrollView/Viewport/Content/item1/btn", "frames 32",
+                    "click UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/center/ChallengeScrollView/Viewport/Content/item0/tiaozhan");
+                Assert.True(Session.Shows<UGUI_Fight3v3LoadingCtrl>());
                 Assert.True(Session.Until(() => Game != null));
                 Assert.True(Session.Shows<UGUIBattleFightHeadTeamCtrl>());
                 Assert.Equal(20001, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().PlayerGuid);

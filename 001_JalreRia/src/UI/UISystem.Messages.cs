@@ -73,7 +73,7 @@ namespace JalreRia
             DgMsgID.UGUI_PROMPT_TIP_MSG, DgMsgID.UGUI_Prompt_Tips, DgMsgID.UGUI_Ranking,
             DgMsgID.UGUI_TIPS_MSG, DgMsgID.UGUI_Tips, DgMsgID.UGUI_UI_MENU_SHOW, DgMsgID.UIBROAD,
             DgMsgID.UIForm_ShowReq, DgMsgID.UIMsg, DgMsgID.UIMsg_PushForm, DgMsgID.UIMsg_PushTopForm,
-            DgMsgID.UIMsg_Single, DgMsgID.UIOpen, DgMsgID.UISceneShow, DgMsgID.UIShowPanel,
+            DgMsgID.UIMsg_Single, DgMsgID.UIOpen, DgMsgID.UISceneShow,
             DgMsgID.UIVIEW_OPEN, DgMsgID.UIVIEW_OPEN_PARAM, DgMsgID.UIVIEW_SHOW, DgMsgID.UI_AddDialog,
             DgMsgID.UI_COMMON_PROMPTWORD_SHOW, DgMsgID.UI_Init, DgMsgID.UI_LIST_ADD, DgMsgID.UI_MAINUI_MALL,
             DgMsgID.UI_OPEN, DgMsgID.UI_OPEN_2, DgMsgID.UI_OPEN_BY_CTRL, DgMsgID.UI_OPEN_GAME_OBJ_UI,

@@ -22,7 +22,7 @@ namespace JalreRia
         public static readonly string[] END_SCREENS =
         {
             LSFightSim.UNITE_SHOW_CTRL, LSFightSim.GO_CTRL, LSFightSim.STAGE_COUNTDOWN_CTRL, "UIBlackScreenCtrl", "UGUI_BattleWordsCtrl",
-            "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
+            "UIBattleEndCtrl", "UGUI_Battle_EndCtrl", "UGUI_PvmWinCtrl", "UGUI_ugui_pvpRankResultCtrl", "UGUI_ugui_pvpRankSettlementCtrl",
             "UGUI_towerVictoryCtrl", "UGUI_towerDefeatCtrl", "UGUI_dailyChallengesResultCtrl", "UGUI_eleTrialResultCtrl",
             "UGUI_runningHero_SettlementCtrl", "UGUI_WesternJourneyVictoryCtrl", "UGUI_WesternJourneyDefeatCtrl",
             "UGUI_guildBattleResultCtrl", "UGUI_BossWar_SettlementCtrl", "UGUI_Fight3v3ResultCtrl",

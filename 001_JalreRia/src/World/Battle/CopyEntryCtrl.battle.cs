@@ -86,6 +86,8 @@ namespace JalreRia
             Listen<LobbyStartFightParam>(DgMsgID.MSG_LOBBY_START_MATCH, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
             Listen<bool>(DgMsgID.cancellUGUI_loadingUICtrl, OnVersusLoadingDone);
+            Messenger.RemoveListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
+            Messenger.AddListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
             Listen<eSceneType>(DgMsgID.MSG_CHANGESCENE_IN_LOADING_EVENT, OnSceneLoading);
             Messenger.RemoveListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
             Messenger.AddListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
@@ -204,6 +206,7 @@ namespace JalreRia
                 case BattleKind.RankArena:
                 case BattleKind.Sports: return "UGUI_ugui_pvpRankLoadingCtrl";
                 case BattleKind.HeroesWar: return VERSUS_LOADING;
+                case BattleKind.Fight3v3: return "UGUI_Fight3v3LoadingCtrl";
             }
             return LOADING_PVE;
         }
@@ -522,7 +525,9 @@ namespace JalreRia
             {
                 case BattleKind.RankArena:
                     ModelLayer.Instance.pkModuleModel.SetPKScoreInfo(score.pk_score);
-                    ShowEnd("UGUI_ugui_pvpRankSettlementCtrl", score);
+                    // the result banner (the seconds left) hands on to the settlement, which ends the fight
+                    Layer.Show("UGUI_ugui_pvpRankResultCtrl", new object[] { (int)game.MatchFightTimer.GetRemainingTimeToSecond() });
+                    s_endCtrl = "UGUI_ugui_pvpRankSettlementCtrl";
                     break;
                 case BattleKind.Tower:
                     ShowEnd(bWin ? "UGUI_towerVictoryCtrl" : "UGUI_towerDefeatCtrl", new object[] { game.gameResult, score.prize_show_item });
