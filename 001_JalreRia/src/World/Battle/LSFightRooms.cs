@@ -216,13 +216,7 @@ namespace BattleLogic
             game.nUniteShowFrames = UNITE_SHOW_FRAMES;
             if (target == null || !target.Attribute.IsAlive)
                 return true;
-            long damage = GetSkillDamage(self, skill.SkillID) + GetSkillDamage(partner, skill.SkillID);
-            long hp = target.Attribute.GetCurHP();
-            long dealt = damage < hp ? damage : hp;
-            target.Attribute.SetAttr(AttrID.CUR_HP, hp - dealt);
-            target.SetAttrDouble(AttrID.CUR_HP, hp - dealt);
-            game.Main_EntityWorld.MatchFightRecord.AddEntityDamage(self.PlayerGUID, self.BuddyID, dealt, game.GameModel.CurFrameIndex);
-            OnHurt(game, self, null, target, dealt);
+            Hurt(game, self, null, target, GetSkillDamage(self, skill.SkillID) + GetSkillDamage(partner, skill.SkillID));
             return true;
         }
     }

@@ -164,7 +164,12 @@ namespace BattleLogic
                     return 0;
                 skill.nCurCoolDown = skill.nMaxCoolDown;
             }
-            long damage = GetSkillDamage(caster, skill != null ? skill.SkillID : GlobleDefine.SKL_INVALID);
+            return Hurt(game, caster, skill, target, GetSkillDamage(caster, skill != null ? skill.SkillID : GlobleDefine.SKL_INVALID));
+        }
+
+        /// <summary>the target takes the caster's damage, no more than its HP left; returns what it took</summary>
+        public static long Hurt(LSGame game, LSEntity caster, LSBaseSkill skill, LSEntity target, long damage)
+        {
             long hp = target.Attribute.GetCurHP();
             long dealt = damage < hp ? damage : hp;
             target.Attribute.SetAttr(AttrID.CUR_HP, hp - dealt);
