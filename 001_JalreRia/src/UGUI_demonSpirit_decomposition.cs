@@ -245,7 +245,7 @@ namespace JalreRia
 
                 //世界名称显示的问题
                 cont_shijimingchengspriteText.text = GameData.DataLayer.Instance.languageData.GetWorldNameByIndex(tblItem.m_nShow_worldname_index);
-                Debug.Log("global::CommandLine.gameRegionId----" + global::CommandLine.gameRegionId);
+                Debug.LogError("global::CommandLine.gameRegionId----" + global::CommandLine.gameRegionId);
 
                 //星级
                 txt_xingji_h38_t1.text = item.demon.star.ToString();
