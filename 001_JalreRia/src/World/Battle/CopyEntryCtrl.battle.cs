@@ -303,9 +303,8 @@ namespace JalreRia
             else
             {
                 // the fight's loading begins: its screen runs its progress over what is loaded (the
-                // screens and assets the UI system has loaded stand loaded; a screen that clears the
-                // start as it is built gets it again)
-                UISystem.bStartProcess = true;
+                // screens and assets the UI system has loaded stand loaded); the start is raised once
+                // the screen is up, since a loading screen clears it as it is built
                 Layer.Show(loading);
                 UISystem.CurUISceneCount = UISystem.MaxUISceneCount;
                 UISystem.CurAssetCount = UISystem.MaxAssetCount;
