@@ -149,6 +149,26 @@ namespace JalreRia.Tests
             }
         }
 
+        // The seven-day login's claim of day 1 shows the answer's reward; closing it previews
+        // tomorrow's hero (day 2's card), whose four skills the preview lists.
+        [Fact]
+        public void SevenDayClaimShowsTheRewardThenTomorrowsHero()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_loginreward/button");
+                Assert.True(Session.Shows<UGUI_SevenDaysLoginActivityCtrl>());
+                UIManager.Instance().GetLayer().GetUICtrl<UGUI_SevenDaysLoginActivityCtrl>().GetReward();
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                s.Run("frames 30", "click " + Ui + "RUP_CommonItemDialog/safetyarea/center/closed");
+                UGUI_GeneralPreviewPanelCtrl preview = UIManager.Instance().GetLayer().GetUICtrl<UGUI_GeneralPreviewPanelCtrl>();
+                Assert.True(Session.Until(() => preview.viewer != null && preview.viewer.IsShow));
+                Assert.Equal(9601, ((UGUI_GeneralPreviewPanel)preview.viewer).m_curBuddyId);
+                Assert.Equal(1, ModelLayer.Instance.sevenDaysLoginModel.mRewardTimes);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
