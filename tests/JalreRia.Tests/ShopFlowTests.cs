@@ -149,6 +149,26 @@ namespace JalreRia.Tests
             }
         }
 
+        // A month card priced in ingots, with none held, shows the top-up tips: its price button
+        // opens the pay dialog for a pack with enough ingots, and its close hides the tips.
+        [Fact]
+        public void MonthCardTopUpTipsOpenThePayDialogAndClose()
+        {
+            using (Session s = new Session())
+            {
+                const string Tips = Ui + "RUP_uguigiftStorebuyTipsDialog/safetyarea/center/tishitankuang/";
+                s.Run("click " + VipArea + "btn_monthcard/button");
+                Assert.True(Session.Shows<UGUI_MonthCard_mainCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_MonthCardmain/safetyarea/center/monthCardList/monthCardScrollView/Viewport/Content/item0/BTN_jiage");
+                Assert.True(Session.Shows<UGUI_giftStore_buyTipsDialogCtrl>());
+                s.Run("click " + Tips + "BTN_jiage");
+                Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
+                s.Run("click " + Tips + "guanbi");
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_giftStore_buyTipsDialogCtrl>().viewer.IsShow);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The seven-day login's claim of day 1 shows the answer's reward; closing it previews
         // tomorrow's hero (day 2's card), whose four skills the preview lists.
         [Fact]

@@ -14,10 +14,10 @@ namespace JalreRia
         {
             BgCommonMessageID.UGUICTRL_PROMPT_TIP, BgCommonMessageID.UGUICTRL_SHOW, DgMsgID.ADD_CONTROLLER,
             DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_UPDATECTRL,
-            DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.BAZAR_BULING,
+            DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.OnCommonGMPay_UIOpen, DgMsgID.DgMsgID_Show,
             DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
             DgMsgID.BagCtrl,
-            DgMsgID.CALLBACK_VIEW, DgMsgID.CM208, DgMsgID.CM211, DgMsgID.CREATE_SYSTEMUI, DgMsgID.CTRL_SHOW,
+            DgMsgID.CALLBACK_VIEW, DgMsgID.CM208, DgMsgID.CREATE_SYSTEMUI, DgMsgID.CTRL_SHOW,
             DgMsgID.C_UGUICtrlOpen, DgMsgID.C_UGUICtrlShow, DgMsgID.C_UGUICtrlShowRefresh, DgMsgID.DgMsgIDBroadcastOpenPannel,
             DgMsgID.ClickPageBtn, DgMsgID.CreateNotificationShow, DgMsgID.DAMSG_TO_VIEW,
             DgMsgID.DGMSGID_OPENUI, DgMsgID.DGMSGID_UGUI_ELEMENT_ACTIVECTRL,
@@ -99,7 +99,8 @@ namespace JalreRia
         private static readonly Enum[] s_arrHideMsg =
         {
             BgCommonMessageID.UGUICTRL_HIDETHIS, DgMsgID.BACK, DgMsgID.BackPage, DgMsgID.BackPrevUICtrl,
-            DgMsgID.E_Close_A_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_SELFUIHIDE,
+            DgMsgID.E_Close_A_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_SELFUIHIDE, DgMsgID.BAZAR_BULING, DgMsgID.CM211,
+            DgMsgID.OnUIClose, DgMsgID.HIDE,
             DgMsgID.CLOSEBOXANDCALLBACK, DgMsgID.CLOSEUI_UGUI, DgMsgID.CLOSE_COMMONUI,
             DgMsgID.CLOSE_CONTROLLER, DgMsgID.CLOSE_FULLUI, DgMsgID.CLOSE_UI, DgMsgID.CLOSE_UICTRLER,
             DgMsgID.CLOSE_VIEW, DgMsgID.CLOSE_WND_VIEW, DgMsgID.CTRL_CLOSE, DgMsgID.C_UGUICtrlHide,
