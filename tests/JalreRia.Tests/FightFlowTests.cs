@@ -313,6 +313,24 @@ namespace JalreRia.Tests
             }
         }
 
+        // The stage's cover (shown with no argument, as a fight's start shows it) fades in, the
+        // scene behind it loads, and it fades out and goes, each time it is shown.
+        [Fact]
+        public void StageCoverGoesOnceTheSceneBehindItIsIn()
+        {
+            using (Session s = new Session())
+            {
+                UIController cover = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById(CopyEntryCtrl.ROOM_LOADING);
+                for (int i = 0; i < 2; i++)
+                {
+                    UIManager.Instance().GetLayer().Show(CopyEntryCtrl.ROOM_LOADING);
+                    Assert.True(cover.viewer.IsShow);
+                    Assert.True(Session.Until(() => cover.viewer == null));
+                }
+                AssertNoErrors(s);
+            }
+        }
+
         static string PathOf(UnityEngine.Transform t)
         {
             string p = t.name;

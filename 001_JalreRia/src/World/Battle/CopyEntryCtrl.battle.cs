@@ -91,6 +91,8 @@ namespace JalreRia
             Listen<eSceneType>(DgMsgID.MSG_CHANGESCENE_IN_LOADING_EVENT, OnSceneLoading);
             Messenger.RemoveListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
             Messenger.AddListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
+            Messenger.RemoveListener(DgMsgID.ENTER_STAGE_STEP_EFF, OnRoomLoadingBlack);
+            Messenger.AddListener(DgMsgID.ENTER_STAGE_STEP_EFF, OnRoomLoadingBlack);
             Messenger.RemoveListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
             Messenger.AddListener<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, OnPause);
             Messenger.RemoveListener<sCopyUnit, int, long>(DgMsgID.MSG_BATTLE_BEGIN_START, On3v3Enter);
@@ -326,6 +328,16 @@ namespace JalreRia
             OnLoadingDone();
         }
 
+        /// <summary>
+        /// the scene-change cover has faded in: the scene behind it loads (at once here, its
+        /// resources in by the world's next step, after the fade's end), so a stage's cover fades
+        /// out again whenever it was shown
+        /// </summary>
+        private static void OnRoomLoadingBlack()
+        {
+            TimerManager.GetInstance().CreateTimer(TimerType.Common, 0f, false, () => Messenger.Broadcast(DgMsgID.CLIENT_RES_COMPLETE));
+        }
+
         /// <summary>the scene-change cover has faded out: it goes (its view hides only so)</summary>
         private static void OnRoomLoadingClose()
         {
@@ -428,7 +440,6 @@ namespace JalreRia
             Layer.Show(ROOM_LOADING);
             WorldManager.Instance().StartBattle(game, GetState(s_unit));
             bEnterBattle = false;
-            Messenger.Broadcast(DgMsgID.CLIENT_RES_COMPLETE);
         }
 
         /// <summary>the screens shown now step aside for the fight (they come back after it)</summary>
