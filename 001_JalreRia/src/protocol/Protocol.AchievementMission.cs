@@ -42,7 +42,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(2)]
-        public PrizeShowItemInfo prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(3)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();

@@ -67,7 +67,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PrizeShowItemInfo prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(2)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();

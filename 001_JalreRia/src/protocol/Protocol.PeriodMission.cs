@@ -171,7 +171,7 @@ namespace protocol
         public PlayerProfile profile { get; set; }
 
         [ProtoMember(3)]
-        public PrizeShowItemInfo prize_show_item { get; set; }
+        public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(4)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
