@@ -15,6 +15,7 @@ namespace JalreRia
             BgCommonMessageID.UGUICTRL_PROMPT_TIP, BgCommonMessageID.UGUICTRL_SHOW, DgMsgID.ADD_CONTROLLER,
             DgMsgID.E_Open_A_Window, DgMsgID.E_Jump_To_Window, DgMsgID.MESSAGE_UGUI_SYSTEM_UPDATECTRL,
             DgMsgID.ADD_TIPS, DgMsgID.API_NoticeToast, DgMsgID.OnCommonGMPay_UIOpen, DgMsgID.DgMsgID_Show,
+            DgMsgID.dg_Msg_Ctrl_ShowCtrl, DgMsgID.STS_ui_command, DgMsgID.UGUI_Recruit_showCtrl,
             DgMsgID.BC_UIMSGTYPE_G2U_CTRLSHOW_cs, DgMsgID.BROADCAST_UI_EVENT, DgMsgID.BackPack_OpenItemTooltip,
             DgMsgID.BagCtrl,
             DgMsgID.CALLBACK_VIEW, DgMsgID.CM208, DgMsgID.CREATE_SYSTEMUI, DgMsgID.CTRL_SHOW,
