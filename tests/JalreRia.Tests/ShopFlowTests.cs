@@ -169,6 +169,30 @@ namespace JalreRia.Tests
             }
         }
 
+        // A done daily task's claim shows the answer's prizes in the task-done tip and the day's
+        // activation from the answer.
+        [Fact]
+        public void DailyTaskClaimShowsItsPrizes()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_drawcard/button");
+                Assert.True(Session.Shows<UGUI_Recruit_centerCtrl>());
+                s.Run("click " + Recruit + "center/putong/qianwang");
+                Assert.True(Session.Shows<UGUI_dailyCtrl>());
+                const string Claim = Ui + "RUP_uguidaily/safetyarea/center/sr1/Viewport/Content/0/list/lingqu";
+                Assert.True(Session.Until(() => GameObject.Find(Claim) != null));
+                s.Run("frames 30", "click " + Claim);
+                Assert.True(Session.Until(() => GameObject.Find("UILayer/Canvas/front/RUP_Task_Done/safetyarea/center/rewardParent/item(Clone)") != null));
+                Transform cells = GameObject.Find("UILayer/Canvas/front/RUP_Task_Done/safetyarea/center/rewardParent").transform;
+                int shown = 0;
+                for (int i = 0; i < cells.childCount; i++) if (cells.GetChild(i).gameObject.activeSelf) shown++;
+                Assert.Equal(2, shown);
+                Assert.Equal(40, ModelLayer.Instance.growthGuideModel.Day_ActivationPoint);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The seven-day login's claim of day 1 shows the answer's reward; closing it previews
         // tomorrow's hero (day 2's card), whose four skills the preview lists.
         [Fact]
