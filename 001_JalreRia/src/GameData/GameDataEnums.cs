@@ -328,7 +328,9 @@ namespace GameData
     /// <summary>MainViewButtonPos: the values the files name; names of one thing share a value.</summary>
     public enum MainViewButtonPos
     {
-        MAIN_VIEW_BUTTON_TOP_RIGHT_TASK_STRIP_2 = 1,
+        // The task strip's own MainButton position, after the ten areas of MainButtonArea (1 is the
+        // player info's: the strip showed those buttons a second time, where their taps opened nothing).
+        MAIN_VIEW_BUTTON_TOP_RIGHT_TASK_STRIP_2 = 11,
     }
 }
 

@@ -18,11 +18,11 @@ namespace GameModel
             return ModelLayer.Instance.bagModelData.getItemCount(itemId);
         }
 
-        /// <summary>Name of an item type (item type table); "" for an unknown type.</summary>
+        /// <summary>Name of an item type in the player's language (the item type table's text key); "" for an unknown type.</summary>
         public string GetTypeName(int type)
         {
             var row = tablemgr.Instance.g_oTblItemTypeBag.Get(type);
-            return row != null && row.m_strTypeName != null ? row.m_strTypeName : "";
+            return row != null ? GameData.DataLayer.Instance.languageData.GetLanguageText(row.m_strTypeName) : "";
         }
     }
 }

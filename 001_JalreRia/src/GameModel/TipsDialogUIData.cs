@@ -7,8 +7,9 @@ namespace GameModel
     {
         public string m_strTipWords = "";
         public string m_strTipTitle = "";
-        public string m_strTipComfirmText = "";
-        public string m_strTipCancelText = "";
+        // the buttons' texts, which the dialog always sets: OK and Cancel unless a caller names others
+        public string m_strTipComfirmText = GameData.PromptData.GetPrompt("Confirm");
+        public string m_strTipCancelText = GameData.PromptData.GetPrompt("Cancel");
         // whether the dialog shows its close button
         public bool _bClose;
 

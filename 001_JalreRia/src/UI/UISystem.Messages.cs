@@ -92,7 +92,9 @@ namespace JalreRia
             MessengerIDDefine.promptTipsViewRecv, MessengerIDDefine.propsPurViewRecv,
             MessengerIDDefine.quickPassViewRecv, ProtoMsgID.IDUI_DialogShow, ProtoMsgID.IDUI_HelpShow,
             ProtoMsgID.IDUI_PromptShow, ProtoMsgID.IDUI_TowerRewardsPreShow, ProtoMsgID.IDUI_WordHintShow,
-            UIMsgID.eOpenDialogCommon
+            UIMsgID.eOpenDialogCommon,
+            // the settings screen sends its prompt, dialog and notice board under the platform's ids
+            (DgMsgID)GMsgID.ShowUIInfo, (DgMsgID)GMsgID.RequestOpenUI
         };
 
         // Messages that close a screen by its controller name.
