@@ -7,7 +7,8 @@ namespace JalreRia.Tests
     public class MainButtonTests
     {
         // The base systems' "more" button opens the more-button menu (area 8); its settings button
-        // goes through the main screen's button action to the game settings screen.
+        // goes through the main screen's button action to the game settings screen, whose account
+        // row asks to switch the account in the common dialog.
         [Fact]
         public void MoreMenuSettingsButtonOpensGameSettings()
         {
@@ -18,6 +19,11 @@ namespace JalreRia.Tests
                 // a second later, past the main screen's one-second tap block, as a user taps
                 s.Run("frames 35", "click " + MoreMenu + "/btn_setup/button");
                 Assert.True(Session.Shows<UGUI_ugui_GameSettingCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_UGUISetting/safetyarea/right/part_detail/zhanghu/zhanghu.ScrollView/Viewport/Content/item0/turnBtn");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                string dialog = "UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang";
+                Assert.Equal("Switch account?", UnityEngine.GameObject.Find(dialog + "/shuoming1_h34_t5").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Equal("OK", UnityEngine.GameObject.Find(dialog + "/btn02/Text").GetComponent<UEGUI.UETMPText>().text);
                 Assert.Empty(s.errors);
             }
         }

@@ -22,7 +22,10 @@ namespace GameData
             return row != null && row.m_nIsPercent != 0;
         }
 
-        /// <summary>The attribute's name (its text, or the key when bText is false); "" for an unknown attribute.</summary>
+        /// <summary>
+        /// The attribute's name in the player's language; "" for an unknown attribute. The callers
+        /// that pass bText false put the result straight on a label too, so both give the text.
+        /// </summary>
         public string GetAttrName(int attrId, bool bText = true)
         {
             StrucCTblAttrExchange row = tablemgr.Instance.g_oTblAttrExchange.Get(attrId);
@@ -30,7 +33,7 @@ namespace GameData
             {
                 return "";
             }
-            return bText ? DataLayer.Instance.languageData.GetLanguageText(row.m_strName) : row.m_strName;
+            return DataLayer.Instance.languageData.GetLanguageText(row.m_strName);
         }
 
         public string GetAttrName(AttrID attrId, bool bText = true)
