@@ -180,7 +180,7 @@ namespace JalreRia.Tests
         }
 
         // The hub's guild tasks: a task's way there jumps to the guild treasure (the week's boxes
-        // and members); the leader's new distribution rule is saved and the rule window closes.
+        // and a row for each member); the leader's new distribution rule is saved and the rule window closes.
         [Fact]
         public void GuildTaskJumpsToTheTreasureWhoseRuleIsSaved()
         {
@@ -195,11 +195,39 @@ namespace JalreRia.Tests
                 s.Run("frames 2", "click UILayer/Canvas/immediately/RUP_uguidaily/safetyarea/center/sr1/Viewport/Content/0/list/qianwang");
                 Assert.True(Session.Shows<UGUI_guildTreasureCtrl>());
                 Assert.Equal(3, ModelLayer.Instance.guildMyModel._GuildTreasure.global_info.member_list.Count);
+                UGUI_guildTreasureView treasure = (UGUI_guildTreasureView)UGUI_guildTreasureCtrl.Instance.viewer;
+                Assert.Equal("Tao", Text(treasure, "safetyarea/center/fenpei/neirongScrollView/Viewport/fenpeiContent/child2/list /name_h30_t2"));
 
                 s.Run("click \"" + Treasure + "/center/huizhang_btn /BTN_xiugaifenpei\"");
                 Assert.True(Session.Shows<UGUI_guildTreasureDistRuleCtrl>());
                 s.Run("click " + Rule + "/guize02/_gouxuan_big02", "click " + Rule + "/BTN_baocun");
                 Assert.True(Session.Until(() => !UGUI_guildTreasureDistRuleCtrl.Instance.viewer.IsShow));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // With last week's boxes not claimed yet (the seed's treasure answer), the guild task opens
+        // the prayer instead of the treasure; a prayer claims them and shows the reward.
+        [Fact]
+        public void UnclaimedBoxesOpenThePrayerWhichShowsTheReward()
+        {
+            JsonData seed = JsonMapper.ToObject(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            seed["responses"]["C2SGuildTreasureResponse"]["player_info"]["is_treasure_reward"] = false;
+            using (Session s = new Session(seed.ToJson()))
+            {
+                s.errors.Clear();
+                SignedIn(true);
+                s.Run("click " + GuildButton);
+                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+                s.Run("click " + Hub + "/bottomright/gongneng02");
+                Assert.True(Session.Until(() => ModelLayer.Instance.growthGuideModel._guildMission() != null));
+                s.Run("frames 2", "click UILayer/Canvas/immediately/RUP_uguidaily/safetyarea/center/sr1/Viewport/Content/0/list/qianwang");
+                Assert.True(Session.Shows<UGUI_guildTreasurePrayerCtrl>());
+
+                s.Run("click UILayer/Canvas/immediately/RUP_uguiguildTreasurePrayer/safetyarea/center/xinxi/BTN_zhaomu");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.True(ModelLayer.Instance.guildMyModel._GuildTreasure.player_info.is_treasure_reward);
+                Assert.False(UGUI_guildTreasurePrayerCtrl.Instance.viewer.IsShow);
                 Assert.Empty(s.errors);
             }
         }
