@@ -59,6 +59,24 @@ namespace JalreRia.Tests
             }
         }
 
+        // The rank arena's fight button: its loading shows the player (his name and the section of
+        // his profile) and his team against the match found's rival.
+        [Fact]
+        public void RankArenaLoadingShowsThePlayerAgainstTheRival()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item0/btn", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_UGUIPVPRankMain/safetyarea/bottomright/Fight");
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankLoadingCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_ugui_pvpRankLoadingCtrl>().viewer);
+                Assert.Contains("Player", texts);
+                Assert.Contains("Rival", texts);
+                Assert.Contains("Stone Guard", texts);
+                Assert.Equal(2, texts.FindAll(t => t == "Bronze").Count);
+            }
+        }
+
         // Nothing in the game opens the spectator yet: opened as its layer opens it, it asks the
         // server for the live rooms and lists the seed's PvP rooms, with their heat.
         [Fact]
