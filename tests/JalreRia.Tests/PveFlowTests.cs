@@ -66,6 +66,27 @@ namespace JalreRia.Tests
             }
         }
 
+        // Below the floor's recommended power the tower's fight button asks first; confirmed, the
+        // fight shows the floor's words (floor 2: two), whose button opens them described.
+        [Fact]
+        public void TowerFightsWordsButtonShowsTheFloorsWords()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1004/rukou01");
+                Assert.True(Session.Shows<UGUI_towerCtrl>());
+                s.Run("frames 30", "click " + Canvas + "RUP_uguitower/safetyarea/bottomright/kaizhan");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02", "frames 60");
+                s.Run("click " + Canvas + "RUP_BattleWords/safetyarea/center/grid/button");
+                Assert.True(Session.Shows<UGUI_towerWordCtrl>());
+                UGUI_towerWordView words = (UGUI_towerWordView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_towerWordCtrl>().viewer;
+                List<string> texts = new List<TMPro.TextMeshProUGUI>(words.cont_Content.gameObject.GetComponentsInChildren<TMPro.TextMeshProUGUI>(false)).ConvertAll(t => t.text);
+                Assert.Equal(new[] { "Enemies move faster.", "Enemies take less damage." }, texts.FindAll(t => t.StartsWith("Enemies")).ToArray());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The running hero's entrance asks for its info; a chest of a finished area not yet claimed
         // sends the claim, and the answer's info marks it claimed.
         [Fact]
