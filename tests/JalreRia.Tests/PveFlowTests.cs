@@ -224,6 +224,25 @@ namespace JalreRia.Tests
             Assert.Equal(1, data.GetLevelInfo(NewCopyLevel.Boss).Value.star);
         }
 
+        // The western journey's quick join finds no open room (seed: its answer is an error); the
+        // dialog's confirm opens a room of the player's own instead.
+        [Fact]
+        public void WesternQuickJoinWithNoOpenRoomOpensOneOfTheirOwn()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1006/rukou01");
+                Assert.True(Session.Shows<UGUI_WesterJourneyCtrl>());
+                s.Run("frames 30", "click " + Canvas + "RUP_uguiwesternJourneyadventrues/safetyarea/bottomright/KSjiaru");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
+                Assert.Equal(45001, ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom().lRoomId);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The western journey's lobby creates a room: the create answer fills the room model and
         // moves the state into the room, which opens the room screen; its back leaves the room
         // and the leave answer closes the screen.
