@@ -66,6 +66,27 @@ namespace JalreRia.Tests
             }
         }
 
+        // Below the floor's recommended power the tower's fight button asks first; confirmed, the
+        // fight shows the floor's words (floor 2: two), whose button opens them described.
+        [Fact]
+        public void TowerFightsWordsButtonShowsTheFloorsWords()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1004/rukou01");
+                Assert.True(Session.Shows<UGUI_towerCtrl>());
+                s.Run("frames 30", "click " + Canvas + "RUP_uguitower/safetyarea/bottomright/kaizhan");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02", "frames 60");
+                s.Run("click " + Canvas + "RUP_BattleWords/safetyarea/center/grid/button");
+                Assert.True(Session.Shows<UGUI_towerWordCtrl>());
+                UGUI_towerWordView words = (UGUI_towerWordView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_towerWordCtrl>().viewer;
+                List<string> texts = new List<TMPro.TextMeshProUGUI>(words.cont_Content.gameObject.GetComponentsInChildren<TMPro.TextMeshProUGUI>(false)).ConvertAll(t => t.text);
+                Assert.Equal(new[] { "Enemies move faster.", "Enemies take less damage." }, texts.FindAll(t => t.StartsWith("Enemies")).ToArray());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The running hero's entrance asks for its info; a chest of a finished area not yet claimed
         // sends the claim, and the answer's info marks it claimed.
         [Fact]
@@ -201,6 +222,25 @@ namespace JalreRia.Tests
             Assert.Equal(3, data.GetLevelInfo((NewCopyLevel)0).Value.star);
             Assert.Equal(3, data.GetLevelInfo(NewCopyLevel.Story).Value.star);
             Assert.Equal(1, data.GetLevelInfo(NewCopyLevel.Boss).Value.star);
+        }
+
+        // The western journey's quick join finds no open room (seed: its answer is an error); the
+        // dialog's confirm opens a room of the player's own instead.
+        [Fact]
+        public void WesternQuickJoinWithNoOpenRoomOpensOneOfTheirOwn()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1006/rukou01");
+                Assert.True(Session.Shows<UGUI_WesterJourneyCtrl>());
+                s.Run("frames 30", "click " + Canvas + "RUP_uguiwesternJourneyadventrues/safetyarea/bottomright/KSjiaru");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
+                Assert.Equal(45001, ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom().lRoomId);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
         }
 
         // The western journey's lobby creates a room: the create answer fills the room model and
