@@ -41,6 +41,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
                 UGUI_StageInfo info = (UGUI_StageInfo)UGUI_StageInfoCtrl.Instance.viewer;
                 Assert.Equal(10101, ModelLayer.Instance.pvmModel.m_curCopyId);
+                Assert.Equal("1-1 Village Gate", info.txt_title_s34.text);
                 Assert.Equal("Attempts 2/3", info.txt_cishu_h28.text);
                 Assert.Equal("Time: clear within 2:00", info.txt_shuoming_h30_3.text);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));

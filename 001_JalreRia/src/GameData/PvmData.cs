@@ -161,11 +161,11 @@ namespace GameData
             return ids.ToArray();
         }
 
-        /// <summary>The copy's name text, or "".</summary>
+        /// <summary>The copy's place in its chapter ("1-2": chapter and stage), or "". Its title is the banner's.</summary>
         public string GetCopyName(int copyId)
         {
             StrucCTblCopy copy = tablemgr.Instance.g_oTblCopy.Get(copyId);
-            return copy == null ? "" : DataLayer.Instance.languageData.GetLanguageText(copy.m_strLanguageTitle);
+            return copy == null ? "" : copy.m_strIndex ?? "";
         }
 
         /// <summary>The copy of the offline arena (the first copy of the first AsyncBattle group) and its group; 0 and 0 when there is none.</summary>
