@@ -82,7 +82,7 @@ namespace GameData
                     list_jhConditon.Add(new BuddyJhCondition { type = f[0], paramOne = f[1], paramTwo = f[2] });
                 }
             }
-            passiveIDs = TableText.Parts(row.m_strPassiveIDs, ';');
+            passiveIDs = TableText.Parts(row.m_strPassiveIDs, '|');
             strTagDescList = TableText.Parts(row.m_strTagDesc, '|');
             talentIDNewList = TableText.Ints(row.m_strTalentIDs);
         }

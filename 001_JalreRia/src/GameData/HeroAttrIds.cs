@@ -45,10 +45,10 @@ namespace GameData
         star = 1,
     }
 
-    /// <summary>The 3D scenes (UI scene ids) the hero screens stand in front of.</summary>
+    /// <summary>The 3D scenes (UI scene ids) the hero screens stand in front of (the support view reads scene 14).</summary>
     public enum EUISceneModelID
     {
-        EUISceneID_SupportPre = 21,
+        EUISceneID_SupportPre = 14,
     }
 
     /// <summary>The 3D scenes (UI scene ids) of the recruit screens.</summary>

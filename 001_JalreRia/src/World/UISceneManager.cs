@@ -106,6 +106,9 @@ namespace JalreRia
     public partial class UIScene
     {
         public const int MODEL_POINT_COUNT = 6;
+        // scenes authored with another number of points, which their screens count: the support
+        // scene stands one hero on each of its five support places
+        private static readonly Dictionary<int, int> s_pointCounts = new Dictionary<int, int> { { 14, 5 } };
 
         public int SceneID;
         public EUISceneType SceneType;
@@ -126,7 +129,10 @@ namespace JalreRia
             camera.AddComponent<Camera>();
             camera.AddComponent<Camera_Sidescroll>();
             pCameraNode = camera.transform;
-            for (int i = 1; i <= MODEL_POINT_COUNT; i++)
+            int count;
+            if (!s_pointCounts.TryGetValue(sceneId, out count))
+                count = MODEL_POINT_COUNT;
+            for (int i = 1; i <= count; i++)
             {
                 var point = new GameObject("pPoint" + i);
                 point.transform.SetParent(Root.transform, false);
