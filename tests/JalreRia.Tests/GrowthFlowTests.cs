@@ -128,5 +128,30 @@ namespace JalreRia.Tests
                 AssertNoErrors(s);
             }
         }
+
+        const string Support = "UILayer/Canvas/immediately/RUP_uguibuddySupport/safetyarea";
+
+        // The role screen's support button opens the supports (their scene loaded first) with the
+        // support rows' attributes at zero; the one-key support sends its update, and the answer's
+        // supporting hero (two stars) shows the star-up popup from none to two.
+        [Fact]
+        public void RoleSupportButtonShowsTheSupportStarUp()
+        {
+            using (Session s = new Session())
+            {
+                UGUI_optimizedRoleCtrl.Instance.ShowOptimizedRoleMain();
+                Assert.True(Session.Until(() => Session.Shows<UGUI_optimizedRoleCtrl>()));
+                s.Run("click UILayer/Canvas/immediately/RUP_uguioptimizedRole/safetyarea/bottomleft/cont_container/btn_support", "frames 3");
+                Assert.True(Session.Shows<UGUI_buddySupportCtrl>());
+                Assert.Equal("0", Text(Support + "/bottomleft/s/sji/Sshuliang_h34_t1"));
+
+                s.Run("click " + Support + "/bottomright/yijianshangzhen");
+                Assert.True(Session.Until(() => Session.Shows<UGUI_supportStarCtrl>()));
+                string star = "UILayer/Canvas/immediately/RUP_uguisupportStarUp/safetyarea/center";
+                Assert.Equal("0", Text(star + "/xing01/xingji_h48_t2"));
+                Assert.Equal("2", Text(star + "/xing02/up"));
+                AssertNoErrors(s);
+            }
+        }
     }
 }
