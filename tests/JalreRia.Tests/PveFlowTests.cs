@@ -41,6 +41,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
                 UGUI_StageInfo info = (UGUI_StageInfo)UGUI_StageInfoCtrl.Instance.viewer;
                 Assert.Equal(10101, ModelLayer.Instance.pvmModel.m_curCopyId);
+                Assert.Equal("1-1 Village Gate", info.txt_title_s34.text);
                 Assert.Equal("Attempts 2/3", info.txt_cishu_h28.text);
                 Assert.Equal("Time: clear within 2:00", info.txt_shuoming_h30_3.text);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
@@ -62,6 +63,27 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => DataLayer.Instance.townerData.finishedStorey == 1));
                 s.Run("frames 3");
                 Assert.Equal("Floor 2", ((UGUI_towerView)UGUI_towerCtrl.Instance.viewer).txt_cenji_s55.text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // Below the floor's recommended power the tower's fight button asks first; confirmed, the
+        // fight shows the floor's words (floor 2: two), whose button opens them described.
+        [Fact]
+        public void TowerFightsWordsButtonShowsTheFloorsWords()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1004/rukou01");
+                Assert.True(Session.Shows<UGUI_towerCtrl>());
+                s.Run("frames 30", "click " + Canvas + "RUP_uguitower/safetyarea/bottomright/kaizhan");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02", "frames 60");
+                s.Run("click " + Canvas + "RUP_BattleWords/safetyarea/center/grid/button");
+                Assert.True(Session.Shows<UGUI_towerWordCtrl>());
+                UGUI_towerWordView words = (UGUI_towerWordView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_towerWordCtrl>().viewer;
+                List<string> texts = new List<TMPro.TextMeshProUGUI>(words.cont_Content.gameObject.GetComponentsInChildren<TMPro.TextMeshProUGUI>(false)).ConvertAll(t => t.text);
+                Assert.Equal(new[] { "Enemies move faster.", "Enemies take less damage." }, texts.FindAll(t => t.StartsWith("Enemies")).ToArray());
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
@@ -201,6 +223,25 @@ namespace JalreRia.Tests
             Assert.Equal(3, data.GetLevelInfo((NewCopyLevel)0).Value.star);
             Assert.Equal(3, data.GetLevelInfo(NewCopyLevel.Story).Value.star);
             Assert.Equal(1, data.GetLevelInfo(NewCopyLevel.Boss).Value.star);
+        }
+
+        // The western journey's quick join finds no open room (seed: its answer is an error); the
+        // dialog's confirm opens a room of the player's own instead.
+        [Fact]
+        public void WesternQuickJoinWithNoOpenRoomOpensOneOfTheirOwn()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1006/rukou01");
+                Assert.True(Session.Shows<UGUI_WesterJourneyCtrl>());
+                s.Run("frames 30", "click " + Canvas + "RUP_uguiwesternJourneyadventrues/safetyarea/bottomright/KSjiaru");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
+                Assert.Equal(45001, ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom().lRoomId);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
         }
 
         // The western journey's lobby creates a room: the create answer fills the room model and

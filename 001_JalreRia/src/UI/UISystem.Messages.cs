@@ -30,7 +30,7 @@ namespace JalreRia
             DgMsgID.DM_ID_COM_BATTLE_VIDEO_OPEN, DgMsgID.DM_ID_LOBBY_ERRORCODE_OTHERCMD,
             DgMsgID.DgMsgID_LockResId_Show, DgMsgID.DialogRefresh, DgMsgID.DgMsgID_OpenUGUI, DgMsgID.DgMsgID_OpenUGUIWithParam, DgMsgID.DgMsgID_Open_Dialog,
             DgMsgID.DgMsgID_Open_Panel, DgMsgID.DgMsgID_Open_Panel_Param, DgMsgID.DgMsgID_PromptMessage,
-            DgMsgID.DgMsgID_ShowDialog, DgMsgID.DgMsgID_UIModuleOpen, DgMsgID.DgMsgID_showprompttips,
+            DgMsgID.DgMsgID_ShowDialog, DgMsgID.DgMsgID_UGUI_ShowView, DgMsgID.DgMsgID_UIModuleOpen, DgMsgID.DgMsgID_showprompttips,
             DgMsgID.DgMsg_PreFocus, DgMsgID.DgUI_Show, DgMsgID.DgUI_ShowNew, DgMsgID.DgUI_ShowWithArg,
             DgMsgID.EM_ShowInterface, DgMsgID.EOL_DG_CTRL_DIALOG, DgMsgID.EVENT_CHANGE_STATE,
             DgMsgID.GLOBAL_PLATFORM_LOGIN_RECONNECT_SHOW, DgMsgID.GeneralPreviewPanelShow, DgMsgID.Goto,
@@ -59,7 +59,7 @@ namespace JalreRia
             DgMsgID.SHOW_MESSAGE_BOX, DgMsgID.SHOW_PANEL, DgMsgID.SHOW_PROMPT, DgMsgID.SHOW_PROMPT_TIPS,
             DgMsgID.SHOW_PROMPT_WINDOW, DgMsgID.SHOW_SYSTEM, DgMsgID.SHOW_TIP, DgMsgID.SHOW_TIPS,
             DgMsgID.SHOW_UGUI_OR_UGUI, DgMsgID.SHOW_UI, DgMsgID.SHOW_VIEW, DgMsgID.SHOW_VIEW_DELAY,
-            DgMsgID.SHOW_WIDGET, DgMsgID.SHOW_WND_VIEW, DgMsgID.SS_WANT_OPEN_UICTRL, DgMsgID.SWITCH_UIWINDOW,
+            DgMsgID.SHOW_WIDGET, DgMsgID.SHOW_WND_VIEW, DgMsgID.SS_WANT_OPEN_UICTRL, DgMsgID.SWITCH_UIWINDOW, DgMsgID.SceneUpdata,
             DgMsgID.SYSTEM_OPEN_PANEL, DgMsgID.Show, DgMsgID.ShowDialog, DgMsgID.ShowLevelName,
             DgMsgID.ShowMessageTips, DgMsgID.ShowPrompt, DgMsgID.ShowProntTip, DgMsgID.ShowTips,
             DgMsgID.ShowTipsNotify, DgMsgID.ShowTipsUI, DgMsgID.ShowUIByString, DgMsgID.ShowUIEvent,
@@ -70,7 +70,7 @@ namespace JalreRia
             DgMsgID.UGUIAddCtrl, DgMsgID.UGUIAddOrRemoveCtrl, DgMsgID.UGUIDLG_SWITCH, DgMsgID.UGUIPromptTip,
             DgMsgID.UGUIShow, DgMsgID.UGUIShowWithHistory, DgMsgID.WINDOW_OPEN, DgMsgID.UGUI_CreateFloatTips,
             DgMsgID.UGUI_ENTER_COLLECTION_TIE_MSG, DgMsgID.UGUI_Message_UI, DgMsgID.UGUI_OPEN_BAG,
-            DgMsgID.UGUI_OPEN_DEMONSPIRIT_DECOMPOSITION, DgMsgID.UGUI_OPEN_ITEM_HINT, DgMsgID.UGUI_OpenPanel,
+            DgMsgID.UGUI_OPEN_DEMONSPIRIT_DECOMPOSITION, DgMsgID.UGUI_OPEN_ITEM_HINT, DgMsgID.UGUI_OpenPanel, DgMsgID.UGUI_PANEL_CHANGE,
             DgMsgID.UGUI_PROMPT_TIP_MSG, DgMsgID.UGUI_Prompt_Tips, DgMsgID.UGUI_Ranking,
             DgMsgID.UGUI_TIPS_MSG, DgMsgID.UGUI_Tips, DgMsgID.UGUI_UI_MENU_SHOW, DgMsgID.UIBROAD,
             DgMsgID.UIForm_ShowReq, DgMsgID.UIMsg, DgMsgID.UIMsg_PushForm, DgMsgID.UIMsg_PushTopForm,
@@ -93,7 +93,9 @@ namespace JalreRia
             MessengerIDDefine.promptTipsViewRecv, MessengerIDDefine.propsPurViewRecv,
             MessengerIDDefine.quickPassViewRecv, ProtoMsgID.IDUI_DialogShow, ProtoMsgID.IDUI_HelpShow,
             ProtoMsgID.IDUI_PromptShow, ProtoMsgID.IDUI_TowerRewardsPreShow, ProtoMsgID.IDUI_WordHintShow,
-            UIMsgID.eOpenDialogCommon
+            UIMsgID.eOpenDialogCommon,
+            // the settings screen sends its prompt, dialog and notice board under the platform's ids
+            (DgMsgID)GMsgID.ShowUIInfo, (DgMsgID)GMsgID.RequestOpenUI
         };
 
         // Messages that close a screen by its controller name.
