@@ -19,9 +19,6 @@ namespace JalreRia
 		public override void InitCtrl ()
 		{
 			base.InitCtrl ();
-			// the pay store and the battle pass ask for this dialog by its name: price text, price, pay action
-			Global.Messenger.AddListener<string, float, System.Action>(strCtrl, (name, price, pay) =>
-				Global.Messenger.Broadcast<string, object>(DgMsgID.DgMsgID_ShowDialog, strCtrl, new object[] { name, price, pay }));
 		}
 
 		public override void Show (object arg = null)

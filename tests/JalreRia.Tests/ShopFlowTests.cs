@@ -213,6 +213,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // The battle pass's claim-all asks for its reward dialog by the controller's name: it shows
+        // the answer's prize and the higher pass's extra items with their price.
+        [Fact]
+        public void BattlePassClaimAllShowsTheRewardDialog()
+        {
+            using (Session s = new Session())
+            {
+                const string Dialog = Ui + "RUP_CommonItemDialogWithTips/safetyarea/center/";
+                s.Run("click " + ActivityArea + "btn_battlepass/button");
+                Assert.True(Session.Shows<UGUI_battlePass_mainRewardCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_battlePassmainReward/safetyarea/center/lingqu_1st01");
+                Assert.True(Session.Shows<UE_Common_ItemDialogWithTipsCtrl>());
+                TMPro.TextMeshProUGUI prize = GameObject.Find(Dialog + "content/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<TMPro.TextMeshProUGUI>();
+                Assert.True(Session.Until(() => prize.text == "x1000"));
+                Assert.Equal("¥68", GameObject.Find(Dialog + "btn_Pay/content/Text").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]

@@ -294,6 +294,19 @@ namespace Global
 
         #region string ids
 
+        /// <summary>
+        /// Hears a string message that no listener of its signature hears, with what it carries:
+        /// null, its one argument, or its arguments in order as object[]. The UI system sets it, so
+        /// that a screen's controller name sent as a message opens that screen.
+        /// </summary>
+        public static Callback<string, object> OnUnheard;
+
+        private static void Unheard(string eventType, object arg)
+        {
+            if (OnUnheard != null)
+                OnUnheard(eventType, arg);
+        }
+
         public static void AddListener(string eventType, Callback handler)
         {
             Add(Key(eventType), handler);
@@ -309,6 +322,8 @@ namespace Global
             Callback callback = Find<Callback>(Key(eventType));
             if (callback != null)
                 callback();
+            else
+                Unheard(eventType, null);
         }
 
         public static void AddListener<T>(string eventType, Callback<T> handler)
@@ -326,6 +341,8 @@ namespace Global
             Callback<T> callback = Find<Callback<T>>(Key(eventType));
             if (callback != null)
                 callback(arg1);
+            else
+                Unheard(eventType, arg1);
         }
 
         public static void AddListener<T, U>(string eventType, Callback<T, U> handler)
@@ -343,6 +360,8 @@ namespace Global
             Callback<T, U> callback = Find<Callback<T, U>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2);
+            else
+                Unheard(eventType, new object[] { arg1, arg2 });
         }
 
         public static void AddListener<T, U, V>(string eventType, Callback<T, U, V> handler)
@@ -360,6 +379,8 @@ namespace Global
             Callback<T, U, V> callback = Find<Callback<T, U, V>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3);
+            else
+                Unheard(eventType, new object[] { arg1, arg2, arg3 });
         }
 
         public static void AddListener<T, U, V, X>(string eventType, Callback<T, U, V, X> handler)
@@ -377,6 +398,8 @@ namespace Global
             Callback<T, U, V, X> callback = Find<Callback<T, U, V, X>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3, arg4);
+            else
+                Unheard(eventType, new object[] { arg1, arg2, arg3, arg4 });
         }
 
 
@@ -395,6 +418,8 @@ namespace Global
             Callback<T, U, V, X, Y> callback = Find<Callback<T, U, V, X, Y>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3, arg4, arg5);
+            else
+                Unheard(eventType, new object[] { arg1, arg2, arg3, arg4, arg5 });
         }
         #endregion
 

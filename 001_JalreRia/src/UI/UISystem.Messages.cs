@@ -178,6 +178,16 @@ namespace JalreRia
                 AddUIListener<string>(id, UnloadByMsg);
                 AddUIListener<string, object>(id, OnUnloadMsg);
             }
+            Global.Messenger.OnUnheard = OnUnheardMsg;
+            m_listRemoveListener.Add(() => Global.Messenger.OnUnheard = null);
+        }
+
+        // A controller's name sent as a message of its own, that nothing else hears, opens that
+        // screen with what the message carries.
+        private void OnUnheardMsg(string strName, object arg)
+        {
+            if (HasUIController(strName))
+                ShowByMsg(strName, arg);
         }
 
         private void AddUIListener<T, U>(Enum eventType, Callback<T, U> handler)
