@@ -32,7 +32,7 @@ namespace JalreRia
         /// </summary>
         public void resourchItem(List<ulong> list)
         {
-            Messenger.Broadcast(DgMsgID.SPELL_RESOURCH_CHOOSE, list);
+            Messenger.Broadcast(DgMsgID.EventID_SetConsumeGuids, list);
         }
 
         //------------------------销毁，析构-begin
