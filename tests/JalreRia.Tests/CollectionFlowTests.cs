@@ -22,5 +22,29 @@ namespace JalreRia.Tests
                 Assert.Empty(s.errors);
             }
         }
+
+        // The hero outside the team (Cloud Dancer) offers activation; its tap sends it and the
+        // answer opens the buddy star-up popup (none to one star); a tie whose members' stars reach
+        // its next level activates from its entry and shows the ties screen and its level-up.
+        [Fact]
+        public void CollectionActivatesAHeroAndATie()
+        {
+            using (Session s = new Session())
+            {
+                string c = "UILayer/Canvas/immediately/RUP_uguicollection/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                      "click " + Develop + "/btn_collection/button", "frames 20",
+                      "click " + c + "/center/collection_buddy/BuddyScrollView/Viewport/Content/1/jiaosexiangqing/jiaose/drawing_chest__yangjian01_size9");
+                Assert.True(Session.Until(() => Session.Shows<UGUI_collectionBuddyStarUpCtrl>()));
+                Assert.Equal(1, ModelLayer.Instance.collectionModel.GetCollectionBuddyInfo(9220).activation);
+
+                s.Run("click " + c + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/collection_ties/fenlei/ties_fenlei_name/collection_ties_btn", "frames 5",
+                      "click " + c + "/center/collection_ties/collection_ties_item1/rukou_size55");
+                Assert.True(Session.Until(() => Session.Shows<UGUI_collectionTiesUpCtrl>()));
+                Assert.True(Session.Shows<UGUI_collectionTiesCtrl>());
+                Assert.Equal(2, ModelLayer.Instance.collectionModel.GetCollectionTiesInfo(380).activation);
+                Assert.Empty(s.errors);
+            }
+        }
     }
 }

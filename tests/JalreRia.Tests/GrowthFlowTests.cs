@@ -153,5 +153,54 @@ namespace JalreRia.Tests
                 AssertNoErrors(s);
             }
         }
+
+        const string Opt = "UILayer/Canvas/immediately/RUP_uguioptimizedRole/safetyarea";
+
+        // The role screen's star tab on the monk's second big star: its awaken button (the seed's
+        // 30 fragments cover the next star) sends the star-up, and the answer's third star, a big
+        // one, shows the star-up done popup with the first big star's gains.
+        [Fact]
+        public void AwakenShowsTheStarUpDone()
+        {
+            using (Session s = new Session())
+            {
+                UGUI_optimizedRoleCtrl.Instance.ShowOptimizedRoleMain();
+                Assert.True(Session.Until(() => Session.Shows<UGUI_optimizedRoleCtrl>()));
+                s.Run("click " + Opt + "/right/youqieye/yuanshenpt/yuanshen", "frames 3",
+                    "click " + Opt + "/center/center_soul/FiveEle_4/xing_big02/xing01", "frames 3",
+                    "click " + Opt + "/right/right_soul/juexingbtn");
+                Assert.True(Session.Until(() => Session.Shows<UGUI_starUpDoneCtrl>()));
+                Assert.Equal("10", Text("UILayer/Canvas/immediately/RUP_uguistarUpDone/safetyarea/center/shuxing/starUpDoneattr1/nzhi_h34_t3"));
+                AssertNoErrors(s);
+            }
+        }
+
+        const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
+
+        // The spell screen's research tab: the add button opens the choose dialog with the seed's
+        // spare fire spell card; the chosen card reaches the research screen (1/1), whose research
+        // sends it and shows the answer's reward.
+        [Fact]
+        public void SpellResearchTakesTheChosenCard()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/fushi/fushi", "click " + Bag + "/left/daoju.ScrollView/Viewport/Content/item2/daoju_item",
+                    "click " + Bag + "/right/shuoming/laiyuan",
+                    "click " + BagDialog + "/Acquire/yinyue.ScrollView/Viewport/Content/item5/laiyuan_list/qianwang", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_spellmain/safetyarea/right/youyeqian/youyeqian.ScrollView/Viewport/Content/item2/normal", "frames 5",
+                    "click " + Resourch + "/choose/zengjia/cmn_btn_zengjia_big", "frames 3");
+                Assert.True(Session.Shows<UGUI_spell_chooseResourch_dialogCtrl>());
+                string dialog = "UILayer/Canvas/immediately/RUP_spellchooseResourchdialog/safetyarea/center";
+                s.Run("click " + dialog + "/xuanzhejiaose.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon",
+                    "click " + dialog + "/BTN_queren", "frames 3");
+                Assert.Equal("1/1", Text(Resourch + "/needCount"));
+                s.Run("click " + Resourch + "/BTN_zuanyan");
+                Assert.True(Session.Until(() => Session.Shows<UE_Common_ItemDialogCtrl>()));
+                Assert.Equal("x100", Text(Rewards + "/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
     }
 }
