@@ -149,6 +149,70 @@ namespace JalreRia.Tests
             }
         }
 
+        // A month card priced in ingots, with none held, shows the top-up tips: its price button
+        // opens the pay dialog for a pack with enough ingots, and its close hides the tips.
+        [Fact]
+        public void MonthCardTopUpTipsOpenThePayDialogAndClose()
+        {
+            using (Session s = new Session())
+            {
+                const string Tips = Ui + "RUP_uguigiftStorebuyTipsDialog/safetyarea/center/tishitankuang/";
+                s.Run("click " + VipArea + "btn_monthcard/button");
+                Assert.True(Session.Shows<UGUI_MonthCard_mainCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_MonthCardmain/safetyarea/center/monthCardList/monthCardScrollView/Viewport/Content/item0/BTN_jiage");
+                Assert.True(Session.Shows<UGUI_giftStore_buyTipsDialogCtrl>());
+                s.Run("click " + Tips + "BTN_jiage");
+                Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
+                s.Run("click " + Tips + "guanbi");
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_giftStore_buyTipsDialogCtrl>().viewer.IsShow);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A done daily task's claim shows the answer's prizes in the task-done tip and the day's
+        // activation from the answer.
+        [Fact]
+        public void DailyTaskClaimShowsItsPrizes()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_drawcard/button");
+                Assert.True(Session.Shows<UGUI_Recruit_centerCtrl>());
+                s.Run("click " + Recruit + "center/putong/qianwang");
+                Assert.True(Session.Shows<UGUI_dailyCtrl>());
+                const string Claim = Ui + "RUP_uguidaily/safetyarea/center/sr1/Viewport/Content/0/list/lingqu";
+                Assert.True(Session.Until(() => GameObject.Find(Claim) != null));
+                s.Run("frames 30", "click " + Claim);
+                Assert.True(Session.Until(() => GameObject.Find("UILayer/Canvas/front/RUP_Task_Done/safetyarea/center/rewardParent/item(Clone)") != null));
+                Transform cells = GameObject.Find("UILayer/Canvas/front/RUP_Task_Done/safetyarea/center/rewardParent").transform;
+                int shown = 0;
+                for (int i = 0; i < cells.childCount; i++) if (cells.GetChild(i).gameObject.activeSelf) shown++;
+                Assert.Equal(2, shown);
+                Assert.Equal(40, ModelLayer.Instance.growthGuideModel.Day_ActivationPoint);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The seven-day login's claim of day 1 shows the answer's reward; closing it previews
+        // tomorrow's hero (day 2's card), whose four skills the preview lists.
+        [Fact]
+        public void SevenDayClaimShowsTheRewardThenTomorrowsHero()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_loginreward/button");
+                Assert.True(Session.Shows<UGUI_SevenDaysLoginActivityCtrl>());
+                UIManager.Instance().GetLayer().GetUICtrl<UGUI_SevenDaysLoginActivityCtrl>().GetReward();
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                s.Run("frames 30", "click " + Ui + "RUP_CommonItemDialog/safetyarea/center/closed");
+                UGUI_GeneralPreviewPanelCtrl preview = UIManager.Instance().GetLayer().GetUICtrl<UGUI_GeneralPreviewPanelCtrl>();
+                Assert.True(Session.Until(() => preview.viewer != null && preview.viewer.IsShow));
+                Assert.Equal(9601, ((UGUI_GeneralPreviewPanel)preview.viewer).m_curBuddyId);
+                Assert.Equal(1, ModelLayer.Instance.sevenDaysLoginModel.mRewardTimes);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
