@@ -202,7 +202,7 @@ namespace JalreRia.Tests
             List<AttrStructTemp> normal = heroes.GetOneHeroAttrAll(11, AttrType.Normal);
             List<AttrStructTemp> expand = heroes.GetOneHeroAttrAll(11, AttrType.Expand);
 
-            Assert.Equal(new[] { 1001, 1002, 1003, 1011 }, normal.ConvertAll(a => a.attrId));
+            Assert.Equal(new[] { 1001, 1002, 1003, 1011, 3001, 3002, 3003 }, normal.ConvertAll(a => a.attrId));
             Assert.Equal(250, normal[0].attrValue);
             Assert.Equal(0, normal[1].attrValue);
             Assert.Equal(1550, Assert.Single(expand).attrValue);
