@@ -228,6 +228,12 @@ namespace JalreRia.Tests
                 TMPro.TextMeshProUGUI prize = GameObject.Find(Dialog + "content/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<TMPro.TextMeshProUGUI>();
                 Assert.True(Session.Until(() => prize.text == "x1000"));
                 Assert.Equal("¥68", GameObject.Find(Dialog + "btn_Pay/content/Text").GetComponent<TMPro.TextMeshProUGUI>().text);
+
+                // the buy screen's price asks for the GM pay dialog with its text, price and pay
+                s.Run("click " + Ui + "RUP_battlePassmainReward/safetyarea/center/goumai_1st01");
+                Assert.True(Session.Shows<UGUI_battlePass_buyBPCtrl>());
+                s.Run("frames 5", "click " + Ui + "RUP_battlePassbuyBP/safetyarea/center/haohua/diancang_btn/diancang_jiage_2nd01");
+                Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }

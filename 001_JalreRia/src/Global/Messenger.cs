@@ -80,6 +80,20 @@ namespace Global
         }
 
 
+        /// <summary>
+        /// Hears a message of a numeric id sent with two or more arguments that no listener of
+        /// their signature hears: its id and its arguments in order. The UI system sets it, so that
+        /// a show message whose arguments are typed otherwise than its listeners' still opens the
+        /// screen it names.
+        /// </summary>
+        public static Callback<long, object[]> OnUnheardId;
+
+        private static void UnheardId(object key, object[] args)
+        {
+            if (OnUnheardId != null)
+                OnUnheardId((long)key, args);
+        }
+
         #region Enum ids
 
         public static void AddListener(Enum eventType, Callback handler)
@@ -131,6 +145,8 @@ namespace Global
             Callback<T, U> callback = Find<Callback<T, U>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2 });
         }
 
         public static void AddListener<T, U, V>(Enum eventType, Callback<T, U, V> handler)
@@ -148,6 +164,8 @@ namespace Global
             Callback<T, U, V> callback = Find<Callback<T, U, V>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2, arg3 });
         }
 
         public static void AddListener<T, U, V, X>(Enum eventType, Callback<T, U, V, X> handler)
@@ -165,6 +183,8 @@ namespace Global
             Callback<T, U, V, X> callback = Find<Callback<T, U, V, X>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3, arg4);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2, arg3, arg4 });
         }
 
 
@@ -183,6 +203,8 @@ namespace Global
             Callback<T, U, V, X, Y> callback = Find<Callback<T, U, V, X, Y>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3, arg4, arg5);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2, arg3, arg4, arg5 });
         }
         #endregion
 
@@ -237,6 +259,8 @@ namespace Global
             Callback<T, U> callback = Find<Callback<T, U>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2 });
         }
 
         public static void AddListener<T, U, V>(int eventType, Callback<T, U, V> handler)
@@ -254,6 +278,8 @@ namespace Global
             Callback<T, U, V> callback = Find<Callback<T, U, V>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2, arg3 });
         }
 
         public static void AddListener<T, U, V, X>(int eventType, Callback<T, U, V, X> handler)
@@ -271,6 +297,8 @@ namespace Global
             Callback<T, U, V, X> callback = Find<Callback<T, U, V, X>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3, arg4);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2, arg3, arg4 });
         }
 
 
@@ -289,6 +317,8 @@ namespace Global
             Callback<T, U, V, X, Y> callback = Find<Callback<T, U, V, X, Y>>(Key(eventType));
             if (callback != null)
                 callback(arg1, arg2, arg3, arg4, arg5);
+            else
+                UnheardId(Key(eventType), new object[] { arg1, arg2, arg3, arg4, arg5 });
         }
         #endregion
 

@@ -180,6 +180,25 @@ namespace JalreRia
             }
             Global.Messenger.OnUnheard = OnUnheardMsg;
             m_listRemoveListener.Add(() => Global.Messenger.OnUnheard = null);
+            foreach (Enum id in s_arrShowMsg)
+                m_setShowMsgId.Add(Convert.ToInt64(id));
+            Global.Messenger.OnUnheardId = OnUnheardIdMsg;
+            m_listRemoveListener.Add(() => Global.Messenger.OnUnheardId = null);
+        }
+
+        private readonly System.Collections.Generic.HashSet<long> m_setShowMsgId = new System.Collections.Generic.HashSet<long>();
+
+        // A show message naming a screen, sent with arguments typed otherwise than the listeners
+        // above take (a dialog's text, price and action; a prompt's error code), opens that screen
+        // with them: one argument as itself, more as object[] in order.
+        private void OnUnheardIdMsg(long id, object[] args)
+        {
+            string strName = args[0] as string;
+            if (strName == null || !m_setShowMsgId.Contains(id) || !HasUIController(strName))
+                return;
+            object[] rest = new object[args.Length - 1];
+            Array.Copy(args, 1, rest, 0, rest.Length);
+            ShowByMsg(strName, rest.Length == 1 ? rest[0] : rest);
         }
 
         // A controller's name sent as a message of its own, that nothing else hears, opens that
