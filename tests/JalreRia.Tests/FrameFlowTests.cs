@@ -30,6 +30,21 @@ namespace JalreRia.Tests
             return GameObject.Find(path).GetComponent<UEGUI.UETMPText>().text;
         }
 
+        // The item tip shows itself by its object (not through the view's Show); closing it by
+        // name through the layer hides it all the same.
+        [Fact]
+        public void ItemTipShownByItsObjectIsHiddenByName()
+        {
+            using (Session s = new Session())
+            {
+                UITipsManager.Instance().ShowRewardTip(GameObject.Find(Session.Main), new GameData.ItemData(1, 1));
+                UIController tip = Ctrl("UIItemSmallTipCtrl");
+                Assert.True(tip.viewer.m_objUI.activeSelf);
+                UIManager.Instance().GetLayer().Hide("UIItemSmallTipCtrl");
+                Assert.False(tip.viewer.m_objUI.activeSelf);
+            }
+        }
+
         // A tap on the head asks the master's info and shows it: level and exp of the level table,
         // the seed's attributes, its team of three and the equipment, stone, talisman and spell.
         [Fact]

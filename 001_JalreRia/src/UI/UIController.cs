@@ -89,10 +89,11 @@ namespace JalreRia
             }
         }
 
+        /// <summary>Hides the view, also one that showed itself by its object (the item tip does).</summary>
         public virtual void Hide()
         {
             m_bIsShow = false;
-            if (m_viewer != null && m_viewer.IsShow)
+            if (m_viewer != null && (m_viewer.IsShow || (m_viewer.m_objUI != null && m_viewer.m_objUI.activeSelf)))
                 m_viewer.Hide();
         }
 
