@@ -65,12 +65,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
-                SignedIn(true);
-                s.Run("click " + GuildButton);
-                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
-                s.Run("click " + Hub + "/bottomright/gongneng01");
-                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                EnterHome(s);
                 s.Run("click " + Home + "/bottomright/guildHomeInv");
                 Assert.True(Session.Shows<UGUI_guildApplyCtrl>());
                 Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
@@ -101,12 +96,7 @@ namespace JalreRia.Tests
             const string Notice = "UILayer/Canvas/immediately/RUP_uguiguildNotice/safetyarea/center";
             using (Session s = new Session())
             {
-                s.errors.Clear();
-                SignedIn(true);
-                s.Run("click " + GuildButton);
-                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
-                s.Run("click " + Hub + "/bottomright/gongneng01");
-                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                EnterHome(s);
 
                 s.Run("click " + Home + "/bottomright/guildSetting", "click " + Menu + "/guildRequire");
                 Assert.True(Session.Shows<UGUI_guildRequirementsCtrl>());
@@ -133,12 +123,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
-                SignedIn(true);
-                s.Run("click " + GuildButton);
-                Assert.True(Session.Shows<UGUI_guildMainCtrl>());
-                s.Run("click " + Hub + "/bottomright/gongneng01");
-                Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+                EnterHome(s);
                 s.Run("click " + Home + "/bottomleft/guildHomeExit");
                 Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
                 s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
@@ -275,6 +260,17 @@ namespace JalreRia.Tests
         }
 
         // the sign-in's answers are in (the systems opened, the guild or none) before a tap
+        // a member's way in: the guild button to the hub, the hub's home (the sign-in's own errors cleared)
+        static void EnterHome(Session s)
+        {
+            s.errors.Clear();
+            SignedIn(true);
+            s.Run("click " + GuildButton);
+            Assert.True(Session.Shows<UGUI_guildMainCtrl>());
+            s.Run("click " + Hub + "/bottomright/gongneng01");
+            Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
+        }
+
         static void SignedIn(bool inGuild)
         {
             Assert.True(Session.Until(() => ModelLayer.Instance.systemOpenModel.IsSystemOpen(ENSystemID.eSystemID_guild)
