@@ -425,7 +425,7 @@ namespace JalreRia
             Register<UGUI_battlePass_storeCtrl, UGUI_battlePass_store>("RUP_battlePassstore", this, true, eUIImpower.immediately);
             Register<UGUI_battlePass_rewardListCtrl, UGUI_battlePass_rewardList>("RUP_battlePassrewardList", this, true, eUIImpower.immediately);
             Register<UGUI_battlePass_buyBPCtrl, UGUI_battlePass_buyBP>("RUP_battlePassbuyBP", this, true, eUIImpower.immediately);
-            Register<UGUI_battlePass_storeDialogCtrl, UGUI_battlePass_storeDialog>("RUP_goldStoredialog", this, true, eUIImpower.immediately);
+            Register<UGUI_battlePass_storeDialogCtrl, UGUI_battlePass_storeDialog>("RUP_battlePassstoreDialog", this, true, eUIImpower.immediately);
             Register<UGUI_battlePass_rankCtrl, UGUI_battlePass_rank>("RUP_battlePassrank", this, true, eUIImpower.immediately);
             Register<UGUI_battlePass_buyExpCtrl, UGUI_battlePass_buyExp>("RUP_battlePassbuyExp", this, true, eUIImpower.immediately);
             

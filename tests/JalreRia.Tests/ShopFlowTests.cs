@@ -238,6 +238,134 @@ namespace JalreRia.Tests
             }
         }
 
+        // A pass-store good opens its own buy dialog (the good's price and stock left), and its
+        // confirm shows the answer's reward and closes the dialog.
+        [Fact]
+        public void BattlePassStoreGoodIsExchanged()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_battlepass/button", "frames 10", "click " + Ui + "RUP_battlePassmain/safetyarea/left/btnScrollView/Viewport/Content/item2/normal");
+                Assert.True(Session.Shows<UGUI_battlePass_storeCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_battlePassstore/safetyarea/center/shangpin.ScrollView/Viewport/Content/item0/shangpin_neirong/shangpin_di");
+                Assert.True(Session.Shows<UGUI_battlePass_storeDialogCtrl>());
+                const string Dialog = Ui + "RUP_battlePassstoreDialog/safetyarea/center/";
+                Assert.Equal("500", GameObject.Find(Dialog + "goumaijiage/shoumaijiage_h34").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Equal("5", GameObject.Find(Dialog + "goumai/tiaozheng/shuliang_right").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Dialog + "queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_battlePass_storeDialogCtrl>().viewer.IsShow);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        const string Cards = Ui + "RUP_MonthCardmain/safetyarea/center/monthCardList/monthCardScrollView/Viewport/Content/";
+
+        // The seed's running month card (three days left, a day's reward waiting) is claimed: the
+        // answer's reward is shown and the card shows its reward as claimed.
+        [Fact]
+        public void MonthCardDailyRewardIsClaimed()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + VipArea + "btn_monthcard/button");
+                Assert.True(Session.Shows<UGUI_MonthCard_mainCtrl>());
+                s.Run("frames 10", "click " + Cards + "item1/bath/BTN_lingqu");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.True(Session.Until(() => GameObject.Find(Cards + "item1/bath/BTN_yilingqu") != null));
+                Assert.Equal(0, ModelLayer.Instance.vipData.GetMonthCardInfo(MonthCardType.common).daily_reward_count);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The running card's privilege screen shows it opened; its renew lists the renewal reward
+        // and goes to the pay dialog at the card's price, which stays unpaid.
+        [Fact]
+        public void MonthCardRenewGoesToThePayDialog()
+        {
+            using (Session s = new Session())
+            {
+                const string Main = Ui + "RUP_MonthCardmain/safetyarea/center/";
+                s.Run("click " + VipArea + "btn_monthcard/button", "frames 10", "click " + Main + "tequan/BTN_tequan");
+                Assert.True(Session.Shows<UGUI_MonthCard_privilegeCtrl>());
+                Assert.True(((UGUI_MonthCard_privilege)UIManager.Instance().GetLayer().GetUICtrl<UGUI_MonthCard_privilegeCtrl>().viewer).txt_yikaitong_h28_t1.gameObject.activeSelf);
+                Assert.Equal("Ends in 3 days", GameObject.Find(Cards + "item1/bath/xinshitishi/shengyu_h28_t1").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Cards + "item1/bath/chakan_size70");
+                Assert.True(Session.Shows<UGUI_MonthCard_renewDialogCtrl>());
+                const string Renew = Ui + "RUP_MonthCardrenewDialog/safetyarea/center/";
+                Transform renewal = GameObject.Find(Renew + "jiangli_xinxi.ScrollView/Viewport/Content").transform;
+                Assert.True(Session.Until(() => renewal.childCount > 0));
+                Assert.Equal("30", renewal.GetChild(renewal.childCount - 1).Find("container/txt_itemnumber").GetComponent<TMPro.TextMeshProUGUI>().text);
+                long diamonds = ModelLayer.Instance.bagModelData.getItemCount(2);
+                s.Run("click " + Renew + "BTN_1st01");
+                Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
+                s.Run("click " + Ui + "RUP_CommonGMPayDialog/safetyarea/center/renwujiangli/btn01", "frames 30");
+                Assert.Equal(diamonds, ModelLayer.Instance.bagModelData.getItemCount(2));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A single recruit shows the drawn hero (its name from the hero table); the show's back
+        // goes on to the hero's card on the result, whose tap closes it.
+        [Fact]
+        public void RecruitDrawShowsTheHeroThenItsCard()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "bottom/chou1/BTN_1st01");
+                Assert.True(Session.Shows<UGUI_Recruit_rewardCtrl>());
+                Assert.True(Session.Until(() => Session.Shows<UGUI_Recruit_showCtrl>()));
+                Assert.Equal("Wandering Monk", GameObject.Find(Ui + "RUP_Recruitshow/safetyarea/topleft/name").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Ui + "RUP_Recruitshow/safetyarea/back");
+                const string Card = Ui + "RUP_Recruitreward/safetyarea/center/cardItem_base/node/zhengka/name";
+                Assert.True(Session.Until(() => GameObject.Find(Card) != null));
+                Assert.Equal("Wandering Monk", GameObject.Find(Card).GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("frames 200", "click " + Ui + "RUP_Recruitreward/safetyarea/zhuangbei_beijing01");
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_Recruit_rewardCtrl>().viewer.IsShow);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The week's tier that the seed's weekly activity reaches is claimed: its reward is shown
+        // and the tier reads as claimed.
+        [Fact]
+        public void WeekAwardIsClaimed()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "center/putong/qianwang");
+                Assert.True(Session.Shows<UGUI_dailyCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_uguidaily/safetyarea/center/dailyBox/icon_gaojibaoxiang");
+                Assert.True(Session.Shows<UGUI_weekAwardsCtrl>());
+                const string Tier = Ui + "RUP_uguiweekAwards/safetyarea/center/ScrollView/Viewport/Content/dailyweekItem(Clone)/lingqu";
+                Assert.Equal("Claim", GameObject.Find(Tier + "/Text").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Tier);
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal("Claimed", GameObject.Find(Tier + "/Text").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Contains(703, ModelLayer.Instance.growthGuideModel.GetWeekBox());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A pass level is bought with diamonds at its discount price: the confirm's answer raises
+        // the pass to level 3 and says so.
+        [Fact]
+        public void PassLevelIsBoughtWithDiamonds()
+        {
+            using (Session s = new Session())
+            {
+                const string Tips = "UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/";
+                s.Run("click " + ActivityArea + "btn_battlepass/button", "frames 10", "click " + Ui + "RUP_battlePassmainReward/safetyarea/center/jianyan/goumaidengji_2nd01");
+                Assert.True(Session.Shows<UGUI_battlePass_buyExpCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_battlePassbuyExp/safetyarea/center/goumai/Viewport/Content/item0/libaoi");
+                Assert.Equal("Spend 80 Diamond on this level?", GameObject.Find(Tips + "shuoming1_h34_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Tips + "btn02", "frames 30");
+                Assert.Equal(3, ModelLayer.Instance.battlePassData.GetBattlePassInfo(701).level);
+                Assert.Equal("Pass level bought. Done.", GameObject.Find(Tips + "shuoming1_h34_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]

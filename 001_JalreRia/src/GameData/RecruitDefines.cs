@@ -1,12 +1,12 @@
 namespace GameData
 {
-    /// <summary>The item types (Item table m_nType) a recruit gives a hero by.</summary>
+    /// <summary>The item types (Item table m_nType) a recruit gives a hero by, as the recruit's show screen and the reward items read them (26, 17).</summary>
     public enum itemConvertType
     {
         /// <summary>A hero card: the hero itself.</summary>
-        Buddy = (int)ItemDataType.BUDDYCARD,
+        Buddy = 26,
         /// <summary>Hero fragments.</summary>
-        BuddyScrap = 12,
+        BuddyScrap = 17,
     }
 
     /// <summary>The item types of the recruit card items (the same values as itemConvertType).</summary>

@@ -28,6 +28,8 @@ namespace GameModel
         {
             // the money store's month card answer is broadcast before the month card screen opens
             ModelLayer.Listen<List<MonthCardInfo>>(Global.DgMsgID.MSG_MONTH_CARD_GET_INFO_RESPONSE, UpdateMonthCardGiftBag);
+            // the month card screen's daily claim answers with the cards as they are after it
+            ModelLayer.Listen<List<MonthCardInfo>>(Global.DgMsgID.UPDATE_PLAYER_VIP_CARD_INFO, UpdateMonthCardGiftBag);
         }
 
         /// <summary>the server's day number of a time stamp (seconds)</summary>

@@ -516,7 +516,6 @@ namespace Global
         MSG_SETTING_SCENE_AUDIO_STATE,
         MSG_SHOP_UI_APPLY_0_TO_1,
         MSG_SHOW,
-        MSG_SHOWRECRUITREWARD,
         MSG_SHOW_BATTLE_DIALOG_WINDOW_UI,
         MSG_SHOW_COMMON_TIP,
         MSG_SHOW_DIALOG,
@@ -1108,5 +1107,7 @@ namespace Global
         客户端消息_音效拖动改变,
         /// <summary>the jump to the guild treasure: the treasure controller listens to it as MSG_SHOW_GUILD_TREASURE</summary>
         DgMsgID_OnOpenGuildTreasure = MSG_SHOW_GUILD_TREASURE,
+        /// <summary>the recruit show's back: the recruit reward controller listens to it as RecruitAddReward and goes on revealing</summary>
+        MSG_SHOWRECRUITREWARD = RecruitAddReward,
     }
 }
