@@ -326,6 +326,23 @@ namespace JalreRia.Tests
             }
         }
 
+        // The high-level pool's wish list offers the other hero of its wish set; the chosen one
+        // takes the slot, and the answer's list (that hero) reaches the pool's draw info.
+        [Fact]
+        public void RecruitWishListTakesTheChosenHero()
+        {
+            using (Session s = new Session())
+            {
+                const string Wish = Ui + "RUP_RecruitwiseList/safetyarea/center/";
+                s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/HighLevel/banner", "click " + Recruit + "right/group/node_xinyuandan/xinyuandan");
+                Assert.True(Session.Shows<UGUI_Recruit_wiseListCtrl>());
+                s.Run("frames 5", "click " + Wish + "choose/YXchi.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon", "click " + Wish + "BTN_queren", "frames 20");
+                Assert.Equal(9220, ModelLayer.Instance.drawCardModel.getCardDrawInfoByType((RecruitCenterType)3).wish_list[0].wish_id);
+                Assert.Equal("card_9220", GameObject.Find(Wish + "xinyuancao.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon").GetComponent<Image>().sprite.name);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The week's tier that the seed's weekly activity reaches is claimed: its reward is shown
         // and the tier reads as claimed.
         [Fact]
