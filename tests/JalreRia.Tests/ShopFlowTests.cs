@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
 using GameData;
 using GameModel;
+using LitJson;
 using protocol;
 using UnityEngine;
 using UnityEngine.UI;
@@ -343,12 +345,18 @@ namespace JalreRia.Tests
             }
         }
 
-        // The week's tier that the seed's weekly activity reaches is claimed: its reward is shown
-        // and the tier reads as claimed.
+        // The week's tier that the seed's weekly activity reaches is claimed (the claim answered
+        // with that tier, as the seed's answer is the daily chest's): its reward is shown and the
+        // tier reads as claimed.
         [Fact]
         public void WeekAwardIsClaimed()
         {
-            using (Session s = new Session())
+            JsonData seed = JsonMapper.ToObject(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            JsonData answer = seed["responses"]["C2SPeriodMissionActivationRewardResponse"];
+            answer["activationInfo"]["daily_boxes"].Clear();
+            answer["activationInfo"]["week_boxes"].Add(703);
+            answer["prize_show_item"][0]["item_id"] = 7;
+            using (Session s = new Session(seed.ToJson()))
             {
                 s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "center/putong/qianwang");
                 Assert.True(Session.Shows<UGUI_dailyCtrl>());
