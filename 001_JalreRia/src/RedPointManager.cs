@@ -43,7 +43,8 @@ namespace JalreRia
         }
         /// <summary>
         /// Existing keys are reused via TryGetValue, so running this again after ReleaseInstance
-        /// adds no duplicates. Each first segment becomes a root, registered with Clear visibility.
+        /// adds no duplicates. Each first segment becomes a root, registered with Clear visibility;
+        /// each later one a child of the one before, keyed by its dotted path as InsertRedPoint keys.
         /// </summary>
         public void InitRedPointTree()
         {
@@ -58,7 +59,7 @@ namespace JalreRia
                 string tempName = "";
                 for (int i = 0; i < subs.Length; i++)
                 {
-                    tempName = tempName + subs[i];
+                    tempName = i == 0 ? subs[i] : tempName + "." + subs[i];
                     RedPointNode node = null;
                     if (!dictRedPoint.TryGetValue(tempName, out node))
                     {
@@ -70,6 +71,10 @@ namespace JalreRia
                             node.SetRootNode(true);
                             dictRootPoint.Add(tempName, node);
                             dictRootPointVisible.Add(tempName, RedPointData.Clear);
+                        }
+                        else
+                        {
+                            lastNode.dictChildrenNodes.Add(subs[i], node);
                         }
                         node.dictChildrenNodes = new Dictionary<string, RedPointNode>();
                         dictRedPoint.Add(tempName, node);
@@ -211,6 +216,7 @@ namespace JalreRia
             "Mall",
             "BattlePass",
             "PlayerShow",
+            "PlayerShow.Setting",
             "Spell",
             "Activity_Normal",
             "Activity_OpenSever",

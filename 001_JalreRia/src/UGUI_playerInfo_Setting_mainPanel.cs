@@ -27,6 +27,8 @@ namespace JalreRia
             if (_parmas!=null && _parmas.Length>0)
             {
                 curSettingType = (playerInfo_setting)_parmas[0];
+                // the title tab's node, under which the title page hangs its activate dot
+                RedPointManager.Instance().InsertRedPoint(string.Format("{0}.{1}", RedPointSystemType.PlayerShow, PlayerShowRedPointProgram.Setting), PlayerShowRedPointFunction.Designation.ToString());
                 //设置
                 cont_zuoqiei01ScrollView.itemCount = 3;
                 List<playerInfoSettingItem> itemDataList = new List<playerInfoSettingItem>();

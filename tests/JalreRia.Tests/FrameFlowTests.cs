@@ -87,6 +87,30 @@ namespace JalreRia.Tests
             }
         }
 
+        // The advertisement's jump opens the settings (after the info was seen and closed); its
+        // title tab lists the owned titles, the one not yet active with the activate dot lit, and
+        // its activation comes back into the bag.
+        [Fact]
+        public void AdvertSettingsActivateATitle()
+        {
+            using (Session s = new Session())
+            {
+                string page = "UILayer/Canvas/immediately/RUP_playerInfoSettingdesignation/safetyarea";
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/topleft/back", "frames 40");
+                s.Run("click " + Session.Main + "/topright/adver", "frames 10");
+                s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingmain/safetyarea/left/zuoyeqian01/zuoqiei01.ScrollView/Viewport/Content/item2/cmn_btn_left_choose02");
+                Assert.True(Session.Shows<UGUI_playerInfo_Setting_designationCtrl>());
+                s.Run("frames 10", "click " + page + "/center/touxiang/daoju.ScrollView/Viewport/Content/item0/cmn_bg", "frames 5");
+                Assert.True(GameObject.Find(page + "/right/BTN_jihuo/hongdian").activeInHierarchy);
+
+                s.Run("click " + page + "/right/BTN_jihuo");
+                Assert.True(Session.Until(() => ModelLayer.Instance.bagModelData.GetItemByGuid(10012).title.active_time == 1));
+                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
         // Another player's info (a server that answers the ranking's player 50001): a tap on the
         // ranking's row shows the short dialog, its "view" the full info, whose compare button
         // asks the own info again and shows the two side by side.
@@ -181,6 +205,31 @@ namespace JalreRia.Tests
                 s.Run("click " + center + "/lingqu");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.True(ModelLayer.Instance.mailData.GetMail(10001).bPrizeGeted);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The more-button menu's settings: each tab shows its part; the sound tab's switch mutes
+        // and unmutes all sound.
+        [Fact]
+        public void SettingsTabsMuteTheSound()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + More, "frames 2", "click " + MoreMenu + "/btn_setup/button");
+                Assert.True(Session.Shows<UGUI_ugui_GameSettingCtrl>());
+                string setting = "UILayer/Canvas/immediately/RUP_UGUISetting/safetyarea";
+                foreach (string tab in new[] { "yuyin", "huamian", "shengyin" })
+                {
+                    s.Run("click " + setting + "/left/part_btns/zuoqieye/" + tab, "frames 2");
+                    Assert.True(GameObject.Find(setting + "/right/part_detail/" + tab).activeInHierarchy, tab);
+                }
+                Assert.Equal("Master volume", Text(setting + "/right/part_detail/shengyin/shengyin/zhanhu_h38"));
+                string all = setting + "/right/part_detail/shengyin/shengyin/shengyin.ScrollView/Viewport/Content/item0/kaiguan/";
+                s.Run("click " + all + "guanbi_close", "frames 2");
+                Assert.True(ModelLayer.Instance.soundSettingModel.AllMute);
+                s.Run("click " + all + "guanbi_open", "frames 2");
+                Assert.False(ModelLayer.Instance.soundSettingModel.AllMute);
                 Assert.Empty(s.errors);
             }
         }
