@@ -234,6 +234,29 @@ namespace JalreRia.Tests
             }
         }
 
+        // The role screen's overview: its details button shows the middle tips with the hero's
+        // base attributes (the seed's) and its percent ones; the close button hides them.
+        [Fact]
+        public void RoleOverviewDetailsShowTheMiddleTips()
+        {
+            using (Session s = new Session())
+            {
+                UIController role = Ctrl("UGUI_RoleMainCtrl");
+                role.GetType().GetMethod("ShowRoleMain").Invoke(role, null);
+                Assert.True(Session.Until(() => role.viewer != null && role.viewer.IsShow));
+                string right = "UILayer/Canvas/immediately/RUP_uguirole/safetyarea/right";
+                s.Run("click " + right + "/role_common/peiyan", "frames 3", "click " + right + "/sub/YX_qieye/overView/gaishu", "frames 3",
+                    "click " + right + "/sub/RoleOverView/xiangqing");
+                Assert.True(Shows("UICommonMiddleTipsCtrl"));
+                string tips = "UILayer/Canvas/defer/RUP_CommonMiddleTips/safetyarea/center";
+                Assert.Equal("120", Text(tips + "/ScrollRect/Viewport/content/attr_base/subcontent/attrsubItem0/attr"));
+                Assert.Equal("900", Text(tips + "/ScrollRect/Viewport/content/attr_base/subcontent/attrsubItem2/attr"));
+                s.Run("click " + tips + "/guanbi", "frames 3");
+                Assert.False(Ctrl("UICommonMiddleTipsCtrl").viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
         // A line typed in the chat is sent; the seed's reply comes back into the world tab.
         [Fact]
         public void ChatMessageIsSent()
