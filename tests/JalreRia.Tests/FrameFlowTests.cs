@@ -89,7 +89,7 @@ namespace JalreRia.Tests
 
         // The advertisement's jump opens the settings (after the info was seen and closed); its
         // title tab lists the owned titles, the one not yet active with the activate dot lit, and
-        // its activation comes back into the bag.
+        // its activation comes back into the bag; then it is worn.
         [Fact]
         public void AdvertSettingsActivateATitle()
         {
@@ -107,6 +107,9 @@ namespace JalreRia.Tests
 
                 s.Run("click " + page + "/right/BTN_jihuo");
                 Assert.True(Session.Until(() => ModelLayer.Instance.bagModelData.GetItemByGuid(10012).title.active_time == 1));
+                // now after the worn one, it is put on (the worn title is kept by its item's id)
+                s.Run("frames 5", "click " + page + "/center/touxiang/daoju.ScrollView/Viewport/Content/item1/cmn_bg", "click " + page + "/right/BTN_shiyong");
+                Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.m_MasterModel.GetMasterDesignationId() == 10012));
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
