@@ -83,6 +83,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Jade Frame", Text("UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/touxiang/name_h40_t2"));
 
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
+                Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.m_MasterModel.GetMasterHeadFrameId() == 10021));
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
