@@ -16,6 +16,21 @@ namespace JalreRia.Tests
         const string Hub = Canvas + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/";
         // the main screen takes one tap a second: a tap of the session before may still hold it
         const string AfterTapBlock = "frames 35";
+        const string Skill1 = Canvas + "RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01";
+
+        /// <summary>taps the first skill as it comes ready, until the fight started from a screen is over</summary>
+        static void FightWithSkill(Session s)
+        {
+            Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+            for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
+                s.Run("click " + Skill1, "frames 5");
+        }
+
+        /// <summary>the texts shown under a node</summary>
+        static List<string> Texts(UnityEngine.Component node)
+        {
+            return new List<TMPro.TextMeshProUGUI>(node.gameObject.GetComponentsInChildren<TMPro.TextMeshProUGUI>(false)).ConvertAll(t => t.text);
+        }
 
         // The adventure button asks for the copy progress and opens the chapters at the seed's
         // chapter; entering shows its stages with the stars won, and the first stage's tap its
@@ -246,7 +261,7 @@ namespace JalreRia.Tests
 
         // The western journey's lobby creates a room: the create answer fills the room model and
         // moves the state into the room, which opens the room screen; its back leaves the room
-        // and the leave answer closes the screen.
+        // and the leave answer closes the screen; the room's fight ends on the victory.
         [Fact]
         public void WesternLobbyCreatesARoomAndTheRoomScreenOpens()
         {
@@ -268,12 +283,92 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => !UGUI_WesternJourneyRoomCtrl.Instance.viewer.IsShow));
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
 
-                // the room's fight button starts the room's fight
+                // the room's fight button starts the room's fight; won, the victory shows the
+                // settle answer's prizes
                 s.Run("click " + Canvas + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/chuanjian");
                 Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
                 s.Run("click " + Canvas + "RUP_uguiwesternJourneyroom/safetyarea/bottonright/kaizhan");
-                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_WesternJourneyVictoryCtrl>());
+                Assert.Equal(new[] { "100", "10" }, Texts(UIManager.Instance().GetLayer().GetUICtrl<UGUI_WesternJourneyVictoryCtrl>().viewer.m_uiTrans).ToArray());
+                s.Run("click " + Canvas + "RUP_uguiwesternjounryvictory/safetyarea/center/shengli/jiesuandi", "frames 30");
+                Assert.Null(WorldManager.Instance().CurLSGame);
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+            }
+        }
+
+        // The treasure cave's fight button fights its copy; won, the daily result shows the
+        // treasure's panel (the copy's scene type) with the settle answer's prizes and time.
+        [Fact]
+        public void TreasureCaveFightEndsOnItsDailyResult()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "1001/rukou01");
+                Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
+                s.Run("frames 10", "click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomright/BTN_1st01");
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_dailyChallengesResultCtrl>());
+                UGUI_dailyChallengesResultView result = (UGUI_dailyChallengesResultView)UGUI_dailyChallengesResultCtrl.Instance.viewer;
+                Assert.True(result.cont_treasure.gameObject.activeSelf);
+                Assert.False(result.cont_fairyland.gameObject.activeSelf);
+                Assert.Equal(new[] { "100", "10", "42s" }, Texts(result.cont_treasure).ToArray());
+
+                s.Run("click " + Canvas + "RUP_uguidailyBattleResult/safetyarea/cmn_black9_mask", "frames 30");
+                Assert.Null(WorldManager.Instance().CurLSGame);
+                Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The metal trial's fight button fights its copy; won, the trial result shows the settle
+        // answer's damage (the boss's health left of the score's percent) and prizes.
+        [Fact]
+        public void MetalTrialFightEndsOnTheTrialResult()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "408/rukou01");
+                s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
+                Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/BTN_1st01");
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_eleTrialResultCtrl>());
+                UGUI_eleTrialResultView result = (UGUI_eleTrialResultView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_eleTrialResultCtrl>().viewer;
+                Assert.Equal("5000", result.txt_shanghaizhi_h34_t1.text);
+                Assert.Contains("Damage 75%", Texts(result.m_uiTrans));
+                s.Run("click " + Canvas + "RUP_uguieleTrialResult/safetyarea/cmn_black9_mask", "frames 30");
+                Assert.Null(WorldManager.Instance().CurLSGame);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The running hero's fight button fights the first copy not finished; won, the
+        // settlement shows the chosen heroes and the copy's conditions from the settle answer.
+        [Fact]
+        public void RunningHeroFightEndsOnItsSettlement()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "407/rukou01");
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.IsInitServerData()));
+                s.Run("frames 5", "click " + Canvas + "RUP_runningHeroMain/safetyarea/bottomright/kaizhan");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                Assert.Equal(40103, WorldManager.Instance().CurLSGame.BattleSeedData.copyID);
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_runningHero_SettlementCtrl>());
+                UGUI_runningHero_SettlementPanel end = (UGUI_runningHero_SettlementPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_runningHero_SettlementCtrl>().viewer;
+                Assert.Equal("Win the fight", end.txt_label01.text);
+                Assert.Equal(3, end.cont_ShowBuddyScrollView.itemCount);
+
+                s.Run("click " + Canvas + "RUP_runningHeroSettlement/safetyarea/right/PVEjiesuanBG", "frames 30");
+                Assert.Null(WorldManager.Instance().CurLSGame);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
     }
