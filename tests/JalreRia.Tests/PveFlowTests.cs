@@ -160,9 +160,13 @@ namespace JalreRia.Tests
                 UGUI_dailyChallengesView view = (UGUI_dailyChallengesView)UGUI_dailyChallengesCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => view.txt_tiaozhancishu_h30_t1.text == "2/3"));
                 Assert.Equal("Treasure Cave", view.txt_title_s48_t4.text);
-                // the explore button opens the pass with the battles left to spend
+                // the explore button opens the pass with the battles left to spend; its confirm
+                // sweeps them and shows the answer's prizes
                 s.Run("click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomright/tansuo");
                 Assert.True(Session.Shows<UGUI_dailyChallengesPassCtrl>());
+                s.Run("click " + Canvas + "RUP_dailyChallengesPass/safetyarea/center/BTN_queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal(3, ModelLayer.Instance.challengeModuleData._treasureInfo.battle_times);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
@@ -368,6 +372,32 @@ namespace JalreRia.Tests
 
                 s.Run("click " + Canvas + "RUP_runningHeroSettlement/safetyarea/right/PVEjiesuanBG", "frames 30");
                 Assert.Null(WorldManager.Instance().CurLSGame);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A metal trial fought before (seed: its first copy at 1% of the boss's health) sweeps:
+        // the pass shows the copy's damage tier, its confirm the answer's prizes and the
+        // battles spent.
+        [Fact]
+        public void MetalTrialSweepsThroughThePass()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "408/rukou01");
+                s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
+                Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/left/zuoyeqian01/ScrollView/Viewport/Content/eleCopyItem/item_button");
+                s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/tansuo");
+                Assert.True(Session.Shows<UGUI_dailyChallengesPassCtrl>());
+                UGUI_dailyChallengesPassView pass = (UGUI_dailyChallengesPassView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_dailyChallengesPassCtrl>().viewer;
+                Assert.Equal("Deal 1% damage", pass.txt_miaoshu_h34_t5.text);
+
+                s.Run("click " + Canvas + "RUP_dailyChallengesPass/safetyarea/center/BTN_queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal(3, ModelLayer.Instance.fiveTrialModel.challengeTimes);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
