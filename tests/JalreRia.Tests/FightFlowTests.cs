@@ -270,12 +270,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                Global.Messenger.Broadcast<string>(Global.DgMsgID.NotifyLogic_requestDynamic, "UIPracticeSelectHeroCtrl");
-                s.Run("frames 3");
-                UnityEngine.Transform view = UIManager.Instance().GetLayer().GetUICtrl<UIPracticeSelectHeroCtrl>().viewer.m_uiTrans;
-                string root = PathOf(view) + "/centerAnchor/center/A/";
-                s.Run("click " + root + "ScrollView1/Viewport/Content/buddy_101", "click " + root + "tianjia");
-                Assert.True(Session.Until(() => Game != null));
+                StartPractice(s);
                 Assert.Equal(GAME_SUBSTATE.MATCH_TRAINING, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
                 Assert.IsType<LSDelegate_Practice>(Game.GameDelegate);
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
@@ -286,6 +281,60 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
                 Assert.Null(Game);
                 Assert.Equal(GAME_SUBSTATE.CITY, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
+                AssertNoErrors(s);
+            }
+        }
+
+        // The practice's heroes chosen on its select screen: its training fight starts
+        static void StartPractice(Session s)
+        {
+            Global.Messenger.Broadcast<string>(Global.DgMsgID.NotifyLogic_requestDynamic, "UIPracticeSelectHeroCtrl");
+            s.Run("frames 3");
+            UnityEngine.Transform view = UIManager.Instance().GetLayer().GetUICtrl<UIPracticeSelectHeroCtrl>().viewer.m_uiTrans;
+            string root = PathOf(view) + "/centerAnchor/center/A/";
+            s.Run("click " + root + "ScrollView1/Viewport/Content/buddy_101", "click " + root + "tianjia");
+            Assert.True(Session.Until(() => Game != null));
+        }
+
+        // The practice is fought in the practice court's copy (the simple direct battle's): the
+        // HUD's settings open with its title and pause it, and their leave goes to the city.
+        [Fact]
+        public void PracticeSettingsShowItsCopyAndLeaveIt()
+        {
+            using (Session s = new Session())
+            {
+                StartPractice(s);
+                Assert.Equal(9701, Game.BattleSeedData.copyID);
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
+                Assert.True(ShowsKey("UGUI_BattleSettingPanelCtrl"));
+                Assert.True(WorldManager.Instance().IsPauseGame());
+                s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 30");
+                Assert.Null(Game);
+                Assert.Equal(GAME_SUBSTATE.CITY, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
+                AssertNoErrors(s);
+            }
+        }
+
+        // A lost stage's battle end screen: its retry fights the same copy again (a new fight, the
+        // HUD again, no city between), and the new fight's back still goes to the city.
+        [Fact]
+        public void RetryOnTheBattleEndFightsTheSameCopyAgain()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"time_limit\": 90", "\"time_limit\": 1")))
+            {
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
+                Assert.True(Session.Shows<UGUI_Battle_EndCtrl>());
+                LSGame lost = Game;
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Reset");
+                Assert.True(Session.Until(() => Game != null && Game != lost));
+                Assert.Equal(10101, Game.BattleSeedData.copyID);
+                Assert.True(Session.Shows<UINewBattleSkillControl>());
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UE_ugui_mainCtrl>().viewer.IsShow);
+                Assert.True(Session.Shows<UGUI_Battle_EndCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
+                Assert.Null(Game);
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
                 AssertNoErrors(s);
             }
         }

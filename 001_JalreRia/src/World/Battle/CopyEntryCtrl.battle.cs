@@ -86,6 +86,8 @@ namespace JalreRia
             Listen<LobbyStartFightParam>(DgMsgID.MSG_LOBBY_START_MATCH, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
             Listen<bool>(DgMsgID.cancellUGUI_loadingUICtrl, OnVersusLoadingDone);
+            Messenger.RemoveListener<int, bool>(DgMsgID.ON_PVM_BATTLE_START, OnPvmBattleStart);
+            Messenger.AddListener<int, bool>(DgMsgID.ON_PVM_BATTLE_START, OnPvmBattleStart);
             Messenger.RemoveListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
             Messenger.AddListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
             Listen<eSceneType>(DgMsgID.MSG_CHANGESCENE_IN_LOADING_EVENT, OnSceneLoading);
@@ -152,11 +154,54 @@ namespace JalreRia
             EnterBattle(param.room_type == LobbyRoomType.GUILD_BATTLE_NEW ? BattleKind.GuildCopy : BattleKind.Western, unit);
         }
 
-        /// <summary>the practice's heroes are chosen: its scene loads and its fight (MATCH_TRAINING) starts</summary>
+        /// <summary>
+        /// the practice's heroes are chosen: its scene loads and its fight (MATCH_TRAINING) starts, in
+        /// the copy of the simple direct battle (its title, settings and leave read the current copy)
+        /// </summary>
         private static void OnSceneLoading(eSceneType scene)
         {
-            if (scene == eSceneType.MatchTaining)
-                EnterBattle(BattleKind.Practice, new sCopyUnit { nLevel = 1, type = GameStateType.PVM_BATTLE });
+            if (scene != eSceneType.MatchTaining)
+                return;
+            int[] copies = DataLayer.Instance.pvmData.GetCopysByType(eGroupType.SimpleDirectBattle);
+            sCopyUnit unit = new sCopyUnit { nLevel = 1, type = GameStateType.PVM_BATTLE };
+            if (copies.Length > 0)
+            {
+                unit.nCopyID = copies[0];
+                unit.nGroupID = DataLayer.Instance.sceneDirInfo.GetCopyGroupId(unit.nCopyID);
+            }
+            ModelLayer.Instance.pvmModel.m_curCopyId = unit.nCopyID;
+            EnterBattle(BattleKind.Practice, unit);
+        }
+
+        /// <summary>the battle end screen's retry (the copy fought again) or next (the copy after it in its group's kind)</summary>
+        private static void OnPvmBattleStart(int copyId, bool bNext)
+        {
+            if (s_unit == null)
+                return;
+            sCopyUnit unit = s_unit;
+            if (bNext)
+            {
+                int groupId = 0;
+                int next = DataLayer.Instance.pvmData.GetNextCopyId(DataLayer.Instance.sceneDirInfo.GetCopyGroupId(copyId), copyId, ref groupId);
+                if (next == 0)
+                    return;
+                unit = new sCopyUnit { nCopyID = next, nGroupID = groupId, nLevel = s_unit.nLevel, type = s_unit.type, MatchType = s_unit.MatchType, ChallengeCopyType = s_unit.ChallengeCopyType };
+                ModelLayer.Instance.pvmModel.m_curCopyId = next;
+            }
+            EnterBattle(s_kind, unit);
+        }
+
+        /// <summary>
+        /// a fight over is left for another from its end screen (a retry, the next copy or floor):
+        /// its HUD and end screens close, the screens the player came from stay hidden, and a
+        /// practice keeps its training with the heroes chosen
+        /// </summary>
+        private static void LeaveForNext()
+        {
+            List<int> heroes = PracticeHeroes();
+            WorldManager.Instance().EndBattle();
+            if (heroes != null)
+                ((GameState)WorldManager.Instance().m_stateGameMain).GotoSubState(GAME_SUBSTATE.MATCH_TRAINING, heroes);
         }
 
         /// <summary>the heroes the practice was entered with (the training sub state's), null when none</summary>
@@ -228,12 +273,16 @@ namespace JalreRia
         /// <summary>
         /// Enters a fight of the unit: the gate's address is taken (once a login), the enter request
         /// is sent and the loading screen shown. A fight running, or entering behind its loading
-        /// screen, is left alone; one whose loading screen was closed is given up.
+        /// screen, is left alone; one whose loading screen was closed is given up; one over (its
+        /// end screen's retry or next) is left for the new one.
         /// </summary>
         public static void EnterBattle(BattleKind kind, sCopyUnit unit)
         {
-            if (unit == null || WorldManager.Instance().CurLSGame != null || (bEnterBattle && IsShown(GetLoadingCtrl(s_kind))))
+            LSGame cur = WorldManager.Instance().CurLSGame;
+            if (unit == null || (cur != null && cur.gameResult == LSGame.GameOverResult.NULL) || (bEnterBattle && IsShown(GetLoadingCtrl(s_kind))))
                 return;
+            if (cur != null)
+                LeaveForNext();
             bEnterBattle = true;
             s_kind = kind;
             s_unit = unit;
@@ -442,10 +491,9 @@ namespace JalreRia
             bEnterBattle = false;
         }
 
-        /// <summary>the screens shown now step aside for the fight (they come back after it)</summary>
+        /// <summary>the screens shown now step aside for the fight (they come back after it, with those hidden for a fight before it left for this one)</summary>
         private static void HideScreens()
         {
-            s_hiddenScreens.Clear();
             foreach (sUIUseInfo info in Layer.GetUISystem().m_dictAllUICtrl.Values)
             {
                 UIController ctrl = info.uiCtrl;
