@@ -86,6 +86,8 @@ namespace JalreRia
             Listen<LobbyStartFightParam>(DgMsgID.MSG_LOBBY_START_MATCH, OnLobbyStartFight);
             Listen<CopyConnect>(DgMsgID.C_RequestJionCopy, OnHeroesWarEnter);
             Listen<bool>(DgMsgID.cancellUGUI_loadingUICtrl, OnVersusLoadingDone);
+            Messenger.RemoveListener<int, bool>(ProtoMsgID.IDUI_TowerChallenge, OnTowerNext);
+            Messenger.AddListener<int, bool>(ProtoMsgID.IDUI_TowerChallenge, OnTowerNext);
             Messenger.RemoveListener<int, bool>(DgMsgID.ON_PVM_BATTLE_START, OnPvmBattleStart);
             Messenger.AddListener<int, bool>(DgMsgID.ON_PVM_BATTLE_START, OnPvmBattleStart);
             Messenger.RemoveListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
@@ -189,6 +191,12 @@ namespace JalreRia
                 ModelLayer.Instance.pvmModel.m_curCopyId = next;
             }
             EnterBattle(s_kind, unit);
+        }
+
+        /// <summary>the tower victory's next: the tower's quick enter of the floor after the one won</summary>
+        private static void OnTowerNext(int towerId, bool bNext)
+        {
+            Messenger.Broadcast<int, bool>(DgMsgID.TowerQuickEnter, towerId, bNext);
         }
 
         /// <summary>
@@ -415,8 +423,10 @@ namespace JalreRia
             seed.copyID = unit.nCopyID;
             seed.groupID = unit.nGroupID;
             seed.challenge_type = unit.ChallengeCopyType;
-            if (unit.type == GameStateType.TowerCopy)
-                seed.towerID = ModelLayer.Instance.pvmModel.m_curCopyId;
+            // a tower fight's floor (its end screens' retry and next, its title, read it)
+            TowerStoreyUnitData floor = unit.type == GameStateType.TowerCopy ? BattleState.GetTowerFloor(unit.nCopyID) : null;
+            if (floor != null)
+                seed.towerID = floor.id;
             if (answer != null && answer.time_limit > 0)
                 seed.timeLimitSecond = answer.time_limit;
             seed.lsLocalPlayerSeedData.playerGuid = ModelLayer.Instance.playerModel.GetPlayerAttrInt64(PlayerAttrID.PA_UserID);
