@@ -296,8 +296,9 @@ namespace JalreRia.Tests
             Assert.True(Session.Until(() => Game != null));
         }
 
-        // The practice is fought in the practice court's copy (the simple direct battle's): the
-        // HUD's settings open with its title and pause it, and their leave goes to the city.
+        // The practice is fought in the practice court's copy (the simple direct battle's) against
+        // targets with HP (a hero target with its hero's): the HUD's settings open with its title
+        // and pause the fight, and their leave goes to the city.
         [Fact]
         public void PracticeSettingsShowItsCopyAndLeaveIt()
         {
@@ -305,9 +306,11 @@ namespace JalreRia.Tests
             {
                 StartPractice(s);
                 Assert.Equal(9701, Game.BattleSeedData.copyID);
+                Assert.Equal(900, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members[1].Attribute.GetCurHP());
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
                 Assert.True(ShowsKey("UGUI_BattleSettingPanelCtrl"));
                 Assert.True(WorldManager.Instance().IsPauseGame());
+                Assert.Equal(LSGame.GameOverResult.NULL, Game.gameResult);
                 s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 30");
                 Assert.Null(Game);
                 Assert.Equal(GAME_SUBSTATE.CITY, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);

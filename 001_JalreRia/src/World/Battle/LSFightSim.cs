@@ -49,9 +49,10 @@ namespace BattleLogic
                 e.Attribute.baseFiveElement = row.m_nFiveElements;
             }
             Tableload.StrucCTblBuddyJh jh = tablemgr.Instance.g_oTblBuddyJh.Get(templateId);
-            if (jh != null && !bMonster)
+            if (jh != null && (!bMonster || hp == 0))
             {
-                // a hero's base attributes: "1001;attack|1002;defence|1003;HP"
+                // a hero's base attributes: "1001;attack|1002;defence|1003;HP" (a hero set as a
+                // target, as the practice's are, fights with them too)
                 foreach (string part in (jh.m_strBaseAttr ?? "").Split('|'))
                 {
                     string[] kv = part.Split(';');
