@@ -175,6 +175,51 @@ namespace JalreRia.Tests
             }
         }
 
+        // The rune page's first item is the seed's Attack Stone I (5, a master stone): its use
+        // opens the merge with three of them and the next level's stone as the target; the
+        // merge sends the combine and its answer closes the screen.
+        [Fact]
+        public void BagStoneOpensTheMerge()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/fushi/fushi", "click " + Bag + "/right/saleAndUse/Use");
+                Assert.True(Session.Shows<UGUI_mergeCtrl>());
+                string merge = "UILayer/Canvas/immediately/RUP_uguimerge/safetyarea/center";
+                Assert.Equal("Attack Stone II", Text(merge + "/mubiao/name_h34"));
+                s.Run("click " + merge + "/hecheng");
+                UGUI_mergeCtrl ctrl = UGUI_mergeCtrl.Instance;
+                Assert.True(Session.Until(() => !ctrl.viewer.IsShow));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The training tab: its stage list offers the first stage's task (the monk is at stage
+        // one), whose claim shows the answer's reward; the break, with the stage's nine points
+        // trained, sends it and the answer's second stage shows the done popup from first to second.
+        [Fact]
+        public void TrainingClaimsItsStageTaskAndBreaksThrough()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
+                    "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+                Assert.True(Session.Shows<UGUI_trainStateCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_uguitrainlevel/safetyarea/center/ScrollView/Viewport/Content/trainStateitem1(Clone)/lingqu");
+                UIController tip = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UITaskDoneTipCtrl");
+                Assert.True(Session.Until(() => tip.viewer != null && tip.viewer.IsShow));
+
+                s.Run("click " + Opt + "/bottom/bottomtrainstate/shengji", "click UILayer/Canvas/immediately/RUP_uguitrainbreak/safetyarea/center/tupo/tupo");
+                Assert.True(Session.Shows<UGUI_trainDoneCtrl>());
+                string done = "UILayer/Canvas/immediately/RUP_uguitraindone/safetyarea/center/juexing";
+                Assert.Equal("Novice", Text(done + "/jingjie01/mingzi01_h40"));
+                Assert.Equal("Adept", Text(done + "/jingjie02/mingzi02_h40"));
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's

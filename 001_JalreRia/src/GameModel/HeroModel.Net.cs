@@ -16,6 +16,8 @@ namespace GameModel
             // the role screens and the hero info hand on the buddy answers' lists
             ModelLayer.Listen<List<BuddyInfo>>(DgMsgID.BuddyInfo, UpdateData);
             ModelLayer.Listen<List<BuddyInfo>>(DgMsgID._MsgOnReqBuddyInfo, UpdateData);
+            // the optimized role screen's answers (star, skills, training, breakthrough)
+            ModelLayer.Listen<List<BuddyInfo>>(DgMsgID.BuddyInfoUpdate, UpdateData);
         }
 
         private void OnBuddyList(List<BuddyInfo> list)
