@@ -220,6 +220,32 @@ namespace JalreRia.Tests
             }
         }
 
+        // With 3 stamina (the stage takes 6) the stage's challenge asks to buy some; the confirm
+        // opens the purchase at the seed's stock (5 of 5 left, 50 diamonds), whose buy shows the
+        // answer's 20 stamina and its stock (4 left, the next one 100).
+        [Fact]
+        public void ShortStaminaOpensItsPurchase()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"guid\": 20001,\n                    \"count\": 60", "\"guid\": 20001,\n                    \"count\": 3")))
+            {
+                string c = "UILayer/Canvas/immediately/";
+                string stage = "click " + c + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
+                s.Run("frames 35", "click " + Session.Main + "/bottomright/btn_adventure/button", "frames 20",
+                    "click " + c + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5", stage, "frames 5", stage, "frames 5",
+                    "click " + c + "RUP_uguistageinfo/safetyarea/bottomright/chuangguan", "frames 5",
+                    "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Shows<UGUI_propsPurCtrl>());
+                string pur = c + "RUP_uguipropsPurChase/safetyarea/center";
+                string left = pur + "/xianlaing/xiangouzhi_h34";
+                Assert.True(Session.Until(() => Player.Find(left) != null && Text(left) == "5/5"));
+                s.Run("click " + pur + "/goumai");
+                Assert.True(Session.Until(() => Text(left) == "4/5"));
+                Assert.Equal("100", Text(pur + "/goumaijiage/consum"));
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's

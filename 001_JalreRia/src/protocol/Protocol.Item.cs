@@ -65,7 +65,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PrizeShowItem prize_show_items { get; set; }
+        public List<PrizeShowItem> prize_show_items { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(2)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
@@ -539,7 +539,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PrizeShowItem prize_show_items { get; set; }
+        public List<PrizeShowItem> prize_show_items { get; } = new List<PrizeShowItem>();
     }
 
     [ProtoContract]
