@@ -246,6 +246,34 @@ namespace JalreRia.Tests
             }
         }
 
+        const string Edit = "UILayer/Canvas/immediately/RUP_uguiroleLayoutedit/safetyarea";
+
+        // The develop menu's formation shows the team with each hero's power (the monk 700); a
+        // tap on the monk's opens the slot editor, where the hero outside the team (Cloud Dancer)
+        // is picked and swapped in: the update's answer is the team's new matrix and the editor closes.
+        [Fact]
+        public void FormationSwapsAHeroIntoTheTeam()
+        {
+            using (Session s = new Session())
+            {
+                string layout = "UILayer/Canvas/immediately/RUP_uguiroleLayoutconfig/safetyarea/center/juesezhenweixinxi1/xinxi";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_formation/button", "frames 30");
+                Assert.True(Session.Shows<UGUI_RoleLayOutCtrl>());
+                Assert.Equal("700", Text(layout + "/zhanli/4400000"));
+                s.Run("click " + layout + "/zhanli/zhanlidi");
+                Assert.True(Session.Shows<UGUI_RoleLayEditCtrl>());
+                s.Run("click " + Edit + "/left/ScrollView/Viewport/Content/3/jiaose");
+                Assert.Equal("Cloud Dancer", Text(Edit + "/center/xinxi/name_h30"));
+
+                s.Run("click " + Edit + "/bottomright/jiaohuan");
+                UGUI_RoleLayEditCtrl edit = UGUI_RoleLayEditCtrl.Instance;
+                Assert.True(Session.Until(() => !edit.viewer.IsShow));
+                Assert.Equal(9220, ModelLayer.Instance.heroLayOut.GetMatrix(1).matrix_main.buddy_template_id);
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's
