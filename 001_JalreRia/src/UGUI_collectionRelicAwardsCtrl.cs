@@ -75,7 +75,7 @@ namespace JalreRia
                     {
                         convertItems = response.prize_show_item.show_convert_items;
                     }
-                    Global.Messenger.Broadcast<string, object>(DgMsgID.MsgIDSwitchSecondSpUI, "UE_Common_ItemDialogCtrl", new object[] { response.prize_show_item, convertItems, "text_Rewards" });
+                    Global.Messenger.Broadcast<string, object>(DgMsgID.MsgIDSwitchSecondSpUI, "UE_Common_ItemDialogCtrl", new object[] { response.prize_show_item.prize_show_item, convertItems, "text_Rewards" });
                 }
             }
             catch (System.Exception e)

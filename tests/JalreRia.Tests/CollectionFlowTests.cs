@@ -1,4 +1,5 @@
 using GameModel;
+using UnityPlayer;
 using Xunit;
 
 namespace JalreRia.Tests
@@ -43,6 +44,34 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Session.Shows<UGUI_collectionTiesUpCtrl>()));
                 Assert.True(Session.Shows<UGUI_collectionTiesCtrl>());
                 Assert.Equal(2, ModelLayer.Instance.collectionModel.GetCollectionTiesInfo(380).activation);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The relic tab: its memories list the seed's unactivated one (First Journey), whose
+        // activation stores the answer's relics (both); its awards claim the first level's reward
+        // and show the answer's prize (20 diamonds).
+        [Fact]
+        public void CollectionRelicsActivateAMemoryAndClaimTheirAward()
+        {
+            using (Session s = new Session())
+            {
+                string c = "UILayer/Canvas/immediately/RUP_uguicollection/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                      "click " + Develop + "/btn_collection/button", "frames 20",
+                      "click " + c + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/collection_relic/fenlei/relic_fenlei_name/collection_relic_btn", "frames 5",
+                      "click " + c + "/center/collection_relic/collection_mem_btn");
+                Assert.True(Session.Shows<UGUI_collectionMemCtrl>());
+                string mem = "UILayer/Canvas/immediately/RUP_uguicollectionmem/safetyarea";
+                Assert.Equal("First Journey", Player.Find(mem + "/center/huiyi_name_s50_t1").GetComponent<UEGUI.UETMPText>().text);
+                s.Run("click " + mem + "/right/BTN_zhuangpei");
+                Assert.True(Session.Until(() => ModelLayer.Instance.collectionModel.GetCollectionRelicInfo().relic_ids.Contains(381)));
+
+                s.Run("click " + mem + "/topleft/back", "click " + c + "/center/collection_relic/relic_jiangli");
+                Assert.True(Session.Shows<UGUI_collectionRelicAwardsCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_uguicollectionRelicawards/safetyarea/center/duanweijiangli/ScrollView/Viewport/Content/relic_awards_Item(Clone)/daojuicon");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal("x20", Player.Find("UILayer/Canvas/immediately/RUP_CommonItemDialog/safetyarea/center/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<UEGUI.UETMPText>().text);
                 Assert.Empty(s.errors);
             }
         }
