@@ -274,6 +274,31 @@ namespace JalreRia.Tests
             }
         }
 
+        // The demon spirits' refine tab on the seed's first spirit (Defence 20): its refine shows
+        // the answer's new roll beside the old (35 against 20); keeping it sends the result and
+        // the tab shows the kept roll.
+        [Fact]
+        public void DemonSpiritRefineKeepsTheNewRoll()
+        {
+            using (Session s = new Session())
+            {
+                string refine = "UILayer/Canvas/immediately/RUP_demonSpiritresourch/safetyarea/right";
+                string dialog = "UILayer/Canvas/immediately/RUP_demonSpiritresourchdialog/safetyarea/center";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_demonSpiritmian/safetyarea/right/youyeqian/youyeqian.ScrollView/Viewport/Content/item3/normal", "frames 5",
+                    "click " + refine + "/anniuxinxi/BTN_qianghua");
+                Assert.True(Session.Shows<UGUI_demonSpirit_resourch_dialogCtrl>());
+                Assert.Equal("35", Text(dialog + "/shuxing.ScrollView/Viewport/Content/item0/right/gongjili01_h34_t2"));
+                Assert.Equal("20", Text(dialog + "/shuxing.ScrollView/Viewport/Content/item0/left/gongjili01_h34_t2"));
+                s.Run("click " + dialog + "/queding");
+                UGUI_demonSpirit_resourch_dialogCtrl ctrl = UIManager.Instance().GetLayer().GetUICtrl<UGUI_demonSpirit_resourch_dialogCtrl>();
+                Assert.True(Session.Until(() => !ctrl.viewer.IsShow));
+                Assert.Equal("35", Text(refine + "/fushuxing/fushuxing.ScrollView/Viewport/Content/item0/gongjili01_left"));
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's

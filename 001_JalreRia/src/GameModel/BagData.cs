@@ -124,6 +124,13 @@ namespace GameModel
             return item != null && item.demon != null ? item : null;
         }
 
+        /// <summary>The spirit of an answer that carries it as its bag item.</summary>
+        public void UpdateDemonSpiritInfo(Item item)
+        {
+            if (item != null)
+                UpdateDemonSpiritInfo(item.demon);
+        }
+
         /// <summary>A demon spirit changed (level, star, refine): its item takes the new info.</summary>
         public void UpdateDemonSpiritInfo(DemonInfo demon)
         {

@@ -71,6 +71,7 @@ namespace JalreRia
             DgMsgID.UGUIShow, DgMsgID.UGUIShowWithHistory, DgMsgID.WINDOW_OPEN, DgMsgID.UGUI_CreateFloatTips,
             DgMsgID.UGUI_ENTER_COLLECTION_TIE_MSG, DgMsgID.UGUI_Message_UI, DgMsgID.UGUI_OPEN_BAG,
             DgMsgID.UGUI_OPEN_DEMONSPIRIT_DECOMPOSITION, DgMsgID.UGUI_OPEN_ITEM_HINT, DgMsgID.UGUI_OpenPanel, DgMsgID.UGUI_PANEL_CHANGE,
+            DgMsgID.MSG_OpenDialog, // the demon spirit's refine result and its prompts
             DgMsgID.UGUI_PROMPT_TIP_MSG, DgMsgID.UGUI_Prompt_Tips, DgMsgID.UGUI_Ranking,
             DgMsgID.UGUI_TIPS_MSG, DgMsgID.UGUI_Tips, DgMsgID.UGUI_UI_MENU_SHOW, DgMsgID.UIBROAD,
             DgMsgID.UIForm_ShowReq, DgMsgID.UIMsg, DgMsgID.UIMsg_PushForm, DgMsgID.UIMsg_PushTopForm,
@@ -121,6 +122,7 @@ namespace JalreRia
             DgMsgID.HideUIPanel, DgMsgID.HideView, DgMsgID.Hide_UI, DgMsgID.MSG_CLOSE_UGUI_PAGE,
             DgMsgID.MSG_CLOSE_UI, DgMsgID.MSG_CLOSE_UIVIEW, DgMsgID.MSG_CloseFiveEleTalianView,
             DgMsgID.MSG_HIDE, DgMsgID.MSG_HIDE_UI, DgMsgID.MSG_UGUI_CONTROLLER_CLOSE,
+            DgMsgID.MSG_CloseDialog,
             DgMsgID.MSG_UGUI_CONTROLLER_HIDE, DgMsgID.MSG_UI_CLOSE, DgMsgID.MSG_UI_Disable,
             DgMsgID.MSG_UI_HIDE, DgMsgID.MSG_UI_ON_CLOSE, DgMsgID.MsgHideTipsPanel,
             DgMsgID.MsgIDCloseSecondSubUI, DgMsgID.MsgIDCloseSubUI, DgMsgID.Notice_Close,

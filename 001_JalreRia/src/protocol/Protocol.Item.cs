@@ -167,8 +167,9 @@ namespace protocol
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
+        /// <summary>The refined spirit as its bag item (the result dialog reads its demon).</summary>
         [ProtoMember(1)]
-        public DemonInfo demon { get; set; }
+        public Item demon { get; set; }
     }
 
     [ProtoContract]
