@@ -299,6 +299,28 @@ namespace JalreRia.Tests
             }
         }
 
+        // The spirit detail's replace opens the assembly on the seed's first spirit (worn by the
+        // archer); the monk, who wears the second, offers the compare, which shows both spirits.
+        [Fact]
+        public void DemonSpiritAssemblyComparesTheWornSpirits()
+        {
+            using (Session s = new Session())
+            {
+                string assembly = "UILayer/Canvas/immediately/RUP_demonSpiritassembly/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_demonSpiritdetail/safetyarea/right/replaceNode/BTN_tihuan", "frames 5",
+                    "click " + assembly + "/center/jiaose.ScrollView/Viewport/Content/item0/jiaose_daojukuang/YX_ka_di03",
+                    "click " + assembly + "/right/BTN_duibi");
+                Assert.True(Session.Shows<UGUI_demonSpirit_compareCtrl>());
+                string compare = "UILayer/Canvas/immediately/RUP_demonSpiritcompare/safetyarea/center";
+                Assert.Equal("Lv.1", Text(compare + "/tips01/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
+                Assert.Equal("Lv.2", Text(compare + "/tips02/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
+                Assert.Equal("Ember Fox", Text(compare + "/tips02/tips_Panel/baseInfo/yaoling/name_h38_t1"));
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's
