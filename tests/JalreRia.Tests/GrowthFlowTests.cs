@@ -321,6 +321,21 @@ namespace JalreRia.Tests
             }
         }
 
+        // The main screen's task box, its task not done yet, previews the task table's rewards.
+        [Fact]
+        public void TaskBoxPreviewsItsRewards()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("frames 35", "click " + Session.Main + "/left/renwu_ScrollView/Viewport/Content/item0/tweenNode/getrewardBtn");
+                Assert.True(Session.Shows<UE_Common_ItemShowDialogCtrl>());
+                string items = "UILayer/Canvas/immediately/RUP_CommonitemShowDialog/safetyarea/center/ScrollView/Viewport/Content";
+                Assert.Equal("x500", Text(items + "/item0/daojukuang_big/shuliang_h30"));
+                Assert.Equal("x20", Text(items + "/item1/daojukuang_big/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's
