@@ -336,6 +336,28 @@ namespace JalreRia.Tests
             }
         }
 
+        // A support slot's invite opens the choice of heroes (none of five chosen); picking the
+        // monk counts him (1/5) and the confirm sends the update, whose answer shows the star-up.
+        [Fact]
+        public void SupportSlotInviteChoosesAHero()
+        {
+            using (Session s = new Session())
+            {
+                UGUI_optimizedRoleCtrl.Instance.ShowOptimizedRoleMain();
+                Assert.True(Session.Until(() => Session.Shows<UGUI_optimizedRoleCtrl>()));
+                s.Run("click " + Opt + "/bottomleft/cont_container/btn_support", "frames 3",
+                    "click " + Support + "/center/main/supportjiaosexinxi01/yaoqing");
+                Assert.True(Session.Shows<UGUI_supportPreCtrl>());
+                string pre = "UILayer/Canvas/immediately/RUP_uguisupportPre/safetyarea/right";
+                Assert.Equal("0/5", Text(pre + "/yiwudui_h30_t2/yiwudui_nums"));
+                s.Run("click " + pre + "/YXScrollView/Viewport/YXContent/4/iconBg");
+                Assert.Equal("1/5", Text(pre + "/yiwudui_h30_t2/yiwudui_nums"));
+                s.Run("click " + pre + "/zhuangbei");
+                Assert.True(Session.Until(() => Session.Shows<UGUI_supportStarCtrl>()));
+                AssertNoErrors(s);
+            }
+        }
+
         const string Resourch = "UILayer/Canvas/immediately/RUP_spellresourch/safetyarea/right/zhuanyan";
 
         // The spell screen's research tab: the add button opens the choose dialog with the seed's
