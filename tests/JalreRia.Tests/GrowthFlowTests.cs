@@ -158,7 +158,7 @@ namespace JalreRia.Tests
 
         // The role screen's star tab on the monk's second big star: its awaken button (the seed's
         // 30 fragments cover the next star) sends the star-up, and the answer's third star, a big
-        // one, shows the star-up done popup with the first big star's gains.
+        // one, goes to the hero model and shows the star-up done popup with its gains (attack 30).
         [Fact]
         public void AwakenShowsTheStarUpDone()
         {
@@ -170,7 +170,7 @@ namespace JalreRia.Tests
                     "click " + Opt + "/center/center_soul/FiveEle_4/xing_big02/xing01", "frames 3",
                     "click " + Opt + "/right/right_soul/juexingbtn");
                 Assert.True(Session.Until(() => Session.Shows<UGUI_starUpDoneCtrl>()));
-                Assert.Equal("10", Text("UILayer/Canvas/immediately/RUP_uguistarUpDone/safetyarea/center/shuxing/starUpDoneattr1/nzhi_h34_t3"));
+                Assert.Equal("30", Text("UILayer/Canvas/immediately/RUP_uguistarUpDone/safetyarea/center/shuxing/starUpDoneattr1/nzhi_h34_t3"));
                 AssertNoErrors(s);
             }
         }
