@@ -158,7 +158,7 @@ namespace JalreRia.Tests
 
         // The role screen's star tab on the monk's second big star: its awaken button (the seed's
         // 30 fragments cover the next star) sends the star-up, and the answer's third star, a big
-        // one, shows the star-up done popup with the first big star's gains.
+        // one, goes to the hero model and shows the star-up done popup with its gains (attack 30).
         [Fact]
         public void AwakenShowsTheStarUpDone()
         {
@@ -170,7 +170,190 @@ namespace JalreRia.Tests
                     "click " + Opt + "/center/center_soul/FiveEle_4/xing_big02/xing01", "frames 3",
                     "click " + Opt + "/right/right_soul/juexingbtn");
                 Assert.True(Session.Until(() => Session.Shows<UGUI_starUpDoneCtrl>()));
-                Assert.Equal("10", Text("UILayer/Canvas/immediately/RUP_uguistarUpDone/safetyarea/center/shuxing/starUpDoneattr1/nzhi_h34_t3"));
+                Assert.Equal("30", Text("UILayer/Canvas/immediately/RUP_uguistarUpDone/safetyarea/center/shuxing/starUpDoneattr1/nzhi_h34_t3"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The rune page's first item is the seed's Attack Stone I (5, a master stone): its use
+        // opens the merge with three of them and the next level's stone as the target; the
+        // merge sends the combine and its answer closes the screen.
+        [Fact]
+        public void BagStoneOpensTheMerge()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/fushi/fushi", "click " + Bag + "/right/saleAndUse/Use");
+                Assert.True(Session.Shows<UGUI_mergeCtrl>());
+                string merge = "UILayer/Canvas/immediately/RUP_uguimerge/safetyarea/center";
+                Assert.Equal("Attack Stone II", Text(merge + "/mubiao/name_h34"));
+                s.Run("click " + merge + "/hecheng");
+                UGUI_mergeCtrl ctrl = UGUI_mergeCtrl.Instance;
+                Assert.True(Session.Until(() => !ctrl.viewer.IsShow));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The training tab: its stage list offers the first stage's task (the monk is at stage
+        // one), whose claim shows the answer's reward; the break, with the stage's nine points
+        // trained, sends it and the answer's second stage shows the done popup from first to second.
+        [Fact]
+        public void TrainingClaimsItsStageTaskAndBreaksThrough()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
+                    "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+                Assert.True(Session.Shows<UGUI_trainStateCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_uguitrainlevel/safetyarea/center/ScrollView/Viewport/Content/trainStateitem1(Clone)/lingqu");
+                UIController tip = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UITaskDoneTipCtrl");
+                Assert.True(Session.Until(() => tip.viewer != null && tip.viewer.IsShow));
+
+                s.Run("click " + Opt + "/bottom/bottomtrainstate/shengji", "click UILayer/Canvas/immediately/RUP_uguitrainbreak/safetyarea/center/tupo/tupo");
+                Assert.True(Session.Shows<UGUI_trainDoneCtrl>());
+                string done = "UILayer/Canvas/immediately/RUP_uguitraindone/safetyarea/center/juexing";
+                Assert.Equal("Novice", Text(done + "/jingjie01/mingzi01_h40"));
+                Assert.Equal("Adept", Text(done + "/jingjie02/mingzi02_h40"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // With 3 stamina (the stage takes 6) the stage's challenge asks to buy some; the confirm
+        // opens the purchase at the seed's stock (5 of 5 left, 50 diamonds), whose buy shows the
+        // answer's 20 stamina and its stock (4 left, the next one 100).
+        [Fact]
+        public void ShortStaminaOpensItsPurchase()
+        {
+            string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
+            using (Session s = new Session(seed.Replace("\"guid\": 20001,\n                    \"count\": 60", "\"guid\": 20001,\n                    \"count\": 3")))
+            {
+                string c = "UILayer/Canvas/immediately/";
+                string stage = "click " + c + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
+                s.Run("frames 35", "click " + Session.Main + "/bottomright/btn_adventure/button", "frames 20",
+                    "click " + c + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5", stage, "frames 5", stage, "frames 5",
+                    "click " + c + "RUP_uguistageinfo/safetyarea/bottomright/chuangguan", "frames 5",
+                    "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Shows<UGUI_propsPurCtrl>());
+                string pur = c + "RUP_uguipropsPurChase/safetyarea/center";
+                string left = pur + "/xianlaing/xiangouzhi_h34";
+                Assert.True(Session.Until(() => Player.Find(left) != null && Text(left) == "5/5"));
+                s.Run("click " + pur + "/goumai");
+                Assert.True(Session.Until(() => Text(left) == "4/5"));
+                Assert.Equal("100", Text(pur + "/goumaijiage/consum"));
+                AssertNoErrors(s);
+            }
+        }
+
+        const string Edit = "UILayer/Canvas/immediately/RUP_uguiroleLayoutedit/safetyarea";
+
+        // The develop menu's formation shows the team with each hero's power (the monk 700); a
+        // tap on the monk's opens the slot editor, where the hero outside the team (Cloud Dancer)
+        // is picked and swapped in: the update's answer is the team's new matrix and the editor closes.
+        [Fact]
+        public void FormationSwapsAHeroIntoTheTeam()
+        {
+            using (Session s = new Session())
+            {
+                string layout = "UILayer/Canvas/immediately/RUP_uguiroleLayoutconfig/safetyarea/center/juesezhenweixinxi1/xinxi";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_formation/button", "frames 30");
+                Assert.True(Session.Shows<UGUI_RoleLayOutCtrl>());
+                Assert.Equal("700", Text(layout + "/zhanli/4400000"));
+                s.Run("click " + layout + "/zhanli/zhanlidi");
+                Assert.True(Session.Shows<UGUI_RoleLayEditCtrl>());
+                s.Run("click " + Edit + "/left/ScrollView/Viewport/Content/3/jiaose");
+                Assert.Equal("Cloud Dancer", Text(Edit + "/center/xinxi/name_h30"));
+
+                s.Run("click " + Edit + "/bottomright/jiaohuan");
+                UGUI_RoleLayEditCtrl edit = UGUI_RoleLayEditCtrl.Instance;
+                Assert.True(Session.Until(() => !edit.viewer.IsShow));
+                Assert.Equal(9220, ModelLayer.Instance.heroLayOut.GetMatrix(1).matrix_main.buddy_template_id);
+                AssertNoErrors(s);
+            }
+        }
+
+        // The demon spirits' refine tab on the seed's first spirit (Defence 20): its refine shows
+        // the answer's new roll beside the old (35 against 20); keeping it sends the result and
+        // the tab shows the kept roll.
+        [Fact]
+        public void DemonSpiritRefineKeepsTheNewRoll()
+        {
+            using (Session s = new Session())
+            {
+                string refine = "UILayer/Canvas/immediately/RUP_demonSpiritresourch/safetyarea/right";
+                string dialog = "UILayer/Canvas/immediately/RUP_demonSpiritresourchdialog/safetyarea/center";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_demonSpiritmian/safetyarea/right/youyeqian/youyeqian.ScrollView/Viewport/Content/item3/normal", "frames 5",
+                    "click " + refine + "/anniuxinxi/BTN_qianghua");
+                Assert.True(Session.Shows<UGUI_demonSpirit_resourch_dialogCtrl>());
+                Assert.Equal("35", Text(dialog + "/shuxing.ScrollView/Viewport/Content/item0/right/gongjili01_h34_t2"));
+                Assert.Equal("20", Text(dialog + "/shuxing.ScrollView/Viewport/Content/item0/left/gongjili01_h34_t2"));
+                s.Run("click " + dialog + "/queding");
+                UGUI_demonSpirit_resourch_dialogCtrl ctrl = UIManager.Instance().GetLayer().GetUICtrl<UGUI_demonSpirit_resourch_dialogCtrl>();
+                Assert.True(Session.Until(() => !ctrl.viewer.IsShow));
+                Assert.Equal("35", Text(refine + "/fushuxing/fushuxing.ScrollView/Viewport/Content/item0/gongjili01_left"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The spirit detail's replace opens the assembly on the seed's first spirit (worn by the
+        // archer); the monk, who wears the second, offers the compare, which shows both spirits.
+        [Fact]
+        public void DemonSpiritAssemblyComparesTheWornSpirits()
+        {
+            using (Session s = new Session())
+            {
+                string assembly = "UILayer/Canvas/immediately/RUP_demonSpiritassembly/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_demonSpiritdetail/safetyarea/right/replaceNode/BTN_tihuan", "frames 5",
+                    "click " + assembly + "/center/jiaose.ScrollView/Viewport/Content/item0/jiaose_daojukuang/YX_ka_di03",
+                    "click " + assembly + "/right/BTN_duibi");
+                Assert.True(Session.Shows<UGUI_demonSpirit_compareCtrl>());
+                string compare = "UILayer/Canvas/immediately/RUP_demonSpiritcompare/safetyarea/center";
+                Assert.Equal("Lv.1", Text(compare + "/tips01/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
+                Assert.Equal("Lv.2", Text(compare + "/tips02/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
+                Assert.Equal("Ember Fox", Text(compare + "/tips02/tips_Panel/baseInfo/yaoling/name_h38_t1"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The main screen's task box, its task not done yet, previews the task table's rewards.
+        [Fact]
+        public void TaskBoxPreviewsItsRewards()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("frames 35", "click " + Session.Main + "/left/renwu_ScrollView/Viewport/Content/item0/tweenNode/getrewardBtn");
+                Assert.True(Session.Shows<UE_Common_ItemShowDialogCtrl>());
+                string items = "UILayer/Canvas/immediately/RUP_CommonitemShowDialog/safetyarea/center/ScrollView/Viewport/Content";
+                Assert.Equal("x500", Text(items + "/item0/daojukuang_big/shuliang_h30"));
+                Assert.Equal("x20", Text(items + "/item1/daojukuang_big/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // A support slot's invite opens the choice of heroes (none of five chosen); picking the
+        // monk counts him (1/5) and the confirm sends the update, whose answer shows the star-up.
+        [Fact]
+        public void SupportSlotInviteChoosesAHero()
+        {
+            using (Session s = new Session())
+            {
+                UGUI_optimizedRoleCtrl.Instance.ShowOptimizedRoleMain();
+                Assert.True(Session.Until(() => Session.Shows<UGUI_optimizedRoleCtrl>()));
+                s.Run("click " + Opt + "/bottomleft/cont_container/btn_support", "frames 3",
+                    "click " + Support + "/center/main/supportjiaosexinxi01/yaoqing");
+                Assert.True(Session.Shows<UGUI_supportPreCtrl>());
+                string pre = "UILayer/Canvas/immediately/RUP_uguisupportPre/safetyarea/right";
+                Assert.Equal("0/5", Text(pre + "/yiwudui_h30_t2/yiwudui_nums"));
+                s.Run("click " + pre + "/YXScrollView/Viewport/YXContent/4/iconBg");
+                Assert.Equal("1/5", Text(pre + "/yiwudui_h30_t2/yiwudui_nums"));
+                s.Run("click " + pre + "/zhuangbei");
+                Assert.True(Session.Until(() => Session.Shows<UGUI_supportStarCtrl>()));
                 AssertNoErrors(s);
             }
         }
