@@ -173,6 +173,61 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_BossWarMainCtrl>());
                 UGUIBase boss = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWarMainCtrl>().viewer;
                 Assert.True(Session.Until(() => Texts(boss).Contains("Forest Wolf")));
+                Assert.True(Session.Until(() => Texts(boss).Contains("96000")));
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/right/tuijianzhenrong/tuijianxiangqing");
+                Assert.True(Session.Shows<UGUI_BossWar_TeamSettingCtrl>());
+                Assert.Contains("Ironfist", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_TeamSettingCtrl>().viewer));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        static void FightWithSkill(Session s)
+        {
+            for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
+                s.Run("click UILayer/Canvas/immediately/RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01", "frames 5");
+            s.Run("frames 15");
+        }
+
+        // The boss war's fight: the tapped skill beats the boss, its settlement shows the settle
+        // answer's rank and damage, and its tap goes back to the city.
+        [Fact]
+        public void TheBossWarFightEndsOnItsSettlementAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomright/Fight");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_BossWar_SettlementCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_SettlementCtrl>().viewer);
+                Assert.Contains("5000", texts);
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarSettlement/safetyarea/right/PVEjiesuanBG", "frames 3");
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The sports' fight from its main: the settlement shows the settle answer's score and
+        // rank; its tap goes back to the city.
+        [Fact]
+        public void TheSportsFightEndsOnItsSettlementAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + PvpButton, "click " + Hub + "/item2/btn", "frames 10");
+                s.Run("click " + "UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/bottom/BTN_1st01");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_Sport_settlementCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_settlementCtrl>().viewer);
+                Assert.Contains("1220", texts);
+                Assert.Contains("4", texts);
+                s.Run("click UILayer/Canvas/immediately/RUP_Sportsettlement/safetyarea/cmn_black9_mask", "frames 3");
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
                 Assert.Empty(s.errors);
             }
         }
