@@ -232,6 +232,30 @@ namespace JalreRia.Tests
             }
         }
 
+        // The western journey lobby's match button: the waiting room's answer shows the match
+        // screen counting the seconds; its cancel asks the server and the answer closes it.
+        [Fact]
+        public void TheWesternLobbysMatchCountsUntilItsCancel()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("frames 35", "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + S + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/1006/rukou01", "frames 30");
+                string copy = "click " + S + "RUP_uguiwesternJourneyadventrues/safetyarea/center/ScrollView/Viewport/Content/0/guanqia/jiandanguanqia/guanqia01";
+                s.Run(copy, "frames 5", copy);
+                Assert.True(Session.Shows<UGUI_WestJourneyLobbyCtrl>());
+                s.Run("click " + S + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/pipei");
+                Assert.True(Session.Shows<UGUI_matchCtrl>());
+                UGUIBase match = (UGUIBase)UGUI_matchCtrl.instance.viewer;
+                Assert.True(Session.Until(() => Texts(match).Contains("2")));
+                s.Run("click " + S + "RUP_uguimatch/safetyarea/center/cont_countDown/cancel");
+                Assert.True(Session.Until(() => !match.IsShow));
+                Assert.Empty(s.errors);
+            }
+        }
+
         static S2CLobbyInviteNtf Invite(long user, long room, int copy)
         {
             return new S2CLobbyInviteNtf { inviter_user_id = user, nickname = "Mei", level = 9, fight_score = 900, head_icon = 101, matchmaking_id = 7, room_id = room, copy_id = copy };
