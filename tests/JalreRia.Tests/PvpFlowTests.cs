@@ -181,6 +181,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // The boss war's buy button asks its price; the confirm's answer adds the fight bought.
+        [Fact]
+        public void TheBossWarBuysAFight()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01");
+                Assert.True(Session.Shows<UGUI_BossWarMainCtrl>());
+                UGUIBase boss = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWarMainCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(boss).Contains("2/3")));
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/topleft/tiaozhancishu/jiacishu", "frames 5");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => Texts(boss).Contains("3/3")));
+                Assert.Empty(s.errors);
+            }
+        }
+
         static void FightWithSkill(Session s)
         {
             for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
