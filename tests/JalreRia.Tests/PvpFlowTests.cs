@@ -98,7 +98,8 @@ namespace JalreRia.Tests
 
         // In a season of the final (sport kind 1, which the first entry's answer brings) the
         // sports open on the final's panel from the second entry on; its referee's entry opens the
-        // final's room with the seed's players, the two seated and their score.
+        // final's room with the seed's players, the two seated and their score; its exchange
+        // swaps the seats.
         [Fact]
         public void TheFinalsRefereeEntersItsRoomWithTheSeedsPlayers()
         {
@@ -121,6 +122,9 @@ namespace JalreRia.Tests
                 Assert.Contains("Player No. 2", Texts(room));
                 UnityEngine.Transform score = room.m_objUI.transform.Find("safetyarea/top/bifen/1p/InputField");
                 Assert.Equal("02", score.GetComponent<UnityEngine.UI.InputField>().text);
+                // the referee's exchange: the answer seats Swiftwind first, with his score
+                s.Run("click UILayer/Canvas/immediately/RUP_SportReady/safetyarea/bottom/referee/huhuan");
+                Assert.True(Session.Until(() => score.GetComponent<UnityEngine.UI.InputField>().text == "01"));
                 Assert.Empty(s.errors);
             }
         }
