@@ -65,7 +65,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PrizeShowItem prize_show_items { get; set; }
+        public List<PrizeShowItem> prize_show_items { get; } = new List<PrizeShowItem>();
 
         [ProtoMember(2)]
         public List<ConvertItem> prize_convert_item { get; } = new List<ConvertItem>();
@@ -167,8 +167,9 @@ namespace protocol
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
+        /// <summary>The refined spirit as its bag item (the result dialog reads its demon).</summary>
         [ProtoMember(1)]
-        public DemonInfo demon { get; set; }
+        public Item demon { get; set; }
     }
 
     [ProtoContract]
@@ -539,7 +540,7 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public PrizeShowItem prize_show_items { get; set; }
+        public List<PrizeShowItem> prize_show_items { get; } = new List<PrizeShowItem>();
     }
 
     [ProtoContract]
