@@ -98,7 +98,8 @@ namespace JalreRia.Tests
 
         // In a season of the final (sport kind 1, which the first entry's answer brings) the
         // sports open on the final's panel from the second entry on; its referee's entry opens the
-        // final's room with the seed's players, the two seated and their score.
+        // final's room with the seed's players, the two seated and their score; its exchange
+        // swaps the seats.
         [Fact]
         public void TheFinalsRefereeEntersItsRoomWithTheSeedsPlayers()
         {
@@ -121,6 +122,9 @@ namespace JalreRia.Tests
                 Assert.Contains("Player No. 2", Texts(room));
                 UnityEngine.Transform score = room.m_objUI.transform.Find("safetyarea/top/bifen/1p/InputField");
                 Assert.Equal("02", score.GetComponent<UnityEngine.UI.InputField>().text);
+                // the referee's exchange: the answer seats Swiftwind first, with his score
+                s.Run("click UILayer/Canvas/immediately/RUP_SportReady/safetyarea/bottom/referee/huhuan");
+                Assert.True(Session.Until(() => score.GetComponent<UnityEngine.UI.InputField>().text == "01"));
                 Assert.Empty(s.errors);
             }
         }
@@ -173,6 +177,104 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_BossWarMainCtrl>());
                 UGUIBase boss = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWarMainCtrl>().viewer;
                 Assert.True(Session.Until(() => Texts(boss).Contains("Forest Wolf")));
+                Assert.True(Session.Until(() => Texts(boss).Contains("96000")));
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/right/tuijianzhenrong/tuijianxiangqing");
+                Assert.True(Session.Shows<UGUI_BossWar_TeamSettingCtrl>());
+                Assert.Contains("Ironfist", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_TeamSettingCtrl>().viewer));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The boss war's buy button asks its price; the confirm's answer adds the fight bought.
+        [Fact]
+        public void TheBossWarBuysAFight()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01");
+                Assert.True(Session.Shows<UGUI_BossWarMainCtrl>());
+                UGUIBase boss = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWarMainCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(boss).Contains("2/3")));
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/topleft/tiaozhancishu/jiacishu", "frames 5");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => Texts(boss).Contains("3/3")));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        static void FightWithSkill(Session s)
+        {
+            for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
+                s.Run("click UILayer/Canvas/immediately/RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01", "frames 5");
+            s.Run("frames 15");
+        }
+
+        // The boss war's fight: the tapped skill beats the boss, its settlement shows the settle
+        // answer's rank and damage, and its tap goes back to the city.
+        [Fact]
+        public void TheBossWarFightEndsOnItsSettlementAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomright/Fight");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_BossWar_SettlementCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_SettlementCtrl>().viewer);
+                Assert.Contains("5000", texts);
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarSettlement/safetyarea/right/PVEjiesuanBG", "frames 3");
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The sports' fight from its main: the settlement shows the settle answer's score and
+        // rank; its tap goes back to the city.
+        [Fact]
+        public void TheSportsFightEndsOnItsSettlementAndTheCity()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + PvpButton, "click " + Hub + "/item2/btn", "frames 10");
+                s.Run("click " + "UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/bottom/BTN_1st01");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_Sport_settlementCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_settlementCtrl>().viewer);
+                Assert.Contains("1220", texts);
+                Assert.Contains("4", texts);
+                s.Run("click UILayer/Canvas/immediately/RUP_Sportsettlement/safetyarea/cmn_black9_mask", "frames 3");
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The western journey lobby's match button: the waiting room's answer shows the match
+        // screen counting the seconds; its cancel asks the server and the answer closes it.
+        [Fact]
+        public void TheWesternLobbysMatchCountsUntilItsCancel()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("frames 35", "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + S + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/1006/rukou01", "frames 30");
+                string copy = "click " + S + "RUP_uguiwesternJourneyadventrues/safetyarea/center/ScrollView/Viewport/Content/0/guanqia/jiandanguanqia/guanqia01";
+                s.Run(copy, "frames 5", copy);
+                Assert.True(Session.Shows<UGUI_WestJourneyLobbyCtrl>());
+                s.Run("click " + S + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/pipei");
+                Assert.True(Session.Shows<UGUI_matchCtrl>());
+                UGUIBase match = (UGUIBase)UGUI_matchCtrl.instance.viewer;
+                Assert.True(Session.Until(() => Texts(match).Contains("2")));
+                s.Run("click " + S + "RUP_uguimatch/safetyarea/center/cont_countDown/cancel");
+                Assert.True(Session.Until(() => !match.IsShow));
                 Assert.Empty(s.errors);
             }
         }
