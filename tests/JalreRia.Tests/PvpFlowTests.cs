@@ -99,7 +99,7 @@ namespace JalreRia.Tests
         // In a season of the final (sport kind 1, which the first entry's answer brings) the
         // sports open on the final's panel from the second entry on; its referee's entry opens the
         // final's room with the seed's players, the two seated and their score; its exchange
-        // swaps the seats.
+        // swaps the seats, its back leaves the room.
         [Fact]
         public void TheFinalsRefereeEntersItsRoomWithTheSeedsPlayers()
         {
@@ -125,6 +125,9 @@ namespace JalreRia.Tests
                 // the referee's exchange: the answer seats Swiftwind first, with his score
                 s.Run("click UILayer/Canvas/immediately/RUP_SportReady/safetyarea/bottom/referee/huhuan");
                 Assert.True(Session.Until(() => score.GetComponent<UnityEngine.UI.InputField>().text == "01"));
+                // its back leaves the room: the leave's answer closes it
+                s.Run("click UILayer/Canvas/immediately/RUP_SportReady/safetyarea/topleft/back");
+                Assert.True(Session.Until(() => !room.IsShow));
                 Assert.Empty(s.errors);
             }
         }

@@ -23,6 +23,14 @@ namespace JalreRia.Tests
         public readonly List<string> errors = new List<string>();
         readonly Player m_player = new Player(TextWriter.Null);
 
+        // The SDK stand-in's first sign-in in a process is a first registration, which the login
+        // logs as an error (the ad tracking's register): the sessions sign in as a returning player.
+        static Session()
+        {
+            SDK.SdkChannel.Login();
+            SDK.SdkChannel.Logout();
+        }
+
         /// <summary>Starts and signs in; seedJson null takes stubs/GameServer/seed.json.</summary>
         public Session(string seedJson = null)
         {

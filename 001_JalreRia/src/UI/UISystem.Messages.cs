@@ -122,7 +122,7 @@ namespace JalreRia
             DgMsgID.HideUIPanel, DgMsgID.HideView, DgMsgID.Hide_UI, DgMsgID.MSG_CLOSE_UGUI_PAGE,
             DgMsgID.MSG_CLOSE_UI, DgMsgID.MSG_CLOSE_UIVIEW, DgMsgID.MSG_CloseFiveEleTalianView,
             DgMsgID.MSG_HIDE, DgMsgID.MSG_HIDE_UI, DgMsgID.MSG_UGUI_CONTROLLER_CLOSE,
-            DgMsgID.MSG_CloseDialog,
+            DgMsgID.MSG_CloseDialog, DgMsgID.DgMsgID_UIModuleClose,
             DgMsgID.MSG_UGUI_CONTROLLER_HIDE, DgMsgID.MSG_UI_CLOSE, DgMsgID.MSG_UI_Disable,
             DgMsgID.MSG_UI_HIDE, DgMsgID.MSG_UI_ON_CLOSE, DgMsgID.MsgHideTipsPanel,
             DgMsgID.MsgIDCloseSecondSubUI, DgMsgID.MsgIDCloseSubUI, DgMsgID.Notice_Close,
