@@ -245,6 +245,9 @@ namespace JalreRia.Tests
             {
                 s.errors.Clear();
                 s.Run("click " + PvpButton, "click " + Hub + "/item2/btn", "frames 10");
+                // the sports main takes a match press once a second of the server's clock has passed
+                // since the last (its own guard), and the seed's clock starts at the sign-in
+                Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp >= 1));
                 s.Run("click " + "UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/bottom/BTN_1st01");
                 Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
                 FightWithSkill(s);
