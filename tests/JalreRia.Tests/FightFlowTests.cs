@@ -24,15 +24,6 @@ namespace JalreRia.Tests
             get { return WorldManager.Instance().CurLSGame; }
         }
 
-        /// <summary>taps the first skill as it comes ready, until the fight is over</summary>
-        static void FightWithSkill(Session s)
-        {
-            for (int i = 0; i < 200 && Game != null && Game.gameResult == LSGame.GameOverResult.NULL; i++)
-                s.Run("click " + Skill1, "frames 5");
-            // the last hit's blood bar tween ends
-            s.Run("frames 15");
-        }
-
         // Copy 10101's stage: the challenge button enters the fight (its two monsters from the
         // copy's rooms, the hero from the team put on the battle), the HUD and the start's countdown
         // show, the tapped skill wins it, the win screen shows the settle answer's rewards, and its
@@ -55,7 +46,7 @@ namespace JalreRia.Tests
                 Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
 
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.Equal(LSGame.GameOverResult.YOURSIDE_WIN, Game.gameResult);
                 Assert.True(Session.Shows<UGUI_PvmWinCtrl>());
                 Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
@@ -91,7 +82,7 @@ namespace JalreRia.Tests
                 net.Controller.GateServerConnection gate = net.Controller.RpcNet.Instance.GetServer(net.Controller.ServerType.GateServer) as net.Controller.GateServerConnection;
                 Assert.Equal(60, gate.GetBattlePing(20001, false));
 
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.NotEqual(LSGame.GameOverResult.NULL, Game.gameResult);
                 Assert.True(Session.Shows<UGUI_ugui_pvpRankResultCtrl>());
                 Assert.True(Session.Until(() => Session.Shows<UGUI_ugui_pvpRankSettlementCtrl>()));
@@ -122,7 +113,7 @@ namespace JalreRia.Tests
                 Assert.Equal(LSGame.GameOverResult.NULL, Game.gameResult);
                 Assert.Single(Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members);
                 Assert.True(Session.Shows<UGUI_BattleWordsCtrl>());
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.True(Session.Shows<UGUI_towerVictoryCtrl>());
                 Assert.Equal(2, CopyEntryCtrl.LastScore.prize_show_item.Count);
 
@@ -148,7 +139,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Game != null));
                 Assert.True(Session.Shows<UGUIBattleFightHeadTeamCtrl>());
                 Assert.Equal(20001, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().PlayerGuid);
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.True(Session.Shows<UGUI_Fight3v3ResultCtrl>());
 
                 s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3Result/safetyarea/center/jiesuan_di", "frames 3");
@@ -235,7 +226,7 @@ namespace JalreRia.Tests
                 Assert.True(ShowsKey(LSFightSim.UNITE_SHOW_CTRL));
                 Assert.Equal(0, self.CollectEnergyComp.CurEnergy);
                 Assert.True(monsters.Members[1].Attribute.GetCurHP() < hp);
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.Equal(LSGame.GameOverResult.YOURSIDE_WIN, Game.gameResult);
                 Assert.True(Session.Shows<UGUI_PvmWinCtrl>());
                 s.Run("click UILayer/Canvas/immediately/RUP_uguipvmwin/safetyarea/right/PVEjiesuanBG", "frames 30");
@@ -276,7 +267,7 @@ namespace JalreRia.Tests
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
                 Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
                 Assert.True(ShowsKey("UIPracticeSelectTargetCtrl"));
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.True(Session.Shows<UGUI_Battle_EndCtrl>());
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
                 Assert.Null(Game);
@@ -357,7 +348,7 @@ namespace JalreRia.Tests
                 Assert.NotNull(loading.viewer);
                 Assert.False(loading.viewer.IsShow);
                 Assert.True(Session.Shows<UGUIBattleFightHeadTeamCtrl>());
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.True(Session.Shows<UGUI_heroesWarResultCtrl>());
                 UIManager.Instance().GetLayer().Hide("UGUI_heroesWarResultCtrl");
                 Assert.True(Session.Until(() => Game == null));

@@ -16,14 +16,12 @@ namespace JalreRia.Tests
         const string Hub = Canvas + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/";
         // the main screen takes one tap a second: a tap of the session before may still hold it
         const string AfterTapBlock = "frames 35";
-        const string Skill1 = Canvas + "RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01";
 
         /// <summary>taps the first skill as it comes ready, until the fight started from a screen is over</summary>
         static void FightWithSkill(Session s)
         {
             Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
-            for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
-                s.Run("click " + Skill1, "frames 5");
+            s.FightWithSkill();
         }
 
         /// <summary>the texts shown under a node</summary>
@@ -97,7 +95,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_BattleWords/safetyarea/center/grid/button");
                 Assert.True(Session.Shows<UGUI_towerWordCtrl>());
                 UGUI_towerWordView words = (UGUI_towerWordView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_towerWordCtrl>().viewer;
-                List<string> texts = new List<TMPro.TextMeshProUGUI>(words.cont_Content.gameObject.GetComponentsInChildren<TMPro.TextMeshProUGUI>(false)).ConvertAll(t => t.text);
+                List<string> texts = Texts(words.cont_Content);
                 Assert.Equal(new[] { "Enemies move faster.", "Enemies take less damage." }, texts.FindAll(t => t.StartsWith("Enemies")).ToArray());
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }

@@ -207,13 +207,6 @@ namespace JalreRia.Tests
             }
         }
 
-        static void FightWithSkill(Session s)
-        {
-            for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
-                s.Run("click UILayer/Canvas/immediately/RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01", "frames 5");
-            s.Run("frames 15");
-        }
-
         // The boss war's fight: the tapped skill beats the boss, its settlement shows the settle
         // answer's rank and damage, and its tap goes back to the city.
         [Fact]
@@ -226,7 +219,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomright/Fight");
                 Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.True(Session.Shows<UGUI_BossWar_SettlementCtrl>());
                 List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_SettlementCtrl>().viewer);
                 Assert.Contains("5000", texts);
@@ -250,7 +243,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp >= 1));
                 s.Run("click " + "UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/bottom/BTN_1st01");
                 Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
-                FightWithSkill(s);
+                s.FightWithSkill();
                 Assert.True(Session.Shows<UGUI_Sport_settlementCtrl>());
                 List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_settlementCtrl>().viewer);
                 Assert.Contains("1220", texts);

@@ -66,6 +66,14 @@ namespace JalreRia.Tests
             foreach (string c in commands) m_player.Run(c);
         }
 
+        /// <summary>Taps the fight's first skill as it comes ready until the fight is over, then lets the last hit's blood bar tween end.</summary>
+        public void FightWithSkill()
+        {
+            for (int i = 0; i < 200 && WorldManager.Instance().CurLSGame != null && WorldManager.Instance().CurLSGame.gameResult == BattleLogic.LSGame.GameOverResult.NULL; i++)
+                Run("click UILayer/Canvas/immediately/RUP_NewBattleSkill/safetyarea/bottomright/Jn01btn/Jineng01", "frames 5");
+            Run("frames 15");
+        }
+
         /// <summary>Runs frames in real time (the answers come between frames) until done or 30 s (a busy machine is slow).</summary>
         public static bool Until(Func<bool> done)
         {
