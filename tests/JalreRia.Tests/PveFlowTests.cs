@@ -41,6 +41,10 @@ namespace JalreRia.Tests
                 s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
                 Assert.True(Session.Shows<UGUI_ChapterCtrl>());
                 Assert.Equal(101, ModelLayer.Instance.pvmModel.m_curGroupId);
+                // the seed's furthest copy (1-2) opens chapter one; chapter two stays locked
+                UnityEngine.Transform chapters = UGUI_ChapterCtrl.Instance.viewer.m_uiTrans.Find("safetyarea/center/Scroll View/Viewport/Content/0");
+                Assert.False(chapters.Find("guanqia01/guanka_suo").gameObject.activeSelf);
+                Assert.True(chapters.Find("guanqia02/guanka_suo").gameObject.activeSelf);
 
                 s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
                 Assert.True(Session.Shows<UGUI_StagesCtrl>());
@@ -57,6 +61,9 @@ namespace JalreRia.Tests
                 Assert.Equal("1-1 Village Gate", info.txt_title_s34.text);
                 Assert.Equal("Attempts 2/3", info.txt_cishu_h28.text);
                 Assert.Equal("Time: clear within 2:00", info.txt_shuoming_h30_3.text);
+                // passed with all three stars (seed star 3), against the level's recommended power
+                Assert.True(info.img_xingji01.gameObject.activeSelf && info.img_xingji02.gameObject.activeSelf && info.img_xingji03.gameObject.activeSelf);
+                Assert.Equal("400", info.txt_shuzhi_h40.text);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
