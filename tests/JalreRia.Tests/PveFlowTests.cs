@@ -165,6 +165,8 @@ namespace JalreRia.Tests
                 UGUI_dailyChallengesView view = (UGUI_dailyChallengesView)UGUI_dailyChallengesCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => view.txt_tiaozhancishu_h30_t1.text == "2/3"));
                 Assert.Equal("Treasure Cave", view.txt_title_s48_t4.text);
+                // the player's level (1) opens the first cave, whose record shows, not the second (5)
+                Assert.Equal("Best time: 45s", view.txt_zuigaojilu_h34_t1.text);
                 // the explore button opens the pass with the battles left to spend; its confirm
                 // sweeps them and shows the answer's prizes
                 s.Run("click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomright/tansuo");
@@ -193,6 +195,9 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
                 UGUI_eleTrialView view = (UGUI_eleTrialView)UGUI_eleTrialCtrl.Instance.viewer;
                 Assert.Equal("Metal Warden", view.txt_name_s60_t1.text);
+                // the seed's team for the metal trial against the second stage's power (its first is passed)
+                Assert.Equal("1800", view.txt_zhanlizhi_h30_t1.text);
+                Assert.Equal("2000", view.txt_xvqiuzhanli_h30_t1.text);
 
                 s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/jiangli");
                 Assert.True(Session.Shows<UGUI_fiveEleRewardsCtrl>());
