@@ -108,6 +108,26 @@ namespace JalreRia.Tests
             }
         }
 
+        // The peak spirit's first elite stage opens the stage info at the elite level (-1): its
+        // star goals, all three won (seed star 3), and the copy's recommended power.
+        [Fact]
+        public void PeakSpiritOpensTheEliteStageInfoWithItsStarGoals()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1005/rukou01");
+                Assert.True(Session.Shows<UGUI_peakSpiritCtrl>());
+                s.Run("click " + Canvas + "RUP_uguipeakSpirit/safetyarea/center/guanqiarukou_guanqia/Viewport/Content/item0/rukouxinxi/rukou_di");
+                Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
+                UGUI_StageInfo info = (UGUI_StageInfo)UGUI_StageInfoCtrl.Instance.viewer;
+                Assert.Equal("Clear: pass the stage", info.txt_shuoming_h30_1.text);
+                Assert.True(info.img_xingji03.gameObject.activeSelf);
+                Assert.Equal("900", info.txt_shuzhi_h40.text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The running hero's entrance asks for its info; a chest of a finished area not yet claimed
         // sends the claim, and the answer's info marks it claimed.
         [Fact]
