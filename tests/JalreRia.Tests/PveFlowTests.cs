@@ -108,6 +108,24 @@ namespace JalreRia.Tests
             }
         }
 
+        // The stages screen's first star chest (2 stars; the seed's chapter has 3) claims its
+        // rewards: the answer's progress marks the chest claimed and keeps the stars.
+        [Fact]
+        public void StarChestClaimsItsRewardsAndKeepsTheProgress()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
+                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
+                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                s.Run("click " + Canvas + "RUP_uguistagesdetail/safetyarea/center/jindutiao/baoxiang01/icon_baoxiang01_close");
+                GroupItemData group = null;
+                Assert.True(Session.Until(() => ModelLayer.Instance.pvmModel.GetGroupData(101, out group) && group.IsChestClaimed(NewCopyLevel.COPY_LEVEL_NOMAL, 1)));
+                Assert.Equal(3, group.GetStarNum(NewCopyLevel.COPY_LEVEL_NOMAL));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The peak spirit's first elite stage opens the stage info at the elite level (-1): its
         // star goals, all three won (seed star 3), and the copy's recommended power.
         [Fact]
