@@ -216,6 +216,24 @@ namespace JalreRia.Tests
             }
         }
 
+        // The fairyland's best (80% of the guardian's health, the top tier) makes its perfect
+        // chest claimable: the claim shows the answer's prizes and marks the chest taken.
+        [Fact]
+        public void FairylandPerfectChestClaimsItsRewards()
+        {
+            using (Session s = new Session())
+            {
+                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "1002/rukou01");
+                Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
+                s.Run("frames 10", "click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomleft/shoutongjiangli/icon_baoxiang01_closed");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.True(ModelLayer.Instance.challengeModuleData.GetFairyLandItem(40301).perfectRewards);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The daily page's five-element trial shows the five elements; the metal one opens its
         // trial with its boss, whose rewards and counter buttons open their dialogs.
         [Fact]
