@@ -166,6 +166,24 @@ namespace JalreRia.Tests
             }
         }
 
+        // The running hero's reset, its first difficulty confirmed, sends the reset and takes the
+        // answer's expedition: its areas unfinished again, the buddies' health full.
+        [Fact]
+        public void RunningHeroResetStartsTheExpeditionAgain()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button", "click " + Hub + "407/rukou01");
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.IsInitServerData()));
+                s.Run("click " + Canvas + "RUP_runningHeroMain/safetyarea/bottomright/chongzhi", "frames 5");
+                s.Run("click " + Canvas + "RUP_runningHeroCopyChoose/safetyarea/center/chongzhixinxi/nandu01_btn", "frames 5");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => !ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.copy_list[0].finished));
+                Assert.Equal(10000, ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.buddy_list[1].hp_percent);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The running hero's info holds the buddies chosen (seed: two); with them the auto fight
         // opens, sends the sweep of the difficulty and lists a row a copy swept, and the totals.
         [Fact]
