@@ -166,6 +166,22 @@ namespace JalreRia.Tests
             }
         }
 
+        // A third hero tapped in the running hero's list joins the expedition: the set-buddy
+        // answer's three buddies take the chosen places.
+        [Fact]
+        public void RunningHeroThirdHeroJoinsTheExpedition()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button", "click " + Hub + "407/rukou01");
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.IsInitServerData()));
+                s.Run("frames 5", "click " + Canvas + "RUP_runningHeroMain/safetyarea/left/yingxiongku.ScrollView/Viewport/Content/item2/common_daojukuang3");
+                Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.CurBuddyInfo.Count == 3));
+                Assert.Equal(10103, ModelLayer.Instance.runningHeroModel.CurBuddyInfo[2].template_id);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The running hero's reset, its first difficulty confirmed, sends the reset and takes the
         // answer's expedition: its areas unfinished again, the buddies' health full.
         [Fact]
