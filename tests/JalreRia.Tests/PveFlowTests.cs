@@ -316,6 +316,8 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_QuickPassprepare/safetyarea/center/queding");
                 Assert.True(Session.Shows<UGUI_QuickPass_mainCtrl>());
                 Assert.True(Session.Until(() => ModelLayer.Instance.pvmModel.GetSLevelInfo(10101, NewCopyLevel.Story).Value.times == 2));
+                s.Run("frames 30");
+                Assert.Contains("Sweep 1", Texts(UIManager.Instance().GetLayer().GetUICtrl<UGUI_QuickPass_mainCtrl>().viewer.m_uiTrans));
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }
