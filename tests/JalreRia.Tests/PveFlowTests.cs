@@ -183,7 +183,7 @@ namespace JalreRia.Tests
         }
 
         // The running hero's reset, its first difficulty confirmed, sends the reset and takes the
-        // answer's expedition: its areas unfinished again, the buddies' health full.
+        // answer's expedition (its areas unfinished again, the buddies' health full), which the map shows.
         [Fact]
         public void RunningHeroResetStartsTheExpeditionAgain()
         {
@@ -196,6 +196,9 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
                 Assert.True(Session.Until(() => !ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.copy_list[0].finished));
                 Assert.Equal(10000, ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.buddy_list[1].hp_percent);
+                // the map shows the difficulty again: the fight marker back at the first area
+                s.Run("frames 5");
+                Assert.True(UnityPlayer.Player.Find(Canvas + "RUP_runningHeroMain/safetyarea/center/ditu_nandu_item/baoxiang/posNode01/kaizhan").activeInHierarchy);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }

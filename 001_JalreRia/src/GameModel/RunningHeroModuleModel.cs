@@ -20,7 +20,7 @@ namespace GameModel
         public RunningHeroModuleModel()
         {
             ModelLayer.Listen<RunningHeroInfo>(DgMsgID.RefreshrunningHeroInfo, UpdateRunningHeroInfo);
-            ModelLayer.Listen<RunningHeroInfo>(DgMsgID.MRARunningUpdateState, UpdateRunningHeroInfo);
+            ModelLayer.Listen<RunningHeroInfo>(DgMsgID.MRARunningUpdateState, UpdateRunningHeroState);
             // a claimed chest's answer, handed on by the map
             ModelLayer.Listen<RunningHeroInfo>(DgMsgID.RUNNINGHERO_COPY_REFRESH, UpdateRunningHeroInfo);
             ModelLayer.Listen<List<RunningHeroBuddyInfo>>(DgMsgID.RefreshrunningHeroBuddyInfo, UpdateBuddyInfo);
@@ -74,6 +74,17 @@ namespace GameModel
             m_info = info;
             // the info holds the buddies chosen for the expedition, with their HP left
             m_buddies = info.buddy_list;
+        }
+
+        /// <summary>
+        /// A reset's or a perfect reward's new state: taken, then the map is told to show its
+        /// difficulty again (UpdateRunningHeroLevel).
+        /// </summary>
+        private void UpdateRunningHeroState(RunningHeroInfo info)
+        {
+            UpdateRunningHeroInfo(info);
+            if (info != null)
+                Messenger.Broadcast(DgMsgID.UpdateRunningHeroLevel);
         }
 
         public void UpdateBuddyInfo(List<RunningHeroBuddyInfo> buddies)
