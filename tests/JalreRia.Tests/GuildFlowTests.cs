@@ -86,6 +86,33 @@ namespace JalreRia.Tests
             }
         }
 
+        // Handing the leadership to the vice leader (her row's menu, confirmed): the home shows her
+        // as the leader and takes the leader's buttons (applications, settings) away.
+        [Fact]
+        public void HandingTheLeadershipOverTakesTheLeadersButtons()
+        {
+            const string Members = Home + "/center/guildmembers";
+            const string MeiRow = Members + "/memberScrollView/Viewport/memberContent/guildMemberitem(Clone)";
+            using (Session s = new Session())
+            {
+                EnterHome(s);
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                List<GuildMemberData> members = ModelLayer.Instance.guildMyModel._DetailInfo._MemberListData;
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/guildTabItem1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                Assert.True(Session.Until(() => ModelLayer.Instance.guildMyModel._DetailInfo._MemberListData != members));
+                s.Run("click " + MeiRow + "/list/btn_button", "click " + Members + "/SetBtnList/btn_transfer");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => ModelLayer.Instance.guildMyModel._SelfTitle == EnPositionType.TYPE_MEMBER));
+
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/guildTabItem0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                Assert.Equal("Mei", ModelLayer.Instance.guildMyModel._DetailInfo._leaders[0].nick_name);
+                Assert.False(home.btn_guildHomeInv.gameObject.activeSelf);
+                Assert.False(home.btn_guildSetting.gameObject.activeSelf);
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The leader's settings menu: the requirements open on the guild's own and the server's
         // answer replaces them; a new notice is sent and the home shows the server's notice.
         [Fact]
@@ -182,6 +209,8 @@ namespace JalreRia.Tests
                 Assert.Equal(3, ModelLayer.Instance.guildMyModel._GuildTreasure.global_info.member_list.Count);
                 UGUI_guildTreasureView treasure = (UGUI_guildTreasureView)UGUI_guildTreasureCtrl.Instance.viewer;
                 Assert.Equal("Tao", Text(treasure, "safetyarea/center/fenpei/neirongScrollView/Viewport/fenpeiContent/child2/list /name_h30_t2"));
+                // the seed's boxes go out 200000 s after the sign-in's clock
+                Assert.Equal("The boxes go out in 2 days 7 hours", Text(treasure, "safetyarea/center/tishi/tishi_h30_t1"));
 
                 s.Run("click \"" + Treasure + "/center/huizhang_btn /BTN_xiugaifenpei\"");
                 Assert.True(Session.Shows<UGUI_guildTreasureDistRuleCtrl>());
