@@ -7,7 +7,7 @@ namespace GameData
         Btn_Type_StoryFunction = 2,
         MAIN_VIEW_MAGIC_GIFT_BUTTON_1 = 3,
         MVBT_Activity = 4,
-        MVBT_CZ = 5,
+        MVBT_CZ = 40,
         MVBT_MoreFunction = 6,
         MVBT_Operate = 7,
         MVBT_TX = 8,
@@ -51,11 +51,11 @@ namespace GameData
         MainViewButtonType_Strengthen = 46,
         MainViewButtonType_generalActivity = 47,
         MainViewButtonType_loginReward = 48,
-        Reward = 49,
-        SEVEN_DAYS_LOGIN = 50,
+        Reward = 48,
+        SEVEN_DAYS_LOGIN = 48,
         beta_activity = 51,
         challenge = 52,
-        goldShop = 53,
+        goldShop = 45,
     }
 
     /// <summary>ItemSourceTurnType: the values the files name; names of one thing share a value.</summary>
