@@ -58,7 +58,8 @@ namespace JalreRia.Tests
             }
         }
 
-        // The leader's home: the applications list the seed's applicant, the member tab the
+        // The leader's home: the server's red points light the hub's home entry and the
+        // applications button, the applications list the seed's applicant, the member tab the
         // members, and a new name typed in the rename window shows on the home.
         [Fact]
         public void LeaderSeesApplicantsAndMembersAndRenamesTheGuild()
@@ -66,6 +67,8 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 EnterHome(s);
+                Assert.True(UGUI_guildMainCtrl.Instance.viewer.m_objUI.transform.Find("safetyarea/bottomright/gongneng01/hongdian").gameObject.activeSelf);
+                Assert.True(UGUI_guildHomeCtrl.Instance.viewer.m_objUI.transform.Find("safetyarea/bottomright/guildHomeInv/hongdian").gameObject.activeSelf);
                 s.Run("click " + Home + "/bottomright/guildHomeInv");
                 Assert.True(Session.Shows<UGUI_guildApplyCtrl>());
                 Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
@@ -288,7 +291,7 @@ namespace JalreRia.Tests
             Assert.False(condition.CheckCondition(out n));
         }
 
-        // the sign-in's answers are in (the systems opened, the guild or none) before a tap
+        // the sign-in's answers are in (the systems opened, the guild or none, a member's red points) before a tap
         // a member's way in: the guild button to the hub, the hub's home (the sign-in's own errors cleared)
         static void EnterHome(Session s)
         {
@@ -303,7 +306,7 @@ namespace JalreRia.Tests
         static void SignedIn(bool inGuild)
         {
             Assert.True(Session.Until(() => ModelLayer.Instance.systemOpenModel.IsSystemOpen(ENSystemID.eSystemID_guild)
-                && GuildMyModelData.bHasGuild == inGuild));
+                && GuildMyModelData.bHasGuild == inGuild && (!inGuild || ModelLayer.Instance.guildMyModel.GetRedPoint(MainRedPoint.MRP_GUILDHOME) != null)));
         }
 
         static string Text(UIBase view, string path)

@@ -336,12 +336,15 @@ namespace GameData
 
 namespace GameData
 {
-    /// <summary>The red points of the main screen that the guild screens light.</summary>
+    /// <summary>
+    /// The red points of the main screen that the guild screens light (server red point types of
+    /// their own, apart from those the main buttons' MainButton rows name).
+    /// </summary>
     public enum MainRedPoint
     {
-        MRP_GUILD = 1,
-        MRP_GUILDHOME = 2,
-        GUILD_MEM_APPLY = 3,
-        Guild_GuildTask = 4,
+        MRP_GUILD = 9501,
+        MRP_GUILDHOME = 9502,
+        GUILD_MEM_APPLY = 9503,
+        Guild_GuildTask = 9504,
     }
 }
