@@ -108,6 +108,32 @@ namespace JalreRia.Tests
             }
         }
 
+        // The first stage's fight from the adventure button, won with every goal met (all alive,
+        // within half the time): the win screen ticks the three goals and lights the three stars.
+        [Fact]
+        public void StageWonWithEveryGoalShowsThreeStarsOnTheWinScreen()
+        {
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
+                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
+                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                string first = "click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
+                s.Run(first, "frames 5", first);
+                Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
+                s.Run("click " + Canvas + "RUP_uguistageinfo/safetyarea/bottomright/chuangguan");
+                FightWithSkill(s);
+                Assert.True(Session.Shows<UGUI_PvmWinCtrl>());
+                string content = Canvas + "RUP_uguipvmwin/safetyarea/right/content/";
+                for (int i = 1; i <= 3; i++)
+                {
+                    Assert.True(UnityPlayer.Player.Find(content + "condition/condition" + i + "/Background/Checkmark").activeSelf);
+                    Assert.True(UnityPlayer.Player.Find(content + "xing/star/xing0" + i).activeSelf);
+                }
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // The stages screen's first star chest (2 stars; the seed's chapter has 3) claims its
         // rewards: the answer's progress marks the chest claimed and keeps the stars.
         [Fact]

@@ -28,13 +28,16 @@ namespace JalreRia
         KILLBOSSMSG,
     }
 
-    /// <summary>the stars won on a stage, one bit a star</summary>
+    /// <summary>
+    /// the stars won on a stage, in the copy's star code (sLevelInfo.star): 1 and the goal's
+    /// number for one star (two stars are 212, 213, 223), 3 for all three
+    /// </summary>
     public enum StarType
     {
-        StarType_One = 1,
-        StarType_Two = 2,
-        StarType_Three = 4,
-        StarType_All = StarType_One | StarType_Two | StarType_Three,
+        StarType_One = 11,
+        StarType_Two = 12,
+        StarType_Three = 13,
+        StarType_All = 3,
     }
 
     /// <summary>a buddy's job (the hero row's nJob)</summary>
