@@ -39,7 +39,7 @@ namespace GameModel
         SweepEnergyPoints_CallSystem,
     }
 
-    /// <summary>Ranking boards; the value is also the key of the rank reward table.</summary>
+    /// <summary>Ranking boards (Daily and Week are also keys of the rank reward table); names that mean the same board share a value.</summary>
     public enum EnRankType
     {
         CombatPower = 0,
@@ -51,17 +51,17 @@ namespace GameModel
         SportPK,
         guild_level,
         guild_copy_max_record,
-        TOP_SPORT,
-        BOSS_WAR,
-        Rank_TeamCopy,
-        Rank_Section,
-        Rank_BossEmerald,
-        Rank_Army,
-        Rank_GuildTeamCopyExtend,
-        Rank_GuildOfficialExtend,
-        RANKTYPE_LEVEL_TRACKS,
-        ET_LASTWEEK_RELIEFSPEED,
-        ERT_GUILD_COPY,
+        TOP_SPORT = SportPK,
+        BOSS_WAR = WorldBoss,
+        Rank_TeamCopy = West,
+        Rank_Section = Dan,
+        Rank_BossEmerald = WorldBoss,
+        Rank_Army = CombatPower,
+        Rank_GuildTeamCopyExtend = guild_copy_max_record,
+        Rank_GuildOfficialExtend = guild_level,
+        RANKTYPE_LEVEL_TRACKS = SportPK,
+        ET_LASTWEEK_RELIEFSPEED = WorldBoss,
+        ERT_GUILD_COPY = guild_copy_max_record,
     }
 
     /// <summary>Recruit pools of the recruit screen.</summary>
