@@ -188,6 +188,51 @@ namespace JalreRia.Tests
             }
         }
 
+        // The boss war's ranking button opens the rankings on the boss board: its rows show each
+        // entry's name, difficulty and damage; the section board shows each entry's section.
+        [Fact]
+        public void TheBossWarsRankingShowsEachBoardsRows()
+        {
+            const string R = "UILayer/Canvas/immediately/RUP_uguirankingOverview/safetyarea/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomleft/paiming", "frames 10");
+                Assert.True(Session.Shows<UGUI_RankingOverviewCtrl>());
+                Assert.True(UnityEngine.GameObject.Find(R + "left/zuoqieye/bossWar/bossWar_highlight").activeInHierarchy);
+                UnityEngine.Transform row = UnityEngine.GameObject.Find(R + "center/paiming_ScrollView/Viewport/Content/0/list").transform;
+                List<string> texts = Texts((UGUIBase)UGUI_RankingOverviewCtrl.Instance.viewer);
+                Assert.Equal("Ironfist", row.Find("name_h34").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Contains("Nightmare", texts);
+                Assert.Contains("96000", texts);
+                s.Run("click " + R + "left/zuoqieye/duanwei/duanwei", "frames 10");
+                Assert.Equal("Gold 2 stars", row.Find("score_h34").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The 3v3 team's hero choice: its confirm's answer shows the team and its power on the
+        // 3v3 main.
+        [Fact]
+        public void TheArenaTeamChosenShowsOnItsMain()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30");
+                s.Run("click " + S + "RUP_Fight3v3main/safetyarea/left/tiaozhenzhenrong", "frames 10");
+                Assert.True(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
+                s.Run("click " + S + "RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/xuanzhejiaose.ScrollView/Viewport/Content/item0/jiaosexinxi_size80/daojukuang/common_daojukuang5");
+                s.Run("click " + S + "RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/queren", "frames 10");
+                Assert.False(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
+                Assert.True(Session.Until(() => Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3mainCtrl>().viewer).Contains("1650")));
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The boss war's buy button asks its price; the confirm's answer adds the fight bought.
         [Fact]
         public void TheBossWarBuysAFight()
