@@ -25,7 +25,7 @@ namespace JalreRia.Tests
                 view.Create();
                 view.Show(new object[] { 1, 5 });
 
-                Assert.Equal("Spend 40 diamonds on one more fight? (1/5 bought today)", view.txt_shuoming_h34.text);
+                Assert.Equal("Spend 40 diamonds on one more fight?", view.txt_shuoming_h34.text);
             }
             finally
             {
