@@ -213,22 +213,21 @@ namespace JalreRia.Tests
             }
         }
 
-        // The 3v3 team's hero choice: its confirm's answer shows the team and its power on the
-        // 3v3 main.
+        // A 3v3 opponent's challenge: its loading shows the player's 3v3 team (the seed's) and
+        // power against the opponent's.
         [Fact]
-        public void TheArenaTeamChosenShowsOnItsMain()
+        public void TheArenaLoadingShowsTheTeamAgainstTheOpponent()
         {
-            const string S = "UILayer/Canvas/immediately/";
             using (Session s = new Session())
             {
                 s.errors.Clear();
                 s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30");
-                s.Run("click " + S + "RUP_Fight3v3main/safetyarea/left/tiaozhenzhenrong", "frames 10");
-                Assert.True(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
-                s.Run("click " + S + "RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/xuanzhejiaose.ScrollView/Viewport/Content/item0/jiaosexinxi_size80/daojukuang/common_daojukuang5");
-                s.Run("click " + S + "RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/queren", "frames 10");
-                Assert.False(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
-                Assert.True(Session.Until(() => Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3mainCtrl>().viewer).Contains("1650")));
+                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/center/ChallengeScrollView/Viewport/Content/item0/tiaozhan");
+                Assert.True(Session.Shows<UGUI_Fight3v3LoadingCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3LoadingCtrl>().viewer);
+                Assert.Contains("Cloud Dancer", texts);
+                Assert.Contains("600", texts);
+                Assert.Contains("Ironfist", texts);
                 Assert.Empty(s.errors);
             }
         }
