@@ -167,6 +167,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // The heroes war city's buy button: its confirm's answer (one fight more) shows on the map.
+        [Fact]
+        public void TheHeroesWarBuysAFight()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
+                s.Run("frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem0/jingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomright/cishu/zengjia", "frames 20");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => Texts((UGUIBase)UGUI_heroesWarMapCtrl.Instance.viewer).Contains("5/5")));
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The challenge hub's boss war entrance opens the boss war with the seed's boss.
         [Fact]
         public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
