@@ -58,12 +58,30 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Text(content + "/baseInfo/lv/shuzhi_h34_t2") == "120/200"));
                 Assert.Equal("120", Text(content + "/AttrListInfo/shuxing/Viewport/Content/item0/gongjili01_left"));
                 Assert.Equal(3, GameObject.Find(content + "/matrixInfo/zhenrongScrollView/Viewport/Content").transform.childCount);
+                Assert.Equal("Riverside Lions", Text(content + "/baseInfo/gonghui_name_h34_t1"));
+                Assert.Equal("1800", Text(Session.Main + "/topleft/player_Info/zhanli_h34"));
                 foreach (string part in new[] { "equipInfo", "stoneInfo", "fiveEleTalismanInfo", "spellInfo" })
                     Assert.True(GameObject.Find(content + "/" + part).activeInHierarchy, part);
 
                 // each section's "view" opens its detail with the same info
                 s.Run("click " + content + "/spellInfo/chakan");
                 Assert.True(Session.Shows<UGUI_playerInfo_Detail_modelAttrCtrl>());
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The info's team detail (its attributes' details button) closes by its back button.
+        [Fact]
+        public void InfoTeamDetailClosesByBack()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/AttrListInfo/xiangqing");
+                Assert.True(Shows("UGUI_playerInfo_Detail_MatixAttrCtrl"));
+                s.Run("frames 5", "click UILayer/Canvas/immediately/RUP_playerInfoDetailMatrixAttr/safetyarea/topleft/back", "frames 5");
+                Assert.False(Ctrl("UGUI_playerInfo_Detail_MatixAttrCtrl").viewer.IsShow);
                 Assert.Empty(s.errors);
             }
         }
@@ -205,6 +223,8 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => ModelLayer.Instance.mailData.GetMails().Count == 3));
                 string center = "UILayer/Canvas/immediately/RUP_uguimail/safetyarea/center";
                 Assert.Equal("Welcome gift", Text(center + "/title_h34"));
+                Assert.True(GameObject.Find("UILayer/Canvas/immediately/RUP_uguimail/safetyarea/left/toggle_menu/xitong").GetComponent<UnityEngine.UI.Toggle>().isOn);
+                Assert.Equal("1000", Text(center + "/daoju.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/txt_itemnumber"));
 
                 s.Run("click " + center + "/lingqu");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
@@ -273,6 +293,7 @@ namespace JalreRia.Tests
                 CommonMessage world = (CommonMessage)ModelLayer.Instance.uChatModel.GetMessageChannel(MessageType.WORLD);
                 Assert.True(Session.Until(() => world.GetMessages().Exists(m => m.chat_message == "Hello there!")));
                 Assert.Equal("Moonblade:Hello there!", Text(Chat + "/bottom/chatBar/shuru/QuickText"));
+                Assert.Equal("World", Text(Chat + "/bottom/chatBar/pindao/ChannelText"));
                 Assert.Empty(s.errors);
             }
         }

@@ -58,7 +58,7 @@ namespace JalreRia
             DgMsgID.REQ_OPEN_UI, DgMsgID.SHOW, DgMsgID.SHOW_CONTROLLER, DgMsgID.SHOW_DIALOG, DgMsgID.SHOW_HINT,
             DgMsgID.SHOW_MESSAGE_BOX, DgMsgID.SHOW_PANEL, DgMsgID.SHOW_PROMPT, DgMsgID.SHOW_PROMPT_TIPS,
             DgMsgID.SHOW_PROMPT_WINDOW, DgMsgID.SHOW_SYSTEM, DgMsgID.SHOW_TIP, DgMsgID.SHOW_TIPS,
-            DgMsgID.SHOW_UGUI_OR_UGUI, DgMsgID.SHOW_UI, DgMsgID.SHOW_VIEW, DgMsgID.SHOW_VIEW_DELAY,
+            DgMsgID.SHOW_UI, DgMsgID.SHOW_VIEW, DgMsgID.SHOW_VIEW_DELAY,
             DgMsgID.SHOW_WIDGET, DgMsgID.SHOW_WND_VIEW, DgMsgID.SS_WANT_OPEN_UICTRL, DgMsgID.SWITCH_UIWINDOW, DgMsgID.SceneUpdata,
             DgMsgID.SYSTEM_OPEN_PANEL, DgMsgID.Show, DgMsgID.ShowDialog, DgMsgID.ShowLevelName,
             DgMsgID.ShowMessageTips, DgMsgID.ShowPrompt, DgMsgID.ShowProntTip, DgMsgID.ShowTips,
@@ -123,6 +123,8 @@ namespace JalreRia
             DgMsgID.MSG_CLOSE_UI, DgMsgID.MSG_CLOSE_UIVIEW, DgMsgID.MSG_CloseFiveEleTalianView,
             DgMsgID.MSG_HIDE, DgMsgID.MSG_HIDE_UI, DgMsgID.MSG_UGUI_CONTROLLER_CLOSE,
             DgMsgID.MSG_CloseDialog, DgMsgID.DgMsgID_UIModuleClose,
+            // the player info's team detail sends it from its back button
+            DgMsgID.SHOW_UGUI_OR_UGUI,
             DgMsgID.MSG_UGUI_CONTROLLER_HIDE, DgMsgID.MSG_UI_CLOSE, DgMsgID.MSG_UI_Disable,
             DgMsgID.MSG_UI_HIDE, DgMsgID.MSG_UI_ON_CLOSE, DgMsgID.MsgHideTipsPanel,
             DgMsgID.MsgIDCloseSecondSubUI, DgMsgID.MsgIDCloseSubUI, DgMsgID.Notice_Close,

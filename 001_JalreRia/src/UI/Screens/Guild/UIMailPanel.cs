@@ -16,6 +16,8 @@ namespace JalreRia
     public class UIMailPanel : UE_ugui_mail
     {
         private readonly List<UIMailItem> m_items = new List<UIMailItem>();
+        // the chosen mail's attachments, pooled icons under daoju.ScrollView
+        private readonly List<UEItemIcon> m_prizeIcons = new List<UEItemIcon>();
         private GameObject m_itemTemplate;
         private MailType m_type = MailType.System;
         private Mail_Info m_current;
@@ -75,6 +77,10 @@ namespace JalreRia
 
         private void RefreshTabs()
         {
+            tog_gonggao.toggle.SetIsOnWithoutNotify(m_type == MailType.Notice);
+            tog_gonghui.toggle.SetIsOnWithoutNotify(m_type == MailType.Guild);
+            tog_xitong.toggle.SetIsOnWithoutNotify(m_type == MailType.System);
+            tog_daoju.toggle.SetIsOnWithoutNotify(m_type == MailType.Item);
             img_gonggao_hongdian.Visible(mailData.HasNew(MailType.Notice));
             img_gonghui_hongdian.Visible(mailData.HasNew(MailType.Guild));
             img_xitong_hongdian.Visible(mailData.HasNew(MailType.System));
@@ -96,8 +102,21 @@ namespace JalreRia
                     item.ChangeMailState(item.mail_info == mail ? UIMailItem.MailState.Reading
                         : (item.mail_info.bReaded ? UIMailItem.MailState.Readed : UIMailItem.MailState.UnRead));
             }
+            // a hidden icon goes back to its pool
+            foreach (UEItemIcon icon in m_prizeIcons)
+                icon.m_objUI.SetActive(false);
+            m_prizeIcons.Clear();
+            lscv_daojuScrollView.Visible(mail != null && mail.HasPrize());
             if (mail == null)
                 return;
+            foreach (protocol.PrizeShowItem prize in mail.prizes)
+            {
+                UEItemIcon icon = UEItemIcon.GetItemIconInPool(lscv_daojuScrollView.scrollRect.content, new Vector3(0.8f, 0.8f, 0.8f));
+                ItemData data = new ItemData(prize.item_id, prize.count);
+                data.UpdateItemData(false);
+                icon.Show(data);
+                m_prizeIcons.Add(icon);
+            }
             txt_title_h34.text = mail.title;
             txt_fajianren_h30.text = mail.sender;
             txt_time_h30.text = TimeUtil.ConvertIntDateTime(mail.reciveTime).ToString("yyyy-MM-dd HH:mm");
