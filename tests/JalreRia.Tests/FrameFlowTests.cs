@@ -281,6 +281,26 @@ namespace JalreRia.Tests
             }
         }
 
+        // The forge's help button shows the forge's rules (its index past the bare numbers that
+        // other screens open the rules with); the close button hides them.
+        [Fact]
+        public void ForgeHelpShowsItsRules()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                      "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_equip/button", "frames 10",
+                      "click UILayer/Canvas/immediately/RUP_uguiequipforge/safetyarea/topleft/helpbtn");
+                Assert.True(Shows("UGUI_RegulationCtrl"));
+                string center = "UILayer/Canvas/immediately/RUP_uguiregulation/safetyarea/center";
+                Assert.Equal("Forge rules", Text(center + "/title_s34"));
+                Assert.Equal("Forging", Text(center + "/ScrollView/Viewport/Content/item(Clone)/Leibietitle_s38"));
+                s.Run("click " + center + "/guanbi", "frames 2");
+                Assert.False(Ctrl("UGUI_RegulationCtrl").viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
         // A line typed in the chat is sent; the seed's reply comes back into the world tab.
         [Fact]
         public void ChatMessageIsSent()

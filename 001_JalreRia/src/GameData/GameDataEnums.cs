@@ -154,29 +154,33 @@ namespace GameData
         treasure = ChallengeCopyType_Treasure,
     }
 
-    /// <summary>RuleType: the values the files name; names of one thing share a value.</summary>
+    /// <summary>
+    /// RuleType: the values the files name; names of one thing share a value. Each is the index of
+    /// its rules in the rules screen (table Rule); the screens that open it by a bare number take
+    /// 0, 6, 7, 8 and 52, so these start past them.
+    /// </summary>
     public enum RuleType
     {
-        BUDDY_SUPPORT = 1,
-        EquipForge = 2,
-        EquipMingyu = 3,
-        FAIRYLAND_TL = 4,
-        FiveElementTrail = 5,
-        Five_Stage = 6,
-        GuildBattle = 7,
-        HEROES_WAR_CITIE = 8,
-        Hero = 9,
-        LevelTeam = 10,
-        RANKLIST_VICTORY = 11,
-        RKUGUIRuleTypeView_GuildCopy = 12,
-        RT_GuildActivity = 13,
-        RT_HeroView = 14,
-        RULE_HEROESWAR = 15,
-        RuleType_Challenge_3 = 16,
-        RuleType_Country = 17,
-        RuleType_HeroesWar = 18,
-        TREASUREMAP_TL = 19,
-        TowerRule = 20,
+        BUDDY_SUPPORT = 21,
+        EquipForge = 22,
+        EquipMingyu = 23,
+        FAIRYLAND_TL = 24,
+        FiveElementTrail = 25,
+        Five_Stage = 26,
+        GuildBattle = 27,
+        HEROES_WAR_CITIE = 28,
+        Hero = 29,
+        LevelTeam = 30,
+        RANKLIST_VICTORY = 31,
+        RKUGUIRuleTypeView_GuildCopy = 32,
+        RT_GuildActivity = 33,
+        RT_HeroView = 34,
+        RULE_HEROESWAR = 35,
+        RuleType_Challenge_3 = 36,
+        RuleType_Country = 37,
+        RuleType_HeroesWar = 38,
+        TREASUREMAP_TL = 39,
+        TowerRule = 40,
     }
 
     /// <summary>ItemFunctionType: the values the files name; names of one thing share a value.</summary>
@@ -260,7 +264,8 @@ namespace GameData
     /// <summary>ERegulationType: the values the files name; names of one thing share a value.</summary>
     public enum ERegulationType
     {
-        eRT_TopSports = 1,
+        // the index of the top sports' rules in the rules screen
+        eRT_TopSports = 41,
     }
 
     /// <summary>AttrType: the values the files name; names of one thing share a value.</summary>
