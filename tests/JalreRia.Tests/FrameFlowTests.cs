@@ -60,6 +60,7 @@ namespace JalreRia.Tests
                 Assert.Equal(3, GameObject.Find(content + "/matrixInfo/zhenrongScrollView/Viewport/Content").transform.childCount);
                 Assert.Equal("Riverside Lions", Text(content + "/baseInfo/gonghui_name_h34_t1"));
                 Assert.Equal("1800", Text(Session.Main + "/topleft/player_Info/zhanli_h34"));
+                Assert.Equal("headframe_1", GameObject.Find(Session.Main + "/topleft/player_Info/jiaosexinxi/ugui_common_playerHead/icon_touxiangkuang01").GetComponent<UnityEngine.UI.Image>().sprite.name);
                 foreach (string part in new[] { "equipInfo", "stoneInfo", "fiveEleTalismanInfo", "spellInfo" })
                     Assert.True(GameObject.Find(content + "/" + part).activeInHierarchy, part);
 
