@@ -88,7 +88,7 @@ namespace JalreRia.Tests
         }
 
         // The info's settings menu opens the head-frame page (its argument an array), where the
-        // owned frame is put on and the info behind it is drawn again.
+        // owned frame is put on and the info behind it and the main screen's head are drawn again.
         [Fact]
         public void InfoSettingsPutOnAHeadFrame()
         {
@@ -103,6 +103,7 @@ namespace JalreRia.Tests
 
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.m_MasterModel.GetMasterHeadFrameId() == 10021));
+                Assert.Equal("headframe_101", GameObject.Find(Session.Main + "/topleft/player_Info/jiaosexinxi/ugui_common_playerHead/icon_touxiangkuang01").GetComponent<UnityEngine.UI.Image>().sprite.name);
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
@@ -209,6 +210,7 @@ namespace JalreRia.Tests
 
                 s.Run("click " + dialog + "/random", "frames 10", "click " + dialog + "/queding");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName) == "Kestra"));
+                Assert.Equal("Kestra", Text(Session.Main + "/topleft/player_Info/name_s34"));
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }

@@ -59,10 +59,13 @@ namespace GameModel
             return m_showInfo;
         }
 
+        /// <summary>The show info changed (a frame or title put on): the main screen's head redraws.</summary>
         public void UpdatePlayerShow(MasterShowInfo info)
         {
-            if (info != null)
-                m_showInfo = info;
+            if (info == null)
+                return;
+            m_showInfo = info;
+            Global.Messenger.Broadcast(Global.DgMsgID.UGUI_MAIN_HEADICON_UPDATE);
         }
 
         public int GetMasterDesignationId()

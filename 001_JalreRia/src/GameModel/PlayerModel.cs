@@ -160,6 +160,8 @@ namespace GameModel
                 m_dicAttr[item.ID] = item;
             }
             item.str_value = name;
+            // the main screen's head shows the new name
+            Messenger.Broadcast(DgMsgID.UGUI_MAIN_HEADICON_UPDATE);
         }
 
         /// <summary>The buddy shown as the player's image (its template id).</summary>
