@@ -251,6 +251,10 @@ namespace JalreRia.Tests
                     s.Run("click " + setting + "/left/part_btns/zuoqieye/" + tab, "frames 2");
                     Assert.True(GameObject.Find(setting + "/right/part_detail/" + tab).activeInHierarchy, tab);
                 }
+                // the language tab's text and voice rows offer their two languages
+                s.Run("click " + setting + "/left/part_btns/zuoqieye/yuyin", "frames 2");
+                Assert.Equal(2, GameObject.Find(setting + "/right/part_detail/yuyin/yuyin.ScrollView/Viewport/Content/item1/Dropdown").GetComponent<TMPro.TMP_Dropdown>().options.Count);
+                s.Run("click " + setting + "/left/part_btns/zuoqieye/shengyin", "frames 2");
                 Assert.Equal("Master volume", Text(setting + "/right/part_detail/shengyin/shengyin/zhanhu_h38"));
                 string all = setting + "/right/part_detail/shengyin/shengyin/shengyin.ScrollView/Viewport/Content/item0/kaiguan/";
                 s.Run("click " + all + "guanbi_close", "frames 2");
