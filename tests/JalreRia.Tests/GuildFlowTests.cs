@@ -58,7 +58,8 @@ namespace JalreRia.Tests
             }
         }
 
-        // The leader's home: the applications list the seed's applicant, the member tab the
+        // The leader's home: the server's red points light the hub's home entry and the
+        // applications button, the applications list the seed's applicant, the member tab the
         // members, and a new name typed in the rename window shows on the home.
         [Fact]
         public void LeaderSeesApplicantsAndMembersAndRenamesTheGuild()
@@ -66,6 +67,8 @@ namespace JalreRia.Tests
             using (Session s = new Session())
             {
                 EnterHome(s);
+                Assert.True(UGUI_guildMainCtrl.Instance.viewer.m_objUI.transform.Find("safetyarea/bottomright/gongneng01/hongdian").gameObject.activeSelf);
+                Assert.True(UGUI_guildHomeCtrl.Instance.viewer.m_objUI.transform.Find("safetyarea/bottomright/guildHomeInv/hongdian").gameObject.activeSelf);
                 s.Run("click " + Home + "/bottomright/guildHomeInv");
                 Assert.True(Session.Shows<UGUI_guildApplyCtrl>());
                 Assert.Equal("Lin", ModelLayer.Instance.guildMyModel._HandleInfo[0].sNickName);
@@ -82,6 +85,33 @@ namespace JalreRia.Tests
                 s.Run("type UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/name Riverside Tigers",
                     "click UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/Chuangjian");
                 Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1") == "Riverside Tigers"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // Handing the leadership to the vice leader (her row's menu, confirmed): the home shows her
+        // as the leader and takes the leader's buttons (applications, settings) away.
+        [Fact]
+        public void HandingTheLeadershipOverTakesTheLeadersButtons()
+        {
+            const string Members = Home + "/center/guildmembers";
+            const string MeiRow = Members + "/memberScrollView/Viewport/memberContent/guildMemberitem(Clone)";
+            using (Session s = new Session())
+            {
+                EnterHome(s);
+                UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
+                List<GuildMemberData> members = ModelLayer.Instance.guildMyModel._DetailInfo._MemberListData;
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/guildTabItem1/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                Assert.True(Session.Until(() => ModelLayer.Instance.guildMyModel._DetailInfo._MemberListData != members));
+                s.Run("click " + MeiRow + "/list/btn_button", "click " + Members + "/SetBtnList/btn_transfer");
+                Assert.True(Session.Shows<UE_Common_tipsDialogCtrl>());
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => ModelLayer.Instance.guildMyModel._SelfTitle == EnPositionType.TYPE_MEMBER));
+
+                s.Run("click " + Home + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/guildTabItem0/fenlei/fenlei_name/cmn_btn_left_choose02_weixuanzh");
+                Assert.Equal("Mei", ModelLayer.Instance.guildMyModel._DetailInfo._leaders[0].nick_name);
+                Assert.False(home.btn_guildHomeInv.gameObject.activeSelf);
+                Assert.False(home.btn_guildSetting.gameObject.activeSelf);
                 Assert.Empty(s.errors);
             }
         }
@@ -182,6 +212,8 @@ namespace JalreRia.Tests
                 Assert.Equal(3, ModelLayer.Instance.guildMyModel._GuildTreasure.global_info.member_list.Count);
                 UGUI_guildTreasureView treasure = (UGUI_guildTreasureView)UGUI_guildTreasureCtrl.Instance.viewer;
                 Assert.Equal("Tao", Text(treasure, "safetyarea/center/fenpei/neirongScrollView/Viewport/fenpeiContent/child2/list /name_h30_t2"));
+                // the seed's boxes go out 200000 s after the sign-in's clock
+                Assert.Equal("The boxes go out in 2 days 7 hours", Text(treasure, "safetyarea/center/tishi/tishi_h30_t1"));
 
                 s.Run("click \"" + Treasure + "/center/huizhang_btn /BTN_xiugaifenpei\"");
                 Assert.True(Session.Shows<UGUI_guildTreasureDistRuleCtrl>());
@@ -259,7 +291,7 @@ namespace JalreRia.Tests
             Assert.False(condition.CheckCondition(out n));
         }
 
-        // the sign-in's answers are in (the systems opened, the guild or none) before a tap
+        // the sign-in's answers are in (the systems opened, the guild or none, a member's red points) before a tap
         // a member's way in: the guild button to the hub, the hub's home (the sign-in's own errors cleared)
         static void EnterHome(Session s)
         {
@@ -274,7 +306,7 @@ namespace JalreRia.Tests
         static void SignedIn(bool inGuild)
         {
             Assert.True(Session.Until(() => ModelLayer.Instance.systemOpenModel.IsSystemOpen(ENSystemID.eSystemID_guild)
-                && GuildMyModelData.bHasGuild == inGuild));
+                && GuildMyModelData.bHasGuild == inGuild && (!inGuild || ModelLayer.Instance.guildMyModel.GetRedPoint(MainRedPoint.MRP_GUILDHOME) != null)));
         }
 
         static string Text(UIBase view, string path)
