@@ -71,6 +71,24 @@ namespace JalreRia.Tests
             }
         }
 
+        // A hero of the info's team, tapped, shows its detail from the server's answer for that
+        // hero (its attributes and skills).
+        [Fact]
+        public void InfoTeamHeroShowsItsDetail()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/matrixInfo/zhenrongScrollView/Viewport/Content/item0/root_node/role_xinxi/wj_sunwukong");
+                Assert.True(Session.Shows<UGUI_Common_ItemDetailCtrl>());
+                string tips = "UILayer/Canvas/immediately/RUP_CommonItemDetail/safetyarea/center/tips";
+                Assert.Equal("Wandering Monk", Text(tips + "/baseInfo/mingzi/title_h38_t1"));
+                Assert.Equal("600", Text(tips + "/Scroll View/Viewport/group/shuxing/shuxing.ScrollView/Viewport/Content/item0/gongjili01_left"));
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The info's team detail (its attributes' details button) closes by its back button.
         [Fact]
         public void InfoTeamDetailClosesByBack()

@@ -61,7 +61,8 @@ namespace protocol
         public List<PrizeShowItem> prize_show_item { get; } = new List<PrizeShowItem>();
     }
 
-    // What a master's icon shows of one companion.
+    // What a master's icon shows of one companion: the hero as the master's info holds it (the
+    // hero detail reads it so).
     [ProtoContract]
     public partial class MasterIconInfo : IExtensible
     {
@@ -70,6 +71,6 @@ namespace protocol
             => Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 
         [ProtoMember(1)]
-        public BuddyInfo buddy_info { get; set; }
+        public MasterInfo.Buddy buddy_info { get; set; }
     }
 }
