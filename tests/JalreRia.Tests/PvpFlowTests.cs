@@ -167,6 +167,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // The heroes war city's buy button: its confirm's answer (one fight more) shows on the map.
+        [Fact]
+        public void TheHeroesWarBuysAFight()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
+                s.Run("frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem0/jingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomright/cishu/zengjia", "frames 20");
+                s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => Texts((UGUIBase)UGUI_heroesWarMapCtrl.Instance.viewer).Contains("5/5")));
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The challenge hub's boss war entrance opens the boss war with the seed's boss.
         [Fact]
         public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
@@ -184,6 +203,50 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/right/tuijianzhenrong/tuijianxiangqing");
                 Assert.True(Session.Shows<UGUI_BossWar_TeamSettingCtrl>());
                 Assert.Contains("Ironfist", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_TeamSettingCtrl>().viewer));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The boss war's ranking button opens the rankings on the boss board: its rows show each
+        // entry's name, difficulty and damage; the section board shows each entry's section.
+        [Fact]
+        public void TheBossWarsRankingShowsEachBoardsRows()
+        {
+            const string R = "UILayer/Canvas/immediately/RUP_uguirankingOverview/safetyarea/";
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
+                s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomleft/paiming", "frames 10");
+                Assert.True(Session.Shows<UGUI_RankingOverviewCtrl>());
+                Assert.True(UnityEngine.GameObject.Find(R + "left/zuoqieye/bossWar/bossWar_highlight").activeInHierarchy);
+                UnityEngine.Transform row = UnityEngine.GameObject.Find(R + "center/paiming_ScrollView/Viewport/Content/0/list").transform;
+                List<string> texts = Texts((UGUIBase)UGUI_RankingOverviewCtrl.Instance.viewer);
+                Assert.Equal("Ironfist", row.Find("name_h34").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Contains("Nightmare", texts);
+                Assert.Contains("96000", texts);
+                s.Run("click " + R + "left/zuoqieye/duanwei/duanwei", "frames 10");
+                Assert.Equal("Gold 2 stars", row.Find("score_h34").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // A 3v3 opponent's challenge: its loading shows the player's 3v3 team (the seed's) and
+        // power against the opponent's.
+        [Fact]
+        public void TheArenaLoadingShowsTheTeamAgainstTheOpponent()
+        {
+            using (Session s = new Session())
+            {
+                s.errors.Clear();
+                s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30");
+                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/center/ChallengeScrollView/Viewport/Content/item0/tiaozhan");
+                Assert.True(Session.Shows<UGUI_Fight3v3LoadingCtrl>());
+                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3LoadingCtrl>().viewer);
+                Assert.Contains("Cloud Dancer", texts);
+                Assert.Contains("600", texts);
+                Assert.Contains("Ironfist", texts);
                 Assert.Empty(s.errors);
             }
         }
