@@ -391,6 +391,61 @@ namespace JalreRia.Tests
             }
         }
 
+        // A gift-store pack is bought with the seed's diamonds: the buy dialog's confirm shows the
+        // answer's reward.
+        [Fact]
+        public void GiftStorePackIsBought()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + VipArea + "btn_recharge/button");
+                Assert.True(Session.Shows<UGUI_giftStore_mainCtrl>());
+                s.Run("frames 5", "click " + Ui + "ugui_giftStoremain/safetyarea/center/leirong.ScrollView/Viewport/Content/item0/tongyong/btn/libaoi");
+                Assert.True(Session.Shows<UGUI_giftStore_buyDialogCtrl>());
+                s.Run("click " + Ui + "RUP_uguigiftStorebuyDialog/safetyarea/center/BTN_queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal("x3", GameObject.Find(Ui + "RUP_CommonItemDialog/safetyarea/center/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The welfare's gold-store template lists its campaign's store (the store conf answer's
+        // sub-store, the store info's goods).
+        [Fact]
+        public void ActivityGoldStoreListsItsCampaignStore()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_welfare/button", "frames 30", "click " + Tabs + "item8");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_goldStoreCtrl>());
+                const string Store = Ui + "RUP_uguiActivityMain/viewNode/RUP_AcitityTempgoldStore/safetyarea/center/";
+                Assert.True(Session.Until(() => GameObject.Find(Store + "gongneng_name/title_s60_t3").GetComponent<TMPro.TextMeshProUGUI>().text == "Festival shop"));
+                Assert.Equal("Diamond", GameObject.Find(Store + "shangpin.ScrollView/Viewport/Content/item1/shangpin_neirong/daojuming_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The daily tasks' stamina handout, open all day in the seed, is claimed (the task-done tip
+        // shows the stamina) and reads as claimed; the achievement tab lists its first category.
+        [Fact]
+        public void DailyStaminaIsClaimedAndAchievementsListed()
+        {
+            using (Session s = new Session())
+            {
+                const string Daily = Ui + "RUP_uguidaily/safetyarea/";
+                s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "center/putong/qianwang");
+                Assert.True(Session.Shows<UGUI_dailyCtrl>());
+                TMPro.TextMeshProUGUI status = GameObject.Find(Daily + "left/zuoqieye/btn_thew/status").GetComponent<TMPro.TextMeshProUGUI>();
+                Assert.True(Session.Until(() => status.text == "Claim"));
+                s.Run("click " + Daily + "left/zuoqieye/btn_thew");
+                Assert.True(Session.Until(() => GameObject.Find("UILayer/Canvas/front/RUP_Task_Done/safetyarea/center/rewardParent/item(Clone)") != null));
+                Assert.Equal("Claimed", status.text);
+                s.Run("click " + Daily + "left/zuoqieye/chengjiu/chengjiu", "frames 10");
+                Assert.Equal("Duelist", GameObject.Find(Daily + "center/sr1/Viewport/Content/0/list/title_h38").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
