@@ -446,6 +446,25 @@ namespace JalreRia.Tests
             }
         }
 
+        // A done pass task is claimed (the answer's pass is a level up), and a weekly task is
+        // refreshed for diamonds after the confirm: the answer's new task takes its place.
+        [Fact]
+        public void BattlePassTaskIsClaimedAndRefreshed()
+        {
+            using (Session s = new Session())
+            {
+                const string Task = Ui + "RUP_battlePasstask/safetyarea/center/renwu.ScrollView/Viewport/Content/item0/";
+                s.Run("click " + ActivityArea + "btn_battlepass/button", "frames 10", "click " + Ui + "RUP_battlePassmain/safetyarea/left/btnScrollView/Viewport/Content/item1/normal");
+                Assert.True(Session.Shows<UGUI_battlePass_taskCtrl>());
+                s.Run("frames 10", "click " + Task + "lingqu_2nd01", "frames 30");
+                Assert.Equal(3, ModelLayer.Instance.battlePassData.GetBattlePassInfo(701).level);
+                Assert.Equal("0/3", GameObject.Find(Task + "shuliang_h34_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Task + "paixu/chakanNode/shuaxin", "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02", "frames 30");
+                Assert.Equal("Stage runner", GameObject.Find(Task + "paixu/title_h38_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
