@@ -465,6 +465,21 @@ namespace JalreRia.Tests
             }
         }
 
+        // An unfinished task of the daily-task-reward template goes where its jump says (the fight
+        // task to the rank arena's entry).
+        [Fact]
+        public void DailyTaskRewardTaskGoesToItsSystem()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_welfare/button", "frames 30", "click " + Tabs + "item3");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_DailyTaskRewardCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_uguiActivityMain/viewNode/RUP_uguiActivityTempDailyTaskReward/safetyarea/center/renwu.ScrollView/Viewport/Content/item1/qianwang_2nd01");
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankEnterCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
