@@ -392,7 +392,7 @@ namespace JalreRia.Tests
         }
 
         // A gift-store pack is bought with the seed's diamonds: the buy dialog's confirm shows the
-        // answer's reward.
+        // answer's reward, and the store redraws the pack's buys left from the answer's count.
         [Fact]
         public void GiftStorePackIsBought()
         {
@@ -405,6 +405,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Ui + "RUP_uguigiftStorebuyDialog/safetyarea/center/BTN_queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal("x3", GameObject.Find(Ui + "RUP_CommonItemDialog/safetyarea/center/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Equal("3/5", GameObject.Find(Ui + "ugui_giftStoremain/safetyarea/center/leirong.ScrollView/Viewport/Content/item0/tongyong/keduihuan/shuliang_h24_t1").GetComponent<TMPro.TextMeshProUGUI>().text);
                 Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
             }
         }

@@ -544,7 +544,6 @@ namespace Global
         MSG_UI_SHOW_PARAM,
         MSG_UPDATEOBJ_PAUSE,
         MSG_UPDATE_MONEY_SHOW,
-        MSG_VIP_REFRESH_MALL_PRODUCT_BUY_INFO,
         MSG_demonSpiritConsumeChange,
         MSG_profileRefreshed,
         MSG_refreashDemonSpiritInfo,
@@ -1109,5 +1108,7 @@ namespace Global
         DgMsgID_OnOpenGuildTreasure = MSG_SHOW_GUILD_TREASURE,
         /// <summary>the recruit show's back: the recruit reward controller listens to it as RecruitAddReward and goes on revealing</summary>
         MSG_SHOWRECRUITREWARD = RecruitAddReward,
+        /// <summary>a mall buy's counts taken: the gift store controller listens to it as VIPChange and redraws its goods</summary>
+        MSG_VIP_REFRESH_MALL_PRODUCT_BUY_INFO = VIPChange,
     }
 }
