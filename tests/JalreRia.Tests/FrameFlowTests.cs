@@ -58,6 +58,9 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Text(content + "/baseInfo/lv/shuzhi_h34_t2") == "120/200"));
                 Assert.Equal("120", Text(content + "/AttrListInfo/shuxing/Viewport/Content/item0/gongjili01_left"));
                 Assert.Equal(3, GameObject.Find(content + "/matrixInfo/zhenrongScrollView/Viewport/Content").transform.childCount);
+                Assert.Equal("Riverside Lions", Text(content + "/baseInfo/gonghui_name_h34_t1"));
+                Assert.Equal("1800", Text(Session.Main + "/topleft/player_Info/zhanli_h34"));
+                Assert.Equal("headframe_1", GameObject.Find(Session.Main + "/topleft/player_Info/jiaosexinxi/ugui_common_playerHead/icon_touxiangkuang01").GetComponent<UnityEngine.UI.Image>().sprite.name);
                 foreach (string part in new[] { "equipInfo", "stoneInfo", "fiveEleTalismanInfo", "spellInfo" })
                     Assert.True(GameObject.Find(content + "/" + part).activeInHierarchy, part);
 
@@ -68,8 +71,42 @@ namespace JalreRia.Tests
             }
         }
 
+        // A hero of the info's team, tapped, shows its detail from the server's answer for that
+        // hero (its attributes and skills).
+        [Fact]
+        public void InfoTeamHeroShowsItsDetail()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/matrixInfo/zhenrongScrollView/Viewport/Content/item0/root_node/role_xinxi/wj_sunwukong");
+                Assert.True(Session.Shows<UGUI_Common_ItemDetailCtrl>());
+                string tips = "UILayer/Canvas/immediately/RUP_CommonItemDetail/safetyarea/center/tips";
+                Assert.Equal("Wandering Monk", Text(tips + "/baseInfo/mingzi/title_h38_t1"));
+                Assert.Equal("600", Text(tips + "/Scroll View/Viewport/group/shuxing/shuxing.ScrollView/Viewport/Content/item0/gongjili01_left"));
+                Assert.Empty(s.errors);
+            }
+        }
+
+        // The info's team detail (its attributes' details button) closes by its back button.
+        [Fact]
+        public void InfoTeamDetailClosesByBack()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/topleft/player_Info/jiaosexinxi");
+                Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
+                s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/playerInfo_Node/xinxi.ScrollView/Viewport/Content/AttrListInfo/xiangqing");
+                Assert.True(Shows("UGUI_playerInfo_Detail_MatixAttrCtrl"));
+                s.Run("frames 5", "click UILayer/Canvas/immediately/RUP_playerInfoDetailMatrixAttr/safetyarea/topleft/back", "frames 5");
+                Assert.False(Ctrl("UGUI_playerInfo_Detail_MatixAttrCtrl").viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
         // The info's settings menu opens the head-frame page (its argument an array), where the
-        // owned frame is put on and the info behind it is drawn again.
+        // owned frame is put on and the info behind it and the main screen's head are drawn again.
         [Fact]
         public void InfoSettingsPutOnAHeadFrame()
         {
@@ -84,6 +121,7 @@ namespace JalreRia.Tests
 
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.m_MasterModel.GetMasterHeadFrameId() == 10021));
+                Assert.Equal("headframe_101", GameObject.Find(Session.Main + "/topleft/player_Info/jiaosexinxi/ugui_common_playerHead/icon_touxiangkuang01").GetComponent<UnityEngine.UI.Image>().sprite.name);
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
@@ -190,6 +228,7 @@ namespace JalreRia.Tests
 
                 s.Run("click " + dialog + "/random", "frames 10", "click " + dialog + "/queding");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName) == "Kestra"));
+                Assert.Equal("Kestra", Text(Session.Main + "/topleft/player_Info/name_s34"));
                 Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
             }
         }
@@ -205,6 +244,8 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => ModelLayer.Instance.mailData.GetMails().Count == 3));
                 string center = "UILayer/Canvas/immediately/RUP_uguimail/safetyarea/center";
                 Assert.Equal("Welcome gift", Text(center + "/title_h34"));
+                Assert.True(GameObject.Find("UILayer/Canvas/immediately/RUP_uguimail/safetyarea/left/toggle_menu/xitong").GetComponent<UnityEngine.UI.Toggle>().isOn);
+                Assert.Equal("1000", Text(center + "/daoju.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/txt_itemnumber"));
 
                 s.Run("click " + center + "/lingqu");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
@@ -228,6 +269,10 @@ namespace JalreRia.Tests
                     s.Run("click " + setting + "/left/part_btns/zuoqieye/" + tab, "frames 2");
                     Assert.True(GameObject.Find(setting + "/right/part_detail/" + tab).activeInHierarchy, tab);
                 }
+                // the language tab's text and voice rows offer their two languages
+                s.Run("click " + setting + "/left/part_btns/zuoqieye/yuyin", "frames 2");
+                Assert.Equal(2, GameObject.Find(setting + "/right/part_detail/yuyin/yuyin.ScrollView/Viewport/Content/item1/Dropdown").GetComponent<TMPro.TMP_Dropdown>().options.Count);
+                s.Run("click " + setting + "/left/part_btns/zuoqieye/shengyin", "frames 2");
                 Assert.Equal("Master volume", Text(setting + "/right/part_detail/shengyin/shengyin/zhanhu_h38"));
                 string all = setting + "/right/part_detail/shengyin/shengyin/shengyin.ScrollView/Viewport/Content/item0/kaiguan/";
                 s.Run("click " + all + "guanbi_close", "frames 2");
@@ -261,6 +306,26 @@ namespace JalreRia.Tests
             }
         }
 
+        // The forge's help button shows the forge's rules (its index past the bare numbers that
+        // other screens open the rules with); the close button hides them.
+        [Fact]
+        public void ForgeHelpShowsItsRules()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                      "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_equip/button", "frames 10",
+                      "click UILayer/Canvas/immediately/RUP_uguiequipforge/safetyarea/topleft/helpbtn");
+                Assert.True(Shows("UGUI_RegulationCtrl"));
+                string center = "UILayer/Canvas/immediately/RUP_uguiregulation/safetyarea/center";
+                Assert.Equal("Forge rules", Text(center + "/title_s34"));
+                Assert.Equal("Forging", Text(center + "/ScrollView/Viewport/Content/item(Clone)/Leibietitle_s38"));
+                s.Run("click " + center + "/guanbi", "frames 2");
+                Assert.False(Ctrl("UGUI_RegulationCtrl").viewer.IsShow);
+                Assert.Empty(s.errors);
+            }
+        }
+
         // A line typed in the chat is sent; the seed's reply comes back into the world tab.
         [Fact]
         public void ChatMessageIsSent()
@@ -273,6 +338,7 @@ namespace JalreRia.Tests
                 CommonMessage world = (CommonMessage)ModelLayer.Instance.uChatModel.GetMessageChannel(MessageType.WORLD);
                 Assert.True(Session.Until(() => world.GetMessages().Exists(m => m.chat_message == "Hello there!")));
                 Assert.Equal("Moonblade:Hello there!", Text(Chat + "/bottom/chatBar/shuru/QuickText"));
+                Assert.Equal("World", Text(Chat + "/bottom/chatBar/pindao/ChannelText"));
                 Assert.Empty(s.errors);
             }
         }
