@@ -385,5 +385,30 @@ namespace JalreRia.Tests
                 AssertNoErrors(s);
             }
         }
+    
+
+        // The develop menu's talismans on the seed's metal talisman (level 2, its star's last):
+        // its star-up shows star 2 and its headline attack 60; the study then counts all five
+        // above level 1 and its study shows level 2.
+        [Fact]
+        public void TalismanStarUpOpensTheStudy()
+        {
+            using (Session s = new Session())
+            {
+                string talisman = "UILayer/Canvas/immediately/RUP_uguifiveEleTalisman/safetyarea";
+                string study = "UILayer/Canvas/immediately/RUP_uguifiveEleTalismanUp/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_power/button", "frames 30");
+                Assert.Equal("Base Attack", Text(talisman + "/right/xinxi/wuxingshuxing01/shuxing_h30_1"));
+                s.Run("click " + talisman + "/right/anniuxinxi/BTN_shengxing", "frames 5");
+                Assert.Equal("2", Text(talisman + "/right/xingji/xingji_h38_t1"));
+                Assert.Equal("60", Text(talisman + "/right/xinxi/wuxingshuxing01/gongjili01_h34_t2_left"));
+                s.Run("click " + talisman + "/left/tupo", "frames 5");
+                Assert.Contains(">5</color>/5", Text(study + "/bottom/tishi_h28_t2"));
+                s.Run("click " + study + "/bottom/BTN_zuanyan");
+                Assert.True(Session.Until(() => Player.Find(study + "/center/wuxinglu/paiming_big_num2").GetComponent<UEGUI.UEText>().text == "2"));
+                AssertNoErrors(s);
+            }
+        }
     }
 }
