@@ -410,5 +410,26 @@ namespace JalreRia.Tests
                 AssertNoErrors(s);
             }
         }
+
+        // The develop menu's equipment: the overview shows the master fetch's sword (Lv.5) and
+        // the strengthening master's level 1; the strengthen tab's upgrade shows its answer (Lv.6).
+        [Fact]
+        public void ForgeStrengthensTheSeedsSword()
+        {
+            using (Session s = new Session())
+            {
+                string forge = "UILayer/Canvas/immediately/RUP_uguiequipforge/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_equip/button", "frames 30");
+                Assert.Equal("Lv.5", Text(forge + "/center/zonglancenter/zhuangbeicao/equipmaiItem1/qianghuadengji/dengji_h30"));
+                Assert.Equal("1", Text(forge + "/right/zonglanright/dashijiacheng/qianghuadengji/dengji_h60"));
+                s.Run("click " + forge + "/right/qianghua/qianghua", "frames 5");
+                Assert.Equal("Weapon", Text(forge + "/center/normalcenter/name/dengji_s50"));
+                s.Run("click " + forge + "/right/normalright/qianghua/upGrade");
+                Assert.True(Session.Until(() => Text(forge + "/right/normalright/qianghua/qianghuadengji/updangqian/zhi_h50") == "6"));
+                Assert.Equal("Lv.6", Text(forge + "/left/shenbingcao_di/equipTabItem0/buwe_01/qianghuaxinxi/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
     }
 }

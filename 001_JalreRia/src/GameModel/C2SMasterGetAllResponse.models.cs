@@ -28,5 +28,9 @@ namespace protocol
         /// <summary>Fight value of each team type (id: team type, value: fight).</summary>
         [ProtoMember(107)]
         public List<AttrItem> matrix_fights { get; set; } = new List<AttrItem>();
+
+        /// <summary>The master's equipment, its strengthening master level and attributes.</summary>
+        [ProtoMember(109)]
+        public MasterEquipInfo equip_info { get; set; }
     }
 }

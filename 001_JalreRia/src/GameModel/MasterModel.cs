@@ -41,6 +41,11 @@ namespace GameModel
             }
             if (response.fight_soul_schemes != null)
                 m_schemes = response.fight_soul_schemes;
+            if (response.equip_info != null)
+            {
+                MasterEquipLevel = response.equip_info.intensify_master_level;
+                UpdateEquip(new List<MasterEquipInfo> { response.equip_info });
+            }
             UpdateFightSoulSchemeIndex(response.scheme_index);
             if (response.attrs != null)
             {
