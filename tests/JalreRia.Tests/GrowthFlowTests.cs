@@ -114,17 +114,22 @@ namespace JalreRia.Tests
             }
         }
 
-        // The develop menu's gem button opens the gem screen; its list has a row for the table's
-        // holy item (Jade Seal), and the screen opens without errors (the seed's stones of each hole's kind).
+        // The develop menu's gem button opens the gem screen on the table's holy item (Jade Seal),
+        // its attack hole holding the seed's stone; the empty defence hole's inlay puts in the
+        // seed's Guard Stone.
         [Fact]
-        public void GemScreenListsTheHolyItems()
+        public void GemScreenInlaysAStone()
         {
             using (Session s = new Session())
             {
                 s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
                     "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_gem/button");
                 Assert.True(Session.Shows<UGUI_gemMainCtrl>());
-                Assert.Equal("Jade Seal", Text("UILayer/Canvas/immediately/RUP_uguigemmain/safetyarea/left/zuoyeqian01/zuoqieiScrollView/Viewport/Content/Holyitem/fenlei/fenlei_name/txt_normal_name"));
+                string gem = "UILayer/Canvas/immediately/RUP_uguigemmain/safetyarea";
+                Assert.Equal("Jade Seal", Text(gem + "/left/zuoyeqian01/zuoqieiScrollView/Viewport/Content/Holyitem/fenlei/fenlei_name/txt_normal_name"));
+                Assert.Equal("Attack Stone I", Text(gem + "/center/cao01/model_item_round/name_h30_t3"));
+                s.Run("click " + gem + "/center/cao02/model_item_round/di/cmn_daojukuang_round_kong", "click " + gem + "/right/shuxingxinxi/anniuxinxi/BTN_xiangqian");
+                Assert.True(Session.Until(() => Text(gem + "/center/cao02/model_item_round/name_h30_t3") == "Guard Stone I"));
                 AssertNoErrors(s);
             }
         }
@@ -428,6 +433,24 @@ namespace JalreRia.Tests
                 s.Run("click " + forge + "/right/normalright/qianghua/upGrade");
                 Assert.True(Session.Until(() => Text(forge + "/right/normalright/qianghua/qianghuadengji/updangqian/zhi_h50") == "6"));
                 Assert.Equal("Lv.6", Text(forge + "/left/shenbingcao_di/equipTabItem0/buwe_01/qianghuaxinxi/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The bag's equipment page holds the seed's spare Iron Sword; its open button jumps to
+        // the forge, and the hero page holds the seed's hero card.
+        [Fact]
+        public void BagEquipmentOpensTheForge()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/yingxiong/yingxiongi");
+                Assert.Equal("Hero Card", Text(Bag + "/right/shuoming/title_h34"));
+                s.Run("click " + Bag + "/left/zuoqieye/zhuangbei/zhuangbei");
+                Assert.Equal("Iron Sword", Text(Bag + "/right/shuoming/title_h34"));
+                s.Run("click " + Bag + "/right/onlyOpen/open");
+                Assert.True(Session.Shows<UGUI_EquipForgeCtrl>());
                 AssertNoErrors(s);
             }
         }
