@@ -114,17 +114,22 @@ namespace JalreRia.Tests
             }
         }
 
-        // The develop menu's gem button opens the gem screen; its list has a row for the table's
-        // holy item (Jade Seal), and the screen opens without errors (the seed's stones of each hole's kind).
+        // The develop menu's gem button opens the gem screen on the table's holy item (Jade Seal),
+        // its attack hole holding the seed's stone; the empty defence hole's inlay puts in the
+        // seed's Guard Stone.
         [Fact]
-        public void GemScreenListsTheHolyItems()
+        public void GemScreenInlaysAStone()
         {
             using (Session s = new Session())
             {
                 s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
                     "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_gem/button");
                 Assert.True(Session.Shows<UGUI_gemMainCtrl>());
-                Assert.Equal("Jade Seal", Text("UILayer/Canvas/immediately/RUP_uguigemmain/safetyarea/left/zuoyeqian01/zuoqieiScrollView/Viewport/Content/Holyitem/fenlei/fenlei_name/txt_normal_name"));
+                string gem = "UILayer/Canvas/immediately/RUP_uguigemmain/safetyarea";
+                Assert.Equal("Jade Seal", Text(gem + "/left/zuoyeqian01/zuoqieiScrollView/Viewport/Content/Holyitem/fenlei/fenlei_name/txt_normal_name"));
+                Assert.Equal("Attack Stone I", Text(gem + "/center/cao01/model_item_round/name_h30_t3"));
+                s.Run("click " + gem + "/center/cao02/model_item_round/di/cmn_daojukuang_round_kong", "click " + gem + "/right/shuxingxinxi/anniuxinxi/BTN_xiangqian");
+                Assert.True(Session.Until(() => Text(gem + "/center/cao02/model_item_round/name_h30_t3") == "Guard Stone I"));
                 AssertNoErrors(s);
             }
         }
@@ -382,6 +387,70 @@ namespace JalreRia.Tests
                 s.Run("click " + Resourch + "/BTN_zuanyan");
                 Assert.True(Session.Until(() => Session.Shows<UE_Common_ItemDialogCtrl>()));
                 Assert.Equal("x100", Text(Rewards + "/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
+    
+
+        // The develop menu's talismans on the seed's metal talisman (level 2, its star's last):
+        // its star-up shows star 2 and its headline attack 60; the study then counts all five
+        // above level 1 and its study shows level 2.
+        [Fact]
+        public void TalismanStarUpOpensTheStudy()
+        {
+            using (Session s = new Session())
+            {
+                string talisman = "UILayer/Canvas/immediately/RUP_uguifiveEleTalisman/safetyarea";
+                string study = "UILayer/Canvas/immediately/RUP_uguifiveEleTalismanUp/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_power/button", "frames 30");
+                Assert.Equal("Base Attack", Text(talisman + "/right/xinxi/wuxingshuxing01/shuxing_h30_1"));
+                s.Run("click " + talisman + "/right/anniuxinxi/BTN_shengxing", "frames 5");
+                Assert.Equal("2", Text(talisman + "/right/xingji/xingji_h38_t1"));
+                Assert.Equal("60", Text(talisman + "/right/xinxi/wuxingshuxing01/gongjili01_h34_t2_left"));
+                s.Run("click " + talisman + "/left/tupo", "frames 5");
+                Assert.Contains(">5</color>/5", Text(study + "/bottom/tishi_h28_t2"));
+                s.Run("click " + study + "/bottom/BTN_zuanyan");
+                Assert.True(Session.Until(() => Player.Find(study + "/center/wuxinglu/paiming_big_num2").GetComponent<UEGUI.UEText>().text == "2"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The develop menu's equipment: the overview shows the master fetch's sword (Lv.5) and
+        // the strengthening master's level 1; the strengthen tab's upgrade shows its answer (Lv.6).
+        [Fact]
+        public void ForgeStrengthensTheSeedsSword()
+        {
+            using (Session s = new Session())
+            {
+                string forge = "UILayer/Canvas/immediately/RUP_uguiequipforge/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_equip/button", "frames 30");
+                Assert.Equal("Lv.5", Text(forge + "/center/zonglancenter/zhuangbeicao/equipmaiItem1/qianghuadengji/dengji_h30"));
+                Assert.Equal("1", Text(forge + "/right/zonglanright/dashijiacheng/qianghuadengji/dengji_h60"));
+                s.Run("click " + forge + "/right/qianghua/qianghua", "frames 5");
+                Assert.Equal("Weapon", Text(forge + "/center/normalcenter/name/dengji_s50"));
+                s.Run("click " + forge + "/right/normalright/qianghua/upGrade");
+                Assert.True(Session.Until(() => Text(forge + "/right/normalright/qianghua/qianghuadengji/updangqian/zhi_h50") == "6"));
+                Assert.Equal("Lv.6", Text(forge + "/left/shenbingcao_di/equipTabItem0/buwe_01/qianghuaxinxi/shuliang_h30"));
+                AssertNoErrors(s);
+            }
+        }
+
+        // The bag's equipment page holds the seed's spare Iron Sword; its open button jumps to
+        // the forge, and the hero page holds the seed's hero card.
+        [Fact]
+        public void BagEquipmentOpensTheForge()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/yingxiong/yingxiongi");
+                Assert.Equal("Hero Card", Text(Bag + "/right/shuoming/title_h34"));
+                s.Run("click " + Bag + "/left/zuoqieye/zhuangbei/zhuangbei");
+                Assert.Equal("Iron Sword", Text(Bag + "/right/shuoming/title_h34"));
+                s.Run("click " + Bag + "/right/onlyOpen/open");
+                Assert.True(Session.Shows<UGUI_EquipForgeCtrl>());
                 AssertNoErrors(s);
             }
         }
