@@ -696,6 +696,7 @@ namespace Global
         QueueMessage,
         RECOMMEND_OPEN,
         RECONNCET_END,
+        RECONNECT_STATUS,
         REFRESH_ACTTMP_LUCKTREASURE_REMAINBOXINFO,
         REFRESH_RESONANCE_GUIDE,
         REQ_OPEN_UI,
@@ -1109,7 +1110,5 @@ namespace Global
         MSG_SHOWRECRUITREWARD = RecruitAddReward,
         /// <summary>a mall buy's counts taken: the gift store controller listens to it as VIPChange and redraws its goods</summary>
         MSG_VIP_REFRESH_MALL_PRODUCT_BUY_INFO = VIPChange,
-        /// <summary>the gold store dialog's buy done: the store controller listens to it as StoreRefresh and asks for its goods again</summary>
-        RECONNECT_STATUS = StoreRefresh,
     }
 }
