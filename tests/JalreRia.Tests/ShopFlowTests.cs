@@ -391,6 +391,96 @@ namespace JalreRia.Tests
             }
         }
 
+        // A gift-store pack is bought with the seed's diamonds: the buy dialog's confirm shows the
+        // answer's reward, and the store redraws the pack's buys left from the answer's count.
+        [Fact]
+        public void GiftStorePackIsBought()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + VipArea + "btn_recharge/button");
+                Assert.True(Session.Shows<UGUI_giftStore_mainCtrl>());
+                s.Run("frames 5", "click " + Ui + "ugui_giftStoremain/safetyarea/center/leirong.ScrollView/Viewport/Content/item0/tongyong/btn/libaoi");
+                Assert.True(Session.Shows<UGUI_giftStore_buyDialogCtrl>());
+                s.Run("click " + Ui + "RUP_uguigiftStorebuyDialog/safetyarea/center/BTN_queren");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.Equal("x3", GameObject.Find(Ui + "RUP_CommonItemDialog/safetyarea/center/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Equal("3/5", GameObject.Find(Ui + "ugui_giftStoremain/safetyarea/center/leirong.ScrollView/Viewport/Content/item0/tongyong/keduihuan/shuliang_h24_t1").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The welfare's gold-store template lists its campaign's store (the store conf answer's
+        // sub-store, the store info's goods).
+        [Fact]
+        public void ActivityGoldStoreListsItsCampaignStore()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_welfare/button", "frames 30", "click " + Tabs + "item8");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_goldStoreCtrl>());
+                const string Store = Ui + "RUP_uguiActivityMain/viewNode/RUP_AcitityTempgoldStore/safetyarea/center/";
+                Assert.True(Session.Until(() => GameObject.Find(Store + "gongneng_name/title_s60_t3").GetComponent<TMPro.TextMeshProUGUI>().text == "Festival shop"));
+                Assert.Equal("Diamond", GameObject.Find(Store + "shangpin.ScrollView/Viewport/Content/item1/shangpin_neirong/daojuming_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // The daily tasks' stamina handout, open all day in the seed, is claimed (the task-done tip
+        // shows the stamina) and reads as claimed; the achievement tab lists its first category.
+        [Fact]
+        public void DailyStaminaIsClaimedAndAchievementsListed()
+        {
+            using (Session s = new Session())
+            {
+                const string Daily = Ui + "RUP_uguidaily/safetyarea/";
+                s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "center/putong/qianwang");
+                Assert.True(Session.Shows<UGUI_dailyCtrl>());
+                TMPro.TextMeshProUGUI status = GameObject.Find(Daily + "left/zuoqieye/btn_thew/status").GetComponent<TMPro.TextMeshProUGUI>();
+                Assert.True(Session.Until(() => status.text == "Claim"));
+                s.Run("click " + Daily + "left/zuoqieye/btn_thew");
+                Assert.True(Session.Until(() => GameObject.Find("UILayer/Canvas/front/RUP_Task_Done/safetyarea/center/rewardParent/item(Clone)") != null));
+                Assert.Equal("Claimed", status.text);
+                s.Run("click " + Daily + "left/zuoqieye/chengjiu/chengjiu", "frames 10");
+                Assert.Equal("Duelist", GameObject.Find(Daily + "center/sr1/Viewport/Content/0/list/title_h38").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // A done pass task is claimed (the answer's pass is a level up), and a weekly task is
+        // refreshed for diamonds after the confirm: the answer's new task takes its place.
+        [Fact]
+        public void BattlePassTaskIsClaimedAndRefreshed()
+        {
+            using (Session s = new Session())
+            {
+                const string Task = Ui + "RUP_battlePasstask/safetyarea/center/renwu.ScrollView/Viewport/Content/item0/";
+                s.Run("click " + ActivityArea + "btn_battlepass/button", "frames 10", "click " + Ui + "RUP_battlePassmain/safetyarea/left/btnScrollView/Viewport/Content/item1/normal");
+                Assert.True(Session.Shows<UGUI_battlePass_taskCtrl>());
+                s.Run("frames 10", "click " + Task + "lingqu_2nd01", "frames 30");
+                Assert.Equal(3, ModelLayer.Instance.battlePassData.GetBattlePassInfo(701).level);
+                Assert.Equal("0/3", GameObject.Find(Task + "shuliang_h34_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Task + "paixu/chakanNode/shuaxin", "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02", "frames 30");
+                Assert.Equal("Stage runner", GameObject.Find(Task + "paixu/title_h38_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
+        // An unfinished task of the daily-task-reward template goes where its jump says (the fight
+        // task to the rank arena's entry).
+        [Fact]
+        public void DailyTaskRewardTaskGoesToItsSystem()
+        {
+            using (Session s = new Session())
+            {
+                s.Run("click " + ActivityArea + "btn_welfare/button", "frames 30", "click " + Tabs + "item3");
+                Assert.True(Session.Shows<UGUI_AcitityTemp_DailyTaskRewardCtrl>());
+                s.Run("frames 10", "click " + Ui + "RUP_uguiActivityMain/viewNode/RUP_uguiActivityTempDailyTaskReward/safetyarea/center/renwu.ScrollView/Viewport/Content/item1/qianwang_2nd01");
+                Assert.True(Session.Shows<UGUI_ugui_pvpRankEnterCtrl>());
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+            }
+        }
+
         // A campaign (or a unit of it) outside its time window is not listed; one with no end
         // stays open.
         [Fact]
