@@ -539,17 +539,19 @@ namespace JalreRia
                 BackToCity();
         }
 
-        /// <summary>the fight's stars: one for the pass, one for no unit lost, one for ending in half the time</summary>
+        /// <summary>
+        /// the fight's stars as the star code the win and stage screens read (StarType): goal 1 the
+        /// pass, goal 2 no unit lost, goal 3 ending in half the time; 1x one goal, 2xy goals x and y, 3 all
+        /// </summary>
         public static int GetStars(LSGame game)
         {
             if (game.gameResult != LSGame.GameOverResult.YOURSIDE_WIN)
                 return 0;
-            int stars = 1;
-            if (game.Main_EntityWorld.PlayerTeamManager.MyPlayerTeam.Members.TrueForAll(m => m.Attribute.IsAlive))
-                stars++;
-            if (game.MatchFightTimer.GetPassingTimeToSecond() * 2 <= game.MatchFightTimer.TimeLimitSecond)
-                stars++;
-            return stars;
+            bool noLoss = game.Main_EntityWorld.PlayerTeamManager.MyPlayerTeam.Members.TrueForAll(m => m.Attribute.IsAlive);
+            bool inHalfTime = game.MatchFightTimer.GetPassingTimeToSecond() * 2 <= game.MatchFightTimer.TimeLimitSecond;
+            if (noLoss && inHalfTime)
+                return (int)StarType.StarType_All;
+            return noLoss ? 212 : inHalfTime ? 213 : (int)StarType.StarType_One;
         }
 
         private static int ResultCode(LSGame.GameOverResult r)
