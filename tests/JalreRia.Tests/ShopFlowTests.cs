@@ -195,8 +195,9 @@ namespace JalreRia.Tests
             }
         }
 
-        // The seven-day login's claim of day 1 shows the answer's reward; closing it previews
-        // tomorrow's hero (day 2's card), whose four skills the preview lists.
+        // The seven-day login's claim of day 1 (a tap on its item's icon, inside the day's button)
+        // shows the answer's reward; closing it previews tomorrow's hero (day 2's card), whose four
+        // skills the preview lists.
         [Fact]
         public void SevenDayClaimShowsTheRewardThenTomorrowsHero()
         {
@@ -204,14 +205,15 @@ namespace JalreRia.Tests
             {
                 s.Run("click " + ActivityArea + "btn_loginreward/button");
                 Assert.True(Session.Shows<UGUI_SevenDaysLoginActivityCtrl>());
-                UIManager.Instance().GetLayer().GetUICtrl<UGUI_SevenDaysLoginActivityCtrl>().GetReward();
+                s.Run("frames 10", "click \"UILayer/Canvas/defer_2/RUP_sevenloginmain/safetyarea/center/list/sevenItem1/btn_whole/kelingqu/middle/daoju/RUP_ItemIconTongYongRound(Clone)/container/mask/img_herohead\"");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 s.Run("frames 30", "click " + Ui + "RUP_CommonItemDialog/safetyarea/center/closed");
                 UGUI_GeneralPreviewPanelCtrl preview = UIManager.Instance().GetLayer().GetUICtrl<UGUI_GeneralPreviewPanelCtrl>();
                 Assert.True(Session.Until(() => preview.viewer != null && preview.viewer.IsShow));
                 Assert.Equal(9601, ((UGUI_GeneralPreviewPanel)preview.viewer).m_curBuddyId);
                 Assert.Equal(1, ModelLayer.Instance.sevenDaysLoginModel.mRewardTimes);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                // the icon's tap traces itself as an emphasised error ("!!! ... !!!")
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("!!!")));
             }
         }
 

@@ -9,9 +9,10 @@ namespace UEGUI
     /// Click event of a widget node. Every click action of a widget is a listener of clickEvent.
     /// A node with a Button is clicked through the button's onClick (so a non-interactable button
     /// does not fire); any other node through its own pointer click. A node whose graphic takes
-    /// no raycasts gets no clicks.
+    /// no raycasts gets no clicks. The node takes the press too, so a tap on it clicks it and not a
+    /// button it sits in (an item icon inside a list row's button).
     /// </summary>
-    public partial class UEClickHandler : MonoBehaviour, IPointerClickHandler
+    public partial class UEClickHandler : MonoBehaviour, IPointerClickHandler, IPointerDownHandler
     {
         public UnityEvent<BaseEventData> clickEvent = new UnityEvent<BaseEventData>();
 
@@ -33,6 +34,10 @@ namespace UEGUI
         private void OnButtonClick()
         {
             Fire(null);
+        }
+
+        public void OnPointerDown(PointerEventData eventData)
+        {
         }
 
         public void OnPointerClick(PointerEventData eventData)
