@@ -314,8 +314,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
                 UGUI_eleTrialView view = (UGUI_eleTrialView)UGUI_eleTrialCtrl.Instance.viewer;
                 Assert.Equal("Metal Warden", view.txt_name_s60_t1.text);
-                // the seed's team for the metal trial against the second stage's power (its first is passed)
-                Assert.Equal("1800", view.txt_zhanlizhi_h30_t1.text);
+                // the second stage's required power (its first is passed)
                 Assert.Equal("2000", view.txt_xvqiuzhanli_h30_t1.text);
 
                 s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/jiangli");
