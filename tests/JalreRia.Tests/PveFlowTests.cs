@@ -24,6 +24,16 @@ namespace JalreRia.Tests
             s.FightWithSkill();
         }
 
+        /// <summary>taps the main screen's hero-trial button once it shows, then the challenge hub's entry</summary>
+        static void OpenHeroTrialEntry(Session s, string entry)
+        {
+            string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
+            Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
+            s.Run(AfterTapBlock, "click " + trial);
+            Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
+            s.Run("click " + Hub + entry + "/rukou01");
+        }
+
         /// <summary>the texts shown under a node</summary>
         static List<string> Texts(UnityEngine.Component node)
         {
@@ -257,11 +267,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
-                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
-                s.Run(AfterTapBlock, "click " + trial);
-                Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
-                s.Run("click " + Hub + "1001/rukou01");
+                OpenHeroTrialEntry(s, "1001");
                 Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
                 UGUI_dailyChallengesView view = (UGUI_dailyChallengesView)UGUI_dailyChallengesCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => view.txt_tiaozhancishu_h30_t1.text == "2/3"));
@@ -286,9 +292,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
-                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
-                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "1002/rukou01");
+                OpenHeroTrialEntry(s, "1002");
                 Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
                 s.Run("frames 10", "click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomleft/shoutongjiangli/icon_baoxiang01_closed");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
@@ -304,10 +308,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
-                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
-                s.Run(AfterTapBlock, "click " + trial);
-                s.Run("click " + Hub + "408/rukou01");
+                OpenHeroTrialEntry(s, "408");
                 Assert.True(Session.Shows<UGUI_fiveEleTrialCtrl>());
                 // the element's tap waits for the trial info's answer
                 s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
@@ -438,9 +439,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
-                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
-                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "1001/rukou01");
+                OpenHeroTrialEntry(s, "1001");
                 Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
                 s.Run("frames 10", "click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomright/BTN_1st01");
                 FightWithSkill(s);
@@ -464,9 +463,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
-                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
-                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "408/rukou01");
+                OpenHeroTrialEntry(s, "408");
                 s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
                 Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
                 s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/bottomright/BTN_1st01");
@@ -514,9 +511,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string trial = Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_herotrial/button";
-                Assert.True(Session.Until(() => UnityPlayer.Player.Find(trial) != null && UnityPlayer.Player.Find(trial).activeInHierarchy));
-                s.Run(AfterTapBlock, "click " + trial, "click " + Hub + "408/rukou01");
+                OpenHeroTrialEntry(s, "408");
                 s.Run("frames 30", "click " + Canvas + "RUP_uguifiveEleTrial/safetyarea/center/wuxingrukou/jin/shilian");
                 Assert.True(Session.Shows<UGUI_eleTrialCtrl>());
                 s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/left/zuoyeqian01/ScrollView/Viewport/Content/eleCopyItem/item_button");
