@@ -20,7 +20,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_collectionCtrl>());
                 Assert.Equal(1, ModelLayer.Instance.collectionModel.GetCollectionBuddyInfo(10102).activation);
                 Assert.Null(ModelLayer.Instance.collectionModel.GetCollectionBuddyInfo(10103));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -44,7 +44,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Session.Shows<UGUI_collectionTiesUpCtrl>()));
                 Assert.True(Session.Shows<UGUI_collectionTiesCtrl>());
                 Assert.Equal(2, ModelLayer.Instance.collectionModel.GetCollectionTiesInfo(380).activation);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -72,7 +72,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_uguicollectionRelicawards/safetyarea/center/duanweijiangli/ScrollView/Viewport/Content/relic_awards_Item(Clone)/daojuicon");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal("x20", Player.Find("UILayer/Canvas/immediately/RUP_CommonItemDialog/safetyarea/center/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<UEGUI.UETMPText>().text);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
     }

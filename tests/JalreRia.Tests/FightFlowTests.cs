@@ -57,7 +57,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
                 Assert.True(UGUI_StageInfoCtrl.Instance.viewer.m_objUI.activeSelf);
                 Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUIBattleFightHeadCtrl>().viewer.IsShow);
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -91,7 +91,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_PVPRankSettlement/safetyarea/bottom/continueBtn", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -120,7 +120,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_uguitowervictory/safetyarea/center/tiaozhanchenggong/fanhui", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -145,7 +145,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3Result/safetyarea/center/jiesuan_di", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -166,7 +166,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_uguitowerdefeat/safetyarea/center/tiaozhanshibai/fanhui", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -191,7 +191,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -231,7 +231,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_PvmWinCtrl>());
                 s.Run("click UILayer/Canvas/immediately/RUP_uguipvmwin/safetyarea/right/PVEjiesuanBG", "frames 30");
                 Assert.Null(Game);
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -249,7 +249,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -272,7 +272,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
                 Assert.Null(Game);
                 Assert.Equal(GAME_SUBSTATE.CITY, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -305,7 +305,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 30");
                 Assert.Null(Game);
                 Assert.Equal(GAME_SUBSTATE.CITY, ((GameState)WorldManager.Instance().m_stateGameMain).CurSubState);
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -329,7 +329,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleEnd/safetyarea/topright/Back", "frames 30");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -352,7 +352,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_heroesWarResultCtrl>());
                 UIManager.Instance().GetLayer().Hide("UGUI_heroesWarResultCtrl");
                 Assert.True(Session.Until(() => Game == null));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -370,7 +370,7 @@ namespace JalreRia.Tests
                     Assert.True(cover.viewer.IsShow);
                     Assert.True(Session.Until(() => cover.viewer == null));
                 }
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -443,13 +443,6 @@ namespace JalreRia.Tests
                 game.Tick();
             Assert.Equal(LSGame.GameOverResult.YOURSIDE_LOSE, game.gameResult);
             Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
-        }
-
-        // The login's platform-settings request (no platform host here) logs its own error, apart from the fight.
-        static void AssertNoErrors(Session s)
-        {
-            var errors = s.errors.FindAll(e => !e.Contains("GetPlatformSetting"));
-            Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
 }

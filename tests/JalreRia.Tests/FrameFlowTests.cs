@@ -67,7 +67,7 @@ namespace JalreRia.Tests
                 // each section's "view" opens its detail with the same info
                 s.Run("click " + content + "/spellInfo/chakan");
                 Assert.True(Session.Shows<UGUI_playerInfo_Detail_modelAttrCtrl>());
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -85,7 +85,7 @@ namespace JalreRia.Tests
                 string tips = "UILayer/Canvas/immediately/RUP_CommonItemDetail/safetyarea/center/tips";
                 Assert.Equal("Wandering Monk", Text(tips + "/baseInfo/mingzi/title_h38_t1"));
                 Assert.Equal("600", Text(tips + "/Scroll View/Viewport/group/shuxing/shuxing.ScrollView/Viewport/Content/item0/gongjili01_left"));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -101,7 +101,7 @@ namespace JalreRia.Tests
                 Assert.True(Shows("UGUI_playerInfo_Detail_MatixAttrCtrl"));
                 s.Run("frames 5", "click UILayer/Canvas/immediately/RUP_playerInfoDetailMatrixAttr/safetyarea/topleft/back", "frames 5");
                 Assert.False(Ctrl("UGUI_playerInfo_Detail_MatixAttrCtrl").viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -122,7 +122,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_playerInfoSettingheadFrame/safetyarea/right/BTN_shiyong", "frames 10");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.m_MasterModel.GetMasterHeadFrameId() == 10021));
                 Assert.Equal("headframe_101", GameObject.Find(Session.Main + "/topleft/player_Info/jiaosexinxi/ugui_common_playerHead/icon_touxiangkuang01").GetComponent<UnityEngine.UI.Image>().sprite.name);
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
 
@@ -149,7 +149,7 @@ namespace JalreRia.Tests
                 // now after the worn one, it is put on (the worn title is kept by its item's id)
                 s.Run("frames 5", "click " + page + "/center/touxiang/daoju.ScrollView/Viewport/Content/item1/cmn_bg", "click " + page + "/right/BTN_shiyong");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.m_MasterModel.GetMasterDesignationId() == 10012));
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
 
@@ -174,7 +174,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_playerInfo_mainCtrl>());
                 s.Run("frames 10", "click UILayer/Canvas/immediately/RUP_playerInfomainPanel/safetyarea/right/duibi");
                 Assert.True(Session.Shows<UGUI_playerInfo_compareCtrl>());
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
 
@@ -196,7 +196,7 @@ namespace JalreRia.Tests
 
                 item.RemoveBuffData(buff);
                 Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_BuffTipCtrl>().viewer.IsShow);
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
 
@@ -208,7 +208,7 @@ namespace JalreRia.Tests
             {
                 Assert.True(Shows("UE_ugui_main_MoveTipCtrl"));
                 Assert.Equal("Welcome to the server stand-in.", Text("UILayer/Canvas/defer_2/RUP_UGUIGameNotice/safetyarea/center/zoumadeng/mask/zoumadeng_h28"));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -229,7 +229,7 @@ namespace JalreRia.Tests
                 s.Run("click " + dialog + "/random", "frames 10", "click " + dialog + "/queding");
                 Assert.True(Session.Until(() => ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName) == "Kestra"));
                 Assert.Equal("Kestra", Text(Session.Main + "/topleft/player_Info/name_s34"));
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
 
@@ -250,7 +250,7 @@ namespace JalreRia.Tests
                 s.Run("click " + center + "/lingqu");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.True(ModelLayer.Instance.mailData.GetMail(10001).bPrizeGeted);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -279,7 +279,7 @@ namespace JalreRia.Tests
                 Assert.True(ModelLayer.Instance.soundSettingModel.AllMute);
                 s.Run("click " + all + "guanbi_open", "frames 2");
                 Assert.False(ModelLayer.Instance.soundSettingModel.AllMute);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -302,7 +302,7 @@ namespace JalreRia.Tests
                 Assert.Equal("900", Text(tips + "/ScrollRect/Viewport/content/attr_base/subcontent/attrsubItem2/attr"));
                 s.Run("click " + tips + "/guanbi", "frames 3");
                 Assert.False(Ctrl("UICommonMiddleTipsCtrl").viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -322,7 +322,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Forging", Text(center + "/ScrollView/Viewport/Content/item(Clone)/Leibietitle_s38"));
                 s.Run("click " + center + "/guanbi", "frames 2");
                 Assert.False(Ctrl("UGUI_RegulationCtrl").viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -339,7 +339,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => world.GetMessages().Exists(m => m.chat_message == "Hello there!")));
                 Assert.Equal("Moonblade:Hello there!", Text(Chat + "/bottom/chatBar/shuru/QuickText"));
                 Assert.Equal("World", Text(Chat + "/bottom/chatBar/pindao/ChannelText"));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -365,7 +365,7 @@ namespace JalreRia.Tests
                 s.Run("frames 5", "click " + Awards, "frames 5");
                 UIBase view = Ctrl("UE_LevelUpCtrl").viewer;
                 Assert.True(view == null || !view.IsShow);
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
     }

@@ -17,12 +17,6 @@ namespace JalreRia.Tests
             return Player.Find(path).GetComponent<UEGUI.UETMPText>().text;
         }
 
-        // The login's platform-settings request (no platform host here) logs its own error.
-        static void AssertNoErrors(Session s)
-        {
-            Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
-        }
-
         // The bag button opens the bag on its items page with the seed's tonics (12) selected;
         // using them opens the quantity dialog at the whole stack, and its confirm shows the use
         // answer's reward (500 gold).
@@ -42,7 +36,7 @@ namespace JalreRia.Tests
                 s.Run("click " + BagDialog + "/set/queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal("x500", Text(Rewards + "/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
         const string Gift = "UILayer/Canvas/immediately/RUP_bagchooseGiftDialog/safetyarea/center";
@@ -65,7 +59,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Chosen:3/3", Text(Gift + "/shouming_h34_t5"));
                 s.Run("click " + Gift + "/BTN_queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -82,7 +76,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_Bag_dialogCtrl>());
                 s.Run("click " + BagDialog + "/Acquire/yinyue.ScrollView/Viewport/Content/item5/laiyuan_list/qianwang", "frames 30");
                 Assert.True(Session.Shows<UGUI_spell_mainCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -110,7 +104,7 @@ namespace JalreRia.Tests
                 s.Run("frames 3");
                 Assert.Equal("Attack +30", Text(attrs + "/dangqian/attack"));
                 Assert.Equal("Attack +40", Text(attrs + "/xiajieduan/nextattack"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -130,7 +124,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Attack Stone I", Text(gem + "/center/cao01/model_item_round/name_h30_t3"));
                 s.Run("click " + gem + "/center/cao02/model_item_round/di/cmn_daojukuang_round_kong", "click " + gem + "/right/shuxingxinxi/anniuxinxi/BTN_xiangqian");
                 Assert.True(Session.Until(() => Text(gem + "/center/cao02/model_item_round/name_h30_t3") == "Guard Stone I"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -155,7 +149,7 @@ namespace JalreRia.Tests
                 string star = "UILayer/Canvas/immediately/RUP_uguisupportStarUp/safetyarea/center";
                 Assert.Equal("0", Text(star + "/xing01/xingji_h48_t2"));
                 Assert.Equal("2", Text(star + "/xing02/up"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -176,7 +170,7 @@ namespace JalreRia.Tests
                     "click " + Opt + "/right/right_soul/juexingbtn");
                 Assert.True(Session.Until(() => Session.Shows<UGUI_starUpDoneCtrl>()));
                 Assert.Equal("30", Text("UILayer/Canvas/immediately/RUP_uguistarUpDone/safetyarea/center/shuxing/starUpDoneattr1/nzhi_h34_t3"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -196,7 +190,7 @@ namespace JalreRia.Tests
                 s.Run("click " + merge + "/hecheng");
                 UGUI_mergeCtrl ctrl = UGUI_mergeCtrl.Instance;
                 Assert.True(Session.Until(() => !ctrl.viewer.IsShow));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -221,7 +215,7 @@ namespace JalreRia.Tests
                 string done = "UILayer/Canvas/immediately/RUP_uguitraindone/safetyarea/center/juexing";
                 Assert.Equal("Novice", Text(done + "/jingjie01/mingzi01_h40"));
                 Assert.Equal("Adept", Text(done + "/jingjie02/mingzi02_h40"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -247,7 +241,7 @@ namespace JalreRia.Tests
                 s.Run("click " + pur + "/goumai");
                 Assert.True(Session.Until(() => Text(left) == "4/5"));
                 Assert.Equal("100", Text(pur + "/goumaijiage/consum"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -275,7 +269,7 @@ namespace JalreRia.Tests
                 UGUI_RoleLayEditCtrl edit = UGUI_RoleLayEditCtrl.Instance;
                 Assert.True(Session.Until(() => !edit.viewer.IsShow));
                 Assert.Equal(9220, ModelLayer.Instance.heroLayOut.GetMatrix(1).matrix_main.buddy_template_id);
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -300,7 +294,7 @@ namespace JalreRia.Tests
                 UGUI_demonSpirit_resourch_dialogCtrl ctrl = UIManager.Instance().GetLayer().GetUICtrl<UGUI_demonSpirit_resourch_dialogCtrl>();
                 Assert.True(Session.Until(() => !ctrl.viewer.IsShow));
                 Assert.Equal("35", Text(refine + "/fushuxing/fushuxing.ScrollView/Viewport/Content/item0/gongjili01_left"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -322,7 +316,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Lv.1", Text(compare + "/tips01/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
                 Assert.Equal("Lv.2", Text(compare + "/tips02/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
                 Assert.Equal("Ember Fox", Text(compare + "/tips02/tips_Panel/baseInfo/yaoling/name_h38_t1"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -337,7 +331,7 @@ namespace JalreRia.Tests
                 string items = "UILayer/Canvas/immediately/RUP_CommonitemShowDialog/safetyarea/center/ScrollView/Viewport/Content";
                 Assert.Equal("x500", Text(items + "/item0/daojukuang_big/shuliang_h30"));
                 Assert.Equal("x20", Text(items + "/item1/daojukuang_big/shuliang_h30"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -359,7 +353,7 @@ namespace JalreRia.Tests
                 Assert.Equal("1/5", Text(pre + "/yiwudui_h30_t2/yiwudui_nums"));
                 s.Run("click " + pre + "/zhuangbei");
                 Assert.True(Session.Until(() => Session.Shows<UGUI_supportStarCtrl>()));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -387,7 +381,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Resourch + "/BTN_zuanyan");
                 Assert.True(Session.Until(() => Session.Shows<UE_Common_ItemDialogCtrl>()));
                 Assert.Equal("x100", Text(Rewards + "/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
     
@@ -412,7 +406,7 @@ namespace JalreRia.Tests
                 Assert.Contains(">5</color>/5", Text(study + "/bottom/tishi_h28_t2"));
                 s.Run("click " + study + "/bottom/BTN_zuanyan");
                 Assert.True(Session.Until(() => Player.Find(study + "/center/wuxinglu/paiming_big_num2").GetComponent<UEGUI.UEText>().text == "2"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -433,7 +427,7 @@ namespace JalreRia.Tests
                 s.Run("click " + forge + "/right/normalright/qianghua/upGrade");
                 Assert.True(Session.Until(() => Text(forge + "/right/normalright/qianghua/qianghuadengji/updangqian/zhi_h50") == "6"));
                 Assert.Equal("Lv.6", Text(forge + "/left/shenbingcao_di/equipTabItem0/buwe_01/qianghuaxinxi/shuliang_h30"));
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
 
@@ -451,7 +445,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Iron Sword", Text(Bag + "/right/shuoming/title_h34"));
                 s.Run("click " + Bag + "/right/onlyOpen/open");
                 Assert.True(Session.Shows<UGUI_EquipForgeCtrl>());
-                AssertNoErrors(s);
+                s.AssertNoErrors();
             }
         }
     }

@@ -30,7 +30,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
                 SignedIn(true);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
@@ -54,7 +53,7 @@ namespace JalreRia.Tests
                 // the hub's way back leaves the guild's scene
                 s.Run("click " + Hub + "/topleft/back");
                 Assert.False(UGUI_guildMainCtrl.Instance.viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -85,7 +84,7 @@ namespace JalreRia.Tests
                 s.Run("type UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/name Riverside Tigers",
                     "click UILayer/Canvas/immediately/RUP_uguiguildRename/safetyarea/center/Chuangjian");
                 Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/xinxi/guild_name_s40_t1") == "Riverside Tigers"));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -112,7 +111,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Mei", ModelLayer.Instance.guildMyModel._DetailInfo._leaders[0].nick_name);
                 Assert.False(home.btn_guildHomeInv.gameObject.activeSelf);
                 Assert.False(home.btn_guildSetting.gameObject.activeSelf);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -142,7 +141,7 @@ namespace JalreRia.Tests
                 UGUI_guildHomeView home = (UGUI_guildHomeView)UGUI_guildHomeCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => Text(home, "safetyarea/center/guildHomeInfo/gonggao/gonggao_h30_t2") == "New notice"));
                 Assert.False(UGUI_guildNoticeCtrl.Instance.viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -162,7 +161,7 @@ namespace JalreRia.Tests
 
                 s.Run("frames 40", "click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -175,7 +174,6 @@ namespace JalreRia.Tests
             ((System.Collections.IDictionary)seed["responses"]).Remove("C2SGuildGuildInfoResponse");
             using (Session s = new Session(seed.ToJson()))
             {
-                s.errors.Clear();
                 SignedIn(false);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildLobbyCtrl>());
@@ -190,7 +188,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
                 Assert.True(GuildMyModelData.bHasGuild);
                 Assert.Equal(EnPositionType.GPT_Leader, ModelLayer.Instance.guildMyModel._SelfTitle);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -201,7 +199,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 SignedIn(true);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
@@ -219,7 +216,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_guildTreasureDistRuleCtrl>());
                 s.Run("click " + Rule + "/guize02/_gouxuan_big02", "click " + Rule + "/BTN_baocun");
                 Assert.True(Session.Until(() => !UGUI_guildTreasureDistRuleCtrl.Instance.viewer.IsShow));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -232,7 +229,6 @@ namespace JalreRia.Tests
             seed["responses"]["C2SGuildTreasureResponse"]["player_info"]["is_treasure_reward"] = false;
             using (Session s = new Session(seed.ToJson()))
             {
-                s.errors.Clear();
                 SignedIn(true);
                 s.Run("click " + GuildButton);
                 Assert.True(Session.Shows<UGUI_guildMainCtrl>());
@@ -245,7 +241,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.True(ModelLayer.Instance.guildMyModel._GuildTreasure.player_info.is_treasure_reward);
                 Assert.False(UGUI_guildTreasurePrayerCtrl.Instance.viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -292,10 +288,9 @@ namespace JalreRia.Tests
         }
 
         // the sign-in's answers are in (the systems opened, the guild or none, a member's red points) before a tap
-        // a member's way in: the guild button to the hub, the hub's home (the sign-in's own errors cleared)
+        // a member's way in: the guild button to the hub, the hub's home
         static void EnterHome(Session s)
         {
-            s.errors.Clear();
             SignedIn(true);
             s.Run("click " + GuildButton);
             Assert.True(Session.Shows<UGUI_guildMainCtrl>());

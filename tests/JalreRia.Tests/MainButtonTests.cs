@@ -24,7 +24,7 @@ namespace JalreRia.Tests
                 string dialog = "UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang";
                 Assert.Equal("Switch account?", UnityEngine.GameObject.Find(dialog + "/shuoming1_h34_t5").GetComponent<UEGUI.UETMPText>().text);
                 Assert.Equal("OK", UnityEngine.GameObject.Find(dialog + "/btn02/Text").GetComponent<UEGUI.UETMPText>().text);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 

@@ -26,7 +26,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Welcome", GameObject.Find(Notice + "/ScrollView/Viewport/Content/item(Clone)/title").GetComponent<UEGUI.UETMPText>().text);
                 s.Run("click " + Notice + "/btn_close");
                 Assert.False(notice.viewer.IsShow);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
     }

@@ -16,11 +16,10 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
                 Assert.True(Session.Until(() => GuildMyModelData.bHasGuild));
                 Messenger.Broadcast(DgMsgID.MSG_SHOW_GUILD_TECH);
                 Assert.True(Session.Until(() => Session.Shows<UGUI_guildTechCtrl>()));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
     }

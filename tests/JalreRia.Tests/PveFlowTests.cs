@@ -34,6 +34,14 @@ namespace JalreRia.Tests
             s.Run("click " + Hub + entry + "/rukou01");
         }
 
+        /// <summary>taps the adventure button and, once the chapters show, enters the chapter's stages</summary>
+        static void OpenFirstChapterStages(Session s)
+        {
+            s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
+            Assert.True(Session.Shows<UGUI_ChapterCtrl>());
+            s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+        }
+
         /// <summary>the texts shown under a node</summary>
         static List<string> Texts(UnityEngine.Component node)
         {
@@ -74,7 +82,7 @@ namespace JalreRia.Tests
                 // passed with all three stars (seed star 3), against the level's recommended power
                 Assert.True(info.img_xingji01.gameObject.activeSelf && info.img_xingji02.gameObject.activeSelf && info.img_xingji03.gameObject.activeSelf);
                 Assert.Equal("400", info.txt_shuzhi_h40.text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -93,7 +101,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => DataLayer.Instance.townerData.finishedStorey == 1));
                 s.Run("frames 3");
                 Assert.Equal("Floor 2", ((UGUI_towerView)UGUI_towerCtrl.Instance.viewer).txt_cenji_s55.text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -114,7 +122,7 @@ namespace JalreRia.Tests
                 UGUI_towerWordView words = (UGUI_towerWordView)UIManager.Instance().GetLayer().GetUICtrl<UGUI_towerWordCtrl>().viewer;
                 List<string> texts = Texts(words.cont_Content);
                 Assert.Equal(new[] { "Enemies move faster.", "Enemies take less damage." }, texts.FindAll(t => t.StartsWith("Enemies")).ToArray());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -125,9 +133,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
-                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
-                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                OpenFirstChapterStages(s);
                 string first = "click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
                 s.Run(first, "frames 5", first);
                 Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
@@ -140,7 +146,7 @@ namespace JalreRia.Tests
                     Assert.True(UnityPlayer.Player.Find(content + "condition/condition" + i + "/Background/Checkmark").activeSelf);
                     Assert.True(UnityPlayer.Player.Find(content + "xing/star/xing0" + i).activeSelf);
                 }
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -151,14 +157,12 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
-                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
-                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                OpenFirstChapterStages(s);
                 s.Run("click " + Canvas + "RUP_uguistagesdetail/safetyarea/center/jindutiao/baoxiang01/icon_baoxiang01_close");
                 GroupItemData group = null;
                 Assert.True(Session.Until(() => ModelLayer.Instance.pvmModel.GetGroupData(101, out group) && group.IsChestClaimed(NewCopyLevel.COPY_LEVEL_NOMAL, 1)));
                 Assert.Equal(3, group.GetStarNum(NewCopyLevel.COPY_LEVEL_NOMAL));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -178,7 +182,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Clear: pass the stage", info.txt_shuoming_h30_1.text);
                 Assert.True(info.img_xingji03.gameObject.activeSelf);
                 Assert.Equal("900", info.txt_shuzhi_h40.text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -198,7 +202,7 @@ namespace JalreRia.Tests
 
                 s.Run("click " + Canvas + "RUP_runningHeroMain/safetyarea/center/ditu_nandu_item/baoxiang/posNode02/baoxiang");
                 Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.CurRunningHeroInfo.copy_list[1].reward_received));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -214,7 +218,7 @@ namespace JalreRia.Tests
                 s.Run("frames 5", "click " + Canvas + "RUP_runningHeroMain/safetyarea/left/yingxiongku.ScrollView/Viewport/Content/item2/common_daojukuang3");
                 Assert.True(Session.Until(() => ModelLayer.Instance.runningHeroModel.CurBuddyInfo.Count == 3));
                 Assert.Equal(10103, ModelLayer.Instance.runningHeroModel.CurBuddyInfo[2].template_id);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -235,7 +239,7 @@ namespace JalreRia.Tests
                 // the map shows the difficulty again: the fight marker back at the first area
                 s.Run("frames 5");
                 Assert.True(UnityPlayer.Player.Find(Canvas + "RUP_runningHeroMain/safetyarea/center/ditu_nandu_item/baoxiang/posNode01/kaizhan").activeInHierarchy);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -256,7 +260,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_runningHero_AutoFightCtrl>());
                 UGUI_runningHero_AutoFightPanel fight = (UGUI_runningHero_AutoFightPanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_runningHero_AutoFightCtrl>().viewer;
                 Assert.True(Session.Until(() => fight.cont_zidongScrollView.itemCount == 3));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -281,7 +285,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_dailyChallengesPass/safetyarea/center/BTN_queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal(3, ModelLayer.Instance.challengeModuleData._treasureInfo.battle_times);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -297,7 +301,7 @@ namespace JalreRia.Tests
                 s.Run("frames 10", "click " + Canvas + "RUP_dailyChallenges/safetyarea/bottomleft/shoutongjiangli/icon_baoxiang01_closed");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.True(ModelLayer.Instance.challengeModuleData.GetFairyLandItem(40301).perfectRewards);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -322,7 +326,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_fiveEleRewardsCtrl>());
                 s.Run("click " + Canvas + "RUP_uguieleTrial/safetyarea/right/kezhi");
                 Assert.True(Session.Shows<UGUI_fiveEleCounterCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -333,9 +337,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/btn_adventure/button");
-                Assert.True(Session.Shows<UGUI_ChapterCtrl>());
-                s.Run("click " + Canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5");
+                OpenFirstChapterStages(s);
                 string first = "click " + Canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
                 s.Run(first, "frames 5", first);
                 Assert.True(Session.Shows<UGUI_StageInfoCtrl>());
@@ -347,7 +349,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => ModelLayer.Instance.pvmModel.GetSLevelInfo(10101, NewCopyLevel.Story).Value.times == 2));
                 s.Run("frames 30");
                 Assert.Contains("Sweep 1", Texts(UIManager.Instance().GetLayer().GetUICtrl<UGUI_QuickPass_mainCtrl>().viewer.m_uiTrans));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -390,7 +392,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
                 Assert.True(Session.Shows<UGUI_WesternJourneyRoomCtrl>());
                 Assert.Equal(45001, ModelLayer.Instance.lobbyRoomModel.GetMySelfRoom().lRoomId);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -416,7 +418,7 @@ namespace JalreRia.Tests
 
                 s.Run("click " + Canvas + "RUP_uguiwesternJourneyroom/safetyarea/topleft/back");
                 Assert.True(Session.Until(() => !UGUI_WesternJourneyRoomCtrl.Instance.viewer.IsShow));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
 
                 // the room's fight button starts the room's fight; won, the victory shows the
                 // settle answer's prizes
@@ -428,7 +430,7 @@ namespace JalreRia.Tests
                 Assert.Equal(new[] { "100", "10" }, Texts(UIManager.Instance().GetLayer().GetUICtrl<UGUI_WesternJourneyVictoryCtrl>().viewer.m_uiTrans).ToArray());
                 s.Run("click " + Canvas + "RUP_uguiwesternjounryvictory/safetyarea/center/shengli/jiesuandi", "frames 30");
                 Assert.Null(WorldManager.Instance().CurLSGame);
-                Assert.True(s.errors.Count == 0, string.Join(" || ", s.errors));
+                s.AssertNoErrors();
             }
         }
 
@@ -452,7 +454,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_uguidailyBattleResult/safetyarea/cmn_black9_mask", "frames 30");
                 Assert.Null(WorldManager.Instance().CurLSGame);
                 Assert.True(Session.Shows<UGUI_dailyChallengesCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -474,7 +476,7 @@ namespace JalreRia.Tests
                 Assert.Contains("Damage 75%", Texts(result.m_uiTrans));
                 s.Run("click " + Canvas + "RUP_uguieleTrialResult/safetyarea/cmn_black9_mask", "frames 30");
                 Assert.Null(WorldManager.Instance().CurLSGame);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -499,7 +501,7 @@ namespace JalreRia.Tests
 
                 s.Run("click " + Canvas + "RUP_runningHeroSettlement/safetyarea/right/PVEjiesuanBG", "frames 30");
                 Assert.Null(WorldManager.Instance().CurLSGame);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -523,7 +525,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_dailyChallengesPass/safetyarea/center/BTN_queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal(3, ModelLayer.Instance.fiveTrialModel.challengeTimes);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
     }

@@ -34,7 +34,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear(); // the sign-in's own (platform settings) are the frame's
                 s.Run("click " + PvpButton);
                 Assert.True(Session.Shows<UGUI_ugui_pvpRankEnterCtrl>());
                 Assert.True(Session.Shows<UGUI_InvitationPopCtrl>());
@@ -55,7 +54,7 @@ namespace JalreRia.Tests
                 UGUIBase ranking = (UGUIBase)UGUI_RankingOverviewCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => Texts(ranking).Contains("Ironfist")));
                 Assert.Contains("Swiftwind", Texts(ranking));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -84,7 +83,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 UIManager.Instance().GetLayer().Show("UIGameSpectatorCtrl", null, true);
                 Assert.True(Session.Shows<UIGameSpectatorCtrl>());
                 UGUIBase view = (UGUIBase)UIGameSpectatorCtrl.Instance.viewer;
@@ -92,7 +90,7 @@ namespace JalreRia.Tests
                 Assert.Contains("Ironfist's duel", Texts(view));
                 Assert.Contains("120", Texts(view));
                 Assert.DoesNotContain("Swiftwind's party", Texts(view));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -106,7 +104,6 @@ namespace JalreRia.Tests
             string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
             using (Session s = new Session(seed.Replace("\"sport_pk_type\": 0", "\"sport_pk_type\": 1")))
             {
-                s.errors.Clear();
                 s.Run("click " + PvpButton);
                 s.Run("click " + Hub + "/item2/btn");
                 Assert.True(Session.Shows<UGUI_Sport_mainCtrl>());
@@ -128,7 +125,7 @@ namespace JalreRia.Tests
                 // its back leaves the room: the leave's answer closes it
                 s.Run("click UILayer/Canvas/immediately/RUP_SportReady/safetyarea/topleft/back");
                 Assert.True(Session.Until(() => !room.IsShow));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -142,7 +139,6 @@ namespace JalreRia.Tests
             const string S = "UILayer/Canvas/immediately/";
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
                 Assert.True(Session.Shows<UGUI_heroesWarMapCtrl>());
                 s.Run("click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01");
@@ -163,7 +159,7 @@ namespace JalreRia.Tests
                 s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/center/duishouScrollView/Viewport/Content/0/btn_button");
                 Assert.True(Session.Shows<UGUI_heroesWarTeamMergeCtrl>());
                 Assert.Contains("Swift Archer", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_heroesWarTeamMergeCtrl>().viewer));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -174,7 +170,6 @@ namespace JalreRia.Tests
             const string S = "UILayer/Canvas/immediately/";
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
                 s.Run("frames 20");
                 s.Run("click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01", "frames 20");
@@ -182,7 +177,7 @@ namespace JalreRia.Tests
                 s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomright/cishu/zengjia", "frames 20");
                 s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
                 Assert.True(Session.Until(() => Texts((UGUIBase)UGUI_heroesWarMapCtrl.Instance.viewer).Contains("5/5")));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -192,7 +187,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 Assert.True(Session.Shows<UGUI_ChallengeCtrl>());
                 s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01");
@@ -203,7 +197,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/right/tuijianzhenrong/tuijianxiangqing");
                 Assert.True(Session.Shows<UGUI_BossWar_TeamSettingCtrl>());
                 Assert.Contains("Ironfist", Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_BossWar_TeamSettingCtrl>().viewer));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -215,7 +209,6 @@ namespace JalreRia.Tests
             const string R = "UILayer/Canvas/immediately/RUP_uguirankingOverview/safetyarea/";
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomleft/paiming", "frames 10");
@@ -228,7 +221,7 @@ namespace JalreRia.Tests
                 Assert.Contains("96000", texts);
                 s.Run("click " + R + "left/zuoqieye/duanwei/duanwei", "frames 10");
                 Assert.Equal("Gold 2 stars", row.Find("score_h34").GetComponent<UEGUI.UETMPText>().text);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -239,7 +232,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30");
                 s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/center/ChallengeScrollView/Viewport/Content/item0/tiaozhan");
                 Assert.True(Session.Shows<UGUI_Fight3v3LoadingCtrl>());
@@ -247,7 +239,7 @@ namespace JalreRia.Tests
                 Assert.Contains("Cloud Dancer", texts);
                 Assert.Contains("600", texts);
                 Assert.Contains("Ironfist", texts);
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -257,7 +249,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01");
                 Assert.True(Session.Shows<UGUI_BossWarMainCtrl>());
@@ -266,7 +257,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/topleft/tiaozhancishu/jiacishu", "frames 5");
                 s.Run("click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
                 Assert.True(Session.Until(() => Texts(boss).Contains("3/3")));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -277,7 +268,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 s.Run("click UILayer/Canvas/immediately/RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/550/rukou01", "frames 10");
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarMain/safetyarea/bottomright/Fight");
@@ -288,7 +278,7 @@ namespace JalreRia.Tests
                 Assert.Contains("5000", texts);
                 s.Run("click UILayer/Canvas/immediately/RUP_BossWarSettlement/safetyarea/right/PVEjiesuanBG", "frames 3");
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -299,7 +289,6 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("click " + PvpButton, "click " + Hub + "/item2/btn", "frames 10");
                 // the sports main takes a match press once a second of the server's clock has passed
                 // since the last (its own guard), and the seed's clock starts at the sign-in
@@ -313,7 +302,7 @@ namespace JalreRia.Tests
                 Assert.Contains("4", texts);
                 s.Run("click UILayer/Canvas/immediately/RUP_Sportsettlement/safetyarea/cmn_black9_mask", "frames 3");
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 
@@ -325,7 +314,6 @@ namespace JalreRia.Tests
             const string S = "UILayer/Canvas/immediately/";
             using (Session s = new Session())
             {
-                s.errors.Clear();
                 s.Run("frames 35", "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
                 s.Run("click " + S + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/1006/rukou01", "frames 30");
                 string copy = "click " + S + "RUP_uguiwesternJourneyadventrues/safetyarea/center/ScrollView/Viewport/Content/0/guanqia/jiandanguanqia/guanqia01";
@@ -337,7 +325,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => Texts(match).Contains("2")));
                 s.Run("click " + S + "RUP_uguimatch/safetyarea/center/cont_countDown/cancel");
                 Assert.True(Session.Until(() => !match.IsShow));
-                Assert.Empty(s.errors);
+                s.AssertNoErrors();
             }
         }
 

@@ -6,6 +6,7 @@ using GameServer;
 using net;
 using UnityEngine;
 using UnityPlayer;
+using Xunit;
 
 namespace JalreRia.Tests
 {
@@ -58,6 +59,12 @@ namespace JalreRia.Tests
         void OnLog(string condition, string stack, LogType type)
         {
             if (type == LogType.Error || type == LogType.Exception || type == LogType.Assert) errors.Add(type + ": " + condition);
+        }
+
+        /// <summary>Asserts that nothing logged an error or exception since the start, listing what did.</summary>
+        public void AssertNoErrors()
+        {
+            Assert.True(errors.Count == 0, string.Join(" || ", errors));
         }
 
         /// <summary>Player commands, one a string ("click PATH", "type PATH TEXT", "frames N").</summary>

@@ -34,7 +34,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_goldStore_dialogCtrl>());
                 s.Run("click " + Ui + "RUP_goldStoredialog/safetyarea/center/queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -54,7 +54,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
                 s.Run("click " + Ui + "RUP_CommonGMPayDialog/safetyarea/center/renwujiangli/btn01", "frames 30");
                 Assert.Equal(diamonds, ModelLayer.Instance.bagModelData.getItemCount(2));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -102,7 +102,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Ui + "RUP_uguiactivityshow/viewNode/RUP_openServerFund/safetyarea/center/anniu/fufei_1st01");
                 Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
                 Assert.Equal(diamonds, ModelLayer.Instance.bagModelData.getItemCount(2));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -128,7 +128,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Until(() => luck.txt_leijishuliang.text == "3"));
                 s.Run("click " + Ui + "RUP_uguiActivityMain/viewNode/RUP_uguiActivityTempLuckTreasure/safetyarea/center/Info/chou1/BTN_chou1");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -147,7 +147,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_Recruit_wiseListCtrl>());
                 s.Run("click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/LimitTime/banner", "click " + Recruit + "right/group/node_jiangli/jiangli");
                 Assert.True(Session.Shows<UGUI_Recruit_taskCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -167,7 +167,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
                 s.Run("click " + Tips + "guanbi");
                 Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_giftStore_buyTipsDialogCtrl>().viewer.IsShow);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -191,7 +191,7 @@ namespace JalreRia.Tests
                 for (int i = 0; i < cells.childCount; i++) if (cells.GetChild(i).gameObject.activeSelf) shown++;
                 Assert.Equal(2, shown);
                 Assert.Equal(40, ModelLayer.Instance.growthGuideModel.Day_ActivationPoint);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -213,7 +213,7 @@ namespace JalreRia.Tests
                 Assert.Equal(9601, ((UGUI_GeneralPreviewPanel)preview.viewer).m_curBuddyId);
                 Assert.Equal(1, ModelLayer.Instance.sevenDaysLoginModel.mRewardTimes);
                 // the icon's tap traces itself as an emphasised error ("!!! ... !!!")
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting") && !e.Contains("!!!")));
+                Assert.Empty(s.errors.FindAll(e => !e.Contains("!!!")));
             }
         }
 
@@ -238,7 +238,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_battlePass_buyBPCtrl>());
                 s.Run("frames 5", "click " + Ui + "RUP_battlePassbuyBP/safetyarea/center/haohua/diancang_btn/diancang_jiage_2nd01");
                 Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -259,7 +259,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Dialog + "queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_battlePass_storeDialogCtrl>().viewer.IsShow);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -278,7 +278,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.True(Session.Until(() => GameObject.Find(Cards + "item1/bath/BTN_yilingqu") != null));
                 Assert.Equal(0, ModelLayer.Instance.vipData.GetMonthCardInfo(MonthCardType.common).daily_reward_count);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -305,7 +305,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_Common_GMPay_DialogCtrl>());
                 s.Run("click " + Ui + "RUP_CommonGMPayDialog/safetyarea/center/renwujiangli/btn01", "frames 30");
                 Assert.Equal(diamonds, ModelLayer.Instance.bagModelData.getItemCount(2));
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -326,7 +326,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Wandering Monk", GameObject.Find(Card).GetComponent<TMPro.TextMeshProUGUI>().text);
                 s.Run("frames 200", "click " + Ui + "RUP_Recruitreward/safetyarea/zhuangbei_beijing01");
                 Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_Recruit_rewardCtrl>().viewer.IsShow);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -343,7 +343,7 @@ namespace JalreRia.Tests
                 s.Run("frames 5", "click " + Wish + "choose/YXchi.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon", "click " + Wish + "BTN_queren", "frames 20");
                 Assert.Equal(9220, ModelLayer.Instance.drawCardModel.getCardDrawInfoByType((RecruitCenterType)3).wish_list[0].wish_id);
                 Assert.Equal("card_9220", GameObject.Find(Wish + "xinyuancao.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon").GetComponent<Image>().sprite.name);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -370,7 +370,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal("Claimed", GameObject.Find(Tier + "/Text").GetComponent<TMPro.TextMeshProUGUI>().text);
                 Assert.Contains(703, ModelLayer.Instance.growthGuideModel.GetWeekBox());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -389,7 +389,7 @@ namespace JalreRia.Tests
                 s.Run("click " + Tips + "btn02", "frames 30");
                 Assert.Equal(3, ModelLayer.Instance.battlePassData.GetBattlePassInfo(701).level);
                 Assert.Equal("Pass level bought. Done.", GameObject.Find(Tips + "shuoming1_h34_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -408,7 +408,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal("x3", GameObject.Find(Ui + "RUP_CommonItemDialog/safetyarea/center/ScrollView/Viewport/Content/item0/daojukuang_big/shuliang_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
                 Assert.Equal("3/5", GameObject.Find(Ui + "ugui_giftStoremain/safetyarea/center/leirong.ScrollView/Viewport/Content/item0/tongyong/keduihuan/shuliang_h24_t1").GetComponent<TMPro.TextMeshProUGUI>().text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -424,7 +424,7 @@ namespace JalreRia.Tests
                 const string Store = Ui + "RUP_uguiActivityMain/viewNode/RUP_AcitityTempgoldStore/safetyarea/center/";
                 Assert.True(Session.Until(() => GameObject.Find(Store + "gongneng_name/title_s60_t3").GetComponent<TMPro.TextMeshProUGUI>().text == "Festival shop"));
                 Assert.Equal("Diamond", GameObject.Find(Store + "shangpin.ScrollView/Viewport/Content/item1/shangpin_neirong/daojuming_h30").GetComponent<TMPro.TextMeshProUGUI>().text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -445,7 +445,7 @@ namespace JalreRia.Tests
                 Assert.Equal("Claimed", status.text);
                 s.Run("click " + Daily + "left/zuoqieye/chengjiu/chengjiu", "frames 10");
                 Assert.Equal("Duelist", GameObject.Find(Daily + "center/sr1/Viewport/Content/0/list/title_h38").GetComponent<TMPro.TextMeshProUGUI>().text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -464,7 +464,7 @@ namespace JalreRia.Tests
                 Assert.Equal("0/3", GameObject.Find(Task + "shuliang_h34_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
                 s.Run("click " + Task + "paixu/chakanNode/shuaxin", "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02", "frames 30");
                 Assert.Equal("Stage runner", GameObject.Find(Task + "paixu/title_h38_t5").GetComponent<TMPro.TextMeshProUGUI>().text);
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
@@ -479,7 +479,7 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUI_AcitityTemp_DailyTaskRewardCtrl>());
                 s.Run("frames 10", "click " + Ui + "RUP_uguiActivityMain/viewNode/RUP_uguiActivityTempDailyTaskReward/safetyarea/center/renwu.ScrollView/Viewport/Content/item1/qianwang_2nd01");
                 Assert.True(Session.Shows<UGUI_ugui_pvpRankEnterCtrl>());
-                Assert.Empty(s.errors.FindAll(e => !e.Contains("GetPlatformSetting")));
+                s.AssertNoErrors();
             }
         }
 
