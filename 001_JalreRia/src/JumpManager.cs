@@ -1364,7 +1364,7 @@ namespace JalreRia
                     {
                         mode = (int)jumpParams[0];
                     }
-                    Messenger.Broadcast<int>(DgMsgID.DgMsgID_OnOpenPrivilegeSearch, mode);
+                    Messenger.Broadcast<string, object>(DgMsgID.DgMsgID_Open_Panel_Param, "UGUI_Recruit_mainCtrl", mode);
                 }
                 break;
                 case eJumpType.eJump_Bag://背包界面

@@ -448,5 +448,29 @@ namespace JalreRia.Tests
                 s.AssertNoErrors();
             }
         }
+
+        // The hero card's source (the item table's recruit jump, mode 1) opens the recruit main on
+        // the normal recruit, its free draw counting down from the seed's recruit info; both draws
+        // pass their checks (bag room, the seed's 20 scrolls) and the back goes to the bag.
+        [Fact]
+        public void HeroCardSourceOpensTheRecruitMain()
+        {
+            using (Session s = new Session())
+            {
+                string recruit = "UILayer/Canvas/immediately/RUP_Recruitmain/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_bag/button",
+                    "click " + Bag + "/left/zuoqieye/yingxiong/yingxiongi", "click " + Bag + "/right/shuoming/laiyuan");
+                Assert.Equal("Recruit", Text(BagDialog + "/Acquire/yinyue.ScrollView/Viewport/Content/item0/laiyuan_list/shuoming.h30"));
+                s.Run("click " + BagDialog + "/Acquire/yinyue.ScrollView/Viewport/Content/item0/laiyuan_list/qianwang", "frames 5");
+                Assert.True(Session.Shows<UGUI_Recruit_mainCtrl>());
+                Assert.EndsWith(" Free", Text(recruit + "/bottom/cailiao_h30"));
+                s.Run("click " + recruit + "/bottom/chou1", "click " + recruit + "/bottom/chou10", "frames 10");
+                UnityEngine.GameObject tip = Player.Find("UILayer/Canvas/next/RUP_uguiprompttips");
+                Assert.True(tip == null || !tip.activeInHierarchy);
+                s.Run("click " + recruit + "/topleft/back");
+                Assert.True(Session.Shows<UGUI_Bag_MainCtrl>());
+                s.AssertNoErrors();
+            }
+        }
     }
 }

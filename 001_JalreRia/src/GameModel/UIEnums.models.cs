@@ -64,13 +64,13 @@ namespace GameModel
         ERT_GUILD_COPY = guild_copy_max_record,
     }
 
-    /// <summary>Recruit pools of the recruit screen.</summary>
+    /// <summary>Recruit pools of the recruit screen (from 1: its panel indexes its four banners by the type less one).</summary>
     public enum RecruitType
     {
-        NormalTimes = 0,
-        HighTimes = 1,
-        FriendTimes = 2,
-        TimeLimitTimes = 3,
+        NormalTimes = 1,
+        HighTimes = 2,
+        FriendTimes = 3,
+        TimeLimitTimes = 4,
     }
 
     /// <summary>How many draws one recruit request makes.</summary>
