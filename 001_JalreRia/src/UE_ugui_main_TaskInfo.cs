@@ -595,7 +595,7 @@ namespace JalreRia
                         paramData.nNpcId = npcId;
                         paramData.nMenuId = 0;
                         paramData.nDialogID = taskStruc.m_nFinishDialog;
-                        Global.Messenger.Broadcast<GameData.PlotDialogParam>(DgMsgID.OPEN_PLOT_DIALOG, paramData);
+                        Global.Messenger.Broadcast<GameData.PlotDialogParam>(DgMsgID.UI_PLOT_DIALOG_OPEN, paramData);
                     }
                 }
             }

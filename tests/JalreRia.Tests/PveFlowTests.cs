@@ -17,6 +17,11 @@ namespace JalreRia.Tests
         // the main screen takes one tap a second: a tap of the session before may still hold it
         const string AfterTapBlock = "frames 35";
 
+        static string Text(string path)
+        {
+            return UnityPlayer.Player.Find(path).GetComponent<TMPro.TextMeshProUGUI>().text;
+        }
+
         /// <summary>taps the first skill as it comes ready, until the fight started from a screen is over</summary>
         static void FightWithSkill(Session s)
         {
@@ -525,6 +530,34 @@ namespace JalreRia.Tests
                 s.Run("click " + Canvas + "RUP_dailyChallengesPass/safetyarea/center/BTN_queren");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
                 Assert.Equal(3, ModelLayer.Instance.fiveTrialModel.challengeTimes);
+                s.AssertNoErrors();
+            }
+        }
+
+        // A talk task (1004: NPC 1 of the city, finish dialog 1001) done at its NPC opens the plot
+        // dialog: the elder's line, the player's answer, the choices; "again" goes back to the
+        // elder, "yes" closes it. The city's NPCs and the walk to them are the engine's 3D scene,
+        // which the project doesn't hold: the test puts the elder there and arrives.
+        [Fact]
+        public void TalkTaskOpensThePlotDialogWithItsNpc()
+        {
+            using (Session s = new Session())
+            {
+                string dialog = "UILayer/Canvas/delay/RUP_PlotDialog/", next = "click " + dialog + "bg_fullscreen";
+                CityEntity elder = WorldManager.Instance().m_CityGame.city.entityManager.Add(new CityEntity(CityEntityKind.Npc, 1, 1));
+                elder.AddComponent<CityRayCastComp>();
+                new UE_ugui_main_TaskInfo().completedPath(1004);
+                Assert.True(Session.Shows<UIPlotDialogCtrl>());
+                // a tap shows the whole line being typed, the next goes on
+                s.Run("frames 5", next);
+                Assert.Equal("Elder Maren", Text(dialog + "down/bg_left_name/txt_left_name"));
+                Assert.Equal("You cleared the gate. The road south is open to you now.", Text(dialog + "down/bg_dialogue_content/left_txt_content"));
+                s.Run(next, next, next, next);
+                Assert.Equal("Tell me again", UnityPlayer.Player.Find(dialog + "cont_select_area/btn_select(Clone)").GetComponent<UEGUI.UEButton>().title.text);
+                s.Run("click " + dialog + "cont_select_area/btn_select(Clone)", next);
+                Assert.Equal("You cleared the gate. The road south is open to you now.", Text(dialog + "down/bg_dialogue_content/left_txt_content"));
+                s.Run(next, next, next, "click " + dialog + "cont_select_area/btn_select", "frames 5");
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UIPlotDialogCtrl>().viewer.IsShow);
                 s.AssertNoErrors();
             }
         }

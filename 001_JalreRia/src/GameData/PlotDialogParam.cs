@@ -1,7 +1,7 @@
 namespace GameData
 {
     /// <summary>
-    /// What opens a plot dialog (OPEN_PLOT_DIALOG): the NPC spoken to, the menu entry chosen, the
+    /// What opens a plot dialog (UI_PLOT_DIALOG_OPEN): the NPC spoken to, the menu entry chosen, the
     /// dialog to play, and what to call when it ends or is broken off.
     /// </summary>
     public partial class PlotDialogParam
