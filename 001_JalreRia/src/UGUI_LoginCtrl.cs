@@ -75,6 +75,7 @@ namespace JalreRia
             Global.Messenger.AddListener(DgMsgID.APP_ConnectSoci_Suc, new Callback(OnConnectSocialSuc));
             Global.Messenger.AddListener(DgMsgID.APP_SELECTBUDDY, OnSelectBuddy);
             Global.Messenger.AddListener(DgMsgID.APP_RESETSENDMES, OnResetSendMes);
+            Global.Messenger.AddListener(DgMsgID.MsgLoadingScene, OnSelectRoleOver);
             Global.Messenger.AddListener<Action>(DgMsgID.APP_AddToWantShow, AddToLaterShowEvent);
             Global.Messenger.AddListener<SDKAntiData>(DgMsgID.APP_QUERY_AntiAddicted, OnAntiAddictionQuery);
 
@@ -87,6 +88,7 @@ namespace JalreRia
             Global.Messenger.RemoveListener(DgMsgID.APP_ConnectSoci_Suc, OnConnectSocialSuc);
             Global.Messenger.RemoveListener(DgMsgID.APP_SELECTBUDDY, OnSelectBuddy);
             Global.Messenger.RemoveListener(DgMsgID.APP_RESETSENDMES, OnResetSendMes);
+            Global.Messenger.RemoveListener(DgMsgID.MsgLoadingScene, OnSelectRoleOver);
             Global.Messenger.RemoveListener<Action>(DgMsgID.APP_AddToWantShow, AddToLaterShowEvent);
             Global.Messenger.RemoveListener<SDKAntiData>(DgMsgID.APP_QUERY_AntiAddicted, OnAntiAddictionQuery);
         }
@@ -1615,6 +1617,13 @@ namespace JalreRia
         private void GotoSelectRole()
         {
             WorldManager.Instance().ProMsgToState<object[]>(87, null);
+        }
+
+        //选完角色: 登录继续, 进入大厅
+        private void OnSelectRoleOver()
+        {
+            isOk = true;
+            isCheck = true;
         }
         #endregion
 

@@ -9,6 +9,7 @@ namespace GameServer
     public static class Program
     {
         // Usage: GameServer [--port N] [--http-port N] [--seed FILE]
+        // --seed stubs/GameServer/newplayer.json: a new player, whose profile has no role yet (it overlays seed.json)
         // Defaults come from the client's settings (Data/net/net.json) and seed.json beside the program.
         public static int Main(string[] args)
         {

@@ -16,7 +16,8 @@ namespace GameServer
     /// "notices" maps a path of the notice board (/notice/...) to the XML text served there;
     /// "pushes" lists the messages the server sends on
     /// its own, each {"after": response type, "type": message type, "fields": {...}}: sent right
-    /// after the answer of that response type.
+    /// after the answer of that response type. "base" names a seed (a path beside this one) that
+    /// this one overlays: its entries stand where this one doesn't name them.
     /// </summary>
     public class Seed
     {
@@ -29,23 +30,31 @@ namespace GameServer
 
         public static Seed Load(string path)
         {
-            return Parse(File.ReadAllText(path));
+            JsonData root = JsonMapper.ToObject(File.ReadAllText(path));
+            Seed s = root.ContainsKey("base") ? Load(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), (string)root["base"])) : new Seed();
+            s.Add(root);
+            return s;
         }
 
         public static Seed Parse(string json)
         {
             Seed s = new Seed();
-            JsonData root = JsonMapper.ToObject(json);
-            if (root.ContainsKey("responses"))
-                foreach (string k in root["responses"].Keys) s.m_responses[k] = root["responses"][k];
-            if (root.ContainsKey("errors"))
-                foreach (string k in root["errors"].Keys) s.m_errors[k] = root["errors"][k];
-            s.serverList = root.ContainsKey("serverList") ? root["serverList"] : null;
-            s.platform = root.ContainsKey("platform") ? root["platform"] : null;
-            s.notices = root.ContainsKey("notices") ? root["notices"] : null;
-            if (root.ContainsKey("pushes"))
-                for (int i = 0; i < root["pushes"].Count; i++) s.m_pushes.Add(root["pushes"][i]);
+            s.Add(JsonMapper.ToObject(json));
             return s;
+        }
+
+        // the entries of a seed file, over those already there
+        void Add(JsonData root)
+        {
+            if (root.ContainsKey("responses"))
+                foreach (string k in root["responses"].Keys) m_responses[k] = root["responses"][k];
+            if (root.ContainsKey("errors"))
+                foreach (string k in root["errors"].Keys) m_errors[k] = root["errors"][k];
+            if (root.ContainsKey("serverList")) serverList = root["serverList"];
+            if (root.ContainsKey("platform")) platform = root["platform"];
+            if (root.ContainsKey("notices")) notices = root["notices"];
+            if (root.ContainsKey("pushes"))
+                for (int i = 0; i < root["pushes"].Count; i++) m_pushes.Add(root["pushes"][i]);
         }
 
         static JsonData Find(Dictionary<string, JsonData> map, Type type)

@@ -368,5 +368,33 @@ namespace JalreRia.Tests
                 s.AssertNoErrors();
             }
         }
+
+        // A new player's first sign-in (newplayer.json's profile, which has no role): the intro's
+        // skip and the role choice; the skip enters with the choice's role, the main screen shows
+        // with the naming over it, whose random name becomes the role's name on the main screen.
+        [Fact]
+        public void NewPlayerChoosesTheRoleAndNamesIt()
+        {
+            string dir = System.AppContext.BaseDirectory;
+            LitJson.JsonData seed = LitJson.JsonMapper.ToObject(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "seed.json")));
+            seed["responses"]["C2SPlayerProfileResponse"] = LitJson.JsonMapper.ToObject(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "newplayer.json")))["responses"]["C2SPlayerProfileResponse"];
+            using (Session s = new Session(seed.ToJson(), false))
+            {
+                const string Rename = "UILayer/Canvas/front/RUP_PlotRename/safetyarea/center";
+                Assert.True(Session.Shows<UIPlotEnterCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_PlotSkip/safetyarea/topright/tiaoguo");
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                Assert.True(Session.Shows<UIPlotRenameCtrl>());
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UIPlotEnterCtrl>().viewer.IsShow);
+                Assert.Equal(1, ModelLayer.Instance.playerModel.GetPlayerAttrInt(PlayerAttrID.PlayerAttrId_CreateRole));
+
+                s.Run("click " + Rename + "/suiji", "frames 10", "click " + Rename + "/Chuangjian");
+                Assert.True(Session.Until(() => Text(Session.Main + "/topleft/player_Info/name_s34") == "Kestra"));
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UIPlotRenameCtrl>().viewer.IsShow);
+                // the login's ad tracking of the new role writes its trace at error level
+                Assert.True(s.errors.Remove("Error: 广告追踪创角"));
+                s.AssertNoErrors();
+            }
+        }
     }
 }

@@ -32,8 +32,11 @@ namespace JalreRia.Tests
             SDK.SdkChannel.Logout();
         }
 
-        /// <summary>Starts and signs in; seedJson null takes stubs/GameServer/seed.json.</summary>
-        public Session(string seedJson = null)
+        /// <summary>
+        /// Starts and signs in; seedJson null takes stubs/GameServer/seed.json. toMain false doesn't
+        /// wait for the main screen (a new player's sign-in goes to the role choice first).
+        /// </summary>
+        public Session(string seedJson = null, bool toMain = true)
         {
             FrameLoop.Reset();
             GameModel.ModelLayer.Clear();
@@ -52,7 +55,7 @@ namespace JalreRia.Tests
                 throw new InvalidOperationException("no server list: " + string.Join(" | ", errors));
             Run("type " + Login + "/account local_player", "click " + Login + "/btn_enter");
             UE_ugui_mainCtrl main = UIManager.Instance().GetLayer().GetUICtrl<UE_ugui_mainCtrl>();
-            if (!Until(() => main.viewer != null && main.viewer.IsShow))
+            if (toMain && !Until(() => main.viewer != null && main.viewer.IsShow))
                 throw new InvalidOperationException("the login did not reach the main screen: " + string.Join(" | ", errors));
         }
 

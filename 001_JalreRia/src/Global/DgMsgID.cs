@@ -572,7 +572,6 @@ namespace Global
         MsgID_UI_Show,
         MsgLoadingScene,
         MsgPause,
-        MsgPlayerNameChanged,
         MsgPlayerProfileUpdate,
         MsgPvpAutoShowEnterGame,
         MsgSetPlayExitType,
@@ -1110,5 +1109,7 @@ namespace Global
         MSG_SHOWRECRUITREWARD = RecruitAddReward,
         /// <summary>a mall buy's counts taken: the gift store controller listens to it as VIPChange and redraws its goods</summary>
         MSG_VIP_REFRESH_MALL_PRODUCT_BUY_INFO = VIPChange,
+        /// <summary>the plot's naming done: the main screen's head listens to it as UGUI_MAIN_HEADICON_UPDATE and shows the new name</summary>
+        MsgPlayerNameChanged = UGUI_MAIN_HEADICON_UPDATE,
     }
 }

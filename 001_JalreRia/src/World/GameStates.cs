@@ -47,6 +47,7 @@ namespace JalreRia
         EV_LOGIN_OK = 11,       // signed in: into the game
         EV_ENTER_NEWBIE = 12,
         EV_ENTER_SCENARIO = 13,
+        EV_SELECT_ROLE = 87,    // a new player (no role yet): the intro plot and the role choice
     }
 
     public enum MsgFunction

@@ -26,7 +26,7 @@ namespace JalreRia
         public static net.HttpManager manHttp = new net.HttpManager();
         public static ConnectManager manConnect = new ConnectManager();
 
-        /// <summary>the template id of the role made at the first sign-in</summary>
+        /// <summary>the template id of the role made at this sign-in (a new player's role choice), else 0</summary>
         public static int CreatRoleTplID = 0;
 
         public static WorldManager CreateInstance()
@@ -196,6 +196,7 @@ namespace JalreRia
         {
             if (msg == (int)FsmDefine.EV_LOGIN_PREV)
             {
+                CreatRoleTplID = 0;
                 EndBattle();
                 EnterState(GameStateType.Login);
                 return;
@@ -203,6 +204,13 @@ namespace JalreRia
             if (msg == (int)FsmDefine.EV_LOGIN_OK)
             {
                 EnterState(GameStateType.Gaming);
+                // a role made at this sign-in: the plot's screens go and the role is named over the main screen
+                if (CreatRoleTplID != 0)
+                {
+                    Global.Messenger.Broadcast<string>(Global.DgMsgID.HideUI, "UIPlotEnterCtrl");
+                    Global.Messenger.Broadcast<string>(Global.DgMsgID.HideUI, "UIPlotSkipCtrl");
+                    Global.Messenger.Broadcast<string>(Global.DgMsgID.ShowUI, "UIPlotRenameCtrl");
+                }
                 return;
             }
             if (msg == (int)FsmDefine.EV_ENTER_NEWBIE)
@@ -215,6 +223,15 @@ namespace JalreRia
                 EnterState(GameStateType.Scenario);
                 return;
             }
+            if (msg == (int)FsmDefine.EV_SELECT_ROLE)
+            {
+                Global.Messenger.Broadcast<string>(Global.DgMsgID.ShowUI, "UIPlotEnterCtrl");
+                Global.Messenger.Broadcast<string>(Global.DgMsgID.ShowUI, "UIPlotSkipCtrl");
+                return;
+            }
+            // the new player's intro is skipped: the role choice enters the game by itself
+            if (msg == (int)DGEvent.QUEST_UIAVG_FINISH && IsInLogin())
+                Global.Messenger.Broadcast(Global.DgMsgID.MsgPvpAutoShowEnterGame);
             if (msg == (int)DGEvent.QUEST_UIAVG_FINISH && m_curState.StateID == GameStateType.Scenario)
             {
                 EnterState(m_stateBeforeScenario);
