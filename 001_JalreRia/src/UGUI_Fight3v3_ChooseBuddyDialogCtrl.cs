@@ -48,7 +48,7 @@ namespace JalreRia
 				}
 				else
 				{
-					Global.Messenger.Broadcast<MatrixInfo>(DgMsgID.UPDATE_MATRIX, updateMatrixResponse.matrix);
+					Global.Messenger.Broadcast<MatrixInfo>(DgMsgID.MSG_ASYNC_MATRIX, updateMatrixResponse.matrix);
 					Global.Messenger.Broadcast<string>(DgMsgID.CTRL_CLOSE, "UGUI_Fight3v3_ChooseBuddyDialogCtrl");
 				}
 			}
