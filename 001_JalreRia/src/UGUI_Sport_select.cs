@@ -63,6 +63,8 @@ namespace JalreRia
 				if (mTSportsData.waitLastTime <= 0)
 				{
 					m_bStartWaitTime = false;
+					Hide();
+					Global.Messenger.Broadcast(DgMsgID.BattleBegin);
 				}
 				// While the wait countdown runs, the select timer is held at 0. This keeps the
 				// select block above from writing over the wait number.

@@ -282,30 +282,6 @@ namespace JalreRia.Tests
             }
         }
 
-        // The sports' fight from its main: the settlement shows the settle answer's score and
-        // rank; its tap goes back to the city.
-        [Fact]
-        public void TheSportsFightEndsOnItsSettlementAndTheCity()
-        {
-            using (Session s = new Session())
-            {
-                s.Run("click " + PvpButton, "click " + Hub + "/item2/btn", "frames 10");
-                // the sports main takes a match press once a second of the server's clock has passed
-                // since the last (its own guard), and the seed's clock starts at the sign-in
-                Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp >= 1));
-                s.Run("click " + "UILayer/Canvas/immediately/RUP_Sportmain/safetyarea/bottom/BTN_1st01");
-                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
-                s.FightWithSkill();
-                Assert.True(Session.Shows<UGUI_Sport_settlementCtrl>());
-                List<string> texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_settlementCtrl>().viewer);
-                Assert.Contains("1220", texts);
-                Assert.Contains("4", texts);
-                s.Run("click UILayer/Canvas/immediately/RUP_Sportsettlement/safetyarea/cmn_black9_mask", "frames 3");
-                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
-                s.AssertNoErrors();
-            }
-        }
-
         // The western journey lobby's match button: the waiting room's answer shows the match
         // screen counting the seconds; its cancel asks the server and the answer closes it.
         [Fact]
@@ -386,6 +362,69 @@ namespace JalreRia.Tests
             Assert.Equal(2, rival.attrData.m_dictHeroAttr.Count);
             Assert.Null(ModelLayer.Instance.playerOtherListData.GetPlayerCommonInfo(10001));
             ModelLayer.Clear();
+        }
+
+        // The sports' fight from its main: the match screen (whose cancel gives the match up), the
+        // match found's versus with both sides' names and scores, the pick notice's hero pick, whose
+        // pick and the server's wait begin the fight; the settlement shows the settle answer's score
+        // and rank, and its tap goes back to the city.
+        [Fact]
+        public void TheSportsMatchLeadsThroughTheVersusAndThePickToTheFight()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.Run("click " + PvpButton, "click " + Hub + "/item2/btn", "frames 10");
+                // the sports main takes a match press once a second of the server's clock has passed
+                // since the last (its own guard), and the seed's clock starts at the sign-in
+                Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp >= 1));
+                long t = GameData.TimeUtil.TimeStamp;
+                s.Run("click " + S + "RUP_Sportmain/safetyarea/bottom/BTN_1st01");
+                UIController match = UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_matchCtrl>();
+                UIController vs = UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_VSCtrl>();
+                Assert.True(match.viewer.IsShow);
+                s.Run("click " + S + "RUP_Sportmatch/safetyarea/bottom/BTN_1st01", "frames 30");
+                Assert.False(match.viewer.IsShow || (vs.viewer != null && vs.viewer.IsShow));
+                Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp > t));
+                s.Run("click " + S + "RUP_Sportmain/safetyarea/bottom/BTN_1st01");
+                Assert.True(Session.Shows<UGUI_Sport_VSCtrl>());
+                List<string> texts = Texts((UGUIBase)vs.viewer);
+                Assert.Contains("Rival", texts);
+                Assert.Contains("1350", texts);
+                Assert.True(Session.Shows<UGUI_Sport_selectCtrl>());
+                UGUIBase pick = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_selectCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(pick).Contains("Deploy Stone Guard")));
+                s.Run("click " + S + "RUP_Sportselect/safetyarea/bottom/BTN_1st01");
+                Assert.True(Session.Until(() => WorldManager.Instance().CurLSGame != null));
+                Assert.False(pick.IsShow || vs.viewer.IsShow);
+                s.FightWithSkill();
+                Assert.True(Session.Shows<UGUI_Sport_settlementCtrl>());
+                texts = Texts((UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_settlementCtrl>().viewer);
+                Assert.Contains("1220", texts);
+                Assert.Contains("4", texts);
+                s.Run("click " + S + "RUP_Sportsettlement/safetyarea/cmn_black9_mask", "frames 3");
+                Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                s.AssertNoErrors();
+            }
+        }
+
+        // The 3v3 team's empty slot opens the hero choice; its confirm's answer (the seed's team of
+        // three) redraws the 3v3 main's team and its power.
+        [Fact]
+        public void TheArenaTeamShowsTheChosenHeroes()
+        {
+            const string T = "UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/left/TeamScrollView/Viewport/Content/";
+            using (Session s = new Session())
+            {
+                s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30", "click " + T + "item1/kongdi_jia");
+                Assert.True(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
+                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/queren");
+                UGUIBase arena = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3mainCtrl>().viewer;
+                Assert.True(Session.Until(() => Texts(arena).Contains("1650")));
+                Assert.Equal("head_10102", UnityEngine.GameObject.Find(T + "item1/node/jiaose/wj_longma").GetComponent<UnityEngine.UI.Image>().sprite.name);
+                Assert.Equal("head_10103", UnityEngine.GameObject.Find(T + "item2/node/jiaose/wj_longma").GetComponent<UnityEngine.UI.Image>().sprite.name);
+                s.AssertNoErrors();
+            }
         }
     }
 }

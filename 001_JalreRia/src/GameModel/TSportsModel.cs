@@ -25,7 +25,8 @@ namespace GameModel
     /// <summary>
     /// The top sports (extreme sports) match: the player's season (score, rank, fights, open time)
     /// from the all-info reply, the offline final's players, referee and room, and the hero pick
-    /// (both sides, the heroes each may still take) from the selecting notice.
+    /// (both sides, the heroes each may still take) from the selecting notice; the match screen
+    /// of the fight's entry.
     /// </summary>
     public partial class TSportsModel
     {
@@ -74,6 +75,22 @@ namespace GameModel
         public TSportsModel()
         {
             ModelLayer.Listen<G2CBuddySelectingNtf>(DgMsgID.TSportsSelecting, OnSelecting);
+            ModelLayer.Listen<sCopyUnit>(DgMsgID.OPEN_BATTLE_READY, OnMatch);
+            ModelLayer.Listen(DgMsgID.EndSportMatch, OnMatchOver);
+            ModelLayer.Listen(DgMsgID.MatchTimeOver, OnMatchOver);
+        }
+
+        /// <summary>The fight's entry: the match screen waits for the match found (the entry's answer, which shows the VS).</summary>
+        private void OnMatch(sCopyUnit unit)
+        {
+            Messenger.Broadcast<string, object>(DgMsgID.ShowUIWithParam, "UGUI_Sport_matchCtrl", MatchSubType.MatchSportLadder);
+        }
+
+        /// <summary>The match given up (its cancel, its time over): its screen goes and the fight is not entered.</summary>
+        private void OnMatchOver()
+        {
+            CopyEntryCtrl.bEnterBattle = false;
+            Messenger.Broadcast<string>(DgMsgID.HideUI, "UGUI_Sport_matchCtrl");
         }
 
         private void OnSelecting(G2CBuddySelectingNtf ntf)

@@ -92,6 +92,8 @@ namespace JalreRia
             Messenger.AddListener<int, bool>(DgMsgID.ON_PVM_BATTLE_START, OnPvmBattleStart);
             Messenger.RemoveListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
             Messenger.AddListener(DgMsgID.RESOURCE_CLIENT_END, OnLoadingDone);
+            Messenger.RemoveListener(DgMsgID.BattleBegin, OnLoadingDone);
+            Messenger.AddListener(DgMsgID.BattleBegin, OnLoadingDone);
             Listen<eSceneType>(DgMsgID.MSG_CHANGESCENE_IN_LOADING_EVENT, OnSceneLoading);
             Messenger.RemoveListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
             Messenger.AddListener(DgMsgID.UI_LOADING_CLOSE, OnRoomLoadingClose);
@@ -258,8 +260,9 @@ namespace JalreRia
         {
             switch (kind)
             {
-                case BattleKind.RankArena:
-                case BattleKind.Sports: return "UGUI_ugui_pvpRankLoadingCtrl";
+                case BattleKind.RankArena: return "UGUI_ugui_pvpRankLoadingCtrl";
+                // the match found's versus, then the hero pick, whose end begins the fight
+                case BattleKind.Sports: return "UGUI_Sport_VSCtrl";
                 case BattleKind.HeroesWar: return VERSUS_LOADING;
                 case BattleKind.Fight3v3: return "UGUI_Fight3v3LoadingCtrl";
             }
@@ -326,7 +329,7 @@ namespace JalreRia
 
         private static void OnEnterAnswer(ProtoBuf.IExtensible requestStub, ProtoBuf.IExtensible responseStub, ProtoBuf.IExtensible errorStub)
         {
-            if (errorStub != null || responseStub == null)
+            if (errorStub != null || responseStub == null || !bEnterBattle)
             {
                 bEnterBattle = false;
                 Layer.Hide(LOADING_PVE);
@@ -363,8 +366,10 @@ namespace JalreRia
             {
                 // the fight's loading begins: its screen runs its progress over what is loaded (the
                 // screens and assets the UI system has loaded stand loaded); the start is raised once
-                // the screen is up, since a loading screen clears it as it is built
-                Layer.Show(loading);
+                // the screen is up, since a loading screen clears it as it is built; the sports'
+                // match screen gives way to its versus
+                Layer.Hide("UGUI_Sport_matchCtrl");
+                Layer.Show(loading, s_enter);
                 UISystem.CurUISceneCount = UISystem.MaxUISceneCount;
                 UISystem.CurAssetCount = UISystem.MaxAssetCount;
                 UISystem.bStartProcess = true;
