@@ -218,6 +218,14 @@ namespace JalreRia
                 UpdateTimeReward(true);
             }
 
+            // The login's first entry asks for the month cards; their answer then opens the
+            // entry's screens (seven-day login, the card's daily reward, the magic gift).
+            if (LoginProtocolData.bFirstReqVipInfo)
+            {
+                LoginProtocolData.bFirstReqVipInfo = false;
+                RpcNet.stubActivityS.MonthCardInfo(RpcNet.Instance.SetCallBack(OnResVipInfo), new C2SMonthCardInfoRequest());
+            }
+
             // This runs on every entry, whatever the time-reward branch did.
             masterModel.RefreshEntityAttrComp();
 
@@ -227,6 +235,25 @@ namespace JalreRia
 
         public void BeginTimeReward()
         {
+        }
+
+        void OnResVipInfo(IExtensible requestStub, IExtensible responseStub, IExtensible errorStub)
+        {
+            if (errorStub != null)
+            {
+                Error resInfo = (Error)errorStub;
+                LSLog.LogError(resInfo.code + " OnResVipInfo " + resInfo.info);
+                return;
+            }
+
+            if (responseStub == null)
+            {
+                LSLog.LogError("C2SMonthCardInfoResponse responseStub==null");
+                return;
+            }
+
+            Global.Messenger.Broadcast(DgMsgID.MSG_MONTH_CARD_GET_INFO_RESPONSE, ((C2SMonthCardInfoResponse)responseStub).card_list);
+            Global.Messenger.Broadcast((int)DgMsgID.EGGUI_AUTOOPENACTIVITYUI);
         }
 
         public void RequestRedPointData()
