@@ -39,7 +39,7 @@ namespace JalreRia
             {
                 DisconnectManager.Instance().Initialized();
             }
-            Global.Messenger.AddListener(DgMsgID.HideCountUI, OnHideCountUI);
+            Global.Messenger.AddListener(DgMsgID.NewbieBeganTrigger, OnHideCountUI);
             Global.Messenger.AddListener<string>(DgMsgID.ShowUI, OnShowUI);
             Global.Messenger.AddListener<string>(DgMsgID.HideUI, OnHideUI);
             // Messenger matches listeners by message id and generic argument types. The same type
@@ -104,7 +104,7 @@ namespace JalreRia
             }
             // Each removal mirrors an AddListener in Initialize with identical generic types. When
             // a subscription is added there, it has to be added here too.
-            Global.Messenger.RemoveListener(DgMsgID.HideCountUI, OnHideCountUI);
+            Global.Messenger.RemoveListener(DgMsgID.NewbieBeganTrigger, OnHideCountUI);
             Global.Messenger.RemoveListener<string>(DgMsgID.ShowUI, OnShowUI);
             Global.Messenger.RemoveListener<string>(DgMsgID.HideUI, OnHideUI);
             Global.Messenger.RemoveListener<string, object>(DgMsgID.ShowUIOneParam, OnShowUIOneParam);
@@ -161,9 +161,9 @@ namespace JalreRia
         }
 
         /// <summary>
-        /// Ends the loading stage. The loading panel is destroyed once and the field is cleared, so
-        /// a repeated message skips that part. The newbie guide is then shown if the layer has that
-        /// control.
+        /// The newbie guide begins (the login sends NewbieBeganTrigger for a profile whose guide step
+        /// is 0). The loading panel is destroyed once and the field is cleared, so a repeated message
+        /// skips that part. The newbie guide is then shown if the layer has that control.
         /// </summary>
         private void OnHideCountUI()
         {

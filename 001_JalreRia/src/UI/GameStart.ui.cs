@@ -12,7 +12,8 @@ namespace JalreRia
         /// <summary>
         /// The interface's start: the interface app makes the UI layer and hands it to UIManager
         /// (with GameGuiManager, UIPoolManager and DisconnectManager), the layer registers every
-        /// screen and is made ready for the game (RegisterAllUI, InitAfterMain). Then the server
+        /// screen and is made ready for the game (RegisterAllUI, InitAfterMain), and the loading
+        /// ends (HideDownLoadUI hides the scene's loading panel). Then the server
         /// list is asked for and the login screen shows. A login that reaches the lobby moves the
         /// world into the city, whose state shows the main screen.
         /// </summary>
@@ -23,6 +24,7 @@ namespace JalreRia
                 return;
             Messenger.Broadcast(DgMsgID.RegisterAllUI);
             Messenger.Broadcast(DgMsgID.InitAfterMain);
+            Messenger.Broadcast(DgMsgID.HideDownLoadUI);
             Messenger.AddListener(DgMsgID.AppPlayGoToLobby, OnGoToLobby);
 
             WorldManager.manHttp.GetServerListByType(eServerListUrlType.NormerServer);

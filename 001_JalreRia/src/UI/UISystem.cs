@@ -94,6 +94,10 @@ namespace JalreRia
                 m_dictLayerRoot[impower] = objLayer.transform;
             }
 
+            // The scene's loading panel (UGUI_LoadingGame), hidden when the loading ends.
+            GameObject objLoading = Object.Instantiate(AssetManager.globalAssetManager.LoadPrefab("ugui_download"), objCanvas.transform, false);
+            objLoading.name = "ugui_download";
+
             m_objScenarioMask = new GameObject("ScenarioMask", typeof(RectTransform));
             m_objScenarioMask.transform.SetParent(objCanvas.transform, false);
             m_objScenarioMask.SetActive(false);
