@@ -500,6 +500,43 @@ namespace JalreRia.Tests
             Assert.Equal(new[] { 11 }, open[0].GetModules_Id_Name(true).Keys);
         }
 
+        // The login's first entry asks for the month cards and opens the entry's screens: the
+        // seed's running card has its day's reward waiting, so its daily dialog pops up listing
+        // it; the claim shows the answer's reward and the card reads as claimed.
+        [Fact]
+        public void LoginPopsTheMonthCardsDailyRewardWhoseClaimWorks()
+        {
+            using (Session s = new Session())
+            {
+                const string Daily = Ui + "RUP_MonthCarddailyDialog/safetyarea/center/";
+                Assert.True(Session.Shows<UGUI_MonthCard_dailyDialogCtrl>());
+                Assert.Equal("100", GameObject.Find(Daily + "jiangli_xinxi.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/txt_itemnumber").GetComponent<TMPro.TextMeshProUGUI>().text);
+                s.Run("click " + Daily + "BTN_1st01");
+                Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());
+                Assert.False(UIManager.Instance().GetLayer().GetUICtrl<UGUI_MonthCard_dailyDialogCtrl>().viewer.IsShow);
+                Assert.Equal(0, ModelLayer.Instance.vipData.GetMonthCardInfo(MonthCardType.common).daily_reward_count);
+                s.AssertNoErrors();
+            }
+        }
+
+        // A profile whose guide step is 0 begins the newbie guide at the login: the loading panel
+        // goes and the guide's screen shows over the main screen.
+        [Fact]
+        public void ProfileAtGuideStepZeroShowsTheNewbieGuide()
+        {
+            JsonData seed = JsonMapper.ToObject(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            JsonData items = seed["responses"]["C2SPlayerProfileResponse"]["profile"]["profile_items"];
+            for (int i = 0; i < items.Count; i++)
+                if ((int)items[i]["ID"] == (int)PlayerAttrID.PlayerAttrId_GuideStep) items[i]["int_value"] = 0;
+            using (Session s = new Session(seed.ToJson()))
+            {
+                UIController guide = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUINewbieGuideCtrl");
+                Assert.True(Session.Until(() => guide.viewer != null && guide.viewer.IsShow));
+                Assert.Equal("xsyd_guideTitle", GameObject.Find(Ui + "RUP_ugui_newbie/guideLayer/OverItem/Dialog/Text/dikuang/title").GetComponent<Image>().sprite.name);
+                s.AssertNoErrors();
+            }
+        }
+
         static CampaignScheduleInfo Campaign(int id, long start, long end, params CampaignUnitInfo[] units)
         {
             CampaignScheduleInfo c = new CampaignScheduleInfo { id = id, type = 1, name = "c" + id, start_time = start, end_time = end };
