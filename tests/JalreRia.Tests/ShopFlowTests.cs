@@ -502,10 +502,12 @@ namespace JalreRia.Tests
 
         // The login's first entry asks for the month cards and opens the entry's screens: the
         // seed's running card has its day's reward waiting, so its daily dialog pops up listing
-        // it; the claim shows the answer's reward and the card reads as claimed.
+        // it; the claim shows the answer's reward and the card reads as claimed. (The entry's
+        // screens open once a run: the flag that says so is static, and a session is a new run.)
         [Fact]
         public void LoginPopsTheMonthCardsDailyRewardWhoseClaimWorks()
         {
+            UE_ugui_mainCtrl.bAutoOpenActivity = false;
             using (Session s = new Session())
             {
                 const string Daily = Ui + "RUP_MonthCarddailyDialog/safetyarea/center/";
