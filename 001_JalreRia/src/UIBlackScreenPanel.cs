@@ -80,8 +80,8 @@ namespace JalreRia
 
         private void ScreenFadeIn()
         {
-            // SCREEN_FADE_IN is broadcast at the start, whether or not the fade-in is shown.
-            Global.Messenger.Broadcast(DgMsgID.SCREEN_FADE_IN);
+            // BlackScreenFadeInDone is broadcast at the start, whether or not the fade-in is shown.
+            Global.Messenger.Broadcast(DgMsgID.BlackScreenFadeInDone);
             if (showFadeIn)
             {
                 timer = timerMgr.CreateTimer(TimerType.Common, 0.5f, false, ScreenDuration);
@@ -118,8 +118,8 @@ namespace JalreRia
         private void ScreenClose()
         {
             Global.Messenger.Broadcast(DgMsgID.UI_CLOSE, "UIBlackScreenCtrl");
-            // SCREEN_FADE_OUT is sent after the close request, once the whole sequence is done.
-            Global.Messenger.Broadcast(DgMsgID.SCREEN_FADE_OUT);
+            // BlackScreenFadeOutDone is sent after the close request, once the whole sequence is done.
+            Global.Messenger.Broadcast(DgMsgID.BlackScreenFadeOutDone);
         }
 
         public override void OnDestroy()

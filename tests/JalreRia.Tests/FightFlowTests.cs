@@ -444,5 +444,78 @@ namespace JalreRia.Tests
             Assert.Equal(LSGame.GameOverResult.YOURSIDE_LOSE, game.gameResult);
             Assert.Equal(FFGameOverType.FFGameOver_TIMEOVER, game.endType);
         }
+
+        static string Text(string path)
+        {
+            return UnityEngine.GameObject.Find(path).GetComponent<UEGUI.UETMPText>().text;
+        }
+
+        // The team fights' own panels: the async 3v3's (the 3v3 main's fight button) shows both
+        // sides and the fight's time; the heroes war's (a city defender's challenge, the map opened
+        // on the message it hears) both sides of the battle answer and its settings button.
+        [Fact]
+        public void TeamFightsShowTheirOwnPanels()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            using (Session s = new Session())
+            {
+                s.Run("click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_pvp/button", "frames 32",
+                    "click " + S + "RUP_uguipvpRankEnterView/safetyarea/center/rukou/ScrollView/Viewport/Content/item1/btn", "frames 32",
+                    "click " + S + "RUP_Fight3v3main/safetyarea/center/ChallengeScrollView/Viewport/Content/item0/tiaozhan");
+                Assert.True(Session.Until(() => Game != null));
+                Assert.True(Session.Shows<UGUI_battle_offlineCtrl>());
+                Assert.Equal("Ironfist", Text(S + "RUP_UE_battle_offline/safetyarea/top/difang/name_h34"));
+                s.Run("frames 40");
+                Assert.Matches("^0[0-9]{2}$", ((UGUI_battle_offlinePanel)UIManager.Instance().GetLayer().GetUICtrl<UGUI_battle_offlineCtrl>().viewer).img_time_artnum_00.text);
+                s.FightWithSkill();
+                s.Run("click " + S + "RUP_Fight3v3Result/safetyarea/center/jiesuan_di", "frames 3");
+                Assert.Null(Game);
+
+                Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
+                s.Run("frames 20", "click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem1/jingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/center/duishouScrollView/Viewport/Content/0/BTN_tiaozhan", "frames 20");
+                Assert.True(Session.Until(() => Game != null));
+                Assert.True(Session.Shows<UGUI_heroesWarBattleCtrl>());
+                Assert.Equal("Swiftwind", Text(S + "RUP_uguiherosWarBattle/safetyarea/top/difang/name_h34"));
+                s.Run("click " + S + "RUP_uguiherosWarBattle/safetyarea/topleft/shezhi");
+                Assert.True(Session.Shows<UGUI_heroesBattleSettingCtrl>());
+                s.AssertNoErrors();
+            }
+        }
+
+        // The first stage of chapter one (a copy of two rooms) shows the map of its rooms: its tap
+        // opens the whole map and the whole map's tap closes it; the map hides while the black
+        // screen changes the room and shows again after it. A copy of one room (the tower's first
+        // floor) has no map.
+        [Fact]
+        public void TwoRoomCopyShowsItsRoomsMapAcrossTheBlackScreen()
+        {
+            const string Map = "UILayer/Canvas/immediately/RUP_LevelSmallMap/Container/";
+            Assert.DoesNotContain("UILevelSmallMapCtrl", BattleState.GetHud(BattleKind.Tower, 50001));
+            using (Session s = new Session())
+            {
+                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
+                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+                UIManager.Instance().GetLayer().Show("UGUI_StageInfoCtrl", new object[] { NewCopyLevel.Story, 0, 0 });
+                s.Run("click UILayer/Canvas/immediately/RUP_uguistageinfo/safetyarea/bottomright/chuangguan");
+                Assert.True(Session.Until(() => Game != null));
+                Assert.True(Session.Shows<UILevelSmallMapCtrl>());
+                Assert.Equal(2, ModelLayer.Instance.smallMapModel.m_Stages.Count);
+                UnityEngine.GameObject small = UnityEngine.GameObject.Find(Map + "SmallNode");
+                s.Run("click " + Map + "SmallNode/Mask");
+                Assert.False(small.activeSelf);
+                s.Run("click " + Map + "BigNode/ImgBg");
+                Assert.True(small.activeSelf);
+
+                UIController black = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UIBlackScreenCtrl");
+                for (int i = 0; i < 100 && (black.viewer == null || !black.viewer.IsShow); i++)
+                    s.Run("click " + Skill1, "frames 2");
+                Assert.False(small.activeSelf);
+                Assert.True(Session.Until(() => !black.viewer.IsShow));
+                Assert.True(small.activeSelf);
+                s.AssertNoErrors();
+            }
+        }
     }
 }

@@ -35,8 +35,8 @@ namespace JalreRia
         {
         }
 
-        /// <summary>the HUD screens of a fight of the kind (the heads differ: a copy's, a match's, a team's)</summary>
-        public static List<string> GetHud(BattleKind kind)
+        /// <summary>the HUD screens of a fight of the kind in the copy (the heads differ: a copy's, a match's, a team's)</summary>
+        public static List<string> GetHud(BattleKind kind, int copyId = 0)
         {
             List<string> list = new List<string>(HUD_COMMON);
             if (CopyEntryCtrl.IsPvp(kind))
@@ -53,6 +53,15 @@ namespace JalreRia
             // the practice's panel: its targets, its timer and its tools
             if (kind == BattleKind.Practice)
                 list.Add("UIPracticeSelectTargetCtrl");
+            // a heroes-war fight's panel (both sides, the city's element), the async 3v3's (both sides, the timer)
+            if (kind == BattleKind.HeroesWar)
+                list.Add("UGUI_heroesWarBattleCtrl");
+            if (kind == BattleKind.Fight3v3)
+                list.Add("UGUI_battle_offlineCtrl");
+            // a copy of more than one room: the map of its rooms
+            Tableload.StrucCTblCopy copy = tablemgr.Instance.g_oTblCopy.Get(copyId);
+            if (list.Contains("UIBattleMonsterBloodBarCtrl") && copy != null && copy.m_strAllRoom.Split(';').Length > 1)
+                list.Add("UILevelSmallMapCtrl");
             return list;
         }
 
@@ -62,7 +71,7 @@ namespace JalreRia
             m_shown.Clear();
             UILayer layer = UIManager.Instance().GetLayer();
             LSGame game = WorldManager.Instance().CurLSGame;
-            foreach (string key in GetHud(CopyEntryCtrl.CurKind))
+            foreach (string key in GetHud(CopyEntryCtrl.CurKind, game != null ? game.BattleSeedData.copyID : 0))
             {
                 m_shown.Add(key);
                 if (key == "UGUIBattleFightHeadCtrl")
