@@ -35,8 +35,8 @@ namespace JalreRia
         {
         }
 
-        /// <summary>the HUD screens of a fight of the kind in the copy (the heads differ: a copy's, a match's, a team's)</summary>
-        public static List<string> GetHud(BattleKind kind, int copyId = 0)
+        /// <summary>the HUD screens of a fight of the kind in the current copy (the heads differ: a copy's, a match's, a team's; the rooms' map reads the current copy)</summary>
+        public static List<string> GetHud(BattleKind kind, int copyId)
         {
             List<string> list = new List<string>(HUD_COMMON);
             if (CopyEntryCtrl.IsPvp(kind))
@@ -71,7 +71,7 @@ namespace JalreRia
             m_shown.Clear();
             UILayer layer = UIManager.Instance().GetLayer();
             LSGame game = WorldManager.Instance().CurLSGame;
-            foreach (string key in GetHud(CopyEntryCtrl.CurKind, game != null ? game.BattleSeedData.copyID : 0))
+            foreach (string key in GetHud(CopyEntryCtrl.CurKind, GameModel.ModelLayer.Instance.pvmModel.m_curCopyId))
             {
                 m_shown.Add(key);
                 if (key == "UGUIBattleFightHeadCtrl")
