@@ -16,7 +16,8 @@ namespace GameServer
     /// "notices" maps a path of the notice board (/notice/...) to the XML text served there;
     /// "pushes" lists the messages the server sends on
     /// its own, each {"after": response type, "type": message type, "fields": {...}}: sent right
-    /// after the answer of that response type.
+    /// after the answer of that response type, or with "seconds": N that long after it, unless the
+    /// client asks something else first (as a matching is found a while after its start, unless cancelled).
     /// </summary>
     public class Seed
     {
@@ -82,6 +83,16 @@ namespace GameServer
                 if (t == null) throw new InvalidDataException("seed: no message type " + name);
                 r.Add(p.ContainsKey("fields") ? (IExtensible)Fill(t, p["fields"]) : (IExtensible)Activator.CreateInstance(t));
             }
+            return r;
+        }
+
+        /// <summary>The seconds each push after this response type waits (its "seconds", else 0), in the seed's order.</summary>
+        public List<double> PushSecondsAfter(Type responseType)
+        {
+            List<double> r = new List<double>();
+            foreach (JsonData p in m_pushes)
+                if ((string)p["after"] == responseType.FullName || (string)p["after"] == responseType.Name)
+                    r.Add(p.ContainsKey("seconds") ? Convert.ToDouble(Scalar(p["seconds"])) : 0);
             return r;
         }
 

@@ -77,18 +77,28 @@ namespace GameServer
             try
             {
                 NetworkStream stream = client.GetStream();
+                int asked = 0;
                 while (m_running)
                 {
                     RpcFrame req = RpcFrame.Read(stream);
                     if (req == null) break;
                     if (req.kind != RpcFrame.KindRequest) continue;
                     RpcFrame ans = Answer(req);
-                    byte[] bytes = ans.ToBytes();
-                    stream.Write(bytes, 0, bytes.Length);
-                    foreach (RpcFrame push in Pushes(ans))
+                    List<double> seconds;
+                    List<RpcFrame> pushes = Pushes(ans, out seconds);
+                    lock (stream)
                     {
-                        bytes = push.ToBytes();
-                        stream.Write(bytes, 0, bytes.Length);
+                        int now = ++asked;
+                        Write(stream, ans);
+                        for (int i = 0; i < pushes.Count; i++)
+                        {
+                            RpcFrame push = pushes[i];
+                            if (seconds[i] <= 0)
+                                Write(stream, push);
+                            else
+                                // a push due later goes unless the client has asked something else by then
+                                System.Threading.Tasks.Task.Delay((int)(seconds[i] * 1000)).ContinueWith(_ => { lock (stream) if (asked == now && m_running) Write(stream, push); });
+                        }
                     }
                 }
             }
@@ -144,16 +154,26 @@ namespace GameServer
             return ans;
         }
 
-        /// <summary>The pushes the seed names after this answer (none after an error).</summary>
-        public List<RpcFrame> Pushes(RpcFrame answer)
+        /// <summary>Writes a frame to the client (a client gone takes nothing).</summary>
+        private static void Write(NetworkStream stream, RpcFrame frame)
+        {
+            byte[] bytes = frame.ToBytes();
+            try { stream.Write(bytes, 0, bytes.Length); }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
+        }
+
+        /// <summary>The pushes the seed names after this answer (none after an error), and the seconds each waits.</summary>
+        public List<RpcFrame> Pushes(RpcFrame answer, out List<double> seconds)
         {
             List<RpcFrame> r = new List<RpcFrame>();
+            seconds = new List<double>();
             Type respType = answer.kind == RpcFrame.KindResponse ? RpcNet.FindType(answer.typeName) : null;
             if (respType == null) return r;
             List<IExtensible> msgs;
             try
             {
                 msgs = m_seed.PushesAfter(respType);
+                seconds = m_seed.PushSecondsAfter(respType);
             }
             catch (Exception e) when (e is InvalidDataException || e is InvalidOperationException || e is FormatException || e is InvalidCastException || e is KeyNotFoundException)
             {

@@ -517,5 +517,40 @@ namespace JalreRia.Tests
                 s.AssertNoErrors();
             }
         }
+
+        // The western journey lobby's match button: the match found (the seed's, a while after the
+        // start) plays its success and moves the state into the match's room, whose screen shows
+        // the room the match made (the player its owner, Swiftwind ready); its copy info shows the
+        // match's copy, its fight button fights the copy to the victory and back to the room, and
+        // its back's confirm leaves the room.
+        [Fact]
+        public void WesternLobbysMatchFoundOpensTheMatchRoom()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            const string Room = S + "RUP_uguiwesternSceneRoom/safetyarea/";
+            using (Session s = new Session())
+            {
+                s.Run("frames 35", "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + S + "RUP_uguichallengeentrance/safetyarea/center/rukou/ScrollView/Viewport/Content/1006/rukou01", "frames 30");
+                string copy = "click " + S + "RUP_uguiwesternJourneyadventrues/safetyarea/center/ScrollView/Viewport/Content/0/guanqia/jiandanguanqia/guanqia01";
+                s.Run(copy, "frames 5", copy, "click " + S + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/pipei");
+                Assert.True(Session.Shows<UGUI_WesternSceneRoomCtrl>());
+                Assert.Equal(GAME_SUBSTATE.MATCH_ROOM, WorldManager.Instance().m_stateGameMain.CurSubState);
+                Assert.False(UGUI_matchCtrl.instance.viewer.IsShow);
+                Assert.Equal("Swiftwind", Text(Room + "top/xinxi/xinxi2/name_h28"));
+                s.Run("click " + Room + "bottomright/btngroup/fubenxinxi");
+                Assert.True(Session.Shows<UGUI_WesternCopyInfoCtrl>());
+                s.Run("click " + S + "RUP_uguiwesternSceneCopyInfo/safetyarea/center/fubenxinxi/guanbi", "click " + Room + "bottomright/Fight");
+                Assert.True(Session.Until(() => Game != null));
+                Assert.Equal(210101, Game.BattleSeedData.copyID);
+                s.FightWithSkill();
+                Assert.True(Session.Shows<UGUI_WesternJourneyVictoryCtrl>());
+                s.Run("click " + S + "RUP_uguiwesternjounryvictory/safetyarea/center/shengli/jiesuandi", "frames 30");
+                Assert.True(UGUI_WesternSceneRoomCtrl.Instance.viewer.m_objUI.activeSelf);
+                s.Run("click " + Room + "topleft/back", "frames 10", "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
+                Assert.True(Session.Until(() => !UGUI_WesternSceneRoomCtrl.Instance.viewer.IsShow));
+                s.AssertNoErrors();
+            }
+        }
     }
 }

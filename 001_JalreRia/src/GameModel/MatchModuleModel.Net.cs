@@ -29,7 +29,8 @@ namespace GameModel
 
         /// <summary>
         /// The match found: its players (in the server's order) and, for each other player, his
-        /// profile and heroes; a ranked match goes on from the matching screen to its loading.
+        /// profile and heroes; a ranked match goes on from the matching screen to its loading, a
+        /// lobby's match to the room it made.
         /// </summary>
         public void OnMatched(S2CMatchmakingMatchedNtf ntf)
         {
@@ -60,6 +61,14 @@ namespace GameModel
                 m_curMatchType = MatchType.None;
                 Messenger.Broadcast<string>(DgMsgID.HideUI, "UGUI_ugui_pvpRankMatchCtrl");
                 Messenger.Broadcast<string>(DgMsgID.ShowUI, "UGUI_ugui_pvpRankLoadingCtrl");
+            }
+            // a lobby's match (the western journey's) puts the player in its room: the match screen goes on to it
+            else if (ntf.room_info != null)
+            {
+                m_curMatchInfo = DataLayer.Instance.matchModuleData.GetSecretGameCopyInfo(ntf.room_info.matchmaking_id);
+                m_battle_server_room_unique_id = ntf.room_info.room_id;
+                ModelLayer.Instance.lobbyRoomModel.UpdateSelfServerRoom(ntf.room_info, 0);
+                Messenger.Broadcast(DgMsgID.MATCH_FINISHED);
             }
         }
     }

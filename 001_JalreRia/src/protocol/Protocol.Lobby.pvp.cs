@@ -37,7 +37,7 @@ namespace protocol
         public int copy_id { get; set; }
     }
 
-    /// <summary>The matchmaking found the players of a match (the player among them).</summary>
+    /// <summary>The matchmaking found the players of a match (the player among them), and the room of a lobby's match.</summary>
     [ProtoContract]
     public partial class S2CMatchmakingMatchedNtf : IExtensible
     {
@@ -50,6 +50,10 @@ namespace protocol
 
         [ProtoMember(2)]
         public List<MatchedPlayer> players { get; } = new List<MatchedPlayer>();
+
+        /// <summary>The lobby room the match put the player in (a lobby's match: the western journey's), else null.</summary>
+        [ProtoMember(3)]
+        public LobbyRoomInfo room_info { get; set; }
     }
 
     /// <summary>A player of the match found: his heroes in the match, his profile and heroes, whether a robot plays him.</summary>
