@@ -35,7 +35,7 @@ namespace JalreRia
         {
         }
 
-        /// <summary>the HUD screens of a fight of the kind in the current copy (the heads differ: a copy's, a match's, a team's; the rooms' map reads the current copy)</summary>
+        /// <summary>the HUD screens of a fight of the kind (the heads differ: a copy's, a match's, a team's) in the current copy (whose rooms the map shows)</summary>
         public static List<string> GetHud(BattleKind kind, int copyId)
         {
             List<string> list = new List<string>(HUD_COMMON);
