@@ -40,6 +40,20 @@ namespace JalreRia.Tests
             Assert.False(prompt.IsShow || root.activeSelf);
         }
 
+        // A view whose Create runs its OnCreate and then the base's wires its buttons twice (the
+        // sports' hero pick): the same action is wired once, so a tap acts once.
+        [Fact]
+        public void SameClickActionWiredTwiceActsOnce()
+        {
+            UEButton button = new GameObject("btn").AddComponent<UEButton>();
+            int taps = 0;
+            UnityEngine.Events.UnityAction<GameObject> onTap = go => taps++;
+            button.AddClickAction(onTap);
+            button.AddClickAction(onTap);
+            button.GetComponent<UEClickHandler>().Fire(null);
+            Assert.Equal(1, taps);
+        }
+
         static List<protocol.MasterInfo.Prop> Props(params int[] values)
         {
             List<protocol.MasterInfo.Prop> list = new List<protocol.MasterInfo.Prop>();

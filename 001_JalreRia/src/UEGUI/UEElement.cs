@@ -123,8 +123,11 @@ namespace UEGUI
             RemoveClickListener(action);
         }
 
+        // An action is wired once: a view whose Create runs its OnCreate and then the base's (which
+        // runs it again) wires each button twice, and one tap would act twice.
         private void AddClickListener(Delegate key, UnityAction<BaseEventData> listener)
         {
+            if (m_clickActions.Exists(a => Equals(a.Key, key))) return;
             m_clickActions.Add(new KeyValuePair<Delegate, UnityAction<BaseEventData>>(key, listener));
             clickHandler.clickEvent.AddListener(listener);
         }
