@@ -18,6 +18,7 @@ namespace GameServer
     /// its own, each {"after": response type, "type": message type, "fields": {...}}: sent right
     /// after the answer of that response type, or with "seconds": N that long after it, unless the
     /// client asks something else first (as a matching is found a while after its start, unless cancelled).
+    /// A response named "Type field=value" answers the requests whose field has that value.
     /// "base" names a seed (a path beside this one) that this one overlays: its entries stand where
     /// this one doesn't name them.
     /// </summary>
@@ -73,10 +74,21 @@ namespace GameServer
             return d == null ? null : (protocol.Error)Fill(typeof(protocol.Error), d);
         }
 
-        /// <summary>The response, filled from the seed where it names the type, else empty.</summary>
-        public IExtensible ResponseFor(Type responseType)
+        /// <summary>
+        /// The response, filled from the seed where it names the type, else empty. An entry named
+        /// "Type field=value" answers in its place the requests whose field has that value.
+        /// </summary>
+        public IExtensible ResponseFor(Type responseType, object request = null)
         {
-            JsonData d = Find(m_responses, responseType);
+            JsonData d = null;
+            foreach (KeyValuePair<string, JsonData> e in m_responses)
+            {
+                string[] key = e.Key.Split(' ', '=');
+                PropertyInfo p = key.Length == 3 && request != null ? request.GetType().GetProperty(key[1]) : null;
+                if (p != null && (key[0] == responseType.Name || key[0] == responseType.FullName) && Convert.ToString(p.GetValue(request)) == key[2])
+                    d = e.Value;
+            }
+            d = d ?? Find(m_responses, responseType);
             return d == null ? (IExtensible)Activator.CreateInstance(responseType) : (IExtensible)Fill(responseType, d);
         }
 

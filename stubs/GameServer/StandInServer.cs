@@ -136,7 +136,9 @@ namespace GameServer
             IExtensible response;
             try
             {
-                response = m_seed.ResponseFor(respType);
+                // the request's type is named as its response's ("...Request" for "...Response")
+                Type reqType = req.typeName.EndsWith("Response") ? RpcNet.FindType(req.typeName.Substring(0, req.typeName.Length - "Response".Length) + "Request") : null;
+                response = m_seed.ResponseFor(respType, reqType != null ? RpcNet.Deserialize(reqType, req.body) : null);
             }
             catch (Exception e) when (e is InvalidDataException || e is InvalidOperationException || e is FormatException || e is InvalidCastException)
             {

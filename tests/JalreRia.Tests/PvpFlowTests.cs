@@ -408,21 +408,28 @@ namespace JalreRia.Tests
             }
         }
 
-        // The 3v3 team's empty slot opens the hero choice; its confirm's answer (the seed's team of
-        // three) redraws the 3v3 main's team and its power.
+        // A 3v3 team still empty (the seed's without its heroes): an empty slot's add opens the hero
+        // choice, the hero chosen (Cloud Dancer, the one outside the main team) and confirmed comes
+        // back as the 3v3 team's answer, which the 3v3 main redraws; the choice opens again on it.
         [Fact]
         public void TheArenaTeamShowsTheChosenHeroes()
         {
             const string T = "UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/left/TeamScrollView/Viewport/Content/";
-            using (Session s = new Session())
+            const string Choice = "UILayer/Canvas/immediately/RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/";
+            LitJson.JsonData seed = LitJson.JsonMapper.ToObject(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            LitJson.JsonData team = seed["responses"]["C2SAsyncInfoResponse"]["matrix"];
+            team["matrix_main"] = team["matrix_left"];
+            team["fight_score"] = 0;
+            using (Session s = new Session(seed.ToJson()))
             {
-                s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30", "click " + T + "item1/kongdi_jia");
+                s.Run("click " + PvpButton, "frames 30", "click " + Hub + "/item1/btn", "frames 30", "click " + T + "item0/kongdi_jia");
                 Assert.True(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
-                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3ChooseBuddyDialog/safetyarea/center/queren");
+                s.Run("click " + Choice + "xuanzhejiaose.ScrollView/Viewport/Content/item0/jiaosexinxi_size80/daojukuang/common_daojukuang5", "click " + Choice + "queren");
                 UGUIBase arena = (UGUIBase)UIManager.Instance().GetLayer().GetUICtrl<UGUI_Fight3v3mainCtrl>().viewer;
-                Assert.True(Session.Until(() => Texts(arena).Contains("1650")));
-                Assert.Equal("head_10102", UnityEngine.GameObject.Find(T + "item1/node/jiaose/wj_longma").GetComponent<UnityEngine.UI.Image>().sprite.name);
-                Assert.Equal("head_10103", UnityEngine.GameObject.Find(T + "item2/node/jiaose/wj_longma").GetComponent<UnityEngine.UI.Image>().sprite.name);
+                Assert.True(Session.Until(() => Texts(arena).Contains("600")));
+                Assert.Equal("head_9220", UnityEngine.GameObject.Find(T + "item0/node/jiaose/wj_longma").GetComponent<UnityEngine.UI.Image>().sprite.name);
+                s.Run("click UILayer/Canvas/immediately/RUP_Fight3v3main/safetyarea/left/tiaozhenzhenrong");
+                Assert.True(Session.Shows<UGUI_Fight3v3_ChooseBuddyDialogCtrl>());
                 s.AssertNoErrors();
             }
         }
