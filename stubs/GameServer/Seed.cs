@@ -74,6 +74,14 @@ namespace GameServer
             return d == null ? null : (protocol.Error)Fill(typeof(protocol.Error), d);
         }
 
+        /// <summary>Whether the seed answers this response type by a field of its request ("Type field=value").</summary>
+        public bool AnswersByRequest(Type responseType)
+        {
+            foreach (string k in m_responses.Keys)
+                if (k.StartsWith(responseType.Name + " ") || k.StartsWith(responseType.FullName + " ")) return true;
+            return false;
+        }
+
         /// <summary>
         /// The response, filled from the seed where it names the type, else empty. An entry named
         /// "Type field=value" answers in its place the requests whose field has that value.

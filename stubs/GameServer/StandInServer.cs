@@ -137,7 +137,7 @@ namespace GameServer
             try
             {
                 // the request's type is named as its response's ("...Request" for "...Response")
-                Type reqType = req.typeName.EndsWith("Response") ? RpcNet.FindType(req.typeName.Substring(0, req.typeName.Length - "Response".Length) + "Request") : null;
+                Type reqType = m_seed.AnswersByRequest(respType) ? RpcNet.FindType(req.typeName.Substring(0, req.typeName.Length - "Response".Length) + "Request") : null;
                 response = m_seed.ResponseFor(respType, reqType != null ? RpcNet.Deserialize(reqType, req.body) : null);
             }
             catch (Exception e) when (e is InvalidDataException || e is InvalidOperationException || e is FormatException || e is InvalidCastException)
