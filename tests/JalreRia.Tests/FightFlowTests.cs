@@ -33,11 +33,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
-                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
-                UIManager.Instance().GetLayer().Show("UGUI_StageInfoCtrl", new object[] { NewCopyLevel.Story, 0, 0 });
-                s.Run("click UILayer/Canvas/immediately/RUP_uguistageinfo/safetyarea/bottomright/chuangguan");
-                Assert.True(Session.Until(() => Game != null));
+                ChallengeFirstStage(s);
                 Assert.Equal(GameStateType.PVM, WorldManager.Instance().GetGameChildStateID());
                 Assert.True(Session.Shows<UGUIBattleFightHeadCtrl>());
                 Assert.True(Session.Shows<UINewBattleSkillControl>());
@@ -388,6 +384,16 @@ namespace JalreRia.Tests
             return Session.Until(() => c != null && c.viewer != null && c.viewer.IsShow);
         }
 
+        // The first stage of chapter one (copy 10101, two rooms): its info screen's challenge, until the fight runs.
+        static void ChallengeFirstStage(Session s)
+        {
+            ModelLayer.Instance.pvmModel.m_curGroupId = 101;
+            ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+            UIManager.Instance().GetLayer().Show("UGUI_StageInfoCtrl", new object[] { NewCopyLevel.Story, 0, 0 });
+            s.Run("click UILayer/Canvas/immediately/RUP_uguistageinfo/safetyarea/bottomright/chuangguan");
+            Assert.True(Session.Until(() => Game != null));
+        }
+
         static LSGame StageGame()
         {
             LSBattleSeedData seed = new LSBattleSeedData { copyID = 10101, timeLimitSecond = 2 };
@@ -495,11 +501,7 @@ namespace JalreRia.Tests
             Assert.DoesNotContain("UILevelSmallMapCtrl", BattleState.GetHud(BattleKind.Tower, 50001));
             using (Session s = new Session())
             {
-                ModelLayer.Instance.pvmModel.m_curGroupId = 101;
-                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
-                UIManager.Instance().GetLayer().Show("UGUI_StageInfoCtrl", new object[] { NewCopyLevel.Story, 0, 0 });
-                s.Run("click UILayer/Canvas/immediately/RUP_uguistageinfo/safetyarea/bottomright/chuangguan");
-                Assert.True(Session.Until(() => Game != null));
+                ChallengeFirstStage(s);
                 Assert.True(Session.Shows<UILevelSmallMapCtrl>());
                 Assert.Equal(2, ModelLayer.Instance.smallMapModel.m_Stages.Count);
                 UnityEngine.GameObject small = UnityEngine.GameObject.Find(Map + "SmallNode");
