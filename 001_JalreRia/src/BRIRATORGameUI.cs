@@ -163,7 +163,7 @@ namespace JalreRia
         /// <summary>
         /// The newbie guide begins (the login sends NewbieBeganTrigger for a profile whose guide step
         /// is 0). The loading panel is destroyed once and the field is cleared, so a repeated message
-        /// skips that part. The newbie guide is then shown if the layer has that control.
+        /// skips that part. The newbie guide is then turned on and shown if the layer has that control.
         /// </summary>
         private void OnHideCountUI()
         {
@@ -172,6 +172,7 @@ namespace JalreRia
                 m_LoadGamePanel.OnDestroy();
                 m_LoadGamePanel = null;
             }
+            WorldManager.Instance().GuideManager.IsShowNewBie = true;
             UGUINewbieGuideCtrl ctrl = m_layerUI.GetUICtrl<UGUINewbieGuideCtrl>();
             if (null != ctrl)
             {

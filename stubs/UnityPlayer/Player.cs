@@ -169,6 +169,7 @@ namespace UnityPlayer
             if (clickHandler != null && (press == null || press == clickHandler))
                 ExecuteEvents.Execute(clickHandler, data, ExecuteEvents.pointerClickHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerExitHandler);
+            Input.Tap();
             if (press == null && clickHandler == null) m_Out.WriteLine("nothing handles a tap at " + path);
         }
 

@@ -219,6 +219,61 @@ namespace JalreRia.Tests
             }
         }
 
+        const string Guide = "UILayer/Canvas/immediately/RUP_ugui_newbie";
+        const string GuideText = Guide + "/guideLayer/OverItem/Dialog/Text";
+
+        // A session whose profile is at guide step 0, on the training's stages: the login begins
+        // the newbie guide (its screen shows, with its title), the stage screen opens in place of
+        // the role screen and starts the guide's series once it is up.
+        static Session GuideOnTheTrainingStages()
+        {
+            LitJson.JsonData seed = LitJson.JsonMapper.ToObject(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            LitJson.JsonData items = seed["responses"]["C2SPlayerProfileResponse"]["profile"]["profile_items"];
+            for (int i = 0; i < items.Count; i++)
+                if ((int)items[i]["ID"] == (int)GameData.PlayerAttrID.PlayerAttrId_GuideStep) items[i]["int_value"] = 0;
+            Session s = new Session(seed.ToJson());
+            UIController guide = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUINewbieGuideCtrl");
+            Assert.True(Session.Until(() => guide.viewer != null && guide.viewer.IsShow));
+            Assert.Equal("xsyd_guideTitle", Player.Find(GuideText + "/dikuang/title").GetComponent<UnityEngine.UI.Image>().sprite.name);
+            s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
+                "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+            Assert.True(Session.Until(() => Player.Find(GuideText).activeInHierarchy && Text(GuideText) == "Each stage of training has its tasks. Finish them to grow stronger."));
+            return s;
+        }
+
+        // The guide's first step shows its text over the stages, a tap moves on to the second
+        // step (the first one's end starts it), and a tap ends the series: its text and mask hide.
+        [Fact]
+        public void NewbieGuideStepsOnByTapsToItsEnd()
+        {
+            using (Session s = GuideOnTheTrainingStages())
+            {
+                s.Run("click " + Guide + "/bgSpr", "frames 5");
+                Assert.Equal("Claim a finished task here, then break through to the next stage.", Text(GuideText));
+                s.Run("click " + Guide + "/bgSpr", "frames 5");
+                Assert.False(Player.Find(GuideText).activeInHierarchy);
+                Assert.False(Player.Find(Guide + "/bgSpr").activeInHierarchy);
+                Assert.True(WorldManager.Instance().GuideManager.GetSerial(1).bFinished);
+                s.AssertNoErrors();
+            }
+        }
+
+        // The skip on the first step finishes its series at once, so a tap no longer moves on; its
+        // code then frees the fight's entities, which the city has none of (the one error logged).
+        [Fact]
+        public void NewbieGuideSkipFinishesItsSeries()
+        {
+            using (Session s = GuideOnTheTrainingStages())
+            {
+                s.Run("click " + Guide + "/btn_skip", "frames 5", "click " + Guide + "/bgSpr", "frames 5");
+                Assert.True(WorldManager.Instance().GuideManager.GetSerial(1).bFinished);
+                Assert.Null(WorldManager.Instance().GuideManager.NowGuideOneStep);
+                Assert.Equal("Each stage of training has its tasks. Finish them to grow stronger.", Text(GuideText));
+                Assert.StartsWith("Exception: System.NullReferenceException", Assert.Single(s.errors));
+            }
+        }
+
         // With 3 stamina (the stage takes 6) the stage's challenge asks to buy some; the confirm
         // opens the purchase at the seed's stock (5 of 5 left, 50 diamonds), whose buy shows the
         // answer's 20 stamina and its stock (4 left, the next one 100).

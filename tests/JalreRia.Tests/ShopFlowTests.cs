@@ -521,24 +521,6 @@ namespace JalreRia.Tests
             }
         }
 
-        // A profile whose guide step is 0 begins the newbie guide at the login: the loading panel
-        // goes and the guide's screen shows over the main screen.
-        [Fact]
-        public void ProfileAtGuideStepZeroShowsTheNewbieGuide()
-        {
-            JsonData seed = JsonMapper.ToObject(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
-            JsonData items = seed["responses"]["C2SPlayerProfileResponse"]["profile"]["profile_items"];
-            for (int i = 0; i < items.Count; i++)
-                if ((int)items[i]["ID"] == (int)PlayerAttrID.PlayerAttrId_GuideStep) items[i]["int_value"] = 0;
-            using (Session s = new Session(seed.ToJson()))
-            {
-                UIController guide = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUINewbieGuideCtrl");
-                Assert.True(Session.Until(() => guide.viewer != null && guide.viewer.IsShow));
-                Assert.Equal("xsyd_guideTitle", GameObject.Find(Ui + "RUP_ugui_newbie/guideLayer/OverItem/Dialog/Text/dikuang/title").GetComponent<Image>().sprite.name);
-                s.AssertNoErrors();
-            }
-        }
-
         static CampaignScheduleInfo Campaign(int id, long start, long end, params CampaignUnitInfo[] units)
         {
             CampaignScheduleInfo c = new CampaignScheduleInfo { id = id, type = 1, name = "c" + id, start_time = start, end_time = end };

@@ -287,7 +287,6 @@ namespace Global
         DgUI_Close,
         DgUI_Hide,
         DgUI_Show,
-        DgUI_ShowNew,
         DgUI_ShowWithArg,
         DialogDestroy,
         DialogRefresh,
@@ -1111,5 +1110,7 @@ namespace Global
         MSG_VIP_REFRESH_MALL_PRODUCT_BUY_INFO = VIPChange,
         /// <summary>the plot's naming done: the main screen's head listens to it as UGUI_MAIN_HEADICON_UPDATE and shows the new name</summary>
         MsgPlayerNameChanged = UGUI_MAIN_HEADICON_UPDATE,
+        /// <summary>a screen opened in place of the one shown (the training's screens): the interface app listens to it as ShowNewOneParam</summary>
+        DgUI_ShowNew = ShowNewOneParam,
     }
 }

@@ -31,7 +31,7 @@ namespace JalreRia
             DgMsgID.DgMsgID_LockResId_Show, DgMsgID.DialogRefresh, DgMsgID.DgMsgID_OpenUGUI, DgMsgID.DgMsgID_OpenUGUIWithParam, DgMsgID.DgMsgID_Open_Dialog,
             DgMsgID.DgMsgID_Open_Panel, DgMsgID.DgMsgID_Open_Panel_Param, DgMsgID.DgMsgID_PromptMessage,
             DgMsgID.DgMsgID_ShowDialog, DgMsgID.DgMsgID_UGUI_ShowView, DgMsgID.DgMsgID_UIModuleOpen, DgMsgID.DgMsgID_showprompttips,
-            DgMsgID.DgMsg_PreFocus, DgMsgID.DgUI_Show, DgMsgID.DgUI_ShowNew, DgMsgID.DgUI_ShowWithArg,
+            DgMsgID.DgMsg_PreFocus, DgMsgID.DgUI_Show, DgMsgID.DgUI_ShowWithArg,
             DgMsgID.EM_ShowInterface, DgMsgID.EOL_DG_CTRL_DIALOG, DgMsgID.EVENT_CHANGE_STATE,
             DgMsgID.GLOBAL_PLATFORM_LOGIN_RECONNECT_SHOW, DgMsgID.GeneralPreviewPanelShow, DgMsgID.Goto,
             DgMsgID.IDMSG_UITIPS, DgMsgID.JUMP_UI, DgMsgID.JumpToPage, DgMsgID.ListenToUIEvent,

@@ -245,13 +245,16 @@ namespace JalreRia
                 ctrl.PreLoadViewer();
         }
 
-        /// <summary>True when every screen on the show list has its view built and shown.</summary>
+        /// <summary>
+        /// True when every screen on the show list has its view built and shown. A screen that its
+        /// own controller hid (the login hides itself) stays on the list and is not waited for.
+        /// </summary>
         public bool CheckNewBieGuideAllOK()
         {
             foreach (string key in UIHistory.showList)
             {
                 UIController ctrl = GetUIControllerById(key);
-                if (ctrl != null && !ctrl.CheckNewBieGuideAllOK())
+                if (ctrl != null && (ctrl.viewer == null || ctrl.viewer.IsShow) && !ctrl.CheckNewBieGuideAllOK())
                     return false;
             }
             return true;

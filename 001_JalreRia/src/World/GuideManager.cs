@@ -61,7 +61,7 @@ namespace GameData
         public int Priority;
         public int Skip;
         public int Guide_Mode;
-        /// <summary>the index of the last step done (0: none yet)</summary>
+        /// <summary>the index of the step the player has reached (0: none yet)</summary>
         public int nowStepIdx;
         public bool bFinished;
         public List<GuideOneStepData> stepList = new List<GuideOneStepData>();
@@ -129,6 +129,24 @@ namespace JalreRia
 
         private readonly List<GuideSerialData> m_serials = new List<GuideSerialData>();
 
+        /// <summary>the guide's series as Data/settings/guide.json holds them</summary>
+        public class Settings
+        {
+            public List<GuideSerialData> serials = new List<GuideSerialData>();
+        }
+
+        /// <summary>adds the series of Data/settings/guide.json, each step joined to its series</summary>
+        public void LoadSerials()
+        {
+            foreach (GuideSerialData serial in SettingsFile.Read<Settings>("guide").serials)
+            {
+                List<GuideOneStepData> steps = serial.stepList;
+                serial.stepList = new List<GuideOneStepData>();
+                steps.ForEach(serial.AddStep);
+                AddSerial(serial);
+            }
+        }
+
         public void AddSerial(GuideSerialData serial)
         {
             serial.Owner = this;
@@ -150,12 +168,15 @@ namespace JalreRia
             bCheckGuideStop = bStop;
         }
 
+        /// <summary>the step shows: its series has reached it</summary>
         public void StartGuide(GuideOneStepData step)
         {
             if (step == null)
                 return;
             NowGuideOneStep = step;
             step.isBegin = true;
+            if (step.mySerialData != null)
+                step.mySerialData.nowStepIdx = step.SerialIdx;
             IsShowGuideUI = true;
         }
 

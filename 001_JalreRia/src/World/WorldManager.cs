@@ -89,6 +89,7 @@ namespace JalreRia
                 m_states[id] = new BattleState(id);
             m_curState = GetState(GameStateType.Login);
             CopyEntryCtrl.Init();
+            GuideManager.LoadSerials();
         }
 
         // ---- layers and managers ----

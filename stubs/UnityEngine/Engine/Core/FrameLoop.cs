@@ -71,6 +71,7 @@ namespace UnityEngine
             s_Invokes.Clear();
             s_LateDestroys.Clear();
             Time.ResetClock();
+            Input.Reset();
         }
 
         // ---- scene roots ----

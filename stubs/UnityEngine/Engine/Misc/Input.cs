@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Input: no device is attached; the player drives the UI through its commands instead.
+// Stand-in for UnityEngine.Input: no device is attached; the player drives the UI through its commands instead,
+// and its tap presses the mouse's left button in the next frame and releases it in the one after.
 using System;
 
 namespace UnityEngine
@@ -32,14 +33,22 @@ namespace UnityEngine
 
     public static class Input
     {
+        // the frame in which the last tap pressed the left button (released in the frame after)
+        static int s_TapFrame = -10;
+
+        /// <summary>A tap: the left button goes down in the next frame and up in the one after.</summary>
+        public static void Tap() { s_TapFrame = Time.frameCount + 1; }
+
+        internal static void Reset() { s_TapFrame = -10; }
+
         public static Vector3 mousePosition { get { return Vector3.zero; } }
         public static int touchCount { get { return 0; } }
         public static Touch[] touches { get { return new Touch[0]; } }
         public static bool multiTouchEnabled { get; set; } = true;
         public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return GetMouseButtonDown(button); }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == s_TapFrame; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && Time.frameCount == s_TapFrame + 1; }
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKey(string name) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
