@@ -194,6 +194,14 @@ namespace JalreRia.Tests
             }
         }
 
+        // The role screen's training tab from the main screen's develop menu, then its stage button.
+        static void OpenTrainingStages(Session s)
+        {
+            s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
+                "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+        }
+
         // The training tab: its stage list offers the first stage's task (the monk is at stage
         // one), whose claim shows the answer's reward; the break, with the stage's nine points
         // trained, sends it and the answer's second stage shows the done popup from first to second.
@@ -202,9 +210,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
-                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
-                    "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+                OpenTrainingStages(s);
                 Assert.True(Session.Shows<UGUI_trainStateCtrl>());
                 s.Run("click UILayer/Canvas/immediately/RUP_uguitrainlevel/safetyarea/center/ScrollView/Viewport/Content/trainStateitem1(Clone)/lingqu");
                 UIController tip = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UITaskDoneTipCtrl");
@@ -235,9 +241,7 @@ namespace JalreRia.Tests
             UIController guide = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUINewbieGuideCtrl");
             Assert.True(Session.Until(() => guide.viewer != null && guide.viewer.IsShow));
             Assert.Equal("xsyd_guideTitle", Player.Find(GuideText + "/dikuang/title").GetComponent<UnityEngine.UI.Image>().sprite.name);
-            s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
-                "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
-                "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+            OpenTrainingStages(s);
             Assert.True(Session.Until(() => Player.Find(GuideText).activeInHierarchy && Text(GuideText) == "Each stage of training has its tasks. Finish them to grow stronger."));
             return s;
         }
