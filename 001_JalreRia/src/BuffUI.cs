@@ -58,9 +58,9 @@ namespace JalreRia
         private Transform ptBuffDesc = null;
         public BuffInstance GetBuffInstance()
         {
-            if (lst_buffIns != null && lst_buffIns.Count > 0)
+            if (nBuffID > 0 && buffIns != null)
             {
-                return lst_buffIns[0];
+                return buffIns;
             }
             return null;
         }
