@@ -55,14 +55,15 @@ namespace JalreRia
                             {
                                 itemId = int.Parse(idInfor[0]);
                                 itemCount = int.Parse(idInfor[1]);
-                                // Any single affordable pair is enough. For "a;5|b;3", holding 5
-                                // of a lights even with none of b.
-                                if (ModelLayer.Instance.bagModelData.getItemCount(itemId) >= itemCount)
+                                // Every pair must be affordable. For "a;5|b;3", both 5 of a
+                                // and 3 of b are needed.
+                                if (ModelLayer.Instance.bagModelData.getItemCount(itemId) < itemCount)
                                 {
-                                    return true;
+                                    return false;
                                 }
                             }
                         }
+                        return true;
                 
                     }
                 }
