@@ -57,6 +57,7 @@ namespace JalreRia
         public void DrawLine(List<List<Vector3>> lineList,float lineWidth)
         {
             if (lineList == null || lineList.Count == 0) return;
+            vertexQuadList.Clear();
             lineSegment.lineWidth = lineWidth;
             foreach (List<Vector3> _points in lineList)
             {
