@@ -787,8 +787,7 @@ namespace JalreRia
 
                 case eJumpType.eJump_RoleLayOut:
                 {
-                    UGUI_RoleLayOutCtrl.Instance.ShowRoleLayout();
-                    break;
+                    return true;
                 }
                 case eJumpType.eJump_AdvanceRoutine://培养攻略
                     {
@@ -1041,7 +1040,7 @@ namespace JalreRia
                       }
             }
             // Any type without a case here, including unknown numbers cast into eJumpType, counts
-            // as open. The eJump_RoleLayOut case also reaches this line after showing the layout.
+            // as open.
             return true;
         }
         /// <summary>
