@@ -52,14 +52,14 @@ namespace JalreRia
 
             curTime += deltaTime;
 
-            // Clamped so t stops at 1.5, and the object holds that point until Finish.
+            // Clamped so t stops at 1, and the object holds the end point until Finish.
             if (curTime > maxTime)
             {
                 curTime = maxTime;
             }
 
             // Example: maxTime 10 and curTime 5 give t = 0.75.
-            float normalSpeed = (curTime / maxTime) * 1.5f;
+            float normalSpeed = Mathf.Min((curTime / maxTime) * 1.5f, 1f);
             //根据公式计算点  
             Vector3 positionFormula = CalculateBezierPoint(normalSpeed, startPoint, controlPoint, endPoint);
             TargetGameObject.gameObject.transform.position = positionFormula;
