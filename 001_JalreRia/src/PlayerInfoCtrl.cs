@@ -772,9 +772,9 @@ namespace JalreRia
                 {
                     Tableload.StrucCTblItem itemTable = null;
                     // This is a linear scan of the whole item table for each talisman, looking for
-                    // the first row of type 55 whose m_nConvertID equals the template_id. Every
-                    // entry, including ones with template_id 0, must match a row. Otherwise
-                    // itemTable stays null and reading m_nItemID throws.
+                    // the first row of type 55 whose m_nConvertID equals the template_id. An
+                    // entry that matches no row, such as one with template_id 0, gets no icon
+                    // but still takes its position in guid.
                     foreach (var item in data)
                     {
                         if (item.Value.m_nType == 55 && item.Value.m_nConvertID == _wuxinglu.template_id)
@@ -783,6 +783,7 @@ namespace JalreRia
                             break;
                         }
                     }
+                    if (itemTable == null) { guid++; continue; }
                     UEItemIcon itemIcon = UEItemIcon.GetItemIconInPool(contentTrans, new Vector3(0.7f, 0.7f, 0.7f));
                     itemIcon.SetItemSize(new Vector2(156, 156));
                     ItemData itemData = new ItemData();

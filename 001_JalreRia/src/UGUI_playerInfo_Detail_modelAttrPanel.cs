@@ -825,6 +825,7 @@ namespace JalreRia
                                 break;
                             }
                         }
+                        if (itemData == null) { idx++; continue; }
 
                         UEItemIcon itemIcon = UEItemIcon.GetItemIconInPool(contentTransf, new Vector3(1,1,1));
                         itemIcon.SetItemSize(new Vector2(156,156));
