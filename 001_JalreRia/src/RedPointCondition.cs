@@ -188,11 +188,11 @@ namespace JalreRia
                 case ActivityDailyTaskConditionType.RewardProcess:
                     {
                         int tpindex = curOperationDay;
+                        tpindex = tpindex >= curConf.level_infos.Count() ? curConf.level_infos.Count() - 1 : tpindex;
                         tpindex = tpindex < 0 ? 0 : tpindex;
-                        // curOperationDay is used directly as a level_infos index; tpindex is
-                        // clamped to 0 but tp1 is not, so a negative day or one past the list end
-                        // throws here.
-                        CampaignChallengeConf.LevelInfo tp1 = curConf.level_infos[curOperationDay];
+                        // curOperationDay is clamped into the level_infos range before it is used
+                        // as an index.
+                        CampaignChallengeConf.LevelInfo tp1 = curConf.level_infos[tpindex];
                         var tp2 = curInfo.exp;
                         var tp3 = curConf.level_infos[tpindex].exp;
                         var tp4 = curInfo.rewarded_level;
