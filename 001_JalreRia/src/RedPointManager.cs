@@ -168,7 +168,7 @@ namespace JalreRia
             foreach (KeyValuePair<string, RedPointNode> pair in dictRedPoint)
             {
                 string itemKey = pair.Key;
-                if (itemKey.StartsWith(key))
+                if (itemKey == key || itemKey.StartsWith(string.Format("{0}.", key)))
                 {
                     removeKeys.Add(itemKey);
                 }
