@@ -50,7 +50,7 @@ namespace JalreRia
             else
             {
                 GameData.BuddyJH jhData = GameData.DataLayer.Instance.entityTempData.GetBuddyJhByTplID(iTemplate);
-                for (int i = 0; i < jhData.baseAttrList.Count; i++)
+                for (int i = 0; jhData != null && i < jhData.baseAttrList.Count; i++)
                 {
                     if (jhData.baseAttrList[i].nKey == 1001)
                     {
