@@ -188,7 +188,8 @@ namespace JalreRia
                 return;
             }
 
-            double dHeroAttack = GetPluginData().GetEntity().GetAttrDouble(AttrID.attack);
+            var entity = GetPluginData().GetEntity();
+            double dHeroAttack = entity != null ? entity.GetAttrDouble(AttrID.attack) : 0;
 
             SkillParentPos tConPos;
             tConPos.ParentData = GetPluginData().GetSkillData();
