@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using GameData;
 using UnityEngine;
 
@@ -418,9 +419,9 @@ namespace JalreRia
             return pos;
         }
 
-        pos.x = (long)(float.Parse(porsStr[0]) * 10000);
-        pos.y = (long)(float.Parse(porsStr[1]) * 10000);
-        pos.z = (long)(float.Parse(porsStr[2]) * 10000);
+        pos.x = (long)(float.Parse(porsStr[0], CultureInfo.InvariantCulture) * 10000);
+        pos.y = (long)(float.Parse(porsStr[1], CultureInfo.InvariantCulture) * 10000);
+        pos.z = (long)(float.Parse(porsStr[2], CultureInfo.InvariantCulture) * 10000);
 
         return pos;
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using UEGUI;
@@ -201,8 +202,8 @@ namespace JalreRia
                         double val = 0;
                         // Entries with fewer than two fields or unparseable numbers are skipped
                         // silently, and extra fields are ignored. "1;50|2;3.5|1;10" adds {1: 60,
-                        // 2: 3.5}. double.TryParse uses the current culture.
-                        if (bktype.Length > 1 && int.TryParse(bktype[0], out type) && double.TryParse(bktype[1], out val))
+                        // 2: 3.5}, with a dot as the decimal point on any locale.
+                        if (bktype.Length > 1 && int.TryParse(bktype[0], out type) && double.TryParse(bktype[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val))
                         {
                             if (dic.ContainsKey(type))
                                 dic[type] += val;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using GameData;
 using GameModel;
 using UEGUI;
@@ -405,7 +406,7 @@ namespace JalreRia
                         int n = 0;
                         double v = 0;
 
-                        if (arr1.Length > 1 && int.TryParse(arr1[0], out n) && double.TryParse(arr1[1], out v))
+                        if (arr1.Length > 1 && int.TryParse(arr1[0], out n) && double.TryParse(arr1[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v))
                         {
                             if (dic.ContainsKey(n))
                             {

@@ -1,5 +1,6 @@
 using GameModel;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using Tableload;
 using GameData;
@@ -525,7 +526,7 @@ namespace JalreRia
                         string[] strArr2 = p.Trim().Split(';');
                         int key = 0;
                         double value = 0;
-                        if (int.TryParse(strArr2[0], out key) && double.TryParse(strArr2[1], out value))
+                        if (int.TryParse(strArr2[0], out key) && double.TryParse(strArr2[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                         {
                             if (dic.ContainsKey(key))
                             {
