@@ -90,6 +90,7 @@ namespace JalreRia
             img_cmn_icon_quality.Visible(false);
 
             btn_wj_sunwukong.Visible(false);
+            btn_zengjia.Visible(false);
             cont_xingji.gameObject.SetActive(false);
             cont_yishangzhen.gameObject.SetActive(false);
             slider_xue_slider.Visible(false);
