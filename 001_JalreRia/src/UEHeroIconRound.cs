@@ -138,6 +138,7 @@ namespace JalreRia
                 return ;
             }
 
+            Visible(btn_zengjia, false);
             Visible(cont_role_xinxi, true);
             Visible(img_cmn_daojukuang3, true);
             Visible(btn_wj_sunwukong, true);
