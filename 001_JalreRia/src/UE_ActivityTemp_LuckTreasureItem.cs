@@ -181,14 +181,18 @@ namespace JalreRia
 				{
 							// When an item is pointed at a new object, the handlers are taken off
 							// the old buttons first, which stops the old object from still calling
-							// into this item. The cached widget fields are not cleared, so the
-							// properties keep returning the widgets of the old object.
+							// into this item. The cached widget fields are then cleared, so the
+							// properties look up the widgets of the new object.
 							if (m_objUI != null)
 							{
 								// This runs only when a previous object was set, so the first
 								// SetObjUI skips it.
 								this.img_icon_size80.RemoveClickAction(this.On_Clickimg_icon_size80);
 								this.img_icon_size80_1.RemoveClickAction(this.On_Clickimg_icon_size80_1);
+								_cont_node = null; _img_icon_size80 = null; _img_shanxing02_1_size145 = null; _txt_shulian_h30_t1 = null;
+								_img_wj_sunwukong = null; _cont_jiangli_di_size145 = null; _cont_xuanzhong = null; _cont_fristNode = null;
+								_img_icon_size80_1 = null; _img_shanxing02_1_size145_1 = null; _txt_shulian_h30_t1_1 = null;
+								_img_wj_sunwukong_1 = null; _cont_xuanzhong_1 = null;
 							}
 					m_objUI = objUI;
 					m_uiTrans = m_objUI.transform;
