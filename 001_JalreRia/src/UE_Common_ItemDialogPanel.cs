@@ -62,6 +62,7 @@ namespace JalreRia
             // Counts distinct card ids in the conversion list. A card id already queued is not
             // added twice, and other item types never open the 3D scene.
             convertCardCount = 0;
+            cardIdList.Clear();
             if (convertItems != null)
             {
                 foreach (var item in convertItems)
