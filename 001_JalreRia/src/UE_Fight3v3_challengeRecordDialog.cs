@@ -51,10 +51,9 @@ public class UE_Fight3v3_challengeRecordDialog : UGUIBase
 
     private bool bCreate = false;
     /// <summary>
-    /// This is declared virtual, not override, so it hides UGUIBase's OnCreate instead of replacing
-    /// it. Which one runs depends on the type the caller uses.
+    /// This overrides UGUIBase's OnCreate, so it runs whichever type the caller uses.
     /// </summary>
-    protected virtual bool OnCreate()
+    protected override bool OnCreate()
     {
         // On a repeated Create the close handler is removed before it is added again, so exactly
         // one stays attached.
