@@ -132,6 +132,22 @@ namespace JalreRia
 		private bool bCreate = false;
 		public virtual bool Create(UnityEngine.GameObject objUI)
 		{
+			if ( objUI != null && objUI != m_objUI )
+			{
+				if ( bCreate && _btn_libaoi != null )
+				{
+					_btn_libaoi.RemoveClickAction( On_ClickBtn_libaoi );
+				}
+				bCreate = false;
+				_btn_libaoi = null;
+				_txt_text = null;
+				_img_54_size60 = null;
+				_scv_daojuScrollView = null;
+				_txt_tishi_h30_t5 = null;
+				_txt_dengji_h100_t4 = null;
+				_cont_dazhebiaoqian = null;
+				_txt_shu_h38_t4 = null;
+			}
 			SetObjUI(objUI);
 			return OnCreate();
 		}
