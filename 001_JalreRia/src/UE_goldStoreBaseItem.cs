@@ -266,6 +266,10 @@ namespace JalreRia
         {
             if (objUI != null )
             {
+                if (objUI != m_objUI)
+                {
+                    ClearNodes();
+                }
                 m_objUI = objUI;
                 m_uiTrans = m_objUI.transform;
             }
@@ -273,6 +277,29 @@ namespace JalreRia
             {
                 Debug.LogError("SetObjUI objUI == null");
             }
+        }
+
+        private void ClearNodes()
+        {
+            _btn_shangpin_di = null;
+            _img_DJK_yuan_xiao3 = null;
+            _img_126_size90 = null;
+            _img_wj_sunwukong_size90 = null;
+            _img_suipian_size80 = null;
+            _txt_shuliang_h24 = null;
+            _txt_jiage_h34 = null;
+            _img_7_size40 = null;
+            _txt_daojuming_h30 = null;
+            _img_daojuzhezhao = null;
+            _con_biaoqian_xuanzhuan10 = null;
+            _img_biaoqian_di = null;
+            _txt_dazhe_h34 = null;
+            _img_keduihuan_di = null;
+            _txt_shuliang_h24_1 = null;
+            _btn_shouqin = null;
+            _btn_weijiesuo_di_img = null;
+            _txt_shuoming_h22 = null;
+            _img_biaoqianzhezhao = null;
         }
 
         /// <summary>
@@ -292,8 +319,8 @@ namespace JalreRia
         protected virtual bool OnCreate()
         {
             // Removing before re-adding keeps each button from firing a handler twice after
-            // repeated Create calls. The getters return the cached component, so after a rebind to
-            // a new objUI the removal still targets the first cell's buttons.
+            // repeated Create calls. SetObjUI clears the cached components on a rebind to a new
+            // objUI, so the removal then targets the new cell's buttons.
             if(bCreate)
             {
 			btn_shangpin_di.RemoveClickAction(On_ClickBtn_shangpin_di); 
