@@ -156,13 +156,13 @@ namespace JalreRia
             {
                 this.btn_BTN_lingqu.RemoveClickAction(this.On_ClickBtn_BTN_lingqu);
                 this.btn_02_btn.RemoveClickAction(this.On_ClickBtn_02_btn);
-                this.btn_BTN_yilingqu.RemoveClickAction(this.On_ClickBtn_BTN_lingqu);
+                this.btn_BTN_yilingqu.RemoveClickAction(this.On_ClickBtn_BTN_yilingqu);
             }
             bCreate = true;
             // Reading these getters is what first resolves and caches the buttons.
             this.btn_BTN_lingqu.AddClickAction(this.On_ClickBtn_BTN_lingqu);
             this.btn_02_btn.AddClickAction(this.On_ClickBtn_02_btn);
-            this.btn_BTN_yilingqu.AddClickAction(this.On_ClickBtn_BTN_lingqu);
+            this.btn_BTN_yilingqu.AddClickAction(this.On_ClickBtn_BTN_yilingqu);
             return true;
         }
 
