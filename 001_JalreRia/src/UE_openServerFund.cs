@@ -286,9 +286,9 @@ namespace JalreRia
 
             btn_fufei_1st01.AddClickAction(On_ClickBtn_fufei_1st01);
             btn_yijieshu_1st01.AddClickAction(On_ClickBtn_yijieshu_1st01);
-            // This line removes the handler instead of adding it, so On_ClickBtn_yigoumai_1st01 is
-            // not subscribed by this method.
-            btn_yigoumai_1st01.RemoveClickAction(On_ClickBtn_yigoumai_1st01);
+            // This line adds the handler, so On_ClickBtn_yigoumai_1st01 is
+            // subscribed by this method.
+            btn_yigoumai_1st01.AddClickAction(On_ClickBtn_yigoumai_1st01);
             return true;
         }
 
