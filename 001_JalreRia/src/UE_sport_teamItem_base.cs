@@ -1,7 +1,7 @@
 namespace JalreRia
 {
     /// <summary>
-    /// One team slot; unlike the roster entry it registers no handlers and keeps its cache on
+    /// One team slot; unlike the roster entry it registers no handlers and clears its cache on
     /// rebind.
     /// </summary>
     public class UE_sport_teamItem_base : IMsgPipe
@@ -60,8 +60,8 @@ namespace JalreRia
             }
         }
         /// <summary>
-        /// Cached components are not cleared here, so after binding a new object the getters still
-        /// return parts of the first one.
+        /// Cached components are cleared here, so after binding a new object the getters
+        /// return parts of the new one.
         /// </summary>
         public virtual void SetObjUI(UnityEngine.GameObject objUI)
         {
@@ -69,6 +69,10 @@ namespace JalreRia
             {
                 m_objUI = objUI;
                 m_uiTrans = m_objUI.transform;
+                _txt_haoma_s40_t2 = null;
+                _img_icon_zhenwei = null;
+                _img_wj_sunwukong_size80 = null;
+                _img_xuan = null;
             }
             else
             {
