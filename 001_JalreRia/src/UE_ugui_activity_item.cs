@@ -122,6 +122,7 @@ namespace JalreRia
             // These fields are re-resolved right away so later reads hit children of the new
             // object instead of cached children of the previous one.
             _btn_huodongrukou = m_uiTrans.FindUEComponent<UEButton>("huodongrukou");
+			_img_huodong_rukou01 = m_uiTrans.FindUEComponent<UEImage>("huodongrukou/huodong_rukou01");
 			_img_jiagedi01 = m_uiTrans.FindUEComponent<UEImage>("huodongrukou/jiagedi01");
 			_txt_jiage_h38_t5 = m_uiTrans.FindUEComponent<UETMPText>("huodongrukou/jiage_h38_t5");
 			_txt_title_s40_t1 = m_uiTrans.FindUEComponent<UETMPText>("huodongrukou/title_s40_t1");
