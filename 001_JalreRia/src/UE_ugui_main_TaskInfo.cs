@@ -253,7 +253,7 @@ namespace JalreRia
                     dictItems.Add(addButtonInfo[i].type, item);
                 }
                 item.Create(tran.gameObject);
-                item.ShowLimit(addButtonInfo[i], infos[i], this.ActivityLimitTimeEvent, mainView);
+                item.ShowLimit(addButtonInfo[i], dicLuckPackInfo.Values.ElementAt(i)[0], this.ActivityLimitTimeEvent, mainView);
             }
         }
 
