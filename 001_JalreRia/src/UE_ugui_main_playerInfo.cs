@@ -55,6 +55,7 @@ namespace JalreRia
                 return;
             }
 
+            scv_SystemFun_ScrollView.gameObject.SetActive(true);
             scv_SystemFun_ScrollView.itemCount = list.Count;
             Transform tranContent = scv_SystemFun_ScrollView.scrollRect.content;
             for (int i = 0; i < tranContent.childCount; i++)
