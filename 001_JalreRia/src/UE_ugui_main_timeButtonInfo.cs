@@ -65,8 +65,8 @@ namespace JalreRia
                 // server clock.
                 if (endTime > TimeUtil.ServerNow)
                 {
-                    // Hours drops whole days, so 1 day 2 h 3 min 4 s left shows as 02:03:04.
-                    time_text.text = string.Format("{0}:{1}:{2}", timeSpan.Hours.ToString("D2"), timeSpan.Minutes.ToString("D2"), timeSpan.Seconds.ToString("D2"));
+                    // Hours include whole days, so 1 day 2 h 3 min 4 s left shows as 26:03:04.
+                    time_text.text = string.Format("{0}:{1}:{2}", ((int)timeSpan.TotalHours).ToString("D2"), timeSpan.Minutes.ToString("D2"), timeSpan.Seconds.ToString("D2"));
                 }
                 else
                 {
