@@ -328,7 +328,7 @@ namespace JalreRia
                     foreach (var swap in swapArray)
                     {
                         // A template ID of 0 never marks a slot dead.
-                        if (swap.entity.TemplateID == parentTID && parentTID != 0)
+                        if (swap.entity != null && swap.entity.TemplateID == parentTID && parentTID != 0)
                         {
                             swap.SetDeadState();
                         }
