@@ -383,21 +383,21 @@ namespace JalreRia
         }
 
         /// <summary>
-        /// Buff icons are shown for the left main fighter only, matched by TemplateID rather than
-        /// by instance.
+        /// Buff icons are shown for the left main fighter only, matched by player and TemplateID
+        /// rather than by instance.
         /// </summary>
         void OnNfyAddUI(LSEntity entity, LSBuffInstanceData buffIns)
         {
             if (!entity.EntityWorld.IsMainWorld()) return;
             if (mleftEntity == null||entity == null) return;
-            if (entity.TemplateID != mleftEntity.TemplateID) return;
+            if (entity.TemplateID != mleftEntity.TemplateID || entity.PlayerGUID != mleftEntity.PlayerGUID) return;
             SetBuffLocation(buffIns,true);
         }
         void OnNfyRemoveUI(LSEntity entity, int nBuffUID)
         {
             if (!entity.EntityWorld.IsMainWorld()) return;
             if (mleftEntity == null || entity == null) return;
-            if (entity.TemplateID != mleftEntity.TemplateID) return;
+            if (entity.TemplateID != mleftEntity.TemplateID || entity.PlayerGUID != mleftEntity.PlayerGUID) return;
             // The buff is looked up by uid in the left main fighter's data; if it is no longer
             // there, nothing is removed.
             LSBuffInstanceData data = mleftEntity.BuffsCompData.GetBuffByBuffUid(nBuffUID);
