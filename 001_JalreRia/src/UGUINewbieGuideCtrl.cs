@@ -78,6 +78,25 @@ namespace JalreRia
 			Global.Messenger.RemoveListener<int>((DgMsgID)4000, new Callback<int>(this.HandleGuideEvent));
 			Global.Messenger.RemoveListener<int>((DgMsgID)1342177815, new Callback<int>(this.HandleGuideEvent));
 			Global.Messenger.RemoveListener((DgMsgID)1342178321, new Callback(this.OnResetData));
+			if (this.m_MyStepDatas != null)
+			{
+				foreach (var data in this.m_MyStepDatas)
+				{
+					for (int i = 0; i < data.stepList.Count; i++)
+					{
+						Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].EventId, new Callback<int>(this.HandleGuideEvent));
+						Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].FinishEvent, new Callback<int>(this.HandleGuideEvent));
+						if (data.stepList[i].disAppearList != null && data.stepList[i].disAppearList.Count > 0)
+						{
+							int count = data.stepList[i].disAppearList.Count;
+							for (int j = 0; j < count; j++)
+							{
+								Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].disAppearList[j], new Callback<int>(this.HandleGuideEvent));
+							}
+						}
+					}
+				}
+			}
 			base.Finalized();
 		}
 		/// <summary>
