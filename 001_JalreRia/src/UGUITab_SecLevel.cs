@@ -27,6 +27,7 @@ namespace JalreRia
         private string redPointParent = "";//红点父节点
         private string redPointKey = "";//红点key
         private RedPointCondition condition;
+        private bool m_LastIsOn;
 
 
         public UGUITab_SecLevel(string parentName,int groupId,int id, int type, string name, Dictionary<int, string> dict, UGUIBase view, GameObject go, 
@@ -133,6 +134,7 @@ namespace JalreRia
 
         public void SetValueChange(bool isOn, bool bSecondClick = false)
         {
+            m_LastIsOn = isOn;
             trans_normal.Visible(!isOn);
             trans_highlight.Visible(isOn);
 
@@ -170,7 +172,7 @@ namespace JalreRia
         {
             // A click that leaves the toggle unchanged counts as a second click and only toggles
             // expansion, unless FristClick forces normal handling.
-            if (toggle.isOn == value && !FristClick)
+            if (m_LastIsOn == value && !FristClick)
             {
                 this.SetValueChange(value,true);
                 return;
