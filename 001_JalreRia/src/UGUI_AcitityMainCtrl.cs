@@ -42,7 +42,7 @@ namespace JalreRia
         {
             base.Finalized();
 
-            global::Global.Messenger.AddListener<int>(DgMsgID.MESSAGE_UGUI_ACTIVITY_TURNUNIT, turnToActivity);
+            global::Global.Messenger.RemoveListener<int>(DgMsgID.MESSAGE_UGUI_ACTIVITY_TURNUNIT, turnToActivity);
         }
     }
 
