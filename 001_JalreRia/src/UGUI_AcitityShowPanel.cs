@@ -393,6 +393,11 @@ namespace JalreRia
                 this.txt_jiage_h38_t5.text = GameData.PromptData.GetPrompt("NotOpen");
                 this.img_jiagedi01.SetGray(true);
             }
+            else
+            {
+                this.txt_jiage_h38_t5.text = string.Empty;
+                this.img_jiagedi01.SetGray(false);
+            }
         }
 
         public override void On_ClickBtn_huodongrukou(GameObject btnGo)
