@@ -59,6 +59,7 @@ namespace JalreRia
                 if (activityModule != null && activityModule.id != temp.id)
                 {
                     bRefresh = true;
+                    curOperationDay = 0;
                 }
                 else
                 {
@@ -140,8 +141,8 @@ namespace JalreRia
                 }
             }
             // curOperationDay stays set between refreshes, so claiming a task redraws the same day
-            // instead of jumping back to today. Only the first draw falls back to the current
-            // event day.
+            // instead of jumping back to today. Only the first draw of a module falls back to the
+            // current event day.
             if (curOperationDay == 0)
             {
                 curOperationDay = curInfo.day;
