@@ -52,7 +52,7 @@ namespace JalreRia
                     if (resp.prize_show_item != null && resp.prize_show_item.show_convert_items != null) conList = resp.prize_show_item.show_convert_items;
                     // conList stays null when the response has no convert items, so the item
                     // dialog gets null rather than an empty list.
-                    Global.Messenger.Broadcast<string, object>(DgMsgID.EOL_DG_CTRL_DIALOG, "UE_Common_ItemDialogCtrl", new object[] { resp.prize_show_item.prize_show_item, conList, "text_Rewards" });
+                    Global.Messenger.Broadcast<string, object>(DgMsgID.EOL_DG_CTRL_DIALOG, "UE_Common_ItemDialogCtrl", new object[] { resp.prize_show_item?.prize_show_item, conList, "text_Rewards" });
 
                     ((viewer as UGUI_AcitityTemp_LuckTreasurePanel)).refreshLuckInfo(resp.info);
                 }

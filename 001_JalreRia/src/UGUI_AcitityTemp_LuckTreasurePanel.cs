@@ -308,7 +308,7 @@ namespace JalreRia
                 convertList = response.prize_show_item.show_convert_items;
             }
 
-            Global.Messenger.Broadcast<string, System.Object>(DgMsgID.SHOW_WIDGET, "UE_Common_ItemDialogCtrl", new object[] {response.prize_show_item.prize_show_item, convertList, "text_Rewards"});
+            Global.Messenger.Broadcast<string, System.Object>(DgMsgID.SHOW_WIDGET, "UE_Common_ItemDialogCtrl", new object[] {response.prize_show_item?.prize_show_item, convertList, "text_Rewards"});
             refreshLuckInfo(response.info);
 
             foreach (var itemInfo in itemList)

@@ -59,7 +59,7 @@ namespace JalreRia
                     convert_items = response.prize_show_item.show_convert_items;
                 }
 
-                Global.Messenger.Broadcast(DgMsgID.UI_SHOW, UE_Common_ItemDialogCtrl.uiName, new object[] { response.prize_show_item.prize_show_item , convert_items, "text_Rewards" });
+                Global.Messenger.Broadcast(DgMsgID.UI_SHOW, UE_Common_ItemDialogCtrl.uiName, new object[] { response.prize_show_item?.prize_show_item , convert_items, "text_Rewards" });
 
                 // The unit id is read back from the original request so listeners know which row
                 // was claimed.
