@@ -68,7 +68,7 @@ namespace JalreRia
 
                     // The dialog reads its arguments by position: shown prize items, converted
                     // items, then the title text key "text_Rewards".
-                    Global.Messenger.Broadcast(DgMsgID.dg_Msg_Ctrl_ShowCtrl, UE_Common_ItemDialogCtrl.Name, new object[]{response.prize_show_item.prize_show_item,items, "text_Rewards"});
+                    Global.Messenger.Broadcast(DgMsgID.dg_Msg_Ctrl_ShowCtrl, UE_Common_ItemDialogCtrl.Name, new object[]{response.prize_show_item?.prize_show_item,items, "text_Rewards"});
 
                     (viewer as UGUI_AcitityTemp_DailyTaskRewardPanel).refreshLevel(response.rewarded_level);
                 }
@@ -115,7 +115,7 @@ namespace JalreRia
                         items = response.prize_show_item.show_convert_items;
                     }
 
-                    Global.Messenger.Broadcast(DgMsgID.dg_Msg_Ctrl_ShowCtrl, UE_Common_ItemDialogCtrl.Name, new object[]{response.prize_show_item.prize_show_item,items, "text_Rewards"});
+                    Global.Messenger.Broadcast(DgMsgID.dg_Msg_Ctrl_ShowCtrl, UE_Common_ItemDialogCtrl.Name, new object[]{response.prize_show_item?.prize_show_item,items, "text_Rewards"});
 
                     (viewer as UGUI_AcitityTemp_DailyTaskRewardPanel).refreshMission(response.mission,response.exp);
                 }

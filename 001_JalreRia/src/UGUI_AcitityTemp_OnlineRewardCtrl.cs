@@ -65,7 +65,7 @@ namespace JalreRia
                     items = response.prize_show_item.show_convert_items;
                 }
                 // The dialog argument order is prize list, convert items, then the title key.
-                Global.Messenger.Broadcast<string, object>(DgMsgID.Show, "UE_Common_ItemDialogCtrl", new object[] { response.prize_show_item.prize_show_item ,items, "text_Rewards"});
+                Global.Messenger.Broadcast<string, object>(DgMsgID.Show, "UE_Common_ItemDialogCtrl", new object[] { response.prize_show_item != null ? response.prize_show_item.prize_show_item : null, items, "text_Rewards"});
                 ((UGUI_AcitityTemp_OnlineRewardPanel)viewer).refreshDataInfo(response.info);
             }
             catch (System.Exception ex)
