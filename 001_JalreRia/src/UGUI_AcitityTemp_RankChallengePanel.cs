@@ -145,10 +145,10 @@ namespace JalreRia
             if (scv_zongbangScrollView.itemCount > 4)
             {
                 // Content height is rows times (cell height + spacing), with rows taken as
-                // itemCount / 2. For example, cell 100, spacing 10 and 6 items give 330.
+                // itemCount / 2 rounded up. For example, cell 100, spacing 10 and 6 items give 330.
                 Vector2 rectSize = scv_zongbangScrollView.GetComponent<RectTransform>().GetUISize();
                 GridLayoutGroup mLayout = scv_zongbangScrollView.GetComponent<ScrollRect>().content.GetComponent<GridLayoutGroup>();
-                rectSize.y = (mLayout.cellSize.y + mLayout.spacing.y) * Mathf.CeilToInt(scv_zongbangScrollView.itemCount / 2);
+                rectSize.y = (mLayout.cellSize.y + mLayout.spacing.y) * Mathf.CeilToInt(scv_zongbangScrollView.itemCount / 2f);
                 scv_zongbangScrollView.GetComponent<ScrollRect>().content.SetUISize(rectSize);
             }
             else
