@@ -82,8 +82,9 @@ namespace JalreRia
 
                 // The dialog args are {prize items, convert items, title key}. Afterwards the
                 // panel marks the claimed mission as REWARD locally.
-                Messenger.Broadcast<string, object>(DgMsgID.SHOW_VIEW, "UE_Common_ItemDialogCtrl", new object[]
-                {response.prize_show_item.prize_show_item,converts,"text_Rewards"});
+                if (response.prize_show_item != null)
+                    Messenger.Broadcast<string, object>(DgMsgID.SHOW_VIEW, "UE_Common_ItemDialogCtrl", new object[]
+                    {response.prize_show_item.prize_show_item,converts,"text_Rewards"});
                
                 //更新本地数据
                 (viewer as UGUI_AcitityTemp_TaskPanel).refresMission(response.mission);
