@@ -61,7 +61,8 @@ namespace JalreRia
                 }
                 // Only the single returned mission is merged into the panel state. The full info
                 // is not re-fetched.
-                Global.Messenger.Broadcast<string, object>(DgMsgID.Show, "UE_Common_ItemDialogCtrl", new object[] { response.prize_show_item.prize_show_item, items, "text_Rewards" });
+                if (response.prize_show_item != null)
+                    Global.Messenger.Broadcast<string, object>(DgMsgID.Show, "UE_Common_ItemDialogCtrl", new object[] { response.prize_show_item.prize_show_item, items, "text_Rewards" });
                 ((UGUI_AcitityTemp_loginRewardPanel)viewer).refreshMissionInfo(response.mission);
             }
             catch (System.Exception ex)
