@@ -37,16 +37,19 @@ namespace JalreRia{
 			CurCallback = callback;
 			CurItem = item;
 			bGet = false;
+			// The previous icon is hidden before a new one is taken from the pool, so
+			// refreshing does not stack icons.
+			if(rewardItem!=null)
+			{
+				rewardItem.Hide();
+				rewardItem = null;
+			}
 			if(item!=null)
 			{
 				txt_huoyueshuzhi_h30_t1.text = item.exp.ToString();
 				// Fill is the share of the step from lastExp to item.exp, e.g. exp 150, lastExp
 				// 100, target 200 gives 0.5; a reached target always gives 1.
 				slider_jingyan_Slider.value = exp >= item.exp?1:((float)(exp-lastExp) / (item.exp-lastExp));
-				// The previous icon is hidden before a new one is taken from the pool, so
-				// refreshing does not stack icons.
-				if(rewardItem!=null)
-					rewardItem.Hide();
 				if(!string.IsNullOrEmpty(item.reward))
 				{
 					// The reward text is "itemId;count" and int.Parse throws on any other form.
