@@ -346,7 +346,7 @@ namespace JalreRia
                 this.m_curActivityInfo = m_curCtrl.GetAdvanceRoutineActivityInfoById(m_curType);
                 // Runs before the refill at the end, so the cells read newConfigs after
                 // SortLeftLst.
-                this.m_curTaskInfo.GetRightTask().SortLeftLst(this.m_curActivityInfo);
+                this.m_curTaskInfo?.GetRightTask().SortLeftLst(this.m_curActivityInfo);
             }
 
             if (this.m_curTaskInfo != null)
