@@ -61,12 +61,12 @@ namespace JalreRia
         public void useItem(Item info, int count)
         {
             var rpc = new C2SItemUseRequest();
-            if (info.guid == 0)
+            if (info.guid != 0)
                 rpc.item_guid = (long)info.guid;
             else
                 rpc.item_guid = info.item_id;
 
-            if (info.guid == 0)
+            if (info.guid != 0)
                 rpc.guid = info.guid;
             else
                 rpc.guid = (ulong)info.item_id;
@@ -130,7 +130,7 @@ namespace JalreRia
         public void saleItem(Item info, int count)
         {
             var rpc = new C2SItemSellRequest();
-            if (info.guid == 0)
+            if (info.guid != 0)
                 rpc.item_guid = (long)info.guid;
             else
                 rpc.item_guid = (long)info.item_id;
