@@ -351,7 +351,7 @@ namespace JalreRia
         const int MAX_TIME = 999;
         /// <summary>
         /// Negative times are ignored and anything from 999 up shows as 999. Unchanged values
-        /// return early, so text and tick sounds change once per second. For example, 125 shows
+        /// return early, so the text changes once per second. For example, 125 shows
         /// "02" and "05".
         /// </summary>
         private void UpdateTime(int nTime)
@@ -380,15 +380,7 @@ namespace JalreRia
                     // This plays once, on the second the display first reaches 20.
                     WwiseManager.Instance.PlayAudio("Play_Time_daojishi_20");
                 }
-
-                if (curNum <= 0)
-                {
-                    LSSingleton<AudioManager>.Instance.PlayAudioByID("RACS_scene_timer2", false, 1f);
-                }
-                else
-                {
-                    LSSingleton<AudioManager>.Instance.PlayAudioByID("RACS_scene_timer1", false, 1f);
-                }
+                // Tick and final sounds come from the countdown audio counter in CheckHurryUp.
             }
 
             minText.text = string.Format("{0:D2}", nTime / 60);
