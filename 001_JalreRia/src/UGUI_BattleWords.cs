@@ -208,6 +208,7 @@ namespace JalreRia
             wordsList = list;
             
             grid.Visible(false);
+            startShowTime = 1f;
             for (int i = 0; i < listBattleWords.Count; i++)
             {
                 if (i>list.Count-1)
