@@ -20,6 +20,7 @@ namespace JalreRia
     public class UGUI_BossWar_RewordDialogPanel : UE_BossWar_Reward
     {
         List<StrucCTblRankReward> list;
+        private int? defaultPaddingTop;
         public override bool Create()
         {
             return this.OnCreate();
@@ -41,15 +42,22 @@ namespace JalreRia
                 if(rank >0)
                 {
 
-                    // index ends at the last tier whose m_nRank does not exceed rank; the loop
-                    // stops at the first larger one.
+                    // index ends at the row covering rank: a single tier whose m_nRank equals rank,
+                    // or a range row spanning start to m_nRank-1, matching the titles below.
+                    int start = 1;
                     for (int i = 0; i < list.Count; i++)
                     {
+                        bool isRange = i > 0 && list[i].m_nRank != start;
                         if (rank < list[i].m_nRank)
                         {
+                            if (isRange && rank >= start)
+                            {
+                                index++;
+                            }
                             break;
                         }
                         index++;
+                        start = isRange ? list[i].m_nRank : list[i].m_nRank + 1;
                     }
                 }
             }
@@ -70,9 +78,17 @@ namespace JalreRia
 
                     // Negative top padding pulls the list up so the player's row is in view: index
                     // 7 gives (7-4)*-171+5 = -508.
+                    if (defaultPaddingTop == null)
+                    {
+                        defaultPaddingTop = layoutGroup.padding.top;
+                    }
                     if (index > 4)
                     {
                         layoutGroup.padding.top = (index - 4) * -171 + 5;
+                    }
+                    else
+                    {
+                        layoutGroup.padding.top = defaultPaddingTop.Value;
                     }
                     
                 }
@@ -80,6 +96,10 @@ namespace JalreRia
                 {
                     Vector2 vector = cont_paimingxinxScrollView.GetComponent<RectTransform>().GetUISize();
                     cont_paimingxinxScrollView.GetComponent<ScrollRect>().content.SetUISize(vector);
+                    if (defaultPaddingTop != null)
+                    {
+                        cont_paimingxinxScrollView.GetComponent<ScrollRect>().content.GetComponent<VerticalLayoutGroup>().padding.top = defaultPaddingTop.Value;
+                    }
                 }
 
                 Transform parent = cont_paimingxinxScrollView.scrollRect.content;
