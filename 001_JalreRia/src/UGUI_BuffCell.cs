@@ -59,6 +59,8 @@ namespace JalreRia
         {
             // This needs SetView to have set _buff first. Negative seconds blank the text rather
             // than show a negative count.
+            if (_buff.bPermanent)
+                return;
             float sec = (((float)(_buff.nMaxFrame - WorldManager.Instance().CurLSGame.GameModel.CurFrameIndex + _buff.nStartFrame)) / LSDefine.LS_FRAME_RATE);
             _buffTime.text = Mathf.FloorToInt(sec).ToString() + " s";
             if (sec < 0)
