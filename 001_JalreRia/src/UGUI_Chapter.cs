@@ -198,7 +198,10 @@ namespace JalreRia
 				{
 					cityEntities.Add(showEntity);
 					// The original light vectors are saved here so that Hide can put them back.
-					vArrayList[k] = showEntity.Transform.GetMaterialLightVectors();
+					if (k < vArrayList.Length)
+					{
+						vArrayList[k] = showEntity.Transform.GetMaterialLightVectors();
+					}
 					Vector4 vector = new Vector4(120f, -240f, 0f, 0f);
 					showEntity.Transform.SetMaterialLightVector(vector);
 					if (k < pts.Length)
