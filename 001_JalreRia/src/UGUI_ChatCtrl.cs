@@ -509,7 +509,7 @@ namespace JalreRia
             // Cancel, so the recording is ended here instead of being shown as active.
             if (m_voiceRecordState != eVoiceRecordState.WaitRecordStart)
             {
-                VoiceRecordStop();
+                CancelRecord();
                 return;
             }
 
