@@ -102,7 +102,7 @@ namespace JalreRia
 			content.ItemTran = this.m_objUI.transform;
 			content.ItemParent = this.m_objUI.transform.parent;
 			content.ParentData = itemData;
-			Messenger.Broadcast<string, object>(DgMsgID.UI_CLOSE, "UIItemSmallTipCtrl", content);
+			Messenger.Broadcast<string, object>(DgMsgID.UI_OPEN, "UIItemSmallTipCtrl", content);
 		}
 	}
 }
