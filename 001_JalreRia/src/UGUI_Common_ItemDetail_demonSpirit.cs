@@ -38,9 +38,9 @@ namespace JalreRia
                 templateId = (int)objArr[2];
                 level = (int)objArr[3];
                 star = (int)objArr[4];
-                // The attr slots hold a list, so this test against a single DemonAttr is false for
-                // any list and the code always falls through to the copy branch below.
-                if (objArr[5] is protocol.DemonAttr)
+                // The attr slots hold a list; a list of protocol.DemonAttr is used as is, any other
+                // list falls through to the copy branch below.
+                if (objArr[5] is List<protocol.DemonAttr>)
                 {
                     mainAttrs = (List<protocol.DemonAttr>)objArr[5];
                 }
@@ -61,7 +61,7 @@ namespace JalreRia
                         mainAttrs.Add(tmpMainAttr);
                     }
                 }
-                if (objArr[6] is protocol.DemonAttr)
+                if (objArr[6] is List<protocol.DemonAttr>)
                 {
                     subAttrs = (List<protocol.DemonAttr>)objArr[6];
                 }
