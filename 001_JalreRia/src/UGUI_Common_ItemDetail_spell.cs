@@ -193,11 +193,11 @@ namespace JalreRia
 				DataLayer.Instance.languageData.GetLanguageTextValue($"key_spell_study_quality_{i}", ref text2);
 				list.Add(text2);
 			}
-			// The label is read at index level, so a level of 1 gets the key_spell_study_quality_2
-			// text. A level of 5 or above gets an empty string, and a negative level throws.
-			if (level < list.Count)
+			// The label is read at index level - 1, so a level of 1 gets the key_spell_study_quality_1
+			// text. A level outside 1..5 gets an empty string.
+			if (level > 0 && level <= list.Count)
 			{
-				text = list[level];
+				text = list[level - 1];
 			}
 			return text;
 		}
