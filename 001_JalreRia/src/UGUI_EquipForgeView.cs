@@ -518,7 +518,7 @@ namespace JalreRia
         private void SetRightBtnStatus()
         {
             cont_qianghua_highlight.Visible(uEquipAdditionType == UEquipAdditionType.UpEquip);
-            cont_duanzao_highlight.Visible(uEquipAdditionType == UEquipAdditionType.UpEquip);
+            cont_duanzao_highlight.Visible(uEquipAdditionType == UEquipAdditionType.ForgeEquip);
             cont_baoshi_highlight.Visible(uEquipAdditionType == UEquipAdditionType.InLayEquip);
             cont_zonglan_highlight.Visible(uEquipAdditionType == UEquipAdditionType.EquipPreView);
             SetMainUIView();
