@@ -123,8 +123,11 @@ namespace JalreRia
 	        
 	        C2SAsyncReportResponse response = (C2SAsyncReportResponse)responseStub;
 
-	        Global.Messenger.Broadcast<string, object>(DgMsgID.MSG_OPEN, "UGUI_Fight3v3_challengeRecordDialogCtrl",
-		        new object[]{(viewer as UGUI_Fight3v3mainPanel).getRank(),response.async_report});
+	        if (viewer != null)
+	        {
+		        Global.Messenger.Broadcast<string, object>(DgMsgID.MSG_OPEN, "UGUI_Fight3v3_challengeRecordDialogCtrl",
+			        new object[]{(viewer as UGUI_Fight3v3mainPanel).getRank(),response.async_report});
+	        }
         }
         
          /**
