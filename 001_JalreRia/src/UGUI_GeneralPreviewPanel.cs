@@ -61,7 +61,7 @@ namespace JalreRia
         public override void Hide()
         {
             //鼠标进出技能按钮，有时不会隐藏技能Tips，所以这里保险一点，面板隐藏时，申请隐藏技能Tips
-            DGMsg.Broadcast(DgMsgID.HIDE, "UISkillTipsCtrl");
+            DGMsg.Broadcast(DgMsgID.HIDE, "UGUI_SkillTipsCtrl");
 
             base.Hide();
         }
