@@ -198,7 +198,7 @@ namespace JalreRia
                 m_vecColliderCenter = Vector3.zero;
                 m_vecColliderSize = new Vector3(960, 550);
                 int fOffsetX = (int)(WorldManager.Instance().screenUnit.GetDeviceFullWidth() - m_nguiWidth) / 2;
-                m_fMaskOffset = fOffsetX / 960;
+                m_fMaskOffset = fOffsetX / 960f;
                 float fScaleX = WorldManager.Instance().screenUnit.GetScaleX();
                 float fScaleY = WorldManager.Instance().screenUnit.GetScaleY();
 
