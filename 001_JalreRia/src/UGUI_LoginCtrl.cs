@@ -744,6 +744,7 @@ namespace JalreRia
 
         private void OnResGetLanguageInfo(IExtensible requestStub, IExtensible responseStub, IExtensible errorStub)
         {
+            canJump.Set((int)GetInfos.GetLanguageInfo, true);
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
