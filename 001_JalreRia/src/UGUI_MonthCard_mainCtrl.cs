@@ -158,7 +158,10 @@ namespace JalreRia
                 {
                     convertItem = res.prize_show_item.show_convert_items;
                 }
-                Messenger.Broadcast<string, object>(DgMsgID.MSG_OPEN_UIVIEW, "UE_Common_ItemDialogCtrl", new object[] { res.prize_show_item.prize_show_item, convertItem, "text_Rewards" });
+                if (res.prize_show_item != null)
+                {
+                    Messenger.Broadcast<string, object>(DgMsgID.MSG_OPEN_UIVIEW, "UE_Common_ItemDialogCtrl", new object[] { res.prize_show_item.prize_show_item, convertItem, "text_Rewards" });
+                }
                 (viewer as UGUI_MonthCard_main).refreshView();
             }
         }
