@@ -97,13 +97,16 @@ namespace JalreRia
 					}
 					// Arguments are positional: reward items, conversion items (possibly null),
 					// then the title text key.
-					Global.Messenger.Broadcast<string, object>(DgMsgID.UGUI_OpenPanel, "UE_Common_ItemDialogCtrl", new object[]
+					if (flag3)
 					{
-						c2SBuyMonthCardResponse.prize_show_item.prize_show_item,
-						convertItems,
-						"text_Rewards"
+						Global.Messenger.Broadcast<string, object>(DgMsgID.UGUI_OpenPanel, "UE_Common_ItemDialogCtrl", new object[]
+						{
+							c2SBuyMonthCardResponse.prize_show_item.prize_show_item,
+							convertItems,
+							"text_Rewards"
 
-					});
+						});
+					}
 					// The success tip opens after the reward dialog, and the view refreshes last.
 					string text = "";
 					DataLayer.Instance.languageData.GetLanguageTextValue("key_designation_21_ConditionDesc", ref text);
