@@ -270,7 +270,8 @@ namespace JalreRia
                         // Cells up to the reached minor count are lit, and the cell right after it
                         // breathes. For example, a count of 2 lights cells 1–2 and makes cell 3
                         // breathe.
-                        line.Visible(m_smallIndex <= curSmallStarNum);
+                        if (line != null)
+                            line.Visible(m_smallIndex <= curSmallStarNum);
                         star.Visible(m_smallIndex <= curSmallStarNum);
                         starlight.Visible(m_smallIndex == curSmallStarNum + 1);
                     }
