@@ -205,7 +205,8 @@ using GameData;
                     // The hero template id is in temp[1].
                     EntityTplData skillOverHero = heroDate.GetEntityTempByID(itemID);                    
                     PromptData.MakePormpt("HaveOver", ref ChineseText2);
-                    newCondition.description = string.Format(ChineseText2, skillOverHero.strDescription);
+                    if (skillOverHero != null)
+                        newCondition.description = string.Format(ChineseText2, skillOverHero.strDescription);
                     break;
                 case StarGrade.SG_SPECIAL_MONEYGET:
                     PromptData.MakePormpt("Special", ref ChineseText);
@@ -218,7 +219,8 @@ using GameData;
                     int.TryParse(temp[2], out tmpint);
 
                     PromptData.MakePormpt("GetItem", ref ChineseText2);
-                    newCondition.description =string.Format(ChineseText2,tmpint,item1.m_strName);
+                    if (item1 != null)
+                        newCondition.description =string.Format(ChineseText2,tmpint,item1.m_strName);
                     break;
 
                 case StarGrade.SG_SPECIAL_NOTHEROATTACK:
