@@ -368,6 +368,7 @@ namespace JalreRia
             // Clears the old rows and resets the layout the same way Show does before a new
             // request.
             cont_tansuoScrollView.itemCount = 0;
+            cont_tansuoScrollView.GetComponent<ScrollRect>().content.anchoredPosition = new Vector2(0, 0);
             var group = cont_tansuoScrollView.GetComponent<ScrollRect>().content.GetComponent<VerticalLayoutGroup>();
             group.padding.top = 0;
             Vector2 cont_size = cont_tansuoScrollView.GetComponent<RectTransform>().GetUISize();
