@@ -57,8 +57,8 @@ namespace JalreRia
             EntityTempData edata = DataLayer.Instance.entityTempData;
             HeroTplData heroTempData = edata.GetheroTempData(param.buddy_template_id);
 
-            // heroTempData is not part of this guard, yet its element field is read below.
-            if (buddy == null || edata == null)
+            // heroTempData is part of this guard because its element field is read below.
+            if (buddy == null || edata == null || heroTempData == null)
             {
                 return;
             }

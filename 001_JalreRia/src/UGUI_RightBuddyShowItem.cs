@@ -55,10 +55,9 @@ namespace JalreRia
             BuddyJH buddy = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(nTplId);
             EntityTempData edata = DataLayer.Instance.entityTempData;
             HeroTplData heroInfo = edata.GetheroTempData(nTplId);
-            // heroTpl is not part of this guard and is dereferenced below for the icon and
-            // element, so a template with a buddy entry but no hero entry still reaches those
-            // lines.
-            if (buddy == null || edata == null)
+            // heroTpl is part of this guard because it is dereferenced below for the icon and
+            // element.
+            if (buddy == null || edata == null || heroTpl == null)
             {
                 return;
             }
