@@ -50,6 +50,8 @@ namespace JalreRia
                     cells.Add(newItem);
                 }
             }
+            for (int i = buddyTalent.Count; i < cells.Count; i++)
+                cells[i].m_objUI.transform.Visible(false);
         }
 
         public override void Show(object arg = null)
