@@ -32,6 +32,7 @@ namespace JalreRia
         private GameObject m_itemPrefab;
         private eServerListTabType m_lastTabType;
         private int m_lastTabId;
+        private bool m_hasLastTab;
         protected override bool OnCreate()
         {
             base.OnCreate();
@@ -175,12 +176,13 @@ namespace JalreRia
             lscv_ScrollView.itemCount = lstServerListInfos.Count;
             // Reopening the same tab keeps its scroll position and only refreshes. A different tab
             // resizes the content and refills it.
-            if(m_lastTabType == tabType && m_lastTabId == tabId)
+            if(m_hasLastTab && m_lastTabType == tabType && m_lastTabId == tabId)
             {
                 lscv_ScrollView.RefreshCells();
             }
             else
             {
+                m_hasLastTab = true;
                 m_lastTabType = tabType;
                 m_lastTabId = tabId;
                 RectTransform parent = this.lscv_ScrollView.GetComponent<RectTransform>();
@@ -334,8 +336,11 @@ namespace JalreRia
                 this.gameObject = go;
                 gameObject.SetActive(true);
                 gameObject.name = m_info.strId;
-                btn_server = go.transform.FindUEComponent<UEButton>("server");
-                btn_server.AddClickAction(On_Click_Server);
+                if (btn_server == null)
+                {
+                    btn_server = go.transform.FindUEComponent<UEButton>("server");
+                    btn_server.AddClickAction(On_Click_Server);
+                }
                 bg = go.transform.FindUEComponent<UEImage>("server/di");
                 this.bg_green = go.transform.FindUEComponent<UEImage>("server/di/di_green");
                 this.bg_red = go.transform.FindUEComponent<UEImage>("server/di/di_red");
