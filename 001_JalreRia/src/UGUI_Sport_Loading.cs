@@ -265,6 +265,7 @@ namespace JalreRia
         public override void Destroy()
         {
             Messenger.RemoveListener<G2CLoadingProgressNtf>(DgMsgID.LoadingNtfProgress, OnNtfLoadingProgress);
+            Messenger.RemoveListener<long>(DgMsgID.PlayerLeaveBattleNoOpen, OnPlayerLeave);
 
             m_loadProgress_Blue.FullProgress -= OnFullBlueProgress;
             m_loadProgress_Red.FullProgress -= OnFullRedProgress;
