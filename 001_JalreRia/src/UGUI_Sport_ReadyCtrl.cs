@@ -79,6 +79,10 @@ namespace JalreRia
         /// </summary>
         public void OnRefreshTopSportsFinalStart(protocol.S2CTopSportsFinalStartNtf ntf)
         {
+            if (null == viewer)
+            {
+                return;
+            }
             (viewer as JalreRia.UGUI_Sport_Ready).BattleStart(ntf);
         }
         #endregion
