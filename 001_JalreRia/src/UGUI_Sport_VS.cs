@@ -26,6 +26,7 @@ namespace JalreRia
         UGUI_Common_playerHead playerHead2 = new UGUI_Common_playerHead();
 
         public bool m_isTimeOver = false;
+        private bool m_isPickOpened = false;
 
         public override bool Create()
         {
@@ -54,6 +55,7 @@ namespace JalreRia
 
             m_nShowTime = m_nInitTime;
 			m_isTimeOver = false;
+			m_isPickOpened = false;
 
             protocol.C2GEnterDynamicBattleResponse rep = arg as protocol.C2GEnterDynamicBattleResponse;
             
@@ -125,10 +127,11 @@ namespace JalreRia
 
 			// The pick screen opens only once BuddySelectInfo is set; until then the screen stays
 			// at 100%.
-			if (m_isTimeOver && mTSportsData.BuddySelectInfo != null)
+			if (m_isTimeOver && !m_isPickOpened && mTSportsData.BuddySelectInfo != null)
 			{
 				Messenger.Broadcast<String, System.Object>(DgMsgID.OpenUI, "UGUI_Sport_selectCtrl", mTSportsData.BuddySelectInfo);
 				m_isTimeOver = false;
+				m_isPickOpened = true;
 			}
 		}
     }
