@@ -105,7 +105,7 @@ namespace JalreRia
             if (m_level == NewCopyLevel.Story || m_level == NewCopyLevel.Boss)
             {
                 sLevelInfo = GameModel.ModelLayer.Instance.pvmModel.GetSLevelInfo(GameModel.ModelLayer.Instance.pvmModel.m_curCopyId, m_level);
-                num = sLevelInfo.Value.star;
+                num = sLevelInfo.GetValueOrDefault().star;
             }
             else
             {
@@ -306,7 +306,7 @@ namespace JalreRia
             GameModel.ModelLayer.Instance.pvmModel.GetCopyDataByID(copyinfo.nCopyID);
             if (m_level == NewCopyLevel.Boss || m_level == NewCopyLevel.Story)
             {
-                num = GameModel.ModelLayer.Instance.pvmModel.GetSLevelInfo(GameModel.ModelLayer.Instance.pvmModel.m_curCopyId, m_level).Value.star;
+                num = GameModel.ModelLayer.Instance.pvmModel.GetSLevelInfo(GameModel.ModelLayer.Instance.pvmModel.m_curCopyId, m_level).GetValueOrDefault().star;
             }
             else
             {
@@ -501,7 +501,7 @@ namespace JalreRia
                 sLevelInfo = GameModel.ModelLayer.Instance.pvmModel.GetEliteCopyDataById(GameModel.ModelLayer.Instance.pvmModel.m_curCopyId).levelInfo;
                 num = -1;
             }
-            int num2 = sLevelInfo.Value.star;
+            int num2 = sLevelInfo.GetValueOrDefault().star;
             if (sLevelInfo.HasValue)
             {
                 bool flag = false;
