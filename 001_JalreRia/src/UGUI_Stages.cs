@@ -84,7 +84,7 @@ namespace JalreRia
                 {
                     // DestroyImmediate rather than Destroy, so childCount below no longer includes
                     // removed items when the wrapper list is rebuilt.
-                    GameObject.DestroyImmediate(m_content.GetChild(i).gameObject);
+                    GameObject.DestroyImmediate(m_content.GetChild(m_content.childCount - 1).gameObject);
                 }
             }
 
