@@ -275,6 +275,14 @@ namespace JalreRia
         //显示奖励信息
         void SetIconItem(List<ItemData> v1, List<ItemData> v2)
         {
+            for (int i = firstPt.childCount - 1; i >= 0; i--)
+            {
+                firstPt.GetChild(i).gameObject.SetActive(false);
+            }
+            for (int i = secondPt.childCount - 1; i >= 0; i--)
+            {
+                secondPt.GetChild(i).gameObject.SetActive(false);
+            }
             if (v1 != null)
             {
                 firstGroup.Visible(false);
