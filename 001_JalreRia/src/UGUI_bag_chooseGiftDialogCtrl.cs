@@ -32,10 +32,10 @@ namespace JalreRia
         /// <param name="dic"></param>
         public void useItem(Item info, int count, Dictionary<int, int> dic)
         {
-            // The item_guid and guid fields come from the same rule. A zero guid is sent as zero,
-            // and any other guid is replaced by item_id.
+            // The item_guid and guid fields come from the same rule. A non-zero guid is sent as is,
+            // and a zero guid is replaced by item_id.
             C2SItemUseRequest req = new C2SItemUseRequest();
-            if (info.guid==0 )
+            if (info.guid!=0 )
             {
               req.item_guid = (long)info.guid;
             }
@@ -44,7 +44,7 @@ namespace JalreRia
                 req.item_guid = (long)info.item_id;
             }
             
-            if (info.guid == 0)
+            if (info.guid != 0)
             {
                 req.guid = info.guid;
             }
