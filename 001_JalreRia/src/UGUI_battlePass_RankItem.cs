@@ -207,7 +207,7 @@ namespace JalreRia
             {
                 foreach (RankItem2 item in curInfo.rank_items)
                 {
-                    if (curItem.id == item.id)
+                    if (curItem != null && curItem.id == item.id)
                     {
                         bool bHas = (likelyList != null && likelyList.Contains(item.id));
                         if (bHas)
