@@ -117,8 +117,9 @@ namespace JalreRia
 
                 int startCountOld = ModelLayer.Instance.heroModel.GetTotalstars(startListOld);
                 int startCount = ModelLayer.Instance.heroModel.GetTotalstars(response.info);
-                Dictionary<AttrID, int> monsterAttrDicOld = ModelLayer.Instance.heroModel.GetStarAttrDic(startListOld);
-                Dictionary<AttrID, int> monsterAttrDic = ModelLayer.Instance.heroModel.GetStarAttrDic(response.info);
+                var monsterAttrDicOld = ModelLayer.Instance.heroModel.GetStarAttrDic(startListOld);
+                var monsterAttrDic = ModelLayer.Instance.heroModel.GetStarAttrDic(response.info);
+                bool starChanged = true;
                 // The popup is skipped only when the star totals match and both attribute maps
                 // hold the same keys with the same values. Sorting by key makes the comparison
                 // ignore dictionary order.
@@ -126,12 +127,13 @@ namespace JalreRia
                 {
                     if (monsterAttrDicOld.OrderBy(kvp => kvp.Key).SequenceEqual(monsterAttrDic.OrderBy(kvp => kvp.Key)))
                     {
-                        return;
+                        starChanged = false;
                     }
                     
                 }
                 // Both the old list and the new list are sent so the popup can show the change.
-                Messenger.Broadcast<string, object>(DgMsgID.ShowTips, "UGUI_supportStarCtrl", new object[] { startListOld, response.info });
+                if (starChanged)
+                    Messenger.Broadcast<string, object>(DgMsgID.ShowTips, "UGUI_supportStarCtrl", new object[] { startListOld, response.info });
                 //弹出加星提示界面，根据返回进行显示       
             }
             catch (System.Exception e)
