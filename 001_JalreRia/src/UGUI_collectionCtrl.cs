@@ -273,7 +273,7 @@ namespace JalreRia
                     {
                         items = res.prize_show_item.show_convert_items;
                     }
-                    Messenger.Broadcast<string, object>(DgMsgID.UGUI_PROMPT_TIP_MSG, "UE_Common_ItemDialogCtrl", new object[] { res.prize_show_item, items, "text_Rewards" });
+                    Messenger.Broadcast<string, object>(DgMsgID.UGUI_PROMPT_TIP_MSG, "UE_Common_ItemDialogCtrl", new object[] { res.prize_show_item.prize_show_item, items, "text_Rewards" });
                 }
 
 
