@@ -199,6 +199,10 @@ namespace JalreRia
 
         private void ShowRight()
         {
+            if (_relicInfo == null)
+            {
+                return;
+            }
             if (ModelLayer.Instance.collectionModel.GetCollectionRelic(_relicInfo.m_nID) == null)
             {
                 txt_btn_Text.text = DataLayer.Instance.languageData.GetLanguageText("key_PromptData_PromptData_SystemInfoDescription_PromptDesc_Active_Desc"); //"激活";
