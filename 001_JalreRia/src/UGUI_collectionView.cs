@@ -134,8 +134,8 @@ namespace JalreRia
             _collectionBuddiesLevelUp = RedPointManager.Instance().InsertRedPoint("Collection.Buddies", "LevelUp",
                 UIExtention.FindChildGO(btn_BTN_zhuangpei.transform, "hongdian", true), new CollectionLevelUpCondition(0, 0));
 
-            img_left.AddClickAction(this.OnClickItem1);
-            img_right.AddClickAction(this.OnClickItem2);
+            img_left.AddClickAction(this.OnClickItem2);
+            img_right.AddClickAction(this.OnClickItem1);
             _collectionBuddy = new UGUI_collectionBuddy(UIExtention.FindChildGO(m_uiTrans, "safetyarea/center/collection_buddy", true), this);
             _collectionTies = new UGUI_collectionTies(UIExtention.FindChildGO(m_uiTrans, "safetyarea/center/collection_ties", true), this);
             _collectionRelic = new UGUI_collectionRelic(UIExtention.FindChildGO(m_uiTrans, "safetyarea/center/collection_relic", true), this);
@@ -245,7 +245,7 @@ namespace JalreRia
                     cont_xiaohaoxinxi01.Visible(true, true);
                     SetSprite(img_left, "item_atlas", _consumes[0].m_strIcon, false);
                     txt_right_shuzhi_h30_t2.text = string.Format("x{0}", _consumes[0].count);
-                    if (ModelLayer.Instance.bagModelData.getItemCount(_consumes[0].m_nItemID) > _consumes[0].count)
+                    if (ModelLayer.Instance.bagModelData.getItemCount(_consumes[0].m_nItemID) >= _consumes[0].count)
                     {
                         txt_right_shuzhi_h30_t2.color = new Color(1, 1, 1);
                     }
@@ -260,7 +260,7 @@ namespace JalreRia
                     cont_xiaohaoxinxi02.Visible(true, true);
                     SetSprite(img_right, "item_atlas", _consumes[1].m_strIcon, false);
                     txt_left_shuzhi_h30_t2.text = string.Format("x{0}", _consumes[1].count);
-                    if (ModelLayer.Instance.bagModelData.getItemCount(_consumes[1].m_nItemID) > _consumes[1].count)
+                    if (ModelLayer.Instance.bagModelData.getItemCount(_consumes[1].m_nItemID) >= _consumes[1].count)
                     {
                         txt_left_shuzhi_h30_t2.color = new Color(1, 1, 1);
                     }
