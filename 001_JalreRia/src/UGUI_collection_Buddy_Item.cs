@@ -42,6 +42,7 @@ namespace JalreRia
         //父视图
         UGUI_collectionBuddy _collection_Buddy;
         HeroPosState _heroInfo;
+        CollectionHeroState _cheroInfo;
         bool _isUp = false;
         int _stars;
         GameObject _redPoint;
@@ -122,8 +123,8 @@ namespace JalreRia
         public void UpdateItem()
         {
             if (_heroInfo == null) return;
-            // Passing null returns at once inside SetView, so this call changes nothing on screen.
-            SetView(null);
+            // Reapplies the last entry passed to SetView so stars and the prompt are refreshed.
+            SetView(_cheroInfo);
         }
 
 
@@ -133,6 +134,7 @@ namespace JalreRia
             // A null entry leaves the item showing its previous data.
             if (cheroInfo == null) return;
 
+            _cheroInfo = cheroInfo;
             _heroInfo = cheroInfo._heroInfo;
             //基础属性设置为false
             _isUp = false;
