@@ -235,6 +235,7 @@ namespace JalreRia
         /// </summary>
         public void ReqC2SChallengePerfectRewardRequest(int copyid)
         {
+            AddConnectCount();
             protocol.C2SChallengePerfectRewardRequest request = new protocol.C2SChallengePerfectRewardRequest();
             request.copyid = copyid;
             RpcNet.stubChallenge.ChallengePerfectReward(RpcNet.Instance.SetCallBack(OnC2SChallengePerfectRewardResponse), request);
