@@ -439,6 +439,11 @@ namespace JalreRia
         private void ShowPassStatusRewards(int best_data, int copyid)
         {
             List<StrucCTblCopyPrize> items = tablemgr.Instance.g_oTblCopyPrize.Get(copyid);
+            if (items == null)
+            {
+                return;
+            }
+
             for (int i = 0; i < items.Count; ++i)
             {
                 if (i < m_passItems.Count)
