@@ -637,7 +637,7 @@ namespace JalreRia
         public void ShowView(int index)
         {
             m_defaultIndex = index;
-            FilterList();
+            this.m_taskList = FilterList() ?? new List<MissionInfo>();
             if (this.m_taskList == null)
             {
                 return;
