@@ -85,7 +85,7 @@ namespace JalreRia
 			// assign event for this card.
 			if (buddyGuid == 0)
 			{
-				cont_buddyNode.gameObject.SetActive(false);
+				cont_buddyNode.gameObject.SetActive(true);
 				UEHeroIcon heroIcon = new UEHeroIcon(cont_buddyNode.gameObject);
 				heroIcon.Show(0, index);
 				heroIcon.OnAddClickAction = OnAssemblyEvent;
