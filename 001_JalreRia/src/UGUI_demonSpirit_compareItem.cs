@@ -197,9 +197,9 @@ namespace JalreRia
                 // int.Parse throws on a non-numeric id or value in the effect string.
                 int attrId = int.Parse(contentArry[0]);
                 int attrValue = contentArry.Length > 1 ? int.Parse(contentArry[1]) : 0;
-                // The lookup is guarded by the dictionary's size, not by key: with tiers 1 to 5
-                // there are five entries, so star 5 is shown inactive because 5 > 5 fails.
-                bool isEffect = iseffectDic.Count > star ? iseffectDic[star] : false;
+                // The lookup is guarded by key, so every listed tier reports its own activity,
+                // including the highest one.
+                bool isEffect = iseffectDic.ContainsKey(star) ? iseffectDic[star] : false;
                 item.InitView(attrId, attrValue, star, view, isEffect);
                 iNStarIndex++;
             }
