@@ -164,7 +164,7 @@ namespace JalreRia
 
         void SetConsum(UETMPButton btn)
         {
-            if (_consum == null)
+            if (_consum == null || _consum.Count == 0)
             {
                 return;
             }
