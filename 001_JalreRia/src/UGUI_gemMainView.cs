@@ -339,7 +339,7 @@ namespace JalreRia
                 m_leftList = GameData.DataLayer.Instance.gemData.GetHalidoms();
             }
 
-            for (int i = scv_zuoqieiScrollView.transform.childCount; i < m_leftList.Count; i++)
+            for (int i = m_left_content.childCount; i < m_leftList.Count; i++)
             {
                 GameObject description1_blue = GameObject.Instantiate(cont_Holyitem.gameObject);
                 description1_blue.transform.parent = m_left_content;
