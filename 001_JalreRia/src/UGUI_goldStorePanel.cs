@@ -40,6 +40,7 @@ namespace JalreRia
             // Tab order and the fallback category follow the dictionary's enumeration order.
             Dictionary<int, StoreTask> storeTaskList = storeModelData.getStoreTask();
             //寻找当前需要打开的商店
+            if (storeTaskList != null)
             foreach (var sTask in storeTaskList)
             {
                 bool bFind = false;
@@ -65,7 +66,7 @@ namespace JalreRia
             }   
             
             //否则寻找满足需求的第一项
-            if(this.curStoreTask == null)
+            if(this.curStoreTask == null && storeTaskList != null)
             {
                 // curStoreTask is not cleared when Show starts. So this fallback to the first open
                 // category runs only if no category has been picked yet.
