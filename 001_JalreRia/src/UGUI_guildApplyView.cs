@@ -47,6 +47,8 @@ namespace JalreRia
             // clones 2, and 2 requests over 3 rows clones none.
             int _applyCount = cont_Content.transform.childCount;
             cont_Content.Visible(_handleList != null);
+            if (_handleList == null)
+                return;
             for (int i = 0; i < _handleList.Count - _applyCount; i++)
             {
                 GameObject newApplyItem = GameObject.Instantiate(cont_guildApplyItem.gameObject);
