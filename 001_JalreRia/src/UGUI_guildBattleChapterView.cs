@@ -102,7 +102,7 @@ namespace JalreRia
 					break;
 			}
 
-			if (index >= tblGroupDatas.Count)
+			if (index >= tblGroupDatas.Count || index >= _guildChapters.Count)
 				index = 0;
 
 
