@@ -157,7 +157,7 @@ namespace JalreRia
                             }
                             else
                             {
-                                logEnd = string.Format(logBefore, m_logInfo.nParams.ToArray()); 
+                                logEnd = m_logInfo.nParams != null ? string.Format(logBefore, m_logInfo.nParams.ToArray()) : logBefore; 
                             }
                         }
                         break;
@@ -270,7 +270,7 @@ namespace JalreRia
                     // 默认处理方式
                     default:
                         {
-                            logEnd = string.Format(logBefore, m_logInfo.nParams.ToArray());
+                            logEnd = m_logInfo.nParams != null ? string.Format(logBefore, m_logInfo.nParams.ToArray()) : logBefore;
                         }
                         break;
                 }
