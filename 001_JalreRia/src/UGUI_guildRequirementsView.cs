@@ -75,6 +75,7 @@ namespace JalreRia
             // the apply type is OTHER_GUILD_DECIDE.
             input_InputField.text = ModelLayer.Instance.guildMyModel._DetailInfo.nNeedPower.ToString();
             tog_gouxuan.isOn = (ModelLayer.Instance.guildMyModel._DetailInfo.nApplyType == (int)eGuild_ApplyType.OTHER_GUILD_DECIDE);
+            isAuto = tog_gouxuan.isOn;
             
 
         }
