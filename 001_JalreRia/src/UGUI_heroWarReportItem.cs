@@ -80,10 +80,13 @@ namespace JalreRia
             // 佣兵
             if (leftInfo.buddies == null)
                 return;
-            // Extra buddies beyond the three slots are dropped. Slots past the buddy count are not
-            // cleared and keep icons from an earlier record.
-            for (int i = 0; i < leftInfo.buddies.Count && i < _leftHeroes.Length; i++)
+            // Extra buddies beyond the three slots are dropped. Slots past the buddy count are
+            // hidden.
+            for (int i = 0; i < _leftHeroes.Length; i++)
             {
+                _leftHeroes[i].SetActive(i < leftInfo.buddies.Count);
+                if (i >= leftInfo.buddies.Count)
+                    continue;
                 var heroIcon = new UEHeroIcon(_leftHeroes[i]);
                 heroIcon.Show(leftInfo.buddies[i].template_id); // 显示佣兵
                 heroIcon.ShowStar(leftInfo.buddies[i].star);
@@ -171,8 +174,11 @@ namespace JalreRia
                 // 佣兵
                 if (rightInfo.buddies == null)
                     return;
-                for (int i = 0; i < rightInfo.buddies.Count && i < _rightHeroes.Length; i++)
+                for (int i = 0; i < _rightHeroes.Length; i++)
                 {
+                    _rightHeroes[i].SetActive(i < rightInfo.buddies.Count);
+                    if (i >= rightInfo.buddies.Count)
+                        continue;
                     var heroIcon = new UEHeroIcon(_rightHeroes[i]);
                     heroIcon.Show(rightInfo.buddies[i].template_id); // 显示佣兵
                     heroIcon.ShowStar(rightInfo.buddies[i].star);
