@@ -80,6 +80,10 @@ namespace JalreRia
             _rewards = DataLayer.Instance.heroesWarData.GetCityAwards(cityId);
             if(_rewards == null)
             {
+                _rewards = new List<Tableload.StrucCTblHerosWarReward>();
+                _OwnerGuild = 0;
+                lscv_paimingxinxScrollView.itemCount = 0;
+                lscv_paimingxinxScrollView.RefillCells(0);
                 return;
             }
 
