@@ -428,7 +428,13 @@ namespace JalreRia
                 _rankText.Visible(true);
                 txt_unline.Visible(false);
 
-                if (cityHero.rank <= 3)
+                if (cityHero.rank <= 0)
+                {
+                    _rankText.Visible(false);
+                    img_bottompaiming_bai_num4.Visible(false);
+                    txt_unline.Visible(true);
+                }
+                else if (cityHero.rank <= 3)
                 {
                     _rankText.Visible(false);
                     img_bottompaiming_bai_num4.Visible(true);
