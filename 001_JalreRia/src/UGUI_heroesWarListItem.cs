@@ -92,7 +92,7 @@ namespace JalreRia
 
         /// <summary>
         /// Runs only as the lock-check callback. An empty lineup slot (0 in _Buddy) blocks first. A
-        /// missing row blocks next, with the same text. Challenging rank 1 also needs the player
+        /// missing row, or one without hero war data, blocks next, with the same text. Challenging rank 1 also needs the player
         /// ranked 3 or better in this city.
         /// </summary>
         public void ClickGO()
@@ -103,7 +103,7 @@ namespace JalreRia
                 Global.Messenger.Broadcast<string, object>(DgMsgID.SwitchUIOther, "UGUI_Prompt_TipsCtrl", msg);
                 return;
             }
-            if (_rankInfo == null)
+            if (_rankInfo == null || _rankInfo.extra == null || _rankInfo.extra.heroes_war == null)
             {
                 string msg = GameData.DataLayer.Instance.languageData.GetLanguageText("key_herowar_matrix");
                 Global.Messenger.Broadcast<string,object>(DgMsgID.SwitchUIOther, "UGUI_Prompt_TipsCtrl", msg);
