@@ -61,7 +61,7 @@ namespace JalreRia
                     // Row i pairs own hero i with the opponent's hero i. A row is only filled when
                     // both lists have entry i. For example, 3 own and 2 opponent heroes fill two
                     // rows on each side.
-                    if (i < _leftItems.Length && i < GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.other_buddies.Count)
+                    if (i < _leftItems.Length && GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.other_buddies != null && i < GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.other_buddies.Count)
                     {
                         _leftItems[i].SetView(GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.self_buddies[i], GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.other_buddies[i]);
                     }
@@ -72,7 +72,7 @@ namespace JalreRia
             {
                 for (int i = 0; i < GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.other_buddies.Count; i++)
                 {
-                    if (i < _rightItems.Length && i < GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.self_buddies.Count)
+                    if (i < _rightItems.Length && GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.self_buddies != null && i < GameModel.ModelLayer.Instance.heroesWarModel._MergeInfo.self_buddies.Count)
                     {
                         // The arguments are swapped compared with the left side, so each row gets
                         // its own side's hero first.
