@@ -45,7 +45,7 @@ namespace JalreRia
             txt_text.text = DataLayer.Instance.languageData.GetLanguageText(cityData.m_strCityName);
 
             //文字
-            if ( null == ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDID, cityInfo.owner.profile ) || ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDID, cityInfo.owner.profile ).int_value == 0 )
+            if ( null == cityInfo.owner || null == ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDID, cityInfo.owner.profile ) || ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDID, cityInfo.owner.profile ).int_value == 0 )
             {                
                 img_icon_gonghui_szie30.Visible( false );
                 txt_gonghuiname_h30_t5.Visible( false );
@@ -58,11 +58,11 @@ namespace JalreRia
 
             // A missing attribute shows as an empty string rather than stale text from a previous
             // entry.
-            txt_name_h30_t5.text = ( null == ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_NICK, cityInfo.owner.profile ) ) ? "" : ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_NICK, cityInfo.owner.profile ).str_value;
-            txt_gonghuiname_h30_t5.text = ( null == ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDNAME, cityInfo.owner.profile ) ) ? "" : ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDNAME, cityInfo.owner.profile ).str_value;
+            txt_name_h30_t5.text = ( null == cityInfo.owner || null == ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_NICK, cityInfo.owner.profile ) ) ? "" : ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_NICK, cityInfo.owner.profile ).str_value;
+            txt_gonghuiname_h30_t5.text = ( null == cityInfo.owner || null == ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDNAME, cityInfo.owner.profile ) ) ? "" : ModelLayer.Instance.heroesWarModel.GetStrValue( GameData.PlayerAttrID.PLAYER_ATTR_GUILDNAME, cityInfo.owner.profile ).str_value;
             txt_zhanlizhi_h38_t5.text = ( null == cityInfo.owner ) ? "" : cityInfo.owner.fight_score.ToString();
             //英雄头像         
-            for (int i = 0; i < cityInfo.owner.buddy_list.Count; ++i)
+            for (int i = 0; null != cityInfo.owner && i < cityInfo.owner.buddy_list.Count; ++i)
             {
                 UEHeroIcon heroIcon = new UEHeroIcon(_heroIcons[i]);
                 heroIcon.Show(cityInfo.owner.buddy_list[i].template_id);
