@@ -92,6 +92,7 @@ namespace JalreRia
                     List<ConvertItem> show_convert_items = null;
                     if (response.prize_show_item != null && response.prize_show_item.show_convert_items != null)
                         show_convert_items = response.prize_show_item.show_convert_items;
+                    if (response.prize_show_item != null)
                     Global.Messenger.Broadcast(DgMsgID.PROMPG_TIPS, UE_Common_ItemDialogCtrl.InstanceName,
                         new object[]{
                     response.prize_show_item.prize_show_item,
