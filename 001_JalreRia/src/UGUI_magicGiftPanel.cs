@@ -52,6 +52,7 @@ namespace JalreRia
                 {
                     //活动结束
                     Global.Messenger.Broadcast(DgMsgID.OPERATIVE_CLOSE_VIEW, UGUI_magicGiftCtrl.InstanceName);
+                    return;
                 }
             }
             // GetChild below relies on the content having at least dat.Count children after this
