@@ -273,7 +273,7 @@ namespace JalreRia
             {
                 cont_weijiesuo_1.Visible(true);
                 img_cmn_black11_mask_1.Visible(true);
-                txt_shuoming_h28_t1.text = condText;
+                txt_shuoming_h28_t1_1.text = condText;
                 img_text_shouqin_1.Visible(false);
             }
             // This layout has no free tag. A zero-price offer just hides the value tag, and a
