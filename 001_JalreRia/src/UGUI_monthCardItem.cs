@@ -102,11 +102,11 @@ namespace JalreRia
             // With more than three icons, the content width becomes (120 + spacing) per icon so
             // the row scrolls. For example, 5 icons with spacing 10 give a width of 650. Otherwise
             // the content matches the view's own size and does not scroll.
-            if (cont_jiangli_xinxiScrollView.itemCount > 3)
+            if (fristRewardList.Count > 3)
             {
                 Vector2 size = cont_jiangli_xinxiScrollView.GetComponent<RectTransform>().GetUISize();
                 HorizontalLayoutGroup horizontalLayoutGroup = cont_jiangli_xinxiScrollView.GetComponent<ScrollRect>().content.GetComponent<HorizontalLayoutGroup>();
-                size.x = ((120 + horizontalLayoutGroup.spacing) * (Mathf.CeilToInt(cont_jiangli_xinxiScrollView.itemCount)));
+                size.x = ((120 + horizontalLayoutGroup.spacing) * (Mathf.CeilToInt(fristRewardList.Count)));
                 cont_jiangli_xinxiScrollView.GetComponent<ScrollRect>().content.SetUISize(size);
             }
             else 
