@@ -296,6 +296,11 @@ namespace JalreRia
                             // Gain is the new total minus the previous total; ids absent before
                             // count in full. Example: previous "1;10", new "1;25|2;5" gives {1:15,
                             // 2:5}.
+                            if (diff.ContainsKey(curStateAttId))
+                            {
+                                diff[curStateAttId] = diff[curStateAttId] + curStateAttVal;
+                                continue;
+                            }
                             if (pre_break_level.ContainsKey(curStateAttId))
                             {
                                 curStateAttVal = curStateAttVal - pre_break_level[curStateAttId];
