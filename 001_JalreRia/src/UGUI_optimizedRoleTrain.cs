@@ -232,6 +232,10 @@ namespace JalreRia
             if (isTrain)
             {
                 m_select_state = GameModel.ModelLayer.Instance.heroModel.GetAttrValueInt(m_parent.m_curiTemplate, AttrID.ID_hero_breakthrough_state);
+                if (m_select_state == 0)
+                {
+                    m_select_state = 1;
+                }
                 m_breaklevel = GameModel.ModelLayer.Instance.heroModel.GetAttrValueInt(m_parent.m_curiTemplate, AttrID.ID_hero_breakthrough_level);
             }
 
