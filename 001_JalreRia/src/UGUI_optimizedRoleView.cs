@@ -258,6 +258,7 @@ public class UGUI_optimizedRoleView : UE_ugui_optimizedRole
         Global.Messenger.Broadcast(DgMsgID.EM_CloseRegulation);
         Global.Messenger.Broadcast(DgMsgID.EM_CloseTalkForm);
         modelTemplate = 0;
+        _pendingTemplate = 0;
         base.Hide();
 	}
 
@@ -508,6 +509,7 @@ public class UGUI_optimizedRoleView : UE_ugui_optimizedRole
     }
 
     private int modelTemplate = 0;
+    private int _pendingTemplate = 0;
     private bool _isNext = true;
     /// <summary>
     /// 显示界面
@@ -517,13 +519,17 @@ public class UGUI_optimizedRoleView : UE_ugui_optimizedRole
         // A call for the model already on show does nothing. Hide resets modelTemplate to 0, so
         // the next Show loads the model again even for the same hero.
         if (iTempliateid == modelTemplate)
-            return;
-        if(!_isNext)
         {
+            _pendingTemplate = 0;
             return;
         }
-        // modelTemplate is set only after the busy check. If a request is dropped while a load is
-        // in progress, the same template can still be asked for again later.
+        if(!_isNext)
+        {
+            _pendingTemplate = iTempliateid;
+            return;
+        }
+        // modelTemplate is set only after the busy check, so a template deferred while a load is
+        // in progress is not taken as already shown when it is loaded later.
         modelTemplate = iTempliateid;
         var param = UISceneShowParam.Get();
         param.sceneId = 7;
@@ -536,10 +542,16 @@ public class UGUI_optimizedRoleView : UE_ugui_optimizedRole
         param.allOKCallBack = () =>
         {
             _isNext = true;
+            if (_pendingTemplate != 0)
+            {
+                int pending = _pendingTemplate;
+                _pendingTemplate = 0;
+                ShowModel(pending);
+            }
         };
         // The flag is cleared before the load starts and set again only in allOKCallBack. Until
-        // the model has finished loading, every further ShowModel call returns early, and that
-        // call's template is not recorded.
+        // the model has finished loading, every further ShowModel call returns early, and the
+        // latest such template is recorded and loaded once the current load is done.
         _isNext = false;
         WorldManager.Instance().uiSceneManager.ShowUISceneImmediate(param);
     }
