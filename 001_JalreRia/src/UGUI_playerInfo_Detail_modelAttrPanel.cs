@@ -340,7 +340,7 @@ namespace JalreRia
         {
             #region icon
              // Assistance icons are rebuilt only when assistance_list is non-null.
-             if (curInfo.assistance_info.assistance_list != null)
+             if (curInfo.assistance_info != null && curInfo.assistance_info.assistance_list != null)
              {
                  buddyList.Clear();
                  scv_xixingxiaoduiScrollView.itemCount = 0;
@@ -638,8 +638,9 @@ namespace JalreRia
                 // The relic level shown is the sum of the stars of every relic. Stars 3, 2 and 5
                 // give 10.
                 int halidomLevel = 0;
-                // Relies on halidom_info and its list being set; the sum covers every relic in the
+                // Skipped when halidom_info or its list is missing; the sum covers every relic in the
                 // message.
+                if (curInfo.halidom_stone_info.halidom_info != null && curInfo.halidom_stone_info.halidom_info.halidom_list != null)
                 foreach (MasterInfo.Halidom halidom in curInfo.halidom_stone_info.halidom_info.halidom_list)
                 {
                     halidomLevel += halidom.star;
@@ -656,7 +657,7 @@ namespace JalreRia
                 txt_dengji_h48_t2.text = halidomLevel.ToString();
                 int propIdx = 0;
                 List<MasterInfo.Prop> propList = new List<MasterInfo.Prop>();
-                if (curInfo.halidom_stone_info != null && curInfo.halidom_stone_info.halidom_info != null && curInfo.halidom_stone_info.halidom_info.prop_info.prop_list != null)
+                if (curInfo.halidom_stone_info != null && curInfo.halidom_stone_info.halidom_info != null && curInfo.halidom_stone_info.halidom_info.prop_info != null && curInfo.halidom_stone_info.halidom_info.prop_info.prop_list != null)
                 {
                     propIdx = curInfo.halidom_stone_info.halidom_info.prop_info.prop_list.Count;
                     propList= curInfo.halidom_stone_info.halidom_info.prop_info.prop_list;
@@ -712,6 +713,7 @@ namespace JalreRia
                 int stoneLevel = 0;
                 // Sums over stone_list directly, with no per-stone null handling beyond the
                 // template lookup.
+                if (curInfo.halidom_stone_info.stone_info != null && curInfo.halidom_stone_info.stone_info.stone_list != null)
                 foreach (MasterInfo.Stone stone in curInfo.halidom_stone_info.stone_info.stone_list)
                 {
                     GameData.MasterStoneTemplate stoneTpl = GameData.DataLayer.Instance.equipTplData.GetMasterStoneTemplateByItemID(stone.template_id);
@@ -732,7 +734,7 @@ namespace JalreRia
                 txt_dengji_h48_t2_1.text = stoneLevel.ToString();
                 int idx1 = 0;
                 List<MasterInfo.Prop> propList1 = new List<MasterInfo.Prop>();
-                if (curInfo.halidom_stone_info != null && curInfo.halidom_stone_info.stone_info != null && curInfo.halidom_stone_info.stone_info.prop_info.prop_list != null)
+                if (curInfo.halidom_stone_info != null && curInfo.halidom_stone_info.stone_info != null && curInfo.halidom_stone_info.stone_info.prop_info != null && curInfo.halidom_stone_info.stone_info.prop_info.prop_list != null)
                 {
                     idx1 = curInfo.halidom_stone_info.stone_info.prop_info.prop_list.Count;
                     propList1 = curInfo.halidom_stone_info.stone_info.prop_info.prop_list;
@@ -1119,7 +1121,7 @@ namespace JalreRia
               #region 头像框
               headframeList.Clear();
               scv_headFrameScrollView.itemCount = 0;
-              if (curInfo.master_show_collect_info.head_frame_info != null && curInfo.master_show_collect_info.head_frame_info.head_frame_list.Count > 0)
+              if (curInfo.master_show_collect_info != null && curInfo.master_show_collect_info.head_frame_info != null && curInfo.master_show_collect_info.head_frame_info.head_frame_list.Count > 0)
               {
                   txt_shuoming_h30_t2_8.gameObject.SetActive(false);
                   Transform contentTransf = scv_headFrameScrollView.scrollRect.content;
