@@ -181,7 +181,7 @@ namespace JalreRia
                 index++;
             }
 
-            if (defaultTitle != null)
+            if (defaultTitle != null && curTitle == null)
                 this.SelectedItemEvent(defaultTitle);
 
             // This call runs last, so a title selected before the refresh keeps the selection.
@@ -239,8 +239,8 @@ namespace JalreRia
             foreach (Item curitem in designations)
             {
 
-                // Bag entries are matched by exact item id, not by converted title id.
-                if (curitem.item_id == curItemConfig.m_nItemID)
+                // Bag entries are matched by converted title id, so any item variant counts.
+                if (tablemgr.Instance.g_oTblItem.Get(curitem.item_id).m_nConvertID == title.m_nTitleId)
                 {
                     item = curitem;
                     break;
