@@ -39,7 +39,7 @@ namespace JalreRia
             curUid = uid;
             curBuddy = buddy;
             curCallback = callback;
-            propList.Clear();
+            propList = new List<protocol.MasterInfo.Prop>();
             bOpen = false;
             HeroTplData heroTmpData = DataLayer.Instance.entityTempData.GetheroTempData(buddy.template_id);
             //武魂 缔盟武魂
