@@ -35,8 +35,8 @@ namespace JalreRia
 
 		private System.Action<List<long>> curCallback;
 		/// <summary>
-		/// Always three slots, filled from teamList. Slots past a shorter list keep their values
-		/// from an earlier InitView, starting at 0, because they are never reset.
+		/// Always three slots, filled from teamList. Slots past a shorter list are reset to 0
+		/// on each InitView.
 		/// </summary>
 		List<long> ids = new List<long>() { 0, 0, 0 };
 		List<UGUI_BossWarTeamItem> list = new List<UGUI_BossWarTeamItem>();
@@ -61,6 +61,10 @@ namespace JalreRia
 				if (info.teamList.Count > i)
 				{
 					ids[i] = info.teamList[i];
+				}
+				else
+				{
+					ids[i] = 0;
 				}
 
 			}
