@@ -68,7 +68,7 @@ namespace JalreRia
             if (config.condition != null)
             {
                 // The target is the last ';'-separated field, e.g. "a;b;5" gives 5.
-                string[] taskCondiction = config.condition.Split(';');
+                string[] taskCondiction = config.condition.Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries);
                 if (taskCondiction.Length > 0)
                 {
                     scheduleNum = int.Parse(taskCondiction[taskCondiction.Length-1]);
@@ -90,9 +90,9 @@ namespace JalreRia
             // Rewards are '|'-separated "itemId;count" pairs, e.g. "1001;5|1002;1" gives two
             // icons. An entry with fewer than two fields still gets an icon, with a default
             // ItemData.
-            string[] rewards = config.reward.Split('|');
             if (!string.IsNullOrEmpty(config.reward))
             {
+                string[] rewards = config.reward.Split('|');
                 Transform parentTransform = this.cont_jiangliScrollView.scrollRect.content;
                 foreach (var rw in rewards)
                 {
