@@ -240,7 +240,10 @@ namespace JalreRia
             string strHeroName = "";
             // strTmp is reused and now holds the name format rather than the element format.
             DataLayer.Instance.languageData.GetLanguageTextValue("KEY_2059", ref strTmp);
-            DataLayer.Instance.languageData.GetLanguageTextValue(bossTableInfo.m_strDescription, ref strHeroName);
+            if (bossTableInfo != null)
+            {
+                DataLayer.Instance.languageData.GetLanguageTextValue(bossTableInfo.m_strDescription, ref strHeroName);
+            }
             txt_name_h34.text = string.Format(strTmp, strHeroName);
 
             //层级及章节
