@@ -57,6 +57,7 @@ namespace JalreRia
             // Takes the first copy entry whose id matches; later entries with the same id are
             // ignored.
             List<RunningHeroCopyInfo.Condition> conditions = null;
+            if (info != null)
             foreach (var item in info.copy_list)
             {
                 if (item.copy_id == copyId)
@@ -72,7 +73,7 @@ namespace JalreRia
             // third are not shown.
             for (int i = 0; i < tmpTexts.Length; i++)
             {
-                if (i < conditions.Count)
+                if (conditions != null && i < conditions.Count)
                 {
                     toggles[i].gameObject.SetActive(true);
                     int conditionId = conditions[i].id;
