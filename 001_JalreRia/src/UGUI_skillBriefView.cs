@@ -317,7 +317,10 @@ namespace JalreRia
                 int starLv = int.Parse(item[0]);
                 int PassiveId = int.Parse(item[1]);
 
-                _passiveid = PassiveId;
+                if (i == 0)
+                {
+                    _passiveid = PassiveId;
+                }
 
                 if (starLv <= iStarLv)
                 {
