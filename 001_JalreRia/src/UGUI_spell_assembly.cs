@@ -781,7 +781,7 @@ namespace JalreRia
         public override void On_ClickBtn_fenjie(GameObject btnGo)
         {
             base.On_ClickBtn_fenjie(btnGo);
-            Global.Messenger.Broadcast(DgMsgID.USER_GUID, "UGUI_spell_decompositionCtrl");
+            Global.Messenger.Broadcast(DgMsgID.UGUIDLG_SWITCH, "UGUI_spell_decompositionCtrl");
         }
 
         public override void On_dp_paixuDropdown(int level)
