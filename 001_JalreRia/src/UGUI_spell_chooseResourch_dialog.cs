@@ -92,7 +92,7 @@ namespace JalreRia
             // Runs backwards so RemoveAt does not skip the entry after a removed one.
             for (int i = guidList.Count - 1; i > -1; i--)
             {
-                if (equippedList.Contains(guidList[i]) || itemDic[guidList[i]].item_id != spellTemplateId)
+                if (equippedList.Contains(guidList[i]) || guidList[i] == spellTemplateGuid || itemDic[guidList[i]].item_id != spellTemplateId)
                 {
                     guidList.RemoveAt(i);
                 }
