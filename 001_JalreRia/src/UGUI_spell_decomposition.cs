@@ -329,9 +329,9 @@ namespace JalreRia
                     starItem.Create(tran.gameObject);
                     var starValue = item.Key;
                     string[] starAttr = item.Value.Split('|')[0].Split(';');
-                    attrType = int.Parse(starAttr[0]);
-                    attrValue = int.Parse(starAttr[1]);
-                    starItem.InitView(attrType, attrValue, starValue, this, true);
+                    var starAttrType = int.Parse(starAttr[0]);
+                    var starAttrValue = int.Parse(starAttr[1]);
+                    starItem.InitView(starAttrType, starAttrValue, starValue, this, true);
                     index++;
                 }
             }
