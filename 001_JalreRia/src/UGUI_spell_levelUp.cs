@@ -713,9 +713,21 @@ namespace JalreRia
         public override void On_dp_Dropdown(int level)
         {
             base.On_dp_Dropdown(level);
-            // The selected value is stored first, because refreshView reads it back to choose the
-            // scheme to show.
-            player.m_MasterModel.SetCurOperationSpellListIndex(level);
+            // The selected position is mapped to its scheme index and stored first, because
+            // refreshView reads it back to choose the scheme to show.
+            int position = 0;
+            for (int i = 0; i < 5; ++i)
+            {
+                if (player.m_MasterModel.GetSpellSchemeAssembly(i))
+                {
+                    if (position == level)
+                    {
+                        player.m_MasterModel.SetCurOperationSpellListIndex(i);
+                        break;
+                    }
+                    position++;
+                }
+            }
             refreshView();
         }
     }
