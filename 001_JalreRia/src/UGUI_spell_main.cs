@@ -227,6 +227,7 @@ namespace JalreRia
             // Must be set only after the open succeeds, because the back button and the next
             // switch close whatever lastType names.
             lastType= type;
+            selectedType = type;
         }
 
         public override void RefreshUI(object arg = null)
