@@ -503,6 +503,11 @@ namespace JalreRia
             Dictionary<UInt64, Item> itemDic = bagModelData.GetSpellDic();
 
             cont_fashuleiScrollView.itemCount = 0;
+            foreach (UEItemIcon oldIcon in spellList)
+            {
+                oldIcon.Hide();
+            }
+            spellList.Clear();
             Transform root = cont_fashuleiScrollView.scrollRect.content;
 
             int holeValue = 0;
@@ -854,7 +859,21 @@ namespace JalreRia
         public override void On_dp_Dropdown(int level)
         {
             base.On_dp_Dropdown(level);
-            player.m_MasterModel.SetCurOperationSpellListIndex(level);
+            int schemeIndex = level;
+            int pos = 0;
+            for (int i = 0; i < 5; i++)
+            {
+                if (player.m_MasterModel.GetSpellSchemeAssembly(i))
+                {
+                    if (pos == level)
+                    {
+                        schemeIndex = i;
+                        break;
+                    }
+                    pos++;
+                }
+            }
+            player.m_MasterModel.SetCurOperationSpellListIndex(schemeIndex);
             refreshView();
 
         }
