@@ -94,13 +94,13 @@ namespace JalreRia
                         up = true;
                     }
                 }
-                // Each old key overwrites up, so only the last key enumerated decides the result;
-                // a key missing from the new set sets it true.
+                // Once up is true it stays true; any old key whose value dropped sets it true,
+                // and a key missing from the new set sets it true.
                 foreach (var kvp in oldstardic)
                 {
                     if (newstardic.ContainsKey(kvp.Key))
                     {
-                        up = kvp.Value > newstardic[kvp.Key] ? true : false;
+                        up = up || (kvp.Value > newstardic[kvp.Key] ? true : false);
                     }
                     else
                     {
