@@ -421,7 +421,7 @@ namespace JalreRia
             int count3 = 0;
             int count4 = 0;
             
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; list != null && i < list.Count; i++)
             {
                 // Guid 0 is an empty slot.
                 if (list[i].id == 0)
@@ -591,7 +591,10 @@ namespace JalreRia
             {
 				if (nowDic.ContainsKey(item.Key))
 				{
-					return item.Value > nowDic[item.Key];
+					if (item.Value > nowDic[item.Key])
+					{
+						return true;
+					}
 				}
 				else
 				{
