@@ -81,15 +81,15 @@ namespace JalreRia
         private void ShowWords(List<string> words)
         {
             this.txt_tishi_h28.Visible(false);
+            foreach (UGUI_towerWordsItem item in m_Viewwords)
+            {
+                item.Hide();
+            }
 
             if (words == null || words.Count == 0)
             {
                 this.txt_tishi_h28.Visible(true);
                 return;
-            }
-            foreach (UGUI_towerWordsItem item in m_Viewwords)
-            {
-                item.Hide();
             }
             cont_affixItem.gameObject.Visible(false);
             int activeNum = 0;
@@ -135,6 +135,10 @@ namespace JalreRia
             }
             // The container is hidden while icons are added, then shown and laid out once.
             this.cont_RewardsContent.Visible(false);
+            foreach (Transform child in cont_RewardsContent.transform)
+            {
+                child.gameObject.SetActive(false);
+            }
             for (int i = 0; i < m_unitData.normalRewardList.Count; i++)
             {
                 UEItemIcon m = UEItemIcon.GetItemIconInPool(cont_RewardsContent.transform, new Vector3(0.6f, 0.6f, 1.0f));
@@ -189,6 +193,10 @@ namespace JalreRia
             }
 
             // Only the first final reward is shown as the preview icon.
+            foreach (Transform child in cont_nextPt.transform)
+            {
+                child.gameObject.SetActive(false);
+            }
             if (rewardsUnit.finalRewardList.Count > 0)
             {
                 ItemData item = rewardsUnit.finalRewardList[0];
@@ -230,7 +238,7 @@ namespace JalreRia
 
             if (DataLayer.Instance.townerData.currentStorey > m_scollList.Count - 1)
             {
-                m_unitData = m_towerDataDic[m_finalTowers.Count - 1];
+                m_unitData = m_scollList[0];
             }
             else
             {
