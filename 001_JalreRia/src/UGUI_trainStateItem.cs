@@ -20,6 +20,8 @@ namespace JalreRia
 
         private StrucCTblBuddyBreakStateTask m_info;
 
+        private string m_lingquText;
+
         #region Event
 
         /// <summary>
@@ -40,6 +42,7 @@ namespace JalreRia
         public UGUI_trainStateItem(GameObject go, UGUI_trainStateView parent)
         {
             Create(go);
+            m_lingquText = txt_Text.text;
             m_obj = go;
             m_parent = parent;
         }
@@ -81,6 +84,7 @@ namespace JalreRia
             int flagLight = 0;
 
             List<int> breaks = ModelLayer.Instance.heroModel.GetBuddyBreakTaskList(m_parent.m_currentTemplate);
+            txt_Text.text = m_lingquText;
             // A task in the claimed list shows a gray, unclickable button with the claimed text.
             // Types other than 1 or 2 leave the button state as it was.
             if (breaks == null || !breaks.Contains(info.m_nTaskId))
