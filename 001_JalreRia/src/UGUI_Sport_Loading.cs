@@ -435,6 +435,7 @@ namespace JalreRia
             Progress_Red = 0;
             m_timeCounter.Reset(0);
             m_MaxtimeCounter.Reset(15);
+            m_currentLoadValue = 0;
             bEnterBattle = false;
         }
 

@@ -298,6 +298,7 @@ namespace JalreRia
             Progress_Red = 0f;
             m_timeCounter.Reset(0);
             m_MaxtimeCounter.Reset(15);
+            m_currentLoadValue = 0;
             bEnterBattle = false;
 
             // 判断是否是机器人
