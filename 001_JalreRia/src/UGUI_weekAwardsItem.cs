@@ -47,6 +47,10 @@ namespace JalreRia
 				return;
 			}
 			cont_pt.Visible(false);
+			for (int c = cont_pt.transform.childCount - 1; c >= 0; c--)
+			{
+				cont_pt.transform.GetChild(c).gameObject.SetActive(false);
+			}
 			for (int i = 0; i < items.Count; i++) 
 			{
 				UEItemIcon icon = UEItemIcon.GetItemIconInPool(cont_pt.transform,new Vector3(0.6f,0.6f,0.6f));
