@@ -74,6 +74,12 @@ namespace JalreRia
         {
             toggleState = state;
 
+            // A tab that rejoins the group starts off, so it cannot switch off the selected tab.
+            if (state != Enum_Toggle_State.Locked && null != toggleGroup && null == itemToggle.toggle.group)
+            {
+                itemToggle.isOn = false;
+            }
+
             // The selected or unselected look follows the current isOn before the state applies
             // its overrides.
             if (itemToggle.isOn)
