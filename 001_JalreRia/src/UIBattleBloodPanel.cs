@@ -64,8 +64,9 @@ namespace JalreRia
         /// </summary>
         public void OnHurtOrRecover(HPChangeParam changeParam, bool isBoss)
         {
-            // Changes that arrive before any ShowBoss are ignored.
-            if (curHpParam == null)
+            // Changes that arrive before any ShowBoss, or for a non-boss unit or another boss than
+            // the one shown, are ignored.
+            if (curHpParam == null || !isBoss || changeParam.nNetID != curHpParam.nNetID)
             {
                 return;
             }
