@@ -247,7 +247,7 @@ namespace JalreRia
                     {
                         ballnum = 10;
                     }
-                          
+                    AddCreateFlyBallToList(ballnum);
                     m_lastHitNum = 0;
                 }
             }
@@ -394,11 +394,15 @@ namespace JalreRia
             }
             if (levelNum == 1)
             {
-                image_bg.image.color.SetA(0);
+                Color bgColor = image_bg.image.color;
+                bgColor.a = 0;
+                image_bg.image.color = bgColor;
             }
             else
             {
-                image_bg.image.color.SetA(1);
+                Color bgColor = image_bg.image.color;
+                bgColor.a = 1;
+                image_bg.image.color = bgColor;
                 var bgSprite = levelNum < imageBgStrs.Length ? imageBgStrs[levelNum - 1] : imageBgStrs[3];
                 SetComboSprite(image_bg, bgSprite);
             }
