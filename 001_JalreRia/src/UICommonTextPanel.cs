@@ -37,7 +37,7 @@ namespace JalreRia
         private void SetTextView(string value)
         {
             txt_title_main.text = value;
-            txt_title_main.gameObject.SetActive(false);
+            txt_title_main.gameObject.SetActive(true);
         }
 
         private void EnterAnimation()
