@@ -496,7 +496,7 @@ namespace JalreRia
         {
             this.isFastMode = false;
             Extension.SetCustomActive(this.m_objUI, false);
-            Extension.SetVisible(this.m_DamageCanvasGroup, true);
+            Extension.SetVisible(this.m_DamageCanvasGroup, false);
             Extension.Visible(this.m_objBaoji, false, true);
             Extension.Visible(this.m_objBaoji1, false, true);
             this.m_curSpep = UIDamage.ShowStep.None;
