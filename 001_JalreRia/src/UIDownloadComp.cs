@@ -78,7 +78,7 @@ namespace JalreRia
                 m_cacheSavePath = floderPath + "/" + name;
                 // An earlier request is dropped, so a second call replaces the first one.
                 if (www != null)
-                    www.Dispose();
+                    Dispose();
                 //如果图片缓存存在 直接DoneAction
                 Texture tex =  UIManager.Instance().GetLayer().GetUISystem().GetDownloadTexture(m_cacheSavePath);
                 // The in-memory cache is keyed by the local save path and checked before disk or
@@ -112,6 +112,7 @@ namespace JalreRia
                 if (www.error != null)
                 {
                     LSLog.LogError(www.error + "FROM URL：" + www.url);
+                    Dispose();
                     return;
                 }
                 // The texture is read only when the request is done and fully loaded.
@@ -131,6 +132,7 @@ namespace JalreRia
                 if (www.error != null)
                 {
                     LSLog.LogError(www.error + "FROM URL：" + www.url);
+                    Dispose();
                     return;
                 }
                 if (www.isDone && www.progress == 1)
