@@ -65,7 +65,7 @@ namespace JalreRia
         /// </summary>
         void CreateView()
         {
-            if (needCreate)
+            if (needCreate && WorldManager.Instance().CurLSGame != null)
             {
                 needCreate = false;
 
