@@ -216,7 +216,7 @@ namespace JalreRia
                     {
                         C2SItemUseRequest req = new C2SItemUseRequest();
                         req.item_guid = itemdata.guid;
-                        if (itemdata.guid == 0)
+                        if (itemdata.guid != 0)
                         {
                             req.guid = (ulong)itemdata.guid;
                         }
