@@ -440,7 +440,9 @@ namespace JalreRia
                 {
                     m_cSteadyShieldAnimatedColor.enabled = false;
                 }
-                m_UEImageShieldFill.image.color.SetA(1);
+                Color shieldFillColor = m_UEImageShieldFill.image.color;
+                shieldFillColor.a = 1f;
+                m_UEImageShieldFill.image.color = shieldFillColor;
             }
 
             // While weak, a zero value is dropped so it does not overwrite the countdown fill from
