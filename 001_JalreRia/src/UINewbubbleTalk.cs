@@ -82,7 +82,7 @@ namespace JalreRia
 
                     postemp.z += 0.5f;
                     postemp.y += 2.5f;
-                    if ((m_curBubble as Bubble).bLeft)
+                    if (m_curBubble is Bubble && ((Bubble)m_curBubble).bLeft)
                     {
                         postemp.x -= 1.3f;
                     }
