@@ -53,6 +53,7 @@ namespace JalreRia
             if (null == heroinfo)
             {
                 UnityEngine.Debug.LogError(string.Format("TempID {0}  HeroInfo is Null!", tempId));
+                return;
             }
 
             var iconSpName = heroinfo.stricon;
