@@ -591,6 +591,12 @@ namespace JalreRia
                 startTimerNode.SetActive(false);
                 Messenger.Broadcast(DgMsgID.PauseTimerForDeadline);
                 isStartTimer = false;
+                if (isStartReaderTimer)
+                {
+                    isStartReaderTimer = false;
+                    curTimer = 0;
+                    WorldManager.Instance().CurLSGame.EnableInputCommand = true;
+                }
             }
         }
         public void OnClickAddTime(GameObject obj)
