@@ -57,13 +57,16 @@ namespace JalreRia
                 convertCardCount = 0;
                 if (convertItems != null)
                 {
+                    var countedItems = new List<protocol.ConvertItem>();
                     foreach (var item in convertItems)
                     {
                         if (item.convert_items != null && item.convert_items.Count > 0)
                         {
+                            countedItems.Add(item);
                             convertCardCount++;
                         }
                     }
+                    convertItems = countedItems;
                 }
                 // With a null prize list nothing plays, and the end callback is never reached.
                 if (prizes != null)
@@ -117,6 +120,10 @@ namespace JalreRia
                         };
                         WorldManager.Instance().uiSceneManager.ShowUISceneImmediate(param);
 
+                    }
+                    else
+                    {
+                        continuePlayAnim();
                     }
 
                 });
@@ -175,8 +182,7 @@ namespace JalreRia
             // Card showcases come first, one per call, and the prize list plays after them.
             if (convertItemIndex < convertCardCount)
             {
-                showEndEvent(convertItems[convertItemIndex].item_id);
-                convertItemIndex++;
+                showEndEvent(convertItems[convertItemIndex++].item_id);
                 return;
             }
             UpdateView(prizes);
@@ -230,6 +236,10 @@ namespace JalreRia
                     // s.
                     cell.Show(list[i], count);
                     count++;                    
+                }
+                if (list.Count == 0)
+                {
+                    CheckEndEvent();
                 }
             }
         }
