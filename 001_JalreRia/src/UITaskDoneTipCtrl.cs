@@ -88,7 +88,7 @@ namespace JalreRia
                 foreach (var item in completeTaskId)
                 {
                     if (item.Value == null) continue;
-                    if (item.Value.prize_convert_item != null && item.Value.prize_convert_item.Count > 0)
+                    if (item.Value.prize_show_item != null && item.Value.prize_show_item.Count > 0 && item.Value.prize_convert_item != null && item.Value.prize_convert_item.Count > 0)
                     {
                         foreach (var showitem in item.Value.prize_convert_item)
                         {
