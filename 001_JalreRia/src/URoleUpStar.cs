@@ -173,6 +173,7 @@ namespace JalreRia
                         keyStarValue.Add(star.m_nStar, subStarList);
                     }
                     bStars.Add(star.m_nStar);
+                    subStarList = new List<int>();
                 }
                 else
                 {
@@ -331,6 +332,7 @@ namespace JalreRia
             // displayed, and the current block and arrow are hidden.
             if (star == 0)
             {
+                cont_xiajieduan.Visible(true);
                 int nextStarView = (int)star + 1;
                 StrucCTblBuddyStar starStruct = DataLayer.Instance.roleData.GetBuddyStarAttr(nextStarView, quality);
                 string strAttr = DataLayer.Instance.roleData.GetBuddyStarAttr(nextStarView, quality).m_strStarAttr;
