@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using BattleLogic;
 using GameData;
 using GameModel;
 using Global;
 using protocol;
+using UnityEngine;
 using Xunit;
 
 namespace JalreRia.Tests
@@ -55,6 +57,38 @@ namespace JalreRia.Tests
             TSportHeroData next = screen.GetNextHero(p1, p1.Find(h => h.template_id == 21), true);
             Assert.Equal(11, next.template_id);
             Assert.DoesNotContain(p1, h => h.superHero);
+        }
+
+        // The versus screen, once its bar is full and the pick data is in, opens the pick screen
+        // once, however many frames it stays shown.
+        [Fact]
+        public void VersusScreenOpensThePickScreenOnce()
+        {
+            UISystem system = new UISystem();
+            system.Initialize();
+            int opened = 0;
+            Callback<string, object> onOpen = (name, arg) => { if (name == "UGUI_Sport_selectCtrl") opened++; };
+            Messenger.AddListener<string, object>(DgMsgID.OpenUI, onOpen);
+            try
+            {
+                Register(system, "JalreRia.UGUI_Sport_VSCtrl", "JalreRia.UGUI_Sport_VS", "RUP_SportVS", eUIImpower.immediately);
+                ModelLayer.Instance.tsportsModel.BuddySelectInfo = new protocol.G2CBuddySelectingNtf();
+
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UGUI_Sport_VSCtrl", new protocol.C2GEnterDynamicBattleResponse());
+                for (int i = 0; i < 300; i++)
+                {
+                    UnityEngine.FrameLoop.RunFrame();
+                    system.Update();
+                }
+
+                Assert.Equal(1, opened);
+            }
+            finally
+            {
+                Messenger.RemoveListener<string, object>(DgMsgID.OpenUI, onOpen);
+                ModelLayer.Instance.tsportsModel.BuddySelectInfo = null;
+                system.Finalized();
+            }
         }
 
         // The season info fills the model; the sports main screen (first commit) refuses to start a
@@ -195,6 +229,66 @@ namespace JalreRia.Tests
             videos.DeleteLocalVideoFile(new List<long> { saved.Id });
             Assert.False(System.IO.File.Exists(saved.path));
             Assert.Equal(before, videos.LocalVideos.Count);
+        }
+
+        // While a boss bar is shown, the hurt of another unit leaves the bar at the boss's HP.
+        [Fact]
+        public void BossBarKeepsTheBossHpWhenAnotherUnitIsHurt()
+        {
+            UISystem system = new UISystem();
+            system.Initialize();
+            try
+            {
+                UIController ctrl = Register(system, "JalreRia.UIBattleBloodCtrl", "JalreRia.UIBattleBloodPanel", "RUP_BattleBlood", eUIImpower.immediately);
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UIBattleBloodCtrl", null);
+                Messenger.Broadcast<HPProParam>(DgMsgID.SMsgBattlePlayEventBossBorn,
+                    new HPProParam { nNetID = 7, nTemlateID = 101, lBossMaxHP = 1000, lBossCurHP = 1000 });
+
+                Messenger.Broadcast<HPChangeParam, bool>(DgMsgID.SMsgBattlePlayEventHPChanged,
+                    new HPChangeParam { nNetID = 8, nCurHp = 100, nDamage = 50 }, false);
+                Assert.Equal(1f, ((UIBattleBloodPanel)ctrl.viewer).img_normal.image.fillAmount);
+            }
+            finally
+            {
+                system.Finalized();
+            }
+        }
+
+        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, impower).
+        private static UIController Register(UISystem system, string ctrlName, string viewName, string assetId, eUIImpower impower)
+        {
+            Type ctrlType = typeof(UISystem).Assembly.GetType(ctrlName, true);
+            Type viewType = typeof(UISystem).Assembly.GetType(viewName, true);
+            sAssetInfo info = sAssetInfo.zero;
+            system.GetAssetInfo(assetId, ref info);
+            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
+            UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
+            ctrl.impower = impower;
+            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
+            ctrl.InitCtrl();
+            sUIUseInfo use;
+            use.strAsset = assetId;
+            use.uiCtrl = ctrl;
+            use.eEnvirUse = info.eEnvirUse;
+            use.bReload = info.bPreLoad;
+            system.AddUIController(ctrl.strCtrl, use);
+            return ctrl;
+        }
+    }
+
+    // The battle screens' engine parts, on the engine stand-in's objects.
+    [Collection("Engine")]
+    public class BattleEngineTests
+    {
+        // The combo ball runs its curve for the whole time and comes to rest on the end point.
+        [Fact]
+        public void BezierMoveComesToRestOnItsEndPoint()
+        {
+            GameObject ball = new GameObject("FlyBall");
+            LSBezierCurve curve = new LSBezierCurve();
+            curve.Init(ball, Vector3.zero, new Vector3(10, 0, 0), new Vector3(5, 5, 0));
+            curve.Update(curve.maxTime);
+            Assert.Equal(new Vector3(10, 0, 0), ball.transform.position);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.IO;
 using GameModel;
+using LitJson;
 using UnityPlayer;
 using Xunit;
 
@@ -528,6 +530,32 @@ namespace JalreRia.Tests
                 Assert.True(tip == null || !tip.activeInHierarchy);
                 s.Run("click " + recruit + "/topleft/back");
                 Assert.True(Session.Shows<UGUI_Bag_MainCtrl>());
+                s.AssertNoErrors();
+            }
+        }
+
+        // The monk's spirit at its highest star (2 of the table's tiers 1 and 2) shows both tiers'
+        // attributes as reached in the compare.
+        [Fact]
+        public void CompareShowsTheTopStarTierOfASpiritThereAsReached()
+        {
+            JsonData seed = JsonMapper.ToObject(File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            JsonData items = seed["responses"]["C2SMasterGetAllResponse"]["items"];
+            for (int i = 0; i < items.Count; i++)
+                if (items[i].Keys.Contains("demon") && (int)items[i]["guid"] == 9211)
+                    items[i]["demon"]["star"] = 2;
+            using (Session s = new Session(seed.ToJson()))
+            {
+                string assembly = "UILayer/Canvas/immediately/RUP_demonSpiritassembly/safetyarea";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
+                    "click UILayer/Canvas/immediately/RUP_demonSpiritdetail/safetyarea/right/replaceNode/BTN_tihuan", "frames 5",
+                    "click " + assembly + "/center/jiaose.ScrollView/Viewport/Content/item0/jiaose_daojukuang/YX_ka_di03",
+                    "click " + assembly + "/right/BTN_duibi");
+                Assert.True(Session.Shows<UGUI_demonSpirit_compareCtrl>());
+                string tiers = "UILayer/Canvas/immediately/RUP_demonSpiritcompare/safetyarea/center/tips02/tips_Panel/xingjishuxing.ScrollView/Viewport/Content";
+                Assert.Equal("+20", Player.Find(tiers + "/item1/gongjili01_h34_t2").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Equal(1.0f, Player.Find(tiers + "/item1/gongjili01_h34_t2").GetComponent<UEGUI.UETMPText>().Text.color.a);
                 s.AssertNoErrors();
             }
         }

@@ -197,6 +197,29 @@ namespace JalreRia.Tests
             Assert.True(condition.CheckCondition(out n));
         }
 
+        // The item detail opens on a demon spirit with its attributes as the player info's
+        // formation passes them: the demon's own attribute lists.
+        [Fact]
+        public void ItemDetailOpensOnADemonSpiritWithItsAttributeLists()
+        {
+            DemonInfo demon = new DemonInfo { template_id = 38001, level = 3, star = 2 };
+            demon.main_attrs.Add(new DemonAttr { id = 1, value = 50 });
+            UGUI_Common_ItemDetail view = new UGUI_Common_ItemDetail();
+            view.strAssetID = "RUP_CommonItemDetail";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show(new object[] { ItemDetailType.ItemDetailType_demonSpirit, true, demon.template_id, demon.level, demon.star, demon.main_attrs, demon.sub_attrs });
+
+                Assert.Equal("3", view.m_objUI.transform.Find("safetyarea/center/tips/baseInfo/dengji/jishu_h44_t1").GetComponent<UEGUI.UETMPText>().text);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(view.m_objUI);
+            }
+        }
+
         // The full master fetch (as the login hands it on) gives the talismans and their study
         // level; the study badge lights once all five stars pass the study level and the bag
         // holds the next study level's cost.

@@ -3,6 +3,7 @@ using GameData;
 using GameModel;
 using Global;
 using protocol;
+using UnityEngine;
 using Xunit;
 
 namespace JalreRia.Tests
@@ -174,6 +175,37 @@ namespace JalreRia.Tests
             }
         }
 
+        // A recruit task sent without a condition lists its row, with no progress count.
+        [Fact]
+        public void RecruitTaskWithoutConditionIsListed()
+        {
+            C2SCardDrawInfoResponse info = new C2SCardDrawInfoResponse();
+            CardDrawInfo limited = new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime };
+            limited.tasks.Add(new MissionInfo { mission_id = 1, status = 1 });
+            info.draw_infos.Add(limited);
+            info.activity_conf = new CardDrawActivityConf { activity_id = 77 };
+            info.activity_conf.task_confs.Add(new CardDrawActivityConf.TaskInfo { id = 1, title = "Log in" });
+            Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, info);
+
+            UGUI_Recruit_taskPanel view = new UGUI_Recruit_taskPanel();
+            view.strAssetID = "RUP_Recruit_task";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show();
+
+                UGUI_recruitTaskItem item = new UGUI_recruitTaskItem();
+                item.Create(view.cont_renwuListScrollView.scrollRect.content.GetChild(0).gameObject);
+                Assert.Equal("Log in", item.txt_title_h38_t5.text);
+                Assert.Equal("", item.txt_shuliang_h34_t5.text);
+            }
+            finally
+            {
+                Object.Destroy(view.m_objUI);
+            }
+        }
+
         // An equipment's attributes grow with its strengthening level; forging gives the next tier
         // at the same level, and the last tier has none.
         [Fact]
@@ -225,6 +257,68 @@ namespace JalreRia.Tests
             starred.buddy_attrs.Add(new AttrItem { id = 7, value = 3 });
             Messenger.Broadcast(DgMsgID.BuddyInfo, starred);
             Assert.True(attrs.IsBuddyTalentActived(2));
+        }
+
+        static GameObject PrefabInstance(string name)
+        {
+            return Object.Instantiate(Resources.Load<GameObject>("ui/" + name));
+        }
+
+        // A team member's row bound again to the same member (the info's refresh) still lists
+        // its stats.
+        [Fact]
+        public void TeamMemberRowBoundAgainKeepsItsStats()
+        {
+            MasterInfo.Buddy buddy = new MasterInfo.Buddy { template_id = 101, fight = 900 };
+            buddy.prop_info = new PropInfo();
+            buddy.prop_info.prop_list.Add(new MasterInfo.Prop { id = 1001, value = 250 });
+            buddy.prop_info.prop_list.Add(new MasterInfo.Prop { id = 1004, value = 1550 });
+            UGUI_playerInfo_matixDetailItem row = new UGUI_playerInfo_matixDetailItem();
+            row.Create(PrefabInstance("playerInfo_matixDetailItem"));
+            UGUIBase view = new UGUIBase();
+
+            row.InitView(buddy, 1, 7, view, () => { });
+            row.InitView(buddy, 1, 7, view, () => { });
+            Assert.Equal(2, row.scv_shuxing.itemCount);
+        }
+
+        // The heroes' detail of an info without assistance data shows.
+        [Fact]
+        public void HeroDetailWithoutAssistanceShows()
+        {
+            UGUI_playerInfo_Detail_modelAttrPanel view = new UGUI_playerInfo_Detail_modelAttrPanel();
+            view.strAssetID = "RUP_playerInfoDetailmodelAttr";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show(new object[] { PlayerInfo_DetailType.BUDDY_COLLECTION, new MasterInfo() });
+                Assert.True(view.cont_yingxiong.gameObject.activeSelf);
+            }
+            finally
+            {
+                Object.Destroy(view.m_objUI);
+            }
+        }
+
+        // The relics' and gems' detail of an info whose gem info holds no gems shows.
+        [Fact]
+        public void RelicDetailWithoutGemsShows()
+        {
+            MasterInfo info = new MasterInfo { halidom_stone_info = new HalidomStoneInfo { stone_info = new StoneInfo() } };
+            UGUI_playerInfo_Detail_modelAttrPanel view = new UGUI_playerInfo_Detail_modelAttrPanel();
+            view.strAssetID = "RUP_playerInfoDetailmodelAttr";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show(new object[] { PlayerInfo_DetailType.HALIDOM_STONE, info });
+                Assert.True(view.cont_baozhu.gameObject.activeSelf);
+            }
+            finally
+            {
+                Object.Destroy(view.m_objUI);
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using GameData;
 using Xunit;
 
 namespace JalreRia.Tests
@@ -26,6 +27,18 @@ namespace JalreRia.Tests
                 Assert.Equal("OK", UnityEngine.GameObject.Find(dialog + "/btn02/Text").GetComponent<UEGUI.UETMPText>().text);
                 s.AssertNoErrors();
             }
+        }
+
+        // A timed pack with a day and more left counts its whole hours, days included.
+        [Fact]
+        public void TimedButtonCountsWholeDaysInItsHours()
+        {
+            UE_ugui_main_timeButtonInfo item = new UE_ugui_main_timeButtonInfo();
+            item.SetObjUI(UnityEngine.Placeholder.Prefab("mainTimeButton"));
+            MainButtonInfo info = new MainButtonInfo { name = "Pack", endTime = TimeUtil.TimeStamp + 26 * 3600 + 3 * 60 + 30 };
+            item.ShowLimit(info, null, null, null);
+            item.RefreshButtonShow();
+            Assert.StartsWith("26:03:", item.time_text.text);
         }
 
         const string MoreMenu = "UILayer/Canvas/immediately/RUP_uguimoreBtn/safetyarea/center/moreBtnNode/settingMore_ScrollView/Viewport/Content";

@@ -4,6 +4,8 @@ using GameModel;
 using Global;
 using GameData;
 using protocol;
+using Tableload;
+using UnityEngine;
 using Xunit;
 
 namespace JalreRia.Tests
@@ -26,6 +28,35 @@ namespace JalreRia.Tests
                 view.Show(new object[] { 1, 5 });
 
                 Assert.Equal("Spend 40 diamonds on one more fight?", view.txt_shuoming_h34.text);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(view.m_objUI);
+            }
+        }
+
+        // The world boss rewards (group 8: ranks 1, 4, 11, titled "Rank 1", "Rank 2-3",
+        // "Rank 4-10") mark the range row that holds the player's rank 2.
+        [Fact]
+        public void BossWarRewardsMarkTheRangeRowOfThePlayersRank()
+        {
+            UGUI_BossWar_RewordDialogPanel view = new UGUI_BossWar_RewordDialogPanel();
+            view.strAssetID = "RUP_BossWarReward";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                List<StrucCTblRankReward> rewards = global::tablemgr.Instance.g_oTblRankReward.Get(8);
+                view.Show(new object[] { 2, rewards });
+
+                UnityEngine.Transform content = view.cont_paimingxinxScrollView.scrollRect.content;
+                UGUI_bossWarRewardItem row = new UGUI_bossWarRewardItem();
+                row.Create(content.GetChild(0).gameObject);
+                Assert.False(row.cont_curNode.gameObject.activeSelf);
+                row = new UGUI_bossWarRewardItem();
+                row.Create(content.GetChild(1).gameObject);
+                Assert.Equal("Rank 2-3", row.txt_shuoming_h30.text);
+                Assert.True(row.cont_curNode.gameObject.activeSelf);
             }
             finally
             {
@@ -175,6 +206,60 @@ namespace JalreRia.Tests
             use.bReload = info.bPreLoad;
             system.AddUIController(ctrl.strCtrl, use);
             return ctrl;
+        }
+    }
+
+    // Rows of the hero war screens, drawn from the answers as their screens hand them on.
+    [Collection("ModelLayer")]
+    public class PvpModelTests
+    {
+        public PvpModelTests()
+        {
+            ModelLayer.Clear();
+        }
+
+        // A city that nobody holds yet (its info has no owner) still draws its row: the name of
+        // the city, and no owner's name, power or guild.
+        [Fact]
+        public void LordRankRowOfACityWithoutOwnerShowsTheCity()
+        {
+            GameObject go = Placeholder.Prefab("lordrankitem");
+            UGUI_lordRankItem row = new UGUI_lordRankItem(go, null);
+            row.SetView(new CityInfo { city_id = 50101 });
+            Assert.Equal("Jade Capital", row.txt_text.text);
+            Assert.Equal("", row.txt_name_h30_t5.text);
+            Assert.Equal("", row.txt_zhanlizhi_h38_t5.text);
+        }
+
+        // A report row drawn again for a fight of one hero a side, after one of three, shows one
+        // hero a side: the other slots don't keep the earlier heroes.
+        [Fact]
+        public void ReusedReportRowShowsOnlyTheHeroesOfItsRecord()
+        {
+            GameObject go = Placeholder.Prefab("heroWarReportitem");
+            UGUI_heroWarReportItem row = new UGUI_heroWarReportItem(go, null);
+            row.SetView(Report(3));
+            Assert.True(row.cont_leftheroPt.transform.GetChild(2).gameObject.activeSelf);
+
+            row.SetView(Report(1));
+            Assert.True(row.cont_leftheroPt.transform.GetChild(0).gameObject.activeSelf);
+            Assert.False(row.cont_leftheroPt.transform.GetChild(1).gameObject.activeSelf);
+            Assert.False(row.cont_rightHeropt.transform.GetChild(2).gameObject.activeSelf);
+        }
+
+        private static BattleRecords Report(int heroes)
+        {
+            BattleRecord record = new BattleRecord();
+            for (int side = 0; side < 2; side++)
+            {
+                BattleRecord.PlayerInfo player = new BattleRecord.PlayerInfo { rank = -1 };
+                for (int i = 0; i < heroes; i++)
+                    player.buddies.Add(new BuddyInfo { template_id = 101 + i, star = 1 });
+                record.players.Add(player);
+            }
+            BattleRecords report = new BattleRecords(record, default(HeroesWarReportType));
+            report._city = 50101;
+            return report;
         }
     }
 }

@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using GameData;
 using GameModel;
+using Global;
 using LitJson;
 using protocol;
 using UnityEngine;
@@ -193,6 +195,36 @@ namespace JalreRia.Tests
                 Assert.Equal(40, ModelLayer.Instance.growthGuideModel.Day_ActivationPoint);
                 s.AssertNoErrors();
             }
+        }
+
+        // A finished task with only card conversions, queued before a task with rewards, keeps its
+        // conversions out of that task's popup.
+        [Fact]
+        public void TaskDonePopupTakesOnlyItsOwnTasksConversions()
+        {
+            Type ctrlType = typeof(UISystem).Assembly.GetType("JalreRia.UITaskDoneTipCtrl", true);
+            object ctrl = Activator.CreateInstance(ctrlType, true);
+            var queue = (Dictionary<int, C2SSubmitCommonMissionResponse>)ctrlType.GetField("completeTaskId").GetValue(ctrl);
+            C2SSubmitCommonMissionResponse convertOnly = new C2SSubmitCommonMissionResponse();
+            convertOnly.prize_convert_item.Add(new ConvertItem { item_id = 9220, count = 1 });
+            C2SSubmitCommonMissionResponse withPrize = new C2SSubmitCommonMissionResponse();
+            withPrize.prize_show_item.Add(new PrizeShowItem { item_id = 1001, count = 2 });
+            queue.Add(1, convertOnly);
+            queue.Add(2, withPrize);
+
+            object[] shown = null;
+            Callback<string, object> onShow = (name, arg) => { if (name == "UITaskDoneTipCtrl") shown = (object[])arg; };
+            Messenger.AddListener<string, object>(DgMsgID.UGUIShow, onShow);
+            try
+            {
+                ctrlType.GetMethod("CheckTaskCompleteTip").Invoke(ctrl, null);
+            }
+            finally
+            {
+                Messenger.RemoveListener<string, object>(DgMsgID.UGUIShow, onShow);
+            }
+            Assert.Single((List<PrizeShowItem>)shown[0]);
+            Assert.Empty((List<ConvertItem>)shown[1]);
         }
 
         // The seven-day login's claim of day 1 (a tap on its item's icon, inside the day's button)

@@ -54,6 +54,25 @@ namespace JalreRia.Tests
             Assert.Equal(1, taps);
         }
 
+        class LoginRewardCell : UE_loginRewardItem_base
+        {
+            public int claims;
+            public int claimedTaps;
+            public override void On_ClickBtn_BTN_lingqu(GameObject btnGo) { claims++; }
+            public override void On_ClickBtn_BTN_yilingqu(GameObject btnGo) { claimedTaps++; }
+        }
+
+        // A tap on a day's claimed button is the claimed tap, not another claim.
+        [Fact]
+        public void ClaimedLoginRewardTapDoesNotClaimAgain()
+        {
+            LoginRewardCell cell = new LoginRewardCell();
+            cell.Create(PrefabInstance("RUP_loginRewardItem"));
+            cell.btn_BTN_yilingqu.GetComponent<UEClickHandler>().Fire(null);
+            Assert.Equal(0, cell.claims);
+            Assert.Equal(1, cell.claimedTaps);
+        }
+
         static List<protocol.MasterInfo.Prop> Props(params int[] values)
         {
             List<protocol.MasterInfo.Prop> list = new List<protocol.MasterInfo.Prop>();
@@ -87,6 +106,26 @@ namespace JalreRia.Tests
             panel.InitView("Hero", Props(40), view);
             Assert.Equal(1, content.childCount);
             Assert.Equal("40", content.GetChild(0).Find("gongjili01_left").GetComponent<TextMeshProUGUI>().text);
+        }
+
+        // Removing slot 3 of a list keeps slot 30 registered.
+        [Fact]
+        public void RemovingARedPointKeepsTheSiblingItsKeyBegins()
+        {
+            RedPointManager manager = RedPointManager.Instance();
+            manager.InsertRedPoint("Hero", "MendsA", PrefabInstance("RUP_redPoint"));
+            try
+            {
+                manager.InsertRedPoint("Hero.MendsA", "3", PrefabInstance("RUP_redPoint"));
+                manager.InsertRedPoint("Hero.MendsA", "30", PrefabInstance("RUP_redPoint"));
+                manager.RemoveRedPointNode("Hero.MendsA.3");
+                Assert.Null(manager.GetRedPointNode("Hero.MendsA.3"));
+                Assert.NotNull(manager.GetRedPointNode("Hero.MendsA.30"));
+            }
+            finally
+            {
+                manager.RemoveRedPointNode("Hero.MendsA");
+            }
         }
     }
 }

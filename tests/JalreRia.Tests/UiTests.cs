@@ -2,6 +2,7 @@ using System;
 using GameData;
 using Global;
 using TMPro;
+using UnityEngine;
 using Xunit;
 
 namespace JalreRia.Tests
@@ -32,6 +33,27 @@ namespace JalreRia.Tests
                     Frame(system);
                 Assert.Equal("250", fight.text);
                 Assert.False(ctrl.viewer.m_objUI.activeSelf);
+            }
+            finally
+            {
+                system.Finalized();
+            }
+        }
+
+        // The city name panel opened with its title shows that title.
+        [Fact]
+        public void CommonTextPanelShowsItsTitle()
+        {
+            UISystem system = new UISystem();
+            system.Initialize();
+            try
+            {
+                UIController ctrl = Register(system, "JalreRia.UICommonTextCtrl", "JalreRia.UICommonTextPanel", "RUP_UGUICommonText", eUIImpower.immediately);
+
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UICommonTextCtrl", "Town");
+                Transform title = ctrl.viewer.m_objUI.transform.Find("safetyarea/center/title_main");
+                Assert.Equal("Town", title.GetComponent<TMPro.TextMeshProUGUI>().text);
+                Assert.True(title.gameObject.activeInHierarchy);
             }
             finally
             {
