@@ -78,26 +78,35 @@ namespace JalreRia
 			Global.Messenger.RemoveListener<int>((DgMsgID)4000, new Callback<int>(this.HandleGuideEvent));
 			Global.Messenger.RemoveListener<int>((DgMsgID)1342177815, new Callback<int>(this.HandleGuideEvent));
 			Global.Messenger.RemoveListener((DgMsgID)1342178321, new Callback(this.OnResetData));
-			if (this.m_MyStepDatas != null)
+			this.RemoveStepListeners();
+			base.Finalized();
+		}
+		/// <summary>
+		/// Removes every step's start, finish and disappear listeners. Nothing happens if
+		/// m_MyStepDatas is null.
+		/// </summary>
+		private void RemoveStepListeners()
+		{
+			if (this.m_MyStepDatas == null)
 			{
-				foreach (var data in this.m_MyStepDatas)
+				return;
+			}
+			foreach (var data in this.m_MyStepDatas)
+			{
+				for (int i = 0; i < data.stepList.Count; i++)
 				{
-					for (int i = 0; i < data.stepList.Count; i++)
+					Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].EventId, new Callback<int>(this.HandleGuideEvent));
+					Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].FinishEvent, new Callback<int>(this.HandleGuideEvent));
+					if (data.stepList[i].disAppearList != null && data.stepList[i].disAppearList.Count > 0)
 					{
-						Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].EventId, new Callback<int>(this.HandleGuideEvent));
-						Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].FinishEvent, new Callback<int>(this.HandleGuideEvent));
-						if (data.stepList[i].disAppearList != null && data.stepList[i].disAppearList.Count > 0)
+						int count = data.stepList[i].disAppearList.Count;
+						for (int j = 0; j < count; j++)
 						{
-							int count = data.stepList[i].disAppearList.Count;
-							for (int j = 0; j < count; j++)
-							{
-								Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].disAppearList[j], new Callback<int>(this.HandleGuideEvent));
-							}
+							Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].disAppearList[j], new Callback<int>(this.HandleGuideEvent));
 						}
 					}
 				}
 			}
-			base.Finalized();
 		}
 		/// <summary>
 		/// All old listeners go first, whatever their HandleType, and are then rebuilt from fresh
@@ -107,22 +116,7 @@ namespace JalreRia
 		{
 			if (this.m_MyStepDatas != null)
 			{
-				foreach (var data in this.m_MyStepDatas)
-				{
-					for (int i = 0; i < data.stepList.Count; i++)
-					{
-						Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].EventId, new Callback<int>(this.HandleGuideEvent));
-						Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].FinishEvent, new Callback<int>(this.HandleGuideEvent));
-						if (data.stepList[i].disAppearList != null && data.stepList[i].disAppearList.Count > 0)
-						{
-							int count = data.stepList[i].disAppearList.Count;
-							for (int j = 0; j < count; j++)
-							{
-								Global.Messenger.RemoveListener<int>((DgMsgID)data.stepList[i].disAppearList[j], new Callback<int>(this.HandleGuideEvent));
-							}
-						}
-					}
-				}
+				this.RemoveStepListeners();
 				this.m_MyStepDatas.Clear();
 				this.m_MyStepDatas = null;
 				this.m_MyStepDatas = new List<GuideSerialData>();
