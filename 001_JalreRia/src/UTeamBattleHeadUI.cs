@@ -83,8 +83,8 @@ namespace JalreRia
 		}
 
 		/// <summary>
-		/// This is the only place the icon is greyed, and nothing here clears it, so an entity that
-		/// is alive again loses the cross but keeps the grey icon.
+		/// This is the only place the icon is greyed or cleared, so an entity that
+		/// is alive again loses both the cross and the grey icon.
 		/// </summary>
 		public void SetDeadState()
 		{
@@ -94,6 +94,7 @@ namespace JalreRia
 			if (entity.Attribute.IsAlive)
 			{
 				deadMark.Visible(false);
+				headIcon.SetGray(false);
 			}
 			else
 			{
