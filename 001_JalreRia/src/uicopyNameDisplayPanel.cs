@@ -84,11 +84,11 @@ namespace JalreRia
             subTitelAnimation_out = txt_title_secondary_out.GetComponent<ABSAnimationComponent>();
 
             mainTitelAnimation_in.tween.onComplete += () => {
-                txt_title_main.gameObject.SetActive(true);
+                txt_title_main_out.gameObject.SetActive(true);
                 mainTitelAnimation_out.DORestart();
             };
             subTitelAnimation_in.tween.onComplete += () => {
-                txt_title_secondary.gameObject.SetActive(true);
+                txt_title_secondary_out.gameObject.SetActive(true);
                 subTitelAnimation_out.DORestart();
             };
             // The background tween's length sets how long the banner lasts. On finishing, it

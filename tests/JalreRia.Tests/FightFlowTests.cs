@@ -25,9 +25,10 @@ namespace JalreRia.Tests
         }
 
         // Copy 10101's stage: the challenge button enters the fight (its two monsters from the
-        // copy's rooms, the hero from the team put on the battle), the HUD and the start's countdown
-        // show, the tapped skill wins it, the win screen shows the settle answer's rewards, and its
-        // tap goes back to the city with the stage screen.
+        // copy's rooms, the hero from the team put on the battle), the HUD, the stage banner (its
+        // out title once the in title's tween ends) and the start's countdown show, the tapped
+        // skill wins it, the win screen shows the settle answer's rewards, and its tap goes back
+        // to the city with the stage screen.
         [Fact]
         public void StageFightFromTheChallengeButtonToTheCityAgain()
         {
@@ -38,6 +39,9 @@ namespace JalreRia.Tests
                 Assert.True(Session.Shows<UGUIBattleFightHeadCtrl>());
                 Assert.True(Session.Shows<UINewBattleSkillControl>());
                 Assert.True(Session.Shows<UICopyNameDisplayCtrl>());
+                UICopyNameDisplayPanel banner = (UICopyNameDisplayPanel)UIManager.Instance().GetLayer().GetUICtrl<UICopyNameDisplayCtrl>().viewer;
+                banner.txt_title_main.GetComponent<DG.Tweening.Core.ABSAnimationComponent>().DOComplete();
+                Assert.True(banner.txt_title_main_out.gameObject.activeSelf);
                 Assert.True(UnityEngine.GameObject.Find("UILayer/Canvas/immediately/RUP_countdown").activeInHierarchy);
                 Assert.Equal(2, Game.Main_EntityWorld.PlayerTeamManager.GetCurEnmeyPlayerTeam().Members.Count);
                 Assert.Equal(101, Game.Main_EntityWorld.EntitySelf.TemplateID);
