@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using BattleLogic;
 using GameData;
@@ -71,7 +70,7 @@ namespace JalreRia.Tests
             Messenger.AddListener<string, object>(DgMsgID.OpenUI, onOpen);
             try
             {
-                Register(system, "JalreRia.UGUI_Sport_VSCtrl", "JalreRia.UGUI_Sport_VS", "RUP_SportVS", eUIImpower.immediately);
+                Session.Register(system, typeof(UGUI_Sport_VSCtrl), typeof(UGUI_Sport_VS), "RUP_SportVS", eUIImpower.immediately);
                 ModelLayer.Instance.tsportsModel.BuddySelectInfo = new protocol.G2CBuddySelectingNtf();
 
                 Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UGUI_Sport_VSCtrl", new protocol.C2GEnterDynamicBattleResponse());
@@ -239,7 +238,7 @@ namespace JalreRia.Tests
             system.Initialize();
             try
             {
-                UIController ctrl = Register(system, "JalreRia.UIBattleBloodCtrl", "JalreRia.UIBattleBloodPanel", "RUP_BattleBlood", eUIImpower.immediately);
+                UIController ctrl = Session.Register(system, typeof(UIBattleBloodCtrl), typeof(UIBattleBloodPanel), "RUP_BattleBlood", eUIImpower.immediately);
                 Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UIBattleBloodCtrl", null);
                 Messenger.Broadcast<HPProParam>(DgMsgID.SMsgBattlePlayEventBossBorn,
                     new HPProParam { nNetID = 7, nTemlateID = 101, lBossMaxHP = 1000, lBossCurHP = 1000 });
@@ -252,27 +251,6 @@ namespace JalreRia.Tests
             {
                 system.Finalized();
             }
-        }
-
-        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, impower).
-        private static UIController Register(UISystem system, string ctrlName, string viewName, string assetId, eUIImpower impower)
-        {
-            Type ctrlType = typeof(UISystem).Assembly.GetType(ctrlName, true);
-            Type viewType = typeof(UISystem).Assembly.GetType(viewName, true);
-            sAssetInfo info = sAssetInfo.zero;
-            system.GetAssetInfo(assetId, ref info);
-            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
-            UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
-            ctrl.impower = impower;
-            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
-            ctrl.InitCtrl();
-            sUIUseInfo use;
-            use.strAsset = assetId;
-            use.uiCtrl = ctrl;
-            use.eEnvirUse = info.eEnvirUse;
-            use.bReload = info.bPreLoad;
-            system.AddUIController(ctrl.strCtrl, use);
-            return ctrl;
         }
     }
 

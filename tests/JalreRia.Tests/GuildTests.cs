@@ -65,7 +65,7 @@ namespace JalreRia.Tests
             {
                 // The mail controller is internal to the game: reached by its name, as UILayer's does.
                 System.Type ctrlType = typeof(UIMailPanel).Assembly.GetType("JalreRia.UIMailCtrl", true);
-                UIController ctrl = Register(system, ctrlType, typeof(UIMailPanel), "RUP_uguimail", eUIImpower.immediately);
+                UIController ctrl = Session.Register(system, ctrlType, typeof(UIMailPanel), "RUP_uguimail", eUIImpower.immediately);
                 Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UIMailCtrl", null);
                 UIMailPanel panel = (UIMailPanel)ctrl.viewer;
                 Assert.Equal("Season", panel.txt_title_h34.text);
@@ -80,25 +80,6 @@ namespace JalreRia.Tests
             {
                 system.Finalized();
             }
-        }
-
-        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, impower).
-        private static UIController Register(UISystem system, System.Type ctrlType, System.Type viewType, string assetId, eUIImpower impower)
-        {
-            sAssetInfo info = sAssetInfo.zero;
-            system.GetAssetInfo(assetId, ref info);
-            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
-            UIController ctrl = (UIController)System.Activator.CreateInstance(ctrlType, true);
-            ctrl.impower = impower;
-            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
-            ctrl.InitCtrl();
-            sUIUseInfo use;
-            use.strAsset = assetId;
-            use.uiCtrl = ctrl;
-            use.eEnvirUse = info.eEnvirUse;
-            use.bReload = info.bPreLoad;
-            system.AddUIController(ctrl.strCtrl, use);
-            return ctrl;
         }
 
         [Fact]

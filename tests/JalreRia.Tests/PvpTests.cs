@@ -88,7 +88,7 @@ namespace JalreRia.Tests
             system.Initialize();
             try
             {
-                UIController ctrl = Register(system, typeof(UILevelSmallMapCtrl), typeof(UILevelSmallMapPanel), "RUP_LevelSmallMap");
+                UIController ctrl = Session.Register(system, typeof(UILevelSmallMapCtrl), typeof(UILevelSmallMapPanel), "RUP_LevelSmallMap", eUIImpower.immediately);
 
                 Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UILevelSmallMapCtrl", null);
 
@@ -116,7 +116,7 @@ namespace JalreRia.Tests
             try
             {
                 // Its own controller waits for the UI manager; a plain one opens the same screen.
-                UIController ctrl = Register(system, typeof(UGUIController), typeof(UGUI_heroesWarResultView), "RUP_uguiherosWarResult");
+                UIController ctrl = Session.Register(system, typeof(UGUIController), typeof(UGUI_heroesWarResultView), "RUP_uguiherosWarResult", eUIImpower.immediately);
                 C2SBattleGetScoreResponse score = new C2SBattleGetScoreResponse();
                 score.response = new BattleScoreResult { result = 1 };
                 score.heroes_war_score = new HeroesWarScoreInfo { rank = 5, change_rank = 2 };
@@ -187,25 +187,6 @@ namespace JalreRia.Tests
             {
                 Messenger.RemoveListener(DgMsgID.UpdateLobbyRoom, onUpdate);
             }
-        }
-
-        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, immediately).
-        private static UIController Register(UISystem system, Type ctrlType, Type viewType, string assetId)
-        {
-            sAssetInfo info = sAssetInfo.zero;
-            system.GetAssetInfo(assetId, ref info);
-            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
-            UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
-            ctrl.impower = eUIImpower.immediately;
-            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
-            ctrl.InitCtrl();
-            sUIUseInfo use;
-            use.strAsset = assetId;
-            use.uiCtrl = ctrl;
-            use.eEnvirUse = info.eEnvirUse;
-            use.bReload = info.bPreLoad;
-            system.AddUIController(ctrl.strCtrl, use);
-            return ctrl;
         }
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using GameData;
 using GameServer;
 using net;
 using UnityEngine;
@@ -101,6 +102,28 @@ namespace JalreRia.Tests
         {
             T ctrl = UIManager.Instance().GetLayer().GetUICtrl<T>();
             return Until(() => ctrl.viewer != null && ctrl.viewer.IsShow);
+        }
+
+        /// <summary>
+        /// The steps of UILayer.Register&lt;TCtrl, TBase&gt;(strAssetID, pipe, true, impower), on a
+        /// UISystem of the test's own.
+        /// </summary>
+        public static UIController Register(UISystem system, Type ctrlType, Type viewType, string assetId, eUIImpower impower)
+        {
+            sAssetInfo info = sAssetInfo.zero;
+            system.GetAssetInfo(assetId, ref info);
+            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
+            UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
+            ctrl.impower = impower;
+            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
+            ctrl.InitCtrl();
+            sUIUseInfo use;
+            use.strAsset = assetId;
+            use.uiCtrl = ctrl;
+            use.eEnvirUse = info.eEnvirUse;
+            use.bReload = info.bPreLoad;
+            system.AddUIController(ctrl.strCtrl, use);
+            return ctrl;
         }
 
         public void Dispose()

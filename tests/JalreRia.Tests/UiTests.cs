@@ -19,7 +19,7 @@ namespace JalreRia.Tests
             system.Initialize();
             try
             {
-                UIController ctrl = Register(system, "JalreRia.UGUI_Power_TipsCtrl", "JalreRia.UGUI_Power_Tips", "RUP_uguipowertips", eUIImpower.next);
+                UIController ctrl = Session.Register(system, typeof(UGUI_Power_TipsCtrl), typeof(UGUI_Power_Tips), "RUP_uguipowertips", eUIImpower.next);
 
                 Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UGUI_Power_TipsCtrl", new object[] { 100, 250 });
                 Assert.True(ctrl.viewer.m_objUI.activeSelf);
@@ -48,7 +48,7 @@ namespace JalreRia.Tests
             system.Initialize();
             try
             {
-                UIController ctrl = Register(system, "JalreRia.UICommonTextCtrl", "JalreRia.UICommonTextPanel", "RUP_UGUICommonText", eUIImpower.immediately);
+                UIController ctrl = Session.Register(system, typeof(UICommonTextCtrl), typeof(UICommonTextPanel), "RUP_UGUICommonText", eUIImpower.immediately);
 
                 Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UICommonTextCtrl", "Town");
                 Transform title = ctrl.viewer.m_objUI.transform.Find("safetyarea/center/title_main");
@@ -65,27 +65,6 @@ namespace JalreRia.Tests
         {
             UnityEngine.FrameLoop.RunFrame();
             system.Update();
-        }
-
-        // The steps of UILayer.Register<TCtrl, TBase>(strAssetID, pipe, true, impower).
-        private static UIController Register(UISystem system, string ctrlName, string viewName, string assetId, eUIImpower impower)
-        {
-            Type ctrlType = typeof(UISystem).Assembly.GetType(ctrlName, true);
-            Type viewType = typeof(UISystem).Assembly.GetType(viewName, true);
-            sAssetInfo info = sAssetInfo.zero;
-            system.GetAssetInfo(assetId, ref info);
-            system.AddUITypeEnvToDict(viewType, info.eEnvirUse);
-            UIController ctrl = (UIController)Activator.CreateInstance(ctrlType, true);
-            ctrl.impower = impower;
-            ctrl.SetBaseInfo(assetId, system, true, viewType, ctrlType.Name);
-            ctrl.InitCtrl();
-            sUIUseInfo use;
-            use.strAsset = assetId;
-            use.uiCtrl = ctrl;
-            use.eEnvirUse = info.eEnvirUse;
-            use.bReload = info.bPreLoad;
-            system.AddUIController(ctrl.strCtrl, use);
-            return ctrl;
         }
 
         // A message sent by its int value meets the listener added by its enum id, a broadcast
