@@ -359,6 +359,17 @@ namespace JalreRia.Tests
             }
         }
 
+        // The develop menu's spirit detail, its replace, the monk in the assembly, then its compare.
+        static void OpenSpiritCompare(Session s)
+        {
+            string assembly = "UILayer/Canvas/immediately/RUP_demonSpiritassembly/safetyarea";
+            s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
+                "click UILayer/Canvas/immediately/RUP_demonSpiritdetail/safetyarea/right/replaceNode/BTN_tihuan", "frames 5",
+                "click " + assembly + "/center/jiaose.ScrollView/Viewport/Content/item0/jiaose_daojukuang/YX_ka_di03",
+                "click " + assembly + "/right/BTN_duibi");
+        }
+
         // The spirit detail's replace opens the assembly on the seed's first spirit (worn by the
         // archer); the monk, who wears the second, offers the compare, which shows both spirits.
         [Fact]
@@ -366,12 +377,7 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string assembly = "UILayer/Canvas/immediately/RUP_demonSpiritassembly/safetyarea";
-                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
-                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
-                    "click UILayer/Canvas/immediately/RUP_demonSpiritdetail/safetyarea/right/replaceNode/BTN_tihuan", "frames 5",
-                    "click " + assembly + "/center/jiaose.ScrollView/Viewport/Content/item0/jiaose_daojukuang/YX_ka_di03",
-                    "click " + assembly + "/right/BTN_duibi");
+                OpenSpiritCompare(s);
                 Assert.True(Session.Shows<UGUI_demonSpirit_compareCtrl>());
                 string compare = "UILayer/Canvas/immediately/RUP_demonSpiritcompare/safetyarea/center";
                 Assert.Equal("Lv.1", Text(compare + "/tips01/tips_Panel/baseInfo/yaoling/lv_h30_t1"));
@@ -546,12 +552,7 @@ namespace JalreRia.Tests
                     items[i]["demon"]["star"] = 2;
             using (Session s = new Session(seed.ToJson()))
             {
-                string assembly = "UILayer/Canvas/immediately/RUP_demonSpiritassembly/safetyarea";
-                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
-                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_demonspirit/button", "frames 30",
-                    "click UILayer/Canvas/immediately/RUP_demonSpiritdetail/safetyarea/right/replaceNode/BTN_tihuan", "frames 5",
-                    "click " + assembly + "/center/jiaose.ScrollView/Viewport/Content/item0/jiaose_daojukuang/YX_ka_di03",
-                    "click " + assembly + "/right/BTN_duibi");
+                OpenSpiritCompare(s);
                 Assert.True(Session.Shows<UGUI_demonSpirit_compareCtrl>());
                 string tiers = "UILayer/Canvas/immediately/RUP_demonSpiritcompare/safetyarea/center/tips02/tips_Panel/xingjishuxing.ScrollView/Viewport/Content";
                 Assert.Equal("+20", Player.Find(tiers + "/item1/gongjili01_h34_t2").GetComponent<UEGUI.UETMPText>().text);
