@@ -107,4 +107,10 @@ public partial class tablemgr
     public CTblHeader g_oTblHeader = new CTblHeader();
     public CTblTower g_oTblTower = new CTblTower();
     public CTblBuff g_oTblBuff = new CTblBuff();
+    public CTblCityDoor g_oTblCityDoor = new CTblCityDoor();
+    public CTblUniteSkill g_oTblUniteSkill = new CTblUniteSkill();
+    public CTblResPosition g_oTblResPosition = new CTblResPosition();
+    public CTblRule g_oTblRule = new CTblRule();
+    public CTblAvatar g_oTblAvatar = new CTblAvatar();
+    public CTblSkillLevel g_oTblSkillLevel = new CTblSkillLevel();
 }

@@ -5,5 +5,7 @@ namespace Tableload
     {
         public int m_nID;
         public int m_nTemplateID;
+        /// <summary>The place (spawn point) of the entity within its stage.</summary>
+        public int m_nPlaceID;
     }
 }

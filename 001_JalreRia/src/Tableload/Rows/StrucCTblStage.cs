@@ -5,5 +5,7 @@ namespace Tableload
     {
         public int m_nID;
         public string m_strTitle;
+        /// <summary>1: a secret stage (its battle screen shows the secret mark in place of the timer).</summary>
+        public int m_nSecretScene;
     }
 }
