@@ -1,205 +1,194 @@
 using UnityEngine;
-using Global;
 using GameData;
 using GameModel;
-using Tableload;
+using UnityEngine.UI;
 
 namespace JalreRia
 {
-	public class SkillPluginItemData
-	{
-		public int tplId;
-		public int skillId;
+    public class SkillPluginData : PluginBaseData
+    {
+        public SkillPluginData() : base() { }
+        public SkillPluginData(object o) : base(o) { }
 
-		public SkillPluginItemData(int tplId, int skillId)
-		{
-			this.tplId = tplId;
-			this.skillId = skillId;
-		}
-	}
-
-	/// <summary>
-	/// Skill card: name, level, cooldown, damage now and at next level, and a floor lock. Pressing
-	/// and holding the icon shows a tooltip.
-	/// </summary>
-	public class SkillPluginView : PluginBaseView
-	{
-		public HDLabel nameLab;
-		public HDLabel levelLab;
-		public UISprite iconSp;
-		public UISprite fiveSp;
-		public UILabel costLab;
-		public HDLabel cdLab;
-		public HDLabel descLab;
-        public HDLabel descDamage;
-        public HDLabel descNextDamage;
-        public UILabel stageLab;
-		public GameObject clickGo;
-        public GameObject addStone;
-        public GameObject costLabObj;
-        public GameObject stageLabObj;
-
-        public delegate void ClickIconCallDel(GameObject go);
-        public ClickIconCallDel ClickIconCall;
-
-        public SkillPluginData GetPluginData()
+        public SkillPluginItemData GetData()
         {
-            if (this.pluginData == null)
-            {
-                return null;
-            }
-            return (SkillPluginData)this.pluginData;
+            if (data == null) return null;
+            return (SkillPluginItemData)data;
         }
 
-		public override void OnCreate()
-		{
-			base.OnCreate();
-            if (clickGo != null)
-            {
-                UIEventListener.Get(clickGo).onPress = OnPressIcon;//技能图标长按
-            }
-		}
-
-		public override void Refresh()
-		{
-            // With no data the whole card is hidden, not left with old contents.
-            if(GetPluginData() == null || GetPluginData().GetData() == null)
-            {
-                SetShow(false);
-                return;
-            }
-
-            SetShow(true);
-
-			if (nameLab)
-			{
-                nameLab.text = GetPluginData().GetSkillName();
-			}
-
-			// A hero outside the team shows only its name. Level is cleared and the floor-lock
-			// step is skipped.
-			if (!GetPluginData().GetHeroInTeam())
-			{
-                if (addStone) { Extension.Visible(addStone, false); }
-                if (costLabObj) { Extension.Visible(costLabObj, false); }
-                if (levelLab)
-                {
-                    levelLab.text = "";
-                }
-				return;
-			}
-
-            if (addStone) { Extension.Visible(addStone, true); }
-            if (costLabObj) { Extension.Visible(costLabObj, true); }
-
-            int nLevel = GetPluginData().GetHetiSkillLevel();
-            if (levelLab)
-            {
-                levelLab.text = string.Format(PromptData.GetPrompt("LV"), nLevel);//等级
-            }
-
-            if (cdLab)
-            {
-                cdLab.text = cdLab.FormatLabel(PromptData.GetPrompt("CDTime"), GetPluginData().GetSkillCD());
-            }
-
-            int nDamage = GetPluginData().GetSkillDamage(nLevel);
-            if (descLab)
-            {
-                descLab.text = descLab.FormatLabel(GetPluginData().GetSkillDesc(), nDamage.ToString());
-            }
-
-            if (descDamage)
-            {
-                descDamage.text = nDamage.ToString();
-            }
-
-			if (fiveSp)
-			{
-				fiveSp.spriteName = IconPluginView.GetFiveElementSpName(GetPluginData().GetSkillFiveElement());
-			}
-
-            int nNextLevel = nLevel + 1;
-            // The next-level damage is left blank at max level.
-            bool bNextExist = nNextLevel <= GetPluginData().GetSkillMaxLevel();//有无下一等级存在
-            if (descNextDamage)
-			{
-                if(bNextExist)
-                {
-                    descNextDamage.text = GetPluginData().GetSkillDamage(nNextLevel).ToString();
-                }
-                else
-                {
-                    descNextDamage.text = "";
-                }
-			}
-
-            int nSelfStage = ModelLayer.Instance.playerModel.GetPlayerAttrInt(PlayerAttrID.TE_TowerTopFloor);//我的层数
-            int nNeededStage = GetPluginData().GetHetiSkillStage();//解锁需要层数
-            // The needed stage packs two parts. For example, 305 is shown as "3-5".
-            int bigStage = nNeededStage / 100;
-            int smallStage = nNeededStage % 100;
-            string sStage = string.Format("{0}-{1}", bigStage, smallStage);
-            string sFloorInfo = string.Format(PromptData.GetPrompt("HetiSkillRelease"), sStage);
-            // The raw packed numbers are compared directly with the player's top floor.
-            if (nSelfStage >= nNeededStage)
-            {
-                SetEnableCollider(true);
-                iconSp.color = Color.white;
-                addStone.SetActive(true);
-                costLabObj.SetActive(true);
-                stageLabObj.SetActive(false);
-                stageLab.text = sFloorInfo;
-            }
-            else
-            {
-                // The collider is disabled so a locked card cannot open the tooltip.
-                SetEnableCollider(false);
-                iconSp.color = Color.black;
-                addStone.SetActive(false);
-                costLabObj.SetActive(false);
-                stageLabObj.SetActive(true);
-                stageLab.text = sFloorInfo;
-            }
-		}
-
-        private void SetEnableCollider(bool enable)
+        /// <summary>
+        /// True only when the team manager holds a hero with this template ID; null data gives
+        /// false.
+        /// </summary>
+        public bool GetHeroInTeam()
         {
-            if (clickGo != null && clickGo.GetComponent<BoxCollider>() != null)
-            {
-                clickGo.GetComponent<BoxCollider>().enabled = enable;
-            }
+            var data = GetData();
+            if (data == null) return false;
+            var curMasterID = WorldManager.ms_TeamMgr.GetHeroByTemplateID(data.tplId);
+            return curMasterID != null ? true : false;
         }
 
-		public void OnPressIcon(GameObject go, bool isPress)
-		{
-            // Releasing the press always hides the tooltip, even when a custom callback handled
-            // the press.
-            if (!isPress)
+        public SkillData GetSkillData()
+        {
+            var data = GetData();
+            if (data == null) return null;
+            // A hero on the team stores skills under its entity NetID, others under the template
+            // ID, so the lookup key switches.
+            var isMaster = WorldManager.ms_TeamMgr.GetHeroByTemplateID(data.tplId);
+            long templateId = data.tplId;
+            if (isMaster != null)
             {
-                Messenger.Broadcast<string>(DgMsgID.UI_HIDE_PANEL, "UISkillTipsCtrl");
-                return;
+                // Safe to dereference because GetEntity finds the same team hero first.
+                templateId = GetEntity().NetID;
             }
+            GameModel.SkillData skillData = null;
+            var skillDataLayer = GameModel.ModelLayer.Instance.skillModelData;
+            // Leaves skillData null when nothing matches, so callers must check for null.
+            skillDataLayer.GetSkillData(templateId, data.skillId, out skillData);
+            return skillData;
+        }
 
-            // A custom callback replaces the default tooltip entirely.
-            if (ClickIconCall != null)
+        public EntityBase GetEntity()
+        {
+            var data = GetData();
+            if (data == null) return null;
+            // Team heroes take priority; otherwise the current world's animated entity with this
+            // template is used, and either may be null.
+            var entity =  WorldManager.ms_TeamMgr.GetHeroByTemplateID(data.tplId);
+            if(entity == null)
             {
-                ClickIconCall(go);
-                return;
+                entity = WorldManager.Instance().GetCurEntityMgr().GetAnimEntityByTemplateId(data.tplId);
             }
+            return entity;
+        }
 
-            var entity = GetPluginData().GetEntity();
-            double dHeroAttack = entity != null ? entity.GetAttrDouble(AttrID.attack) : 0;
+        /// <summary>
+        /// 获取技能伤害
+        /// </summary>
+        public int GetSkillDamage(int level)
+        {
+            // Always returns 0 whatever the level.
+            var skillData = GetSkillData();
+            var damage = 0;
+            return damage;
+        }
 
-            SkillParentPos tConPos;
-            tConPos.ParentData = GetPluginData().GetSkillData();
-            tConPos.nActualLevel = GetPluginData().GetSkillLevel();
-            tConPos.entityAttack = dHeroAttack;
-            tConPos.showNum = true;
-            // The tooltip is placed from the icon's world position.
-            tConPos.xPos = go.transform.position.x;
-            tConPos.yPos = go.transform.position.y;
-            Messenger.Broadcast<string, object>(DgMsgID.UI_SHOW_PANEL, "UISkillTipsCtrl", tConPos);
-		}
-	}
+        /// <summary>
+        /// 获取技能底层表信息
+        /// </summary>
+        public SkillLevelBaseData GetSkillLevelBaseData()
+        {
+            var skillData = GetSkillData();
+            if (skillData == null) return null;
+            return skillData.levelBaseData;
+        }
+
+        /// <summary>
+        /// 获取技能消耗
+        /// </summary>
+        public int GetSkillCost()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// 获取技能cd
+        /// </summary>
+        public int GetSkillCD()
+        {
+            var skillData = GetSkillLevelBaseData();
+            if (skillData == null) return 0;
+            // Null data or no level table gives 0, which also covers a skill that is not found.
+            return skillData.configData.m_nCD;
+        }
+
+        /// <summary>
+        /// 获取技能阶段
+        /// </summary>
+        public int GetHetiSkillStage()
+        {
+            var skillData = GetSkillLevelBaseData();
+            if (skillData == null) return 0;
+            return skillData.configData.m_nStage;
+        }
+
+        /// <summary>
+        /// 获取技能名字
+        /// </summary>
+        public string GetSkillName()
+        {
+            var skillData = GetSkillLevelBaseData();
+            // Returns an empty string instead of null so labels can bind directly.
+            if (skillData == null) return "";
+            return skillData.configData.m_strLanguageName;
+        }
+
+        /// <summary>
+        /// 获取技能描述
+        /// </summary>
+        public string GetSkillDesc()
+        {
+            var skillData = GetSkillData();
+            if (skillData == null) return "";
+            // Uses GetSkillLevel, so a level-0 heti skill is described at the player's rank.
+            var strDesc = skillData.GetSkillDescription(GetSkillLevel());
+            return strDesc;
+        }
+
+        public int GetSkillLevel()
+        {
+            var skillData = GetSkillData();
+            int level = skillData != null ? skillData.SkillLevel : 0;
+            // Here GetData() is dereferenced without a null check, so null data throws even though
+            // GetSkillData tolerated it.
+            if (level == 0 && DataLayer.Instance.entityTempData.IsHetiSkill(GetData().skillId))
+                level = ModelLayer.Instance.playerModel.GetPlayerAttrInt(PlayerAttrID.ATTR_RANK);
+            return level;
+        }
+
+        public int GetHetiSkillLevel()
+        {
+            var skillData = GetSkillData();
+            if(skillData == null)
+            {
+                return 0;
+            }
+            return skillData.level;
+        }
+
+        public int GetSkillMaxLevel()
+        {
+            var skillData = GetSkillLevelBaseData();
+            if(skillData == null)
+            {
+                return 0;
+            }
+            // A max level of 0 or below means a single-level skill, so 1 is returned; missing data
+            // gives 0.
+            if(skillData.configData.m_nMaxlevel > 0)
+            {
+                return skillData.configData.m_nMaxlevel;
+            }
+            return 1;
+        }
+
+        public FiveElements GetSkillFiveElement()
+        {
+            // Reads the element from the hero template; null data or template throws, and a
+            // template of another type fails the cast.
+            var fiveElement = (int)((EntityTplData)DataLayer.Instance.entityTempData.GetheroTempData(GetData().tplId)).nFiveElements;
+            return (FiveElements)fiveElement;
+        }
+    }
+    public class SkillPlugin : PluginBase<SkillPluginView, SkillPluginData>
+    {
+        public SkillPlugin(SkillPluginView view) : base(view)
+        {
+        }
+
+        public override void Refresh()
+        {
+            base.Refresh();
+        }
+    }
 }
