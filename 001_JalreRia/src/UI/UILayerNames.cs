@@ -1,4 +1,3 @@
-// Waits for UILayer.cs (with UIManager.cs): bring both in together.
 // The UI layer as the screens name it when they ask UIManager for it by type: one layer, several names.
 global using UGUI_MainLayer = JalreRia.UILayer;
 global using UI_MainLayer = JalreRia.UILayer;

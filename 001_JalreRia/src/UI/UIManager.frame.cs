@@ -1,4 +1,3 @@
-// Waits for UIManager.cs and UILayer.cs: bring them in together.
 namespace JalreRia
 {
     public partial class UIManager
