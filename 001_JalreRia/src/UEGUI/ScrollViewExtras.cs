@@ -20,7 +20,7 @@ namespace JalreRia
             get
             {
                 ScrollRect rect = UEGUI.UnityExtensions.GetOrAddComponent<ScrollRect>(gameObject);
-                return rect.content != null ? (Transform)rect.content : transform;
+                return rect.content != null ? rect.content : transform;
             }
         }
 

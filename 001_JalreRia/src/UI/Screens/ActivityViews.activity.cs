@@ -13,7 +13,7 @@ namespace JalreRia
         {
             get
             {
-                if ((UnityEngine.Object)this._txt03_s60_t1 == (UnityEngine.Object)null)
+                if (this._txt03_s60_t1 == null)
                     _txt03_s60_t1 = UnityExtensions.FindUEComponent<UETMPText>(m_uiTrans, "safetyarea/center/xuanchuanxinxi/txt03_s60_t1");
                 return _txt03_s60_t1;
             }
