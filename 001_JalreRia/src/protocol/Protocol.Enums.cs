@@ -27,9 +27,9 @@ namespace protocol
     public enum ITEM_TYPE
     {
         // the Item table's kinds (m_nType), as Tableload.ITEM_TYPE names them
-        CARD_PIECE = 12,
-        CARD = 5,
-        MOUNT = 18,
+        CARD_PIECE = (int)Tableload.ITEM_TYPE.CARD_PIECE,
+        CARD = (int)Tableload.ITEM_TYPE.CARD,
+        MOUNT = (int)Tableload.ITEM_TYPE.MOUNT,
     }
 
     [ProtoContract]
