@@ -11,9 +11,9 @@ namespace JalreRia
     /// <summary>The chat channels a chat screen opens on (GameModel.eServerChannel's numbers).</summary>
     public enum ChatChannel
     {
-        CHAT_CHANNEL_NONE = 0,
-        CHAT_CHANNEL_WORLD = 1,
-        CHAT_CHANNEL_GUILD = 2,
+        CHAT_CHANNEL_NONE = (int)GameModel.eServerChannel.eServerChannelDefault,
+        CHAT_CHANNEL_WORLD = (int)GameModel.eServerChannel.World,
+        CHAT_CHANNEL_GUILD = (int)GameModel.eServerChannel.Guild,
     }
 
     /// <summary>The daily challenges whose visits ChallengeModuleData keeps (m_visited_challenge).</summary>
