@@ -7,8 +7,8 @@ namespace BattleLogic
     /// <summary>
     /// The state of the fight now running, as the battle screens read it: the seed it started from,
     /// the logic world and its visual copy, the frame counter and the fight timer, the result, the
-    /// scenario, the input helpers and the delegate that ends the fight. It runs no battle: the
-    /// fight's logic sets these values and the screens read them.
+    /// scenario, the input helpers and the delegate that ends the fight. Its Tick hands each frame
+    /// to the fight's logic (LSFightSim.Step), which sets these values; the screens read them.
     /// </summary>
     public partial class LSGame
     {
