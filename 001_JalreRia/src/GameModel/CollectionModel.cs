@@ -168,7 +168,7 @@ namespace GameModel
                 CollectionHeroState s = new CollectionHeroState();
                 s.templateid = pos.templateId;
                 s._heroInfo = pos;
-                pos.combatPower = (int)ModelLayer.Instance.heroModel.GetAttrValueInt(pos.templateId, (int)GameData.AttrID.ATTRID_PLAYER_FIGHTSCORE);
+                pos.combatPower = ModelLayer.Instance.heroModel.GetAttrValueInt(pos.templateId, (int)GameData.AttrID.ATTRID_PLAYER_FIGHTSCORE);
                 BuddyJH jh = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(pos.templateId);
                 s.grade = jh != null ? (int)jh.grade : 0;
                 UpdateActive(s);
@@ -198,7 +198,7 @@ namespace GameModel
         /// <summary>The stars a hero shows now (its star index turned into big stars).</summary>
         public int GetHeroStars(int templateId)
         {
-            int index = (int)ModelLayer.Instance.heroModel.GetAttrValueInt(templateId, (int)GameData.AttrID.STAR);
+            int index = ModelLayer.Instance.heroModel.GetAttrValueInt(templateId, (int)GameData.AttrID.STAR);
             return DataLayer.Instance.roleData.GetCurIndexStar(index);
         }
 

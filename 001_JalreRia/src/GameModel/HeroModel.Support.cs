@@ -26,7 +26,7 @@ namespace GameModel
                 BuddyJH buddyJh = DataLayer.Instance.entityTempData.GetBuddyJhByTplID(hero.templateId);
                 if (buddyJh == null)
                     continue;
-                int star = (int)GetAttrValueInt(hero.templateId, (int)protocol.AttrID.STAR);
+                int star = GetAttrValueInt(hero.templateId, (int)protocol.AttrID.STAR);
                 int nStar = DataLayer.Instance.roleData.GetCurIndexStar(star, 1);
                 if (buddyJh.grade == EntityGrade.PHCX_S)
                     sstar += nStar;

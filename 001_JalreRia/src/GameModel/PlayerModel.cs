@@ -86,7 +86,7 @@ namespace GameModel
             if (profile == null)
                 return;
             if (profile.user_id != 0 && m_nPlayerID == 0)
-                m_nPlayerID = (long)profile.user_id;
+                m_nPlayerID = profile.user_id;
             if (profile.profile_items == null)
                 return;
             int oldLevel = GetPlayerAttrInt(PlayerAttrID.Level);
@@ -191,7 +191,7 @@ namespace GameModel
         {
             if (info == null)
                 return;
-            long uid = info.user_id != 0 ? (long)info.user_id : m_nPlayerID;
+            long uid = info.user_id != 0 ? info.user_id : m_nPlayerID;
             m_dicPlayerInfo[uid] = info;
         }
 
