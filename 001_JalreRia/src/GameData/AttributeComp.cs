@@ -36,7 +36,7 @@ namespace JalreRia
             if (need == 0)
                 return false;
             int points = ModelLayer.Instance.heroModel.GetAttrValueInt(m_entity.TemplateID, (int)AttrID.STAR);
-            return DataLayer.Instance.roleData.GetCurIndexStar(points, 1) >= need;
+            return DataLayer.Instance.roleData.GetCurIndexStar(points, (int)EntityType.HERO) >= need;
         }
     }
 

@@ -27,7 +27,7 @@ namespace GameModel
                 if (buddyJh == null)
                     continue;
                 int star = GetAttrValueInt(hero.templateId, (int)protocol.AttrID.STAR);
-                int nStar = DataLayer.Instance.roleData.GetCurIndexStar(star, 1);
+                int nStar = DataLayer.Instance.roleData.GetCurIndexStar(star, (int)EntityType.HERO);
                 if (buddyJh.grade == EntityGrade.PHCX_S)
                     sstar += nStar;
                 else if (buddyJh.grade == EntityGrade.PHCX_A)
