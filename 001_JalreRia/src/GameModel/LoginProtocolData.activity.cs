@@ -28,9 +28,9 @@ namespace GameModel
             data.SetBattlePassInfo(request.pass_id, response);
             if (data.TakeUIOpen() && data.GetBattlePassInfo(data.GetSeasonBattlePassId()) != null)
             {
-                // the screen's first tab: BattlePassType_mainReward (1)
+                // the screen's first tab
                 Global.Messenger.Broadcast<string, object>(DgMsgID.NotifyLogic_requestDynamicParam, "UGUI_battlePass_mainCtrl",
-                    new object[] { 1 });
+                    new object[] { (int)BattlePassType.BattlePassType_mainReward });
             }
         }
     }
