@@ -27,7 +27,7 @@ namespace JalreRia
         private MobileSocScores m_socScores;
         private bool m_rated;
         private float m_score;
-        private int m_plane;
+        private int m_plan;
 
         private Dictionary<string, MobileSocScores.ScoreMap> SocMap
         {
@@ -40,9 +40,9 @@ namespace JalreRia
         }
 
         /// <summary>The device's CPU (SoC) name; hands back the SoC score map it is looked up in.</summary>
-        public string GetCPUName(ref Dictionary<string, MobileSocScores.ScoreMap> model)
+        public string GetCPUName(ref Dictionary<string, MobileSocScores.ScoreMap> socMap)
         {
-            model = SocMap;
+            socMap = SocMap;
             string name = GFramework.AndroidUtils.GetCPUInfo();
             return name ?? string.Empty;
         }
@@ -80,11 +80,11 @@ namespace JalreRia
             if (m_rated)
                 return;
             m_score = CalculateScoreMapBySocMap();
-            m_plane = PLAN_SOC_MAP;
+            m_plan = PLAN_SOC_MAP;
             if (m_score == 0)
             {
                 m_score = CalculateScore();
-                m_plane = PLAN_HARDWARE;
+                m_plan = PLAN_HARDWARE;
             }
             m_rated = true;
         }
@@ -99,7 +99,7 @@ namespace JalreRia
         public int GetQualityPlane()
         {
             Rate();
-            return m_plane;
+            return m_plan;
         }
 
         /// <summary>0 low, 1 mid, 2 high</summary>
