@@ -43,8 +43,7 @@ namespace JalreRia
         public string GetCPUName(ref Dictionary<string, MobileSocScores.ScoreMap> socMap)
         {
             socMap = SocMap;
-            string name = GFramework.AndroidUtils.GetCPUInfo();
-            return name ?? string.Empty;
+            return GFramework.AndroidUtils.GetCPUInfo() ?? string.Empty;
         }
 
         /// <summary>Plan 2: the SoC's score from the map; 0 when the SoC is not in it.</summary>
