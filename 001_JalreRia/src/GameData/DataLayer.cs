@@ -22,8 +22,8 @@ namespace GameData
         AttrExchangeData m_attrExchangeData;
         public AttrExchangeData attrExchangeData { get { return m_attrExchangeData ?? (m_attrExchangeData = new AttrExchangeData()); } }
 
-        AvatarData m_avaterData;
-        public AvatarData avaterData { get { return m_avaterData ?? (m_avaterData = new AvatarData()); } }
+        AvatarData m_avatarData;
+        public AvatarData avaterData { get { return m_avatarData ?? (m_avatarData = new AvatarData()); } }
 
         BuddyStartData m_buddyStartData;
         public BuddyStartData buddyStartData { get { return m_buddyStartData ?? (m_buddyStartData = new BuddyStartData()); } }
@@ -127,16 +127,16 @@ namespace GameData
         SevenDaysLoginData m_sevenDaysLoginData;
         public SevenDaysLoginData sevenDaysLoginData { get { return m_sevenDaysLoginData ?? (m_sevenDaysLoginData = new SevenDaysLoginData()); } }
 
-        SkillLevelTempData m_skillLevelTplata;
-        public SkillLevelTempData skillLevelTplata { get { return m_skillLevelTplata ?? (m_skillLevelTplata = new SkillLevelTempData()); } }
+        SkillLevelTempData m_skillLevelTempData;
+        public SkillLevelTempData skillLevelTplata { get { return m_skillLevelTempData ?? (m_skillLevelTempData = new SkillLevelTempData()); } }
 
-        SkillTemplateData m_skillTplata;
-        public SkillTemplateData skillTplata { get { return m_skillTplata ?? (m_skillTplata = new SkillTemplateData()); } }
+        SkillTemplateData m_skillTemplateData;
+        public SkillTemplateData skillTplata { get { return m_skillTemplateData ?? (m_skillTemplateData = new SkillTemplateData()); } }
 
         SystemOpenData m_systemOpenData;
         public SystemOpenData systemOpenData { get { return m_systemOpenData ?? (m_systemOpenData = new SystemOpenData()); } }
 
-        TowerData m_townerData;
-        public TowerData townerData { get { return m_townerData ?? (m_townerData = new TowerData()); } }
+        TowerData m_towerData;
+        public TowerData townerData { get { return m_towerData ?? (m_towerData = new TowerData()); } }
     }
 }
