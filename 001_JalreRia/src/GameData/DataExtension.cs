@@ -20,13 +20,6 @@ namespace GameData
             return DataLayer.Instance.languageData.GetLanguageText(key);
         }
 
-        /// <summary>The form of GetLanguageTextValue that hands the text out; "" when the key has none.</summary>
-        public static bool GetLanguageTextValue(this LanguageData data, string key, out string value)
-        {
-            value = "";
-            return data.GetLanguageTextValue(key, ref value);
-        }
-
         /// <summary>Display length of a name: a wide (non-ASCII) character counts 2, others 1.</summary>
         public static int GetStringLength(this string str)
         {
