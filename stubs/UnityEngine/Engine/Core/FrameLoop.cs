@@ -173,8 +173,7 @@ namespace UnityEngine
             {
                 if (mb.m_Started || !mb.isActiveAndEnabled) continue;
                 mb.m_Started = true;
-                object r = Messages.Send(mb, "Start");
-                if (r is IEnumerator e && mb.isActiveAndEnabled) StartCoroutine(mb, e);
+                if (Messages.Send(mb, "Start") is IEnumerator e && mb.isActiveAndEnabled) StartCoroutine(mb, e);
             }
         }
 

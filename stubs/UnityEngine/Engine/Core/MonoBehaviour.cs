@@ -24,8 +24,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
         public Coroutine StartCoroutine(string methodName, object value)
         {
-            object r = Messages.Call(this, methodName, value);
-            IEnumerator e = r as IEnumerator;
+            IEnumerator e = Messages.Call(this, methodName, value) as IEnumerator;
             return e != null ? StartCoroutine(e) : null;
         }
 
