@@ -124,8 +124,7 @@ namespace UnityEngine
         {
             foreach (FieldInfo f in FieldsOf(src.GetType()))
             {
-                object v = f.GetValue(src);
-                f.SetValue(dst, CopyValue(v, map));
+                f.SetValue(dst, CopyValue(f.GetValue(src), map));
             }
         }
 
@@ -143,9 +142,8 @@ namespace UnityEngine
             Type t = v.GetType();
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
             {
-                IList src = (IList)v;
                 IList nl = (IList)Activator.CreateInstance(t);
-                foreach (object e in src) nl.Add(CopyValue(e, map));
+                foreach (object e in (IList)v) nl.Add(CopyValue(e, map));
                 return nl;
             }
             // serializable plain classes are copied by value, as the engine's serializer does
