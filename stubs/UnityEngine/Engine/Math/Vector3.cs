@@ -85,9 +85,7 @@ namespace UnityEngine
         }
         public static float SignedAngle(Vector3 from, Vector3 to, Vector3 axis)
         {
-            float a = Angle(from, to);
-            float s = Mathf.Sign(Dot(axis, Cross(from, to)));
-            return a * s;
+            return Angle(from, to) * Mathf.Sign(Dot(axis, Cross(from, to)));
         }
         public static Vector3 ClampMagnitude(Vector3 v, float maxLength)
         {
