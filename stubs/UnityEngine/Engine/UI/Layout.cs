@@ -43,7 +43,7 @@ namespace UnityEngine.UI
         {
             source = null;
             if (rect == null) return 0f;
-            float min = defaultValue;
+            float best = defaultValue;
             int maxPriority = int.MinValue;
             foreach (Component c in rect.GetComponents<Component>())
             {
@@ -53,10 +53,10 @@ namespace UnityEngine.UI
                 if (priority < maxPriority) continue;
                 float v = property(e);
                 if (v < 0f) continue;
-                if (priority > maxPriority) { min = v; maxPriority = priority; source = e; }
-                else if (v > min) { min = v; source = e; }
+                if (priority > maxPriority) { best = v; maxPriority = priority; source = e; }
+                else if (v > best) { best = v; source = e; }
             }
-            return min;
+            return best;
         }
     }
 
