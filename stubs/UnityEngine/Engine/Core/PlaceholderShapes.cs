@@ -53,7 +53,7 @@ namespace UnityEngine
                 path = root.name + "/" + path;
                 root = root.m_Parent;
             }
-            string prefab = root.name.EndsWith("(Clone)", StringComparison.Ordinal) ? root.name.Substring(0, root.name.Length - 7) : root.name;
+            string prefab = root.name.EndsWith("(Clone)", StringComparison.Ordinal) ? root.name.Substring(0, root.name.Length - "(Clone)".Length) : root.name;
             if (!Shapes.TryGetValue(prefab + "|" + path, out List<string> names)) return;
             foreach (string n in names)
             {
