@@ -29,9 +29,6 @@ namespace UnityEngine
 
         public int GetInstanceID() { return m_InstanceId; }
 
-        // true while the object has not been destroyed
-        internal bool IsAlive { get { return !m_Destroyed; } }
-
         public override int GetHashCode() { return m_InstanceId; }
         public override bool Equals(object other)
         {

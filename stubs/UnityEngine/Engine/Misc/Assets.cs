@@ -34,9 +34,6 @@ namespace UnityEngine
         internal Texture2D() : this(2, 2) { }
 
         public TextureFormat format { get; private set; }
-        static Texture2D s_White, s_Black;
-
-        void Fill(Color c) { for (int i = 0; i < m_Pixels.Length; i++) m_Pixels[i] = c; }
 
         public Color GetPixel(int x, int y)
         {
@@ -74,7 +71,6 @@ namespace UnityEngine
 
     public class RenderTexture : Texture
     {
-        static readonly List<RenderTexture> s_Pool = new List<RenderTexture>();
         public RenderTexture(int width, int height, int depth) { m_Width = width; m_Height = height; this.depth = depth; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { this.format = format; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite) : this(width, height, depth, format) { }
