@@ -113,18 +113,18 @@ namespace JalreRia.Tests
         public void RemovingARedPointKeepsTheSiblingItsKeyBegins()
         {
             RedPointManager manager = RedPointManager.Instance();
-            manager.InsertRedPoint("Hero", "MendsA", PrefabInstance("RUP_redPoint"));
+            manager.InsertRedPoint("Hero", "List", PrefabInstance("RUP_redPoint"));
             try
             {
-                manager.InsertRedPoint("Hero.MendsA", "3", PrefabInstance("RUP_redPoint"));
-                manager.InsertRedPoint("Hero.MendsA", "30", PrefabInstance("RUP_redPoint"));
-                manager.RemoveRedPointNode("Hero.MendsA.3");
-                Assert.Null(manager.GetRedPointNode("Hero.MendsA.3"));
-                Assert.NotNull(manager.GetRedPointNode("Hero.MendsA.30"));
+                manager.InsertRedPoint("Hero.List", "3", PrefabInstance("RUP_redPoint"));
+                manager.InsertRedPoint("Hero.List", "30", PrefabInstance("RUP_redPoint"));
+                manager.RemoveRedPointNode("Hero.List.3");
+                Assert.Null(manager.GetRedPointNode("Hero.List.3"));
+                Assert.NotNull(manager.GetRedPointNode("Hero.List.30"));
             }
             finally
             {
-                manager.RemoveRedPointNode("Hero.MendsA");
+                manager.RemoveRedPointNode("Hero.List");
             }
         }
     }
