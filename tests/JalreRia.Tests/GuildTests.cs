@@ -110,7 +110,7 @@ namespace JalreRia.Tests
             Assert.Equal(5000, guild._DetailInfo.nNeedPower);
             Assert.True(guild.CanGetHandleInfo());
 
-            Messenger.Broadcast<GuildInfo, int>(DgMsgID.GuildMyGuildInfo, new GuildInfo(), 0);
+            Messenger.Broadcast<GuildInfo, int>(DgMsgID.GuildMyGuildInfo, new GuildInfo(), (int)EnPositionType.POSITION_TYPE_NONE);
             Assert.False(GuildMyModelData.bHasGuild);
             Assert.Equal("", guild._DetailInfo.sName);
         }

@@ -22,11 +22,11 @@ namespace JalreRia.Tests
             m_models = ModelLayer.Instance;
         }
 
-        // Hero 101 (guid 11): star points 1 (bare id 7), break state 1, skills 10101 at 3 and 10102 at 4.
+        // Hero 101 (guid 11): star points 1, break state 1, skills 10101 at 3 and 10102 at 4.
         private static void GiveHero101()
         {
             BuddyInfo hero = new BuddyInfo { guid = 11, template_id = 101 };
-            hero.buddy_attrs.Add(new AttrItem { id = 7, value = 1 });
+            hero.buddy_attrs.Add(new AttrItem { id = (int)GameData.AttrID.STAR, value = 1 });
             hero.buddy_attrs.Add(new AttrItem { id = (int)GameData.AttrID.BREAK_STATE, value = 1 });
             hero.buddy_attrs.Add(new AttrItem { id = 1001, value = 250 });
             hero.buddy_attrs.Add(new AttrItem { id = 1004, value = 1550 });
@@ -138,7 +138,7 @@ namespace JalreRia.Tests
         {
             C2SCardDrawInfoResponse info = new C2SCardDrawInfoResponse { today_high_count = 3 };
             CardDrawInfo limited = new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime, s_left_num = 9 };
-            limited.tasks.Add(new MissionInfo { mission_id = 1, status = 1 });
+            limited.tasks.Add(new MissionInfo { mission_id = 1, status = SC_Mission_Status.DONE });
             info.draw_infos.Add(limited);
             info.draw_infos.Add(new CardDrawInfo { draw_type = (int)RecruitCenterType.Normal });
             info.activity_conf = new CardDrawActivityConf { activity_id = 77 };
@@ -181,7 +181,7 @@ namespace JalreRia.Tests
         {
             C2SCardDrawInfoResponse info = new C2SCardDrawInfoResponse();
             CardDrawInfo limited = new CardDrawInfo { draw_type = (int)RecruitCenterType.LimitTime };
-            limited.tasks.Add(new MissionInfo { mission_id = 1, status = 1 });
+            limited.tasks.Add(new MissionInfo { mission_id = 1, status = SC_Mission_Status.DONE });
             info.draw_infos.Add(limited);
             info.activity_conf = new CardDrawActivityConf { activity_id = 77 };
             info.activity_conf.task_confs.Add(new CardDrawActivityConf.TaskInfo { id = 1, title = "Log in" });
@@ -254,7 +254,7 @@ namespace JalreRia.Tests
             Assert.False(attrs.IsBuddyTalentActived(9));
 
             BuddyInfo starred = new BuddyInfo { guid = 11, template_id = 101 };
-            starred.buddy_attrs.Add(new AttrItem { id = 7, value = 3 });
+            starred.buddy_attrs.Add(new AttrItem { id = (int)GameData.AttrID.STAR, value = 3 });
             Messenger.Broadcast(DgMsgID.BuddyInfo, starred);
             Assert.True(attrs.IsBuddyTalentActived(2));
         }

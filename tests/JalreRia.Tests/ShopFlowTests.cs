@@ -373,7 +373,7 @@ namespace JalreRia.Tests
                 s.Run("click " + ActivityArea + "btn_drawcard/button", "frames 10", "click " + Recruit + "left/zuoyeqian.ScrollView/Viewport/Content/HighLevel/banner", "click " + Recruit + "right/group/node_xinyuandan/xinyuandan");
                 Assert.True(Session.Shows<UGUI_Recruit_wiseListCtrl>());
                 s.Run("frames 5", "click " + Wish + "choose/YXchi.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon", "click " + Wish + "BTN_queren", "frames 20");
-                Assert.Equal(9220, ModelLayer.Instance.drawCardModel.getCardDrawInfoByType((RecruitCenterType)3).wish_list[0].wish_id);
+                Assert.Equal(9220, ModelLayer.Instance.drawCardModel.getCardDrawInfoByType(RecruitCenterType.HighLevel).wish_list[0].wish_id);
                 Assert.Equal("card_9220", GameObject.Find(Wish + "xinyuancao.ScrollView/Viewport/Content/RUP_ItemIconTongYong(Clone)/container/img_itemicon").GetComponent<Image>().sprite.name);
                 s.AssertNoErrors();
             }
