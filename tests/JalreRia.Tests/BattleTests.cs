@@ -146,10 +146,10 @@ namespace JalreRia.Tests
             Assert.Null(sports.getP1Seat());
             Assert.Equal(7, sports.getP2Seat().member_info.user_id);
 
-            int a = 0, b = 0;
-            sports.GetTopSportsFinal(8, 7, ref a, ref b);
-            Assert.Equal(1, a);
-            Assert.Equal(3, b);
+            int score1 = 0, score2 = 0;
+            sports.GetTopSportsFinal(8, 7, ref score1, ref score2);
+            Assert.Equal(1, score1);
+            Assert.Equal(3, score2);
         }
 
         // A ranked fight's score updates the record the settlement screens read.

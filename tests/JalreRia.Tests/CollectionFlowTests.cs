@@ -32,15 +32,15 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string c = "UILayer/Canvas/immediately/RUP_uguicollection/safetyarea";
+                string collection = "UILayer/Canvas/immediately/RUP_uguicollection/safetyarea";
                 s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
                       "click " + Develop + "/btn_collection/button", "frames 20",
-                      "click " + c + "/center/collection_buddy/BuddyScrollView/Viewport/Content/1/jiaosexiangqing/jiaose/drawing_chest__yangjian01_size9");
+                      "click " + collection + "/center/collection_buddy/BuddyScrollView/Viewport/Content/1/jiaosexiangqing/jiaose/drawing_chest__yangjian01_size9");
                 Assert.True(Session.Until(() => Session.Shows<UGUI_collectionBuddyStarUpCtrl>()));
                 Assert.Equal(1, ModelLayer.Instance.collectionModel.GetCollectionBuddyInfo(9220).activation);
 
-                s.Run("click " + c + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/collection_ties/fenlei/ties_fenlei_name/collection_ties_btn", "frames 5",
-                      "click " + c + "/center/collection_ties/collection_ties_item1/rukou_size55");
+                s.Run("click " + collection + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/collection_ties/fenlei/ties_fenlei_name/collection_ties_btn", "frames 5",
+                      "click " + collection + "/center/collection_ties/collection_ties_item1/rukou_size55");
                 Assert.True(Session.Until(() => Session.Shows<UGUI_collectionTiesUpCtrl>()));
                 Assert.True(Session.Shows<UGUI_collectionTiesCtrl>());
                 Assert.Equal(2, ModelLayer.Instance.collectionModel.GetCollectionTiesInfo(380).activation);
@@ -56,18 +56,18 @@ namespace JalreRia.Tests
         {
             using (Session s = new Session())
             {
-                string c = "UILayer/Canvas/immediately/RUP_uguicollection/safetyarea";
+                string collection = "UILayer/Canvas/immediately/RUP_uguicollection/safetyarea";
                 s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
                       "click " + Develop + "/btn_collection/button", "frames 20",
-                      "click " + c + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/collection_relic/fenlei/relic_fenlei_name/collection_relic_btn", "frames 5",
-                      "click " + c + "/center/collection_relic/collection_mem_btn");
+                      "click " + collection + "/left/zuoyeqian01/leftScrollView/Viewport/leftContent/collection_relic/fenlei/relic_fenlei_name/collection_relic_btn", "frames 5",
+                      "click " + collection + "/center/collection_relic/collection_mem_btn");
                 Assert.True(Session.Shows<UGUI_collectionMemCtrl>());
                 string mem = "UILayer/Canvas/immediately/RUP_uguicollectionmem/safetyarea";
                 Assert.Equal("First Journey", Player.Find(mem + "/center/huiyi_name_s50_t1").GetComponent<UEGUI.UETMPText>().text);
                 s.Run("click " + mem + "/right/BTN_zhuangpei");
                 Assert.True(Session.Until(() => ModelLayer.Instance.collectionModel.GetCollectionRelicInfo().relic_ids.Contains(381)));
 
-                s.Run("click " + mem + "/topleft/back", "click " + c + "/center/collection_relic/relic_jiangli");
+                s.Run("click " + mem + "/topleft/back", "click " + collection + "/center/collection_relic/relic_jiangli");
                 Assert.True(Session.Shows<UGUI_collectionRelicAwardsCtrl>());
                 s.Run("click UILayer/Canvas/immediately/RUP_uguicollectionRelicawards/safetyarea/center/duanweijiangli/ScrollView/Viewport/Content/relic_awards_Item(Clone)/daojuicon");
                 Assert.True(Session.Shows<UE_Common_ItemDialogCtrl>());

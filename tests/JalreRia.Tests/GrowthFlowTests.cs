@@ -289,14 +289,14 @@ namespace JalreRia.Tests
             string seed = System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json"));
             using (Session s = new Session(seed.Replace("\"guid\": 20001,\n                    \"count\": 60", "\"guid\": 20001,\n                    \"count\": 3")))
             {
-                string c = "UILayer/Canvas/immediately/";
-                string stage = "click " + c + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
+                string canvas = "UILayer/Canvas/immediately/";
+                string stage = "click " + canvas + "RUP_uguistagesdetail/safetyarea/right/xuanzheguanka/xuanzhe_guanqia/Viewport/Content/0";
                 s.Run("frames 35", "click " + Session.Main + "/bottomright/btn_adventure/button", "frames 20",
-                    "click " + c + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5", stage, "frames 5", stage, "frames 5",
-                    "click " + c + "RUP_uguistageinfo/safetyarea/bottomright/chuangguan", "frames 5",
+                    "click " + canvas + "RUP_uguichaptersdetail/safetyarea/bottomright/jinru", "frames 5", stage, "frames 5", stage, "frames 5",
+                    "click " + canvas + "RUP_uguistageinfo/safetyarea/bottomright/chuangguan", "frames 5",
                     "click UILayer/Canvas/delay/RUP_CommontipsDialog/safetyarea/center/goumaitishitankuang/btn02");
                 Assert.True(Session.Shows<UGUI_propsPurCtrl>());
-                string pur = c + "RUP_uguipropsPurChase/safetyarea/center";
+                string pur = canvas + "RUP_uguipropsPurChase/safetyarea/center";
                 string left = pur + "/xianlaing/xiangouzhi_h34";
                 Assert.True(Session.Until(() => Player.Find(left) != null && Text(left) == "5/5"));
                 s.Run("click " + pur + "/goumai");

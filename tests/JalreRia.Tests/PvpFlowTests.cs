@@ -378,14 +378,14 @@ namespace JalreRia.Tests
                 // the sports main takes a match press once a second of the server's clock has passed
                 // since the last (its own guard), and the seed's clock starts at the sign-in
                 Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp >= 1));
-                long t = GameData.TimeUtil.TimeStamp;
+                long firstPress = GameData.TimeUtil.TimeStamp;
                 s.Run("click " + S + "RUP_Sportmain/safetyarea/bottom/BTN_1st01");
                 UIController match = UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_matchCtrl>();
                 UIController vs = UIManager.Instance().GetLayer().GetUICtrl<UGUI_Sport_VSCtrl>();
                 Assert.True(match.viewer.IsShow);
                 s.Run("click " + S + "RUP_Sportmatch/safetyarea/bottom/BTN_1st01", "frames 30");
                 Assert.False(match.viewer.IsShow || (vs.viewer != null && vs.viewer.IsShow));
-                Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp > t));
+                Assert.True(Session.Until(() => GameData.TimeUtil.TimeStamp > firstPress));
                 s.Run("click " + S + "RUP_Sportmain/safetyarea/bottom/BTN_1st01");
                 Assert.True(Session.Shows<UGUI_Sport_VSCtrl>());
                 List<string> texts = Texts((UGUIBase)vs.viewer);
