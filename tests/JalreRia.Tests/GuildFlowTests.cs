@@ -287,7 +287,6 @@ namespace JalreRia.Tests
             Assert.False(condition.CheckCondition(out n));
         }
 
-        // the sign-in's answers are in (the systems opened, the guild or none, a member's red points) before a tap
         // a member's way in: the guild button to the hub, the hub's home
         static void EnterHome(Session s)
         {
@@ -298,6 +297,7 @@ namespace JalreRia.Tests
             Assert.True(Session.Shows<UGUI_guildHomeCtrl>());
         }
 
+        // the sign-in's answers are in (the systems opened, the guild or none, a member's red points) before a tap
         static void SignedIn(bool inGuild)
         {
             Assert.True(Session.Until(() => ModelLayer.Instance.systemOpenModel.IsSystemOpen(ENSystemID.eSystemID_guild)
