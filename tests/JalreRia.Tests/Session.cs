@@ -51,7 +51,6 @@ namespace JalreRia.Tests
             net.NetSettings.Load().serverListUrl = "http://127.0.0.1:" + httpPort + "/serverlist";
             new GameObject("GameStart").AddComponent<GameStart>();
             FrameLoop.RunFrame();
-            UGUI_LoginCtrl login = UIManager.Instance().GetLayer().GetUICtrl<UGUI_LoginCtrl>();
             if (!Until(() => HttpServer.hCurServer != null))
                 throw new InvalidOperationException("no server list: " + string.Join(" | ", errors));
             Run("type " + Login + "/account local_player", "click " + Login + "/btn_enter");
