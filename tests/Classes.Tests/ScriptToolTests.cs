@@ -8,8 +8,7 @@ public class ScriptToolTests
     [Fact]
     public void Markers_are_read_from_members_parameters_and_inherited_ones()
     {
-        var global = ScriptTool.DescribeMembers(typeof(MWGlobal));
-        Assert.Contains("method GetWaterLevel: Tribunal", global);
+        Assert.Contains("method GetWaterLevel: Tribunal", ScriptTool.DescribeMembers(typeof(MWGlobal)));
         Assert.Contains("method SetPos: Position [ByRefTribunal]", ScriptTool.DescribeMembers(typeof(MWObject)));
         Assert.Contains("field Companion: Tribunal, MustDeclare", ScriptTool.DescribeMembers(typeof(MWActor)));
         Assert.Equal(ScriptTool.DescribeMembers(typeof(MWActor)), ScriptTool.DescribeMembers(typeof(MWPlayer)));
