@@ -116,7 +116,7 @@ namespace JalreRia.Tests
             try
             {
                 // Its own controller waits for the UI manager; a plain one opens the same screen.
-                UIController ctrl = Session.Register(system, typeof(UGUIController), typeof(UGUI_heroesWarResultView), "RUP_uguiherosWarResult", eUIImpower.immediately);
+                Session.Register(system, typeof(UGUIController), typeof(UGUI_heroesWarResultView), "RUP_uguiherosWarResult", eUIImpower.immediately);
                 C2SBattleGetScoreResponse score = new C2SBattleGetScoreResponse();
                 score.response = new BattleScoreResult { result = 1 };
                 score.heroes_war_score = new HeroesWarScoreInfo { rank = 5, change_rank = 2 };
