@@ -92,7 +92,7 @@ namespace JalreRia
                                 // The current copy id is reset to 0 before the resource copy jump
                                 // is broadcast.
                                 ModelLayer.Instance.pvmModel.m_curCopyId = 0;
-                                Global.Messenger.Broadcast(DgMsgID.eUIMSG_JumpToResCopy, (EnterCopy_Type)EnterCopy_Type.PVE_RESCOPY);
+                                Global.Messenger.Broadcast(DgMsgID.eUIMSG_JumpToResCopy, EnterCopy_Type.PVE_RESCOPY);
                                 break;
                             }
                             default:

@@ -646,7 +646,7 @@ namespace JalreRia
         public void SetBloodSlider(float value, float maxValue)
         {
             // Example: 450 of 1000 gives 0.45. The text rounds up, so 0.2 HP left shows as 1.
-            float temp = (float)value / maxValue;
+            float temp = value / maxValue;
             if (bloodSlider != null)
             {
                 bloodSlider.value = temp;

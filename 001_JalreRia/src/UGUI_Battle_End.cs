@@ -183,7 +183,7 @@ namespace JalreRia
             int maxBattle = copyInfo.copyTbl.battleMax;
             // Negative recorded times count as zero.
             int curBattle = Math.Max(copyData.levelInfo.times, 0);
-            int leftCount = Math.Max((int)maxBattle - curBattle, 0);
+            int leftCount = Math.Max(maxBattle - curBattle, 0);
             if (leftCount <= 0)
             {
                 if (needTip)

@@ -333,7 +333,7 @@ namespace JalreRia
       // keeps its previous list.
       if (strucCtblCopy == null)
         return;
-      GameData.sCopyInfo pvmInfo = (GameData.sCopyInfo) null;
+      GameData.sCopyInfo pvmInfo = null;
       GameData.DataLayer.Instance.sceneDirInfo.GetPvmCopyInfo(this.m_copy, ref pvmInfo);
       if (pvmInfo == null)
         return;

@@ -79,8 +79,8 @@ namespace JalreRia
             
             // The left side shows the local player. The right side shows the opponent from the
             // async player info.
-            txt_name_h34_1.text = playerData.GetPlayerAttrString((PlayerAttrID)PlayerAttrID.PA_NAME);
-            txt_dengji_h34_1.text = string.Format(PromptData.GetPrompt("LV"), playerData.GetPlayerAttrInt((PlayerAttrID)PlayerAttrID.PA_LEVEL));
+            txt_name_h34_1.text = playerData.GetPlayerAttrString(PlayerAttrID.PA_NAME);
+            txt_dengji_h34_1.text = string.Format(PromptData.GetPrompt("LV"), playerData.GetPlayerAttrInt(PlayerAttrID.PA_LEVEL));
 
             AsyncPlayerInfo asyncInfo = officePKModuleModel.m_curPkAsyncPlayerInfo;
             txt_name_h34.text = asyncInfo.name;

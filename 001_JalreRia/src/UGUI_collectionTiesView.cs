@@ -439,7 +439,7 @@ namespace JalreRia
             // set. For example, 8 sets need 7 clones.
             for (int i = 0; i < _ties.Count - 1; i++)
             {
-                GameObject obj = GameObject.Instantiate(cont_ties_left_item.gameObject) as GameObject;
+                GameObject obj = GameObject.Instantiate(cont_ties_left_item.gameObject);
                 // Setting parent keeps the world position, so the local position and scale are
                 // reset afterwards.
                 obj.transform.parent = cont_leftContent.transform;

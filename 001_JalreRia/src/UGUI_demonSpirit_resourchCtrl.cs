@@ -31,7 +31,7 @@ namespace JalreRia
 
             // This listener must be removed in Finalized with the same delegate. Otherwise the
             // message keeps calling RefreshView after this controller is finalized.
-            Messenger.AddListener((DgMsgID)DgMsgID.MSG_refreashDemonSpiritInfo, RefreshView);
+            Messenger.AddListener(DgMsgID.MSG_refreashDemonSpiritInfo, RefreshView);
         }
 
         public override void Show(object arg = null)
@@ -68,7 +68,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>(DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;
@@ -89,7 +89,7 @@ namespace JalreRia
 
                 // The dialog argument is an object array holding the spirit, even when
                 // response.demon is null.
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog,
+                Messenger.Broadcast<string, object>(DgMsgID.MSG_OpenDialog,
                     UGUI_demonSpirit_resourch_dialogCtrl.StrName, new object[] { response.demon });
             }
             catch (Exception exc)
@@ -118,7 +118,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>(DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;
@@ -147,7 +147,7 @@ namespace JalreRia
         {
             base.Finalized();
 
-            Messenger.RemoveListener((DgMsgID)DgMsgID.MSG_refreashDemonSpiritInfo, RefreshView);
+            Messenger.RemoveListener(DgMsgID.MSG_refreashDemonSpiritInfo, RefreshView);
         }
 
         private void RefreshView()

@@ -59,7 +59,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>(DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;
@@ -80,12 +80,12 @@ namespace JalreRia
                 // Order matters. The model is updated first, then the refresh message makes the
                 // refinement screen redraw from the new data, and only then does this dialog
                 // close.
-                Messenger.Broadcast((DgMsgID)DgMsgID.MSG_refreashDemonSpiritInfo);
+                Messenger.Broadcast(DgMsgID.MSG_refreashDemonSpiritInfo);
 
 
                 // The dialog closes only on success. On an error the tips dialog opens and this
                 // one stays open.
-                Messenger.Broadcast<string>((DgMsgID)DgMsgID.MSG_CloseDialog, UGUI_demonSpirit_resourch_dialogCtrl.StrName);
+                Messenger.Broadcast<string>(DgMsgID.MSG_CloseDialog, UGUI_demonSpirit_resourch_dialogCtrl.StrName);
             }
             catch (Exception exc)
             {

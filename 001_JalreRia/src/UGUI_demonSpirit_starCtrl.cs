@@ -32,7 +32,7 @@ namespace JalreRia
 
             // Must be removed in Finalized with the same generic type and delegate, or the message
             // keeps reaching a finalized controller.
-            Messenger.AddListener<List<ulong>>((DgMsgID)DgMsgID.MSG_demonSpiritConsumeChange, SetConsumeGuids);
+            Messenger.AddListener<List<ulong>>(DgMsgID.MSG_demonSpiritConsumeChange, SetConsumeGuids);
         }
 
         public void SetConsumeGuids(List<ulong> list)
@@ -75,7 +75,7 @@ namespace JalreRia
             if (errorStub != null)
             {
                 Error error = (Error)errorStub;
-                Messenger.Broadcast<string, object>((DgMsgID)DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
+                Messenger.Broadcast<string, object>(DgMsgID.MSG_OpenDialog, UGUI_Prompt_TipsCtrl.StrName, error.code);
                 return;
             }
             if (responseStub == null) return;
@@ -88,7 +88,7 @@ namespace JalreRia
 
                 // The profile from the response is broadcast before the spirit update, even when
                 // no spirit is returned.
-                Messenger.Broadcast<PlayerProfile>((DgMsgID)DgMsgID.MSG_profileRefreshed, response.profile);
+                Messenger.Broadcast<PlayerProfile>(DgMsgID.MSG_profileRefreshed, response.profile);
 
 
                 // After success, the model is updated, the consume selection is cleared so those
@@ -113,7 +113,7 @@ namespace JalreRia
         {
             base.Finalized();
 
-            Messenger.RemoveListener<List<ulong>>((DgMsgID)DgMsgID.MSG_demonSpiritConsumeChange, SetConsumeGuids);
+            Messenger.RemoveListener<List<ulong>>(DgMsgID.MSG_demonSpiritConsumeChange, SetConsumeGuids);
         }
         #endregion
     }

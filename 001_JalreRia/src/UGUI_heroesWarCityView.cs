@@ -53,7 +53,7 @@ namespace JalreRia
 
         public override void On_ClickBtn_xinxi(GameObject btnGo)
         {
-            Global.Messenger.Broadcast<string, object>((int)DgMsgID.DGMSGID_UGUI_ELEMENT_ACTIVECTRL, "UGUI_RegulationCtrl", (GameData.RuleType)GameData.RuleType.RULE_HEROESWAR);
+            Global.Messenger.Broadcast<string, object>((int)DgMsgID.DGMSGID_UGUI_ELEMENT_ACTIVECTRL, "UGUI_RegulationCtrl", GameData.RuleType.RULE_HEROESWAR);
         }
 
         public override void On_ClickBtn_cmn_zhanli_big_size60(GameObject btnGo)

@@ -789,7 +789,7 @@ namespace JalreRia
             base.On_dp_paixuDropdown(level);
             // Values 0..2 select a rank type. The blank option at 3 keeps the current one but
             // still re-sorts.
-            if (level < (int)3) curSpellRankType = (SpellRankType) level;
+            if (level < 3) curSpellRankType = (SpellRankType) level;
             refreshSpellBag();
         }
 

@@ -590,7 +590,7 @@ namespace JalreRia
             eff_spell_levelUp_02.gameObject.SetActive(true);
             // openIndex is bounds-checked because rows exist only for stars that have an attribute
             // string.
-            if (starAttrList != null && openIndex >= 0 && starAttrList.Count > (int)openIndex)
+            if (starAttrList != null && openIndex >= 0 && starAttrList.Count > openIndex)
             {
                 starAttrList[openIndex].PlayEff();
             }

@@ -414,7 +414,7 @@ namespace JalreRia
                         slider_jingyan_Slider.value = 1;
                     }
                     else
-                        slider_jingyan_Slider.value = (float)(float)spellData.fight_soul.score_level / (float)maxLevel;
+                        slider_jingyan_Slider.value = (float)spellData.fight_soul.score_level / (float)maxLevel;
 
                     // Only one of the three buttons is active: btn_BTN_zuanyan below the level
                     // cap, btn_BTN_shengjie at the level cap with star below the highest, and a

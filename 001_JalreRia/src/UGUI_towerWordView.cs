@@ -36,7 +36,7 @@ namespace JalreRia
                 }
                 else
                 {
-                    GameObject go = UnityEngine.Object.Instantiate(cont_affix_item.gameObject) as GameObject;
+                    GameObject go = UnityEngine.Object.Instantiate(cont_affix_item.gameObject);
                     go.Visible(true);
                     go.transform.parent = cont_Content.transform;
                     go.transform.localScale = Vector3.one;

@@ -194,7 +194,7 @@ namespace JalreRia
                     int tempID = entries[i].iTemplateID;
                     
                     int level = ModelLayer.Instance.heroModel.GetAttrValueInt(tempID, AttrID.AT_LEVEL);
-                    EntityInfo uiEntity = new EntityInfo(tempID, (int)level);
+                    EntityInfo uiEntity = new EntityInfo(tempID, level);
                     // iPos is zero-based and SetIndex is given one-based positions, e.g. iPos 0
                     // becomes 1.
                     uiEntity.SetIndex(entries[i].iPos+1);

@@ -192,7 +192,7 @@ namespace JalreRia
             curCtrl.canClickHide = false;
             curCtrl.counter.Reset(0.5f);
             //播放声音
-            AudioManager.Instance.PlayAudioByID("RAB_ui_xiaotankuang", false, (float)1.0f);
+            AudioManager.Instance.PlayAudioByID("RAB_ui_xiaotankuang", false, 1.0f);
             // Must run before the name block, because it decides m_showFirstNameLab.
             UpdateAttr();
             if (m_showFirstNameLab)

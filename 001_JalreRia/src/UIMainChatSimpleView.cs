@@ -23,7 +23,7 @@ namespace JalreRia
                     _systemModel = ModelLayer.Instance.systemOpenModel;
 
                 }
-                return _systemModel as SystemOpenModel;
+                return _systemModel;
             }
         }
         PlayerModel playerData
@@ -34,7 +34,7 @@ namespace JalreRia
                 {
                     _playerData = ModelLayer.Instance.playerModel;
                 }
-                return _playerData as PlayerModel;
+                return _playerData;
             }
         }
         #endregion

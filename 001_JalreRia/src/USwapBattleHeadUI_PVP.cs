@@ -465,7 +465,7 @@ namespace JalreRia
 
         public void SetBloodSlider(float value, float maxValue)
         {
-            float per = (float)value / (float)maxValue;
+            float per = value / maxValue;
             if (this.bloodSlider != null)
             {
                 this.bloodSlider.fillAmount = per;
@@ -481,7 +481,7 @@ namespace JalreRia
 
         public void SetLanSlider(float value, float maxValue)
         {
-            float per = (float)value / (float)maxValue;
+            float per = value / maxValue;
             if (this.lanSlider != null)
             {
                 this.lanSlider.fillAmount = per;
