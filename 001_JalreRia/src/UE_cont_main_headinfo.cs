@@ -37,7 +37,7 @@ namespace JalreRia
 	            {
 					_img_bg_di = m_uiTrans.FindUEComponent<UEImage>("bg_di");
 	            }
-	            return (UEImage)_img_bg_di;
+	            return _img_bg_di;
 		    }
         }
 
@@ -49,7 +49,7 @@ namespace JalreRia
 	            {
 					_txt_hero_name = m_uiTrans.FindUEComponent<UEText>("txt_hero_name");
 	            }
-	            return (UEText)_txt_hero_name;
+	            return _txt_hero_name;
 		    }
         }
 
@@ -61,7 +61,7 @@ namespace JalreRia
 	            {
 					_cont_container = m_uiTrans.FindUEComponent<UEContainer>("cont_container");
 	            }
-	            return (UEContainer)_cont_container;
+	            return _cont_container;
 		    }
         }
 
@@ -75,7 +75,7 @@ namespace JalreRia
 					// breaks this lookup silently.
 					_btn_herohead = m_uiTrans.FindUEComponent<UEButton>("cont_container/btn_herohead");
 	            }
-	            return (UEButton)_btn_herohead;
+	            return _btn_herohead;
 		    }
         }
 
@@ -87,7 +87,7 @@ namespace JalreRia
 	            {
 					_cont_mask = m_uiTrans.FindUEComponent<UEContainer>("cont_container/mask");
 	            }
-	            return (UEContainer)_cont_mask;
+	            return _cont_mask;
 		    }
         }
 
@@ -99,7 +99,7 @@ namespace JalreRia
 	            {
 					_img_herohead = m_uiTrans.FindUEComponent<UEImage>("cont_container/mask/img_herohead");
 	            }
-	            return (UEImage)_img_herohead;
+	            return _img_herohead;
 		    }
         }
 
@@ -111,7 +111,7 @@ namespace JalreRia
 	            {
 					_cont_slider_fightnumb = m_uiTrans.FindUEComponent<UEContainer>("slider_fightnumb");
 	            }
-	            return (UEContainer)_cont_slider_fightnumb;
+	            return _cont_slider_fightnumb;
 		    }
         }
 
@@ -123,7 +123,7 @@ namespace JalreRia
 	            {
 					_txt_fight_numb = m_uiTrans.FindUEComponent<UEText>("slider_fightnumb/txt_fight_numb");
 	            }
-	            return (UEText)_txt_fight_numb;
+	            return _txt_fight_numb;
 		    }
         }
 
@@ -135,7 +135,7 @@ namespace JalreRia
 	            {
 					_slider_levelnumb = m_uiTrans.FindUEComponent<UESlider>("slider_levelnumb");
 	            }
-	            return (UESlider)_slider_levelnumb;
+	            return _slider_levelnumb;
 		    }
         }
 
@@ -147,7 +147,7 @@ namespace JalreRia
 	            {
 					_txt_lv_title = m_uiTrans.FindUEComponent<UEText>("slider_levelnumb/txt_lv_title");
 	            }
-	            return (UEText)_txt_lv_title;
+	            return _txt_lv_title;
 		    }
         }
 
@@ -159,7 +159,7 @@ namespace JalreRia
 	            {
 					_txt_lv_level = m_uiTrans.FindUEComponent<UEText>("slider_levelnumb/txt_lv_level");
 	            }
-	            return (UEText)_txt_lv_level;
+	            return _txt_lv_level;
 		    }
         }
 
@@ -171,7 +171,7 @@ namespace JalreRia
 	            {
 					_img_bg_di2 = m_uiTrans.FindUEComponent<UEImage>("bg_di2");
 	            }
-	            return (UEImage)_img_bg_di2;
+	            return _img_bg_di2;
 		    }
         }
 

@@ -25,7 +25,7 @@ namespace JalreRia
 	            {
 					_content = m_uiTrans.FindUEComponent<UEContainer>("viewport/content");
 	            }
-	            return (UEContainer)_content;
+	            return _content;
 		    }
         }
 
@@ -37,7 +37,7 @@ namespace JalreRia
 	            {
 					_btn_funmenu = m_uiTrans.FindUEComponent<UEButton>("viewport/content/btn_funmenu");
 	            }
-	            return (UEButton)_btn_funmenu;
+	            return _btn_funmenu;
 		    }
         }
 
@@ -49,7 +49,7 @@ namespace JalreRia
 	            {
 					_img_background = m_uiTrans.FindUEComponent<UEImage>("viewport/content/btn_funmenu/background");
 	            }
-	            return (UEImage)_img_background;
+	            return _img_background;
 		    }
         }
 

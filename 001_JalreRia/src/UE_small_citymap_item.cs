@@ -31,7 +31,7 @@ namespace JalreRia
 	            {
 					_cont_npc = m_uiTrans.FindUEComponent<UEContainer>("cont_npc");
 	            }
-	            return (UEContainer)_cont_npc;
+	            return _cont_npc;
 		    }
         }
 
@@ -43,7 +43,7 @@ namespace JalreRia
 	            {
 					_img_icon_npc = m_uiTrans.FindUEComponent<UEImage>("cont_npc/img_icon_npc");
 	            }
-	            return (UEImage)_img_icon_npc;
+	            return _img_icon_npc;
 		    }
         }
 
@@ -55,7 +55,7 @@ namespace JalreRia
 	            {
 					_img_tip = m_uiTrans.FindUEComponent<UEImage>("cont_npc/img_tip");
 	            }
-	            return (UEImage)_img_tip;
+	            return _img_tip;
 		    }
         }
 
@@ -67,7 +67,7 @@ namespace JalreRia
 	            {
 					_cont_self = m_uiTrans.FindUEComponent<UEContainer>("cont_self");
 	            }
-	            return (UEContainer)_cont_self;
+	            return _cont_self;
 		    }
         }
 
@@ -79,7 +79,7 @@ namespace JalreRia
 	            {
 					_img_icon_self = m_uiTrans.FindUEComponent<UEImage>("cont_self/img_icon_self");
 	            }
-	            return (UEImage)_img_icon_self;
+	            return _img_icon_self;
 		    }
         }
 
@@ -91,7 +91,7 @@ namespace JalreRia
 	            {
 					_cont_jump = m_uiTrans.FindUEComponent<UEContainer>("cont_jump");
 	            }
-	            return (UEContainer)_cont_jump;
+	            return _cont_jump;
 		    }
         }
 
@@ -103,7 +103,7 @@ namespace JalreRia
 	            {
 					_img_icon_jump = m_uiTrans.FindUEComponent<UEImage>("cont_jump/img_icon_jump");
 	            }
-	            return (UEImage)_img_icon_jump;
+	            return _img_icon_jump;
 		    }
         }
 
@@ -115,7 +115,7 @@ namespace JalreRia
 	            {
 					_txt_jumpname = m_uiTrans.FindUEComponent<UEText>("cont_jump/txt_jumpname");
 	            }
-	            return (UEText)_txt_jumpname;
+	            return _txt_jumpname;
 		    }
         }
 

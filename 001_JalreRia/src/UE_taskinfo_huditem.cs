@@ -41,7 +41,7 @@ namespace JalreRia
 	            {
 					_Tween_All = m_uiTrans.Find("tweenNode");
 	            }
-	            return (Transform)_Tween_All;
+	            return _Tween_All;
 		    }
         }
 
@@ -55,7 +55,7 @@ namespace JalreRia
 					// under renwufanweiBtn; the two are found at different depths.
 					_Effect_ShowEffect = m_uiTrans.Find("tweenNode/renwufanweiBtn/renwu_kelingqu/eff_renwu_ScrollView_01");
 	            }
-	            return (Transform)_Effect_ShowEffect;
+	            return _Effect_ShowEffect;
 		    }
         }
 
@@ -67,7 +67,7 @@ namespace JalreRia
 	            {
 					_Effect_ShowEffect1 = m_uiTrans.Find("tweenNode/renwufanweiBtn/eff_renwu_ScrollView_02");
 	            }
-	            return (Transform)_Effect_ShowEffect1;
+	            return _Effect_ShowEffect1;
 		    }
         }
 
@@ -79,7 +79,7 @@ namespace JalreRia
 	            {
 					_txt_taskName_main = m_uiTrans.FindUEComponent<UETMPText>("tweenNode/renwufanweiBtn/titlearea/main/txt_taskname");
 	            }
-	            return (UETMPText)_txt_taskName_main;
+	            return _txt_taskName_main;
 		    }
         }
 
@@ -91,7 +91,7 @@ namespace JalreRia
 	            {
 					_txt_taskName_other = m_uiTrans.FindUEComponent<UETMPText>("tweenNode/renwufanweiBtn/titlearea/other/txt_taskname");
 	            }
-	            return (UETMPText)_txt_taskName_other;
+	            return _txt_taskName_other;
 		    }
         }
 
@@ -105,7 +105,7 @@ namespace JalreRia
 					// with the name.
 					_txt_taskNum_main = m_uiTrans.FindUEComponent<UETMPText>("tweenNode/renwufanweiBtn/titlearea/main/txt_taskname/txt_taskNum");
 	            }
-	            return (UETMPText)_txt_taskNum_main;
+	            return _txt_taskNum_main;
 		    }
         }
 
@@ -117,7 +117,7 @@ namespace JalreRia
 	            {
 					_txt_taskNum_other = m_uiTrans.FindUEComponent<UETMPText>("tweenNode/renwufanweiBtn/titlearea/other/txt_taskname/txt_taskNum");
 	            }
-	            return (UETMPText)_txt_taskNum_other;
+	            return _txt_taskNum_other;
 		    }
         }
 
@@ -129,7 +129,7 @@ namespace JalreRia
 	            {
 					_taskMain = m_uiTrans.Find("tweenNode/renwufanweiBtn/titlearea/main");
 	            }
-	            return (Transform)_taskMain;
+	            return _taskMain;
 		    }
         }
 
@@ -141,7 +141,7 @@ namespace JalreRia
 	            {
 					_taskother = m_uiTrans.Find("tweenNode/renwufanweiBtn/titlearea/other");
 	            }
-	            return (Transform)_taskother;
+	            return _taskother;
 		    }
         }
 
@@ -153,7 +153,7 @@ namespace JalreRia
 	            {
 					_img_taskIconMain = m_uiTrans.FindUEComponent<UEImage>("tweenNode/renwufanweiBtn/titlearea/main/icon");
 	            }
-	            return (UEImage)_img_taskIconMain;
+	            return _img_taskIconMain;
 		    }
         }
 
@@ -165,7 +165,7 @@ namespace JalreRia
 	            {
 					_img_taskIconother = m_uiTrans.FindUEComponent<UEImage>("tweenNode/renwufanweiBtn/titlearea/other/icon");
 	            }
-	            return (UEImage)_img_taskIconother;
+	            return _img_taskIconother;
 		    }
         }
 
@@ -177,7 +177,7 @@ namespace JalreRia
 	            {
 					_txt_taskdes = m_uiTrans.FindUEComponent<UETMPText>("tweenNode/renwufanweiBtn/titlearea/txt_taskdes");
 	            }
-	            return (UETMPText)_txt_taskdes;
+	            return _txt_taskdes;
 		    }
         }
 
@@ -189,7 +189,7 @@ namespace JalreRia
 	            {
 					_btn_renwufanwei = m_uiTrans.FindUEComponent<UETMPButton>("tweenNode/renwufanweiBtn");
 	            }
-	            return (UETMPButton)_btn_renwufanwei;
+	            return _btn_renwufanwei;
 		    }
         }
 
@@ -201,7 +201,7 @@ namespace JalreRia
 	            {
 					_img_kelingqu = m_uiTrans.FindUEComponent<UEImage>("tweenNode/renwufanweiBtn/renwu_kelingqu");
 	            }
-	            return (UEImage)_img_kelingqu;
+	            return _img_kelingqu;
 		    }
         }
 
@@ -213,7 +213,7 @@ namespace JalreRia
 	            {
 					_btn_getrewardBtn = m_uiTrans.FindUEComponent<UETMPButton>("tweenNode/getrewardBtn");
 	            }
-	            return (UETMPButton)_btn_getrewardBtn;
+	            return _btn_getrewardBtn;
 		    }
         }
 
@@ -225,7 +225,7 @@ namespace JalreRia
 	            {
 					_img_baoxiang01_close = m_uiTrans.FindUEComponent<UEImage>("tweenNode/getrewardBtn/icon_baoxiang01_close");
 	            }
-	            return (UEImage)_img_baoxiang01_close;
+	            return _img_baoxiang01_close;
 		    }
         }
 
@@ -241,7 +241,7 @@ namespace JalreRia
 	            {
 					_img_baoxiang01_open = m_uiTrans.FindUEComponent<UEContainer>("tweenNode/getrewardBtn/rewardTip");
 	            }
-	            return (UEContainer)_img_baoxiang01_open;
+	            return _img_baoxiang01_open;
 		    }
         }
 
