@@ -28,8 +28,7 @@ namespace JalreRia
         /// </summary>
         public override bool Create()
         {
-            bool bResult = OnCreate();
-            return bResult;
+            return OnCreate();
         }
 
         public override void Show(object arg = null)

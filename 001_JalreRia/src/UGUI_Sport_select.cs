@@ -667,9 +667,7 @@ namespace JalreRia
 				mTSportsData.ForbidSuperHero(list);
 			}
 
-			TSportHeroData ret = mTSportsData.GetNextHeroChose(list);
-
-			return ret;
+			return mTSportsData.GetNextHeroChose(list);
 		}
 
 		private void CreateHeroItem()

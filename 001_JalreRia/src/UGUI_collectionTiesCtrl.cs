@@ -22,8 +22,7 @@ namespace JalreRia
             {
                 // Looked up through the UI layer on every access instead of being cached. The
                 // as-cast yields null if the registered controller is of another type.
-                var castCtrl = UIManager.Instance().GetLayer().GetUICtrl<UGUI_collectionTiesCtrl>() as UGUI_collectionTiesCtrl;
-                return castCtrl;
+                return UIManager.Instance().GetLayer().GetUICtrl<UGUI_collectionTiesCtrl>() as UGUI_collectionTiesCtrl;
             }
         }
 

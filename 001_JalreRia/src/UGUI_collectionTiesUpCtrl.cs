@@ -15,8 +15,7 @@ namespace JalreRia
             {
                 // Resolved through the UI layer on every access. The result is null when the
                 // registered controller is not of this type.
-                var castCtrl = UIManager.Instance().GetLayer().GetUICtrl<UGUI_collectionTiesUpCtrl>() as UGUI_collectionTiesUpCtrl;
-                return castCtrl;
+                return UIManager.Instance().GetLayer().GetUICtrl<UGUI_collectionTiesUpCtrl>() as UGUI_collectionTiesUpCtrl;
             }
         }
 

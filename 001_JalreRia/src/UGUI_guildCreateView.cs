@@ -25,8 +25,7 @@ namespace JalreRia
         }
         public override bool Create()
         {
-            bool ret = base.Create();
-            return ret;
+            return base.Create();
         }
 
         public override void Destroy()

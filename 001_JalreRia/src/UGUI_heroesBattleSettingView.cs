@@ -65,8 +65,7 @@ namespace JalreRia
 
         public override bool Create()
         {
-            bool result = base.Create();
-            return result;
+            return base.Create();
         }
 
         public override void Destroy()

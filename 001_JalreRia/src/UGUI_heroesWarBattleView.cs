@@ -46,8 +46,7 @@ namespace JalreRia
         {
             _timeCountDownText = m_uiTrans.FindChild<Text>("safetyarea/top/time_artnum_00_size80");
 
-            bool result = base.Create();
-            return result;
+            return base.Create();
         }
 
         public override void Destroy()

@@ -103,8 +103,7 @@ namespace JalreRia
                 _cities[i] = new UGUI_heroesWarCityItem(cont_center.transform.FindChildGO(string.Format("cityItem{0}", i)), this);
             }
 
-            bool result = base.Create();
-            return result;
+            return base.Create();
         }
 
         public override void Destroy()

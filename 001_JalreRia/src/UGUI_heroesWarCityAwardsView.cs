@@ -59,8 +59,7 @@ namespace JalreRia
         {
             // The cell callback is registered before base.Create runs.
             this.lscv_paimingxinxScrollView.SetItemCall(ScrollCellIndex);
-            bool flag = base.Create();
-            return flag;
+            return base.Create();
         }
 
         public override void Destroy()

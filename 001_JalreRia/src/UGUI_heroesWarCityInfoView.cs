@@ -34,8 +34,7 @@ namespace JalreRia
 
         public override bool Create()
         {
-            bool flag = base.Create();
-            return flag;
+            return base.Create();
         }
 
         public override void Destroy()

@@ -18,8 +18,7 @@ namespace JalreRia
         protected override bool OnCreate()
         {
             GetUIObject();
-            var ret = base.OnCreate();
-            return ret;
+            return base.OnCreate();
         }
 
         private void GetUIObject()
