@@ -115,9 +115,9 @@ namespace JalreRia
                         break;
                 }
 
-                // Any non-zero operation type sets up the quantity selector and returns here. Only
-                // type 0 goes on to the acquire-route list below.
-                if ((int)curItemOperationType != 0)
+                // Any operation other than itemOperation_Get sets up the quantity selector and returns here.
+                // Only itemOperation_Get goes on to the acquire-route list below.
+                if (curItemOperationType != itemOperationType.itemOperation_Get)
                 {
                     // The selectable range is 1 to the held count, and it starts at the maximum.
                     leftNum                  = 1;

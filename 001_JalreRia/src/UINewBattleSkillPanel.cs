@@ -155,7 +155,7 @@ namespace JalreRia
 				// Maps energy into [0.158, 1], where 0.158 is the empty look and the rest grows
 				// linearly. For example, cur 50 and max 100 give 0.158 + 0.5 * 0.842 = 0.579, and
 				// cur equal to max gives 1.
-				float fillAmount = 0.158f + (float)teamCurCollectEnergy / (float)teamMaxCollectEnergy * 0.842f;
+				float fillAmount = m_cfEmptyValue + (float)teamCurCollectEnergy / (float)teamMaxCollectEnergy * 0.842f;
 				this.m_imgEnergyFill.image.fillAmount = fillAmount;
 				this.m_imgEnergyFill.Visible(true, true);
 				this.energyFullTran.Visible(false, true);
@@ -429,7 +429,7 @@ namespace JalreRia
 			UEGUI.UEButton uebutton = this.m_uiTrans.FindChild<UEGUI.UEButton>("safetyarea/bottomright/fabao/useBtn", true);
 			UEGUI.UEButton uebutton2 = this.m_uiTrans.FindChild<UEGUI.UEButton>("safetyarea/bottomright/fabao/selectBtn", true);
 			this.m_imgEnergyFill = this.m_uiTrans.FindChild<UEGUI.UEImage>("safetyarea/bottomright/Jn04btn/Jineng04/EnergyFill", true);
-			this.m_imgEnergyFill.image.fillAmount = 0.158f;
+			this.m_imgEnergyFill.image.fillAmount = m_cfEmptyValue;
 			this.waterTran = this.m_uiTrans.Find("safetyarea/bottomright/Jn04btn/Jineng04/EnergyBg");
 			this.energyFullTran = this.m_uiTrans.Find("safetyarea/bottomright/Jn04btn/Jineng04/EnergyFill/full");
 			this.InteractionBtn = this.m_uiTrans.FindChild<UEGUI.UEButton>("safetyarea/bottomright/Interaction", true);
@@ -871,7 +871,7 @@ namespace JalreRia
 		private UEGUI.UEImage m_imgEnergyFill;
 
 		/// <summary>
-		/// The fill shown at zero energy. The gauge formula and Create use the same literal.
+		/// The fill shown at zero energy. The gauge formula and Create use it.
 		/// </summary>
 		private const float m_cfEmptyValue = 0.158f;
 
