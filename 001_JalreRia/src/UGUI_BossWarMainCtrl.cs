@@ -202,13 +202,13 @@ namespace JalreRia
 
         public void ReqC2SGetProfilesRequest(List<long> list)
         {
-            C2SGetProfilesRequest rqc = new C2SGetProfilesRequest();
+            C2SGetProfilesRequest request = new C2SGetProfilesRequest();
             for (int i = 0; i < list.Count; i++)
             {
-                rqc.user_ids.Add(list[i]);
+                request.user_ids.Add(list[i]);
             }
 
-            RpcNet.stubProfileService.GetProfiles(RpcNet.Instance.SetCallBack(OnC2SGetProfilesResponse), rqc, null);
+            RpcNet.stubProfileService.GetProfiles(RpcNet.Instance.SetCallBack(OnC2SGetProfilesResponse), request, null);
         }
 
         private void OnResChallengeBuyTimes(IExtensible requestStub, IExtensible responseStub, IExtensible errorStub)

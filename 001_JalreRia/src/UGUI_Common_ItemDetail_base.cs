@@ -222,14 +222,14 @@ namespace JalreRia
         //查看基础属性
         protected void SetDetailInfo_shuxing(string title)
         {
-            List<MasterInfo.Prop> AddPropAttrDic = GetPropAttr();
+            List<MasterInfo.Prop> addPropAttrList = GetPropAttr();
             // The base GetPropAttr returns null, so this section stays hidden unless a subclass
             // supplies properties.
-            bool bShow = AddPropAttrDic == null || AddPropAttrDic.Count == 0 ? false : true;
+            bool bShow = addPropAttrList == null || addPropAttrList.Count == 0 ? false : true;
             cont_shuxing.gameObject.SetActive(bShow);
             if (bShow)
             {
-                AttrView.InitView(title, AddPropAttrDic, this);
+                AttrView.InitView(title, addPropAttrList, this);
             }
         }
         //查看spt派发属性

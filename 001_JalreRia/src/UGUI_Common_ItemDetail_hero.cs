@@ -170,8 +170,8 @@ namespace JalreRia
             //部位，魂将功能都是显示到星级界面上
             txt_buwei_h30_t1.gameObject.SetActive(false);
 
-            List<SkillData> dicPro = dic.Values.ToList();
-            SetDetailInfo_jineng(dicPro);
+            List<SkillData> skillDataList = dic.Values.ToList();
+            SetDetailInfo_jineng(skillDataList);
             SetDetailInfo_shuxing(typeStr);
 
             string tmpDetailInfoStr = "";

@@ -272,8 +272,8 @@ namespace JalreRia
             {
                 // With 24 or fewer entries, the content is sized to the viewport, so the list does
                 // not scroll.
-                UnityEngine.Vector2 ccc = scv_daoju_ScrollView.GetComponent<UnityEngine.RectTransform>().GetUISize();
-                scv_daoju_ScrollView.GetComponent<UnityEngine.UI.ScrollRect>().content.SetUISize(ccc);
+                UnityEngine.Vector2 viewSize = scv_daoju_ScrollView.GetComponent<UnityEngine.RectTransform>().GetUISize();
+                scv_daoju_ScrollView.GetComponent<UnityEngine.UI.ScrollRect>().content.SetUISize(viewSize);
             }
 
 

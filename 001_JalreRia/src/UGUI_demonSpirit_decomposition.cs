@@ -648,10 +648,10 @@ namespace JalreRia
             // spirit is dropped if it is assembled on a buddy, if it is another kind of spirit
             // (item_id differs from the template), or if it is the very spirit being upgraded.
             List<ulong> keys = itemDic.Keys.ToList();           
-            List<ulong> buddyGuidDic = ModelLayer.Instance.demonSpiritModel.GetAssemblyBuddyDemonSpiritGuids();
+            List<ulong> buddyGuidList = ModelLayer.Instance.demonSpiritModel.GetAssemblyBuddyDemonSpiritGuids();
             foreach (KeyValuePair<ulong, Item> pair in itemDic)
             {
-                if (buddyGuidDic.Contains(pair.Value.guid))
+                if (buddyGuidList.Contains(pair.Value.guid))
                 {
                     keys.Remove(pair.Key);
                     continue;

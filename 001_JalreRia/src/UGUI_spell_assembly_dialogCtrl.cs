@@ -181,11 +181,11 @@ namespace JalreRia
         {
             int index = player.m_MasterModel.GetCurOperationSpellListIndex();
 
-            C2SMasterPutDownFightSoulRequest reqeust = new C2SMasterPutDownFightSoulRequest();
-            reqeust.scheme_index = index;
-            reqeust.scheme_hole = pos;
+            C2SMasterPutDownFightSoulRequest request = new C2SMasterPutDownFightSoulRequest();
+            request.scheme_index = index;
+            request.scheme_hole = pos;
 
-            RpcNet.stubMasterS.PutDownFightSoul(RpcNet.Instance.SetCallBack(OnResPutDownFightSoul), reqeust);
+            RpcNet.stubMasterS.PutDownFightSoul(RpcNet.Instance.SetCallBack(OnResPutDownFightSoul), request);
         }
 
         public override void Finalized()
