@@ -475,13 +475,12 @@ namespace JalreRia
 
         /// <summary>
         /// Pausing sets the leave-UI pause flag, tells objects to pause, and stops time. The scale
-        /// is saved for ResumeGame first.
+        /// ResumeGame restores is the one Show saved before it set the scale to 1.
         /// </summary>
         private void PauseGame()
         {
             BattleScene.isLeaveBattleUIPause = true;
             Messenger.Broadcast<bool, bool>(DgMsgID.MSG_UPDATEOBJ_PAUSE, true, false);
-            m_fTimeScaleTemp = Time.timeScale;
             Time.timeScale = 0;
         }
 

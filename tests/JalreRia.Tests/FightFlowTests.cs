@@ -195,6 +195,33 @@ namespace JalreRia.Tests
             }
         }
 
+        // A fight run sped up (time scale 2) is paused by the settings; their continue resumes it
+        // at its speed.
+        [Fact]
+        public void SettingsContinueResumesTheFightAtItsSpeed()
+        {
+            using (Session s = new Session())
+            {
+                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
+                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
+                Assert.True(Session.Until(() => Game != null));
+                try
+                {
+                    UnityEngine.Time.timeScale = 2;
+                    s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
+                    Assert.True(ShowsKey("UGUI_BattleSettingPanelCtrl"));
+                    Assert.Equal(0, UnityEngine.Time.timeScale);
+                    s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/continue_btn", "frames 3");
+                    Assert.Equal(2, UnityEngine.Time.timeScale);
+                }
+                finally
+                {
+                    UnityEngine.Time.timeScale = 1;
+                }
+                s.AssertNoErrors();
+            }
+        }
+
         // Copy 10101's two rooms: once the first room's monster is down the way on shows ("go"),
         // the team walks on and the second room comes behind the black screen, its boss born on
         // the blood bars. The tapped skills' collected energy fills the bar; the second hero's
