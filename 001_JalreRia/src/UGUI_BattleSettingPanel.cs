@@ -463,9 +463,9 @@ namespace JalreRia
                 OnLeaveAsyncBattle();
             }
 
-            // Leaving resumes only the master audio bus. The time scale and pause broadcast are
-            // restored only through ResumeGame.
-            WwiseManager.Instance.PlayAudio("Resume_Master_Audio_Bus");
+            // Leaving restores the time scale and pause state PauseGame changed, and resumes the
+            // master audio bus, so the city does not run with the battle's clock stopped.
+            ResumeGame();
         }
 
         private void OnLeaveAsyncBattle()
@@ -497,7 +497,7 @@ namespace JalreRia
             }
             Time.timeScale = m_fTimeScaleTemp;
 
-            // Pairs with the master bus resume in OnLeave, so audio returns on either path.
+            // Continue and leave both end here, so audio returns on either path.
             WwiseManager.Instance.PlayAudio("Resume_Master_Audio_Bus");
         }
         #endregion

@@ -171,7 +171,7 @@ namespace JalreRia.Tests
         }
 
         // The HUD's settings button opens the battle settings, which pause the fight; leaving from
-        // them loses it and goes back to the city.
+        // them loses it and goes back to the city, whose clock runs again.
         [Fact]
         public void SettingsPauseTheFightAndItsLeaveLosesIt()
         {
@@ -191,6 +191,7 @@ namespace JalreRia.Tests
                 s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/exit_btn", "frames 3");
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
+                Assert.Equal(1, UnityEngine.Time.timeScale);
                 s.AssertNoErrors();
             }
         }
