@@ -522,7 +522,7 @@ namespace JalreRia
             //五行试炼结束
 
             //巅峰竞技场
-			Register<UITSportsResultCtrl, UITSportsResultPanel>("RUP_PVPRankResult", this, true, eUIImpower.immediately);
+			Register<UITSportsResultCtrl, UITSportsResultPanel>("RUP_TSportsResult", this, true, eUIImpower.immediately);
 
             //竞技场开始
             //主界面
@@ -531,7 +531,7 @@ namespace JalreRia
             Register<UGUI_Sport_settlementCtrl, UGUI_Sport_settlement>("RUP_Sportsettlement", this, true, eUIImpower.immediately);
             Register<UGUI_Sport_VSCtrl, UGUI_Sport_VS>("RUP_SportVS", this, true, eUIImpower.immediately);
             Register<UGUI_Sport_matchCtrl, UGUI_Sport_match>("RUP_Sportmatch", this, true, eUIImpower.immediately);
-            Register<UGUI_Sport_LoadingCtrl, UGUI_Sport_Loading>("RUP_UGUIPVPRankLoading", this, true, eUIImpower.immediately);
+            Register<UGUI_Sport_LoadingCtrl, UGUI_Sport_Loading>("RUP_SportLoading", this, true, eUIImpower.immediately);
             Register<UGUI_Sport_selectCtrl, UGUI_Sport_select>("RUP_Sportselect", this, true, eUIImpower.immediately);
             Register<UGUI_Sport_ReadyCtrl, UGUI_Sport_Ready>("RUP_SportReady", this, true, eUIImpower.immediately);
             //竞技场结束

@@ -26,6 +26,9 @@ namespace JalreRia.Tests
                 Assert.False(layer.GetUICtrl<UGUI_LoginCtrl>().viewer.IsShow);
                 Assert.Equal(GameStateType.Gaming, WorldManager.Instance().GetGameChildStateID());
                 Assert.Equal("Player", GameModel.ModelLayer.Instance.playerModel.GetPlayerAttrString(PlayerAttrID.MasterName));
+                // screens whose views share a prefab each have a controller of their own
+                Assert.NotNull(layer.GetUICtrl<UITSportsResultCtrl>());
+                Assert.NotNull(layer.GetUICtrl<UGUI_Sport_LoadingCtrl>());
 
                 // a main-screen jump (the advertisement's, system 38) opens the settings through
                 // JumpManager; its head-frame page takes its icons from the pool's template

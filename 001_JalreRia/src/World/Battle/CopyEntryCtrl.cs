@@ -633,7 +633,7 @@ namespace JalreRia
                     ShowEnd("UGUI_Fight3v3ResultCtrl", new object[] { score });
                     break;
                 case BattleKind.Sports:
-                    // the sports result's asset key is the rank result's (registered first): the settlement shows
+                    // the settlement shows: the sports result banner's tween end shows the banner again with no score to read
                     ShowEnd("UGUI_Sport_settlementCtrl", score);
                     break;
                 case BattleKind.HeroesWar:
