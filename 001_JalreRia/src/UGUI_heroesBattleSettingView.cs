@@ -18,9 +18,7 @@ namespace JalreRia
         {
             BattleScene.isLeaveBattleUIPause = true;
             Global.Messenger.Broadcast((DgMsgID)BgCommonMessageID.HEROES_WAR_BATTLE_DATA_LOAD_END, true, false);
-            // When called from Show, the scale was just set to 1, so the value saved here is 1 in
-            // that path.
-            m_fTimeScaleTemp = UnityEngine.Time.timeScale;
+            // ResumeGame restores the scale Show saved before it set the scale to 1.
             UnityEngine.Time.timeScale = 0f;
         }
 
