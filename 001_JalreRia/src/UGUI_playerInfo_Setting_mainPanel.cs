@@ -69,11 +69,11 @@ namespace JalreRia
                     var itemDescData = itemDataList[i];
                     chooseItem.InitView(itemDescData, this, setChooseBtnSelected);
                 }
-                // none falls back to the first entry, which is the avatar tab, so in that case
-                // Show opens no tab and only the notice appears.
+                // none falls back to the head frame tab, the first one that opens (the avatar tab
+                // only shows its not-open notice).
                 if (curSettingType==playerInfo_setting.setting_none)
                 {
-                    curSettingType = itemDataList[0].settingType;
+                    curSettingType = itemDataList[1].settingType;
                 }
 
                 setChooseBtnSelected(curSettingType, true);

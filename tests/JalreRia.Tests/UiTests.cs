@@ -61,6 +61,30 @@ namespace JalreRia.Tests
             }
         }
 
+        // The player settings opened with no tab asked for open the head frame tab (the avatar
+        // tab is not open and only shows its notice).
+        [Fact]
+        public void PlayerSettingsWithNoTabOpenTheHeadFrameTab()
+        {
+            UISystem system = new UISystem();
+            system.Initialize();
+            System.Collections.Generic.List<string> opened = new System.Collections.Generic.List<string>();
+            Callback<string> onInit = opened.Add;
+            Messenger.AddListener<string>(DgMsgID.UI_Init, onInit);
+            try
+            {
+                Session.Register(system, typeof(UGUI_playerInfo_Setting_mainCtrl), typeof(UGUI_playerInfo_Setting_mainPanel), "RUP_playerInfoSettingmain", eUIImpower.immediately);
+
+                Messenger.Broadcast<string, object>(DgMsgID.OPEN_UI, "UGUI_playerInfo_Setting_mainCtrl", new object[] { playerInfo_setting.setting_none });
+                Assert.Contains("UGUI_playerInfo_Setting_headFrameCtrl", opened);
+            }
+            finally
+            {
+                Messenger.RemoveListener<string>(DgMsgID.UI_Init, onInit);
+                system.Finalized();
+            }
+        }
+
         private static void Frame(UISystem system)
         {
             UnityEngine.FrameLoop.RunFrame();
