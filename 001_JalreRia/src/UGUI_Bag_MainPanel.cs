@@ -66,7 +66,7 @@ namespace JalreRia
         public void SetBtnShow(UIPackType type, bool bLast = false)
         {
             // Every highlight is cleared first so only the tab matched by the switch stays lit. A
-            // type with no case, including the baoshi tab, leaves them all off.
+            // type with no case leaves them all off.
             this.btn_quanbu_highlight.gameObject.SetActive(false);
             this.btn_daoju_highlight.gameObject.SetActive(false);
             this.btn_yingxiong_highlight.gameObject.SetActive(false);
@@ -100,6 +100,10 @@ namespace JalreRia
                 case UIPackType.UIPackType_Fushi:
                     this.btn_fushi_highlight.gameObject.SetActive(true);
                     global::LSLog.Log(LSLogTag.Bag, "符石");
+                    break;
+                case UIPackType.UIPackType_Gem:
+                    this.btn_baoshi_highlight.gameObject.SetActive(true);
+                    global::LSLog.Log(LSLogTag.Bag, "宝石");
                     break;
                 default:
                     break;
@@ -453,6 +457,7 @@ namespace JalreRia
         public override void On_ClickBtn_baoshi(GameObject btnGo)
         {
             base.On_ClickBtn_zhuangbei(btnGo);
+            this.curPackType = UIPackType.UIPackType_Gem;
             this.SetBtnShow(this.curPackType, false);
         }
 

@@ -254,6 +254,32 @@ namespace JalreRia.Tests
             }
         }
 
+        // The bag's gem tab shows the gems (none in the bag: the empty page, its tab lit), not the
+        // page shown before it.
+        [Fact]
+        public void BagGemTabShowsTheGemPage()
+        {
+            ModelLayer.Instance.bagModelData.UpdateItem(new Item { guid = 1, item_id = 30001, count = 3 });
+            UGUI_Bag_MainPanel view = new UGUI_Bag_MainPanel();
+            view.strAssetID = "RUP_BagMain";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                view.Create();
+                view.Show();
+                Assert.False(view.cont_center.gameObject.activeSelf);
+
+                view.On_ClickBtn_baoshi(view.btn_baoshi.gameObject);
+                Assert.Equal(UIPackType.UIPackType_Gem, view.curPackType);
+                Assert.True(view.cont_center.gameObject.activeSelf);
+                Assert.True(view.btn_baoshi_highlight.gameObject.activeSelf);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(view.m_objUI);
+            }
+        }
+
         // A full master fetch: two of the study cost items, the study level and the talismans'
         // stars (fire's apart).
         static C2SMasterGetAllResponse Fetch(int studyLevel, int star, int fireStar)
