@@ -373,11 +373,11 @@ namespace JalreRia
             int curCount =drawCardModel.GetDrawCardInfo().todayHighCount;
             if (tenTimes)
             {
-                return curCount < miscData.highMaxDayCount;
+                return curCount + 10 <= miscData.highMaxDayCount;
             }
             else
             {
-                return curCount +10 < miscData.highMaxDayCount;
+                return curCount < miscData.highMaxDayCount;
             }
         }
 
@@ -386,11 +386,11 @@ namespace JalreRia
             int curCount = drawCardModel.GetDrawCardInfo().todayHighCount;
             if (tenTimes)
             {
-                return curCount < miscData.limitMaxDayCount;
+                return curCount + 10 <= miscData.limitMaxDayCount;
             }
             else
             {
-                return curCount + 10 < miscData.limitMaxDayCount;
+                return curCount < miscData.limitMaxDayCount;
             }
         }
 

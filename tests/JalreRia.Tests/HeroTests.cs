@@ -175,6 +175,42 @@ namespace JalreRia.Tests
             }
         }
 
+        // The high recruit's day cap (Misc 1027: 50): a single draw goes while one is left, a
+        // ten draw only while ten are (the seed's scrolls, item 7, pay for both).
+        [Fact]
+        public void HighRecruitDayCapLetsASingleDrawGoWhileOneIsLeftAndATenDrawWhileTenAre()
+        {
+            m_models.bagModelData.UpdateItem(new Item { guid = 1, item_id = 7, count = 20 });
+            List<object> tips = new List<object>();
+            Callback<string, object> onDialog = (ctrl, arg) => tips.Add(arg);
+            Messenger.AddListener<string, object>(DgMsgID.OpenDialog, onDialog);
+            UGUI_Recruit_mainPanel view = new UGUI_Recruit_mainPanel();
+            view.strAssetID = "RUP_Recruitmain";
+            Assert.True(view.LoadObjUI());
+            try
+            {
+                // (Create asks the world's asset layer, which a test lacks; the taps are called)
+                view.Show((int)RecruitType.HighTimes);
+                foreach (int today in new[] { 45, 40 })
+                {
+                    Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, new C2SCardDrawInfoResponse { today_high_count = today, last_normal_time = (int)TimeUtil.TimeStamp });
+                    view.On_ClickBtn_chou1(null);
+                    Assert.Empty(tips);
+                }
+                view.On_ClickBtn_chou10(null);
+                Assert.Empty(tips);
+
+                Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, new C2SCardDrawInfoResponse { today_high_count = 49, last_normal_time = (int)TimeUtil.TimeStamp });
+                view.On_ClickBtn_chou10(null);
+                Assert.Single(tips);
+            }
+            finally
+            {
+                Messenger.RemoveListener<string, object>(DgMsgID.OpenDialog, onDialog);
+                Object.Destroy(view.m_objUI);
+            }
+        }
+
         // A recruit task sent without a condition lists its row, with no progress count.
         [Fact]
         public void RecruitTaskWithoutConditionIsListed()
