@@ -57,6 +57,11 @@ namespace JalreRia
 			args.Add(buddyName);
 		    }
 		}
+		else if(isP1Arg(i))
+		{
+                    string strArg1 = getParam(1);
+                    args.Add(strArg1);
+		}
 		else if(isP2Arg(i))
 		{
                     string strArg2 = getParam(2);

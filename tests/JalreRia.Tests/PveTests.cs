@@ -44,17 +44,19 @@ namespace JalreRia.Tests
             Assert.Equal(1, m_pvm.GetSLevelInfo(10101, NewCopyLevel.Story).Value.star % 10);
         }
 
-        // A pass-stage detail that names the first parameter fills it, and the later ones keep
-        // their own places.
+        // A pass-stage or western copy detail that names the first parameter fills it, and the
+        // later ones keep their own places.
         [Fact]
         public void PassStageDetailFillsTheFirstParameterInItsPlace()
         {
-            PassStageTaskCondition condition = new PassStageTaskCondition();
-            condition.Create("2;10101;1", 1001, 1);
-            condition.placeHolderArry_ = new[] { "p1", "p2", "p3" };
-            condition.taskDetail_ = "{0}/{1}/{2}";
+            foreach (TaskCondition condition in new TaskCondition[] { new PassStageTaskCondition(), new CopyWestTaskCondition() })
+            {
+                condition.Create("2;10101;1", 1001, 1);
+                condition.placeHolderArry_ = new[] { "p1", "p2", "p3" };
+                condition.taskDetail_ = "{0}/{1}/{2}";
 
-            Assert.Equal("2/10101/1", condition.dealDetailName());
+                Assert.Equal("2/10101/1", condition.dealDetailName());
+            }
         }
 
         // The battle end screen lets a copy be fought again only while battles are left
