@@ -101,7 +101,12 @@ namespace JalreRia
                 Extension.Visible(txt_kn_h30.transform.parent, false);
             }
 
-            // A null reward list shows no icons but keeps the texts already set.
+            // The earlier copy's icons are switched off, so the pool takes them back at the next
+            // spawn. A null reward list shows no icons but keeps the texts already set.
+            for (int i = pt.childCount - 1; i >= 0; i--)
+            {
+                pt.GetChild(i).gameObject.SetActive(false);
+            }
             if (_items == null)
             {
                 return;

@@ -439,6 +439,30 @@ namespace JalreRia.Tests
             }
         }
 
+        // The match room's copy info shows the copy's rewards, and again so when opened a second
+        // time (the earlier icons go back to the pool).
+        [Fact]
+        public void WesternRoomCopyInfoShowsItsRewardsEachTime()
+        {
+            const string Info = Canvas + "RUP_uguiwesternSceneCopyInfo/safetyarea/center/fubenxinxi/";
+            using (Session s = new Session())
+            {
+                s.Run(AfterTapBlock, "click " + Session.Main + "/bottomright/wanfa_ScrollView/Viewport/Content/btn_challenge/button");
+                s.Run("click " + Hub + "1006/rukou01");
+                Assert.True(Session.Shows<UGUI_WesterJourneyCtrl>());
+                string copy = "click " + Canvas + "RUP_uguiwesternJourneyadventrues/safetyarea/center/ScrollView/Viewport/Content/0/guanqia/jiandanguanqia/guanqia01";
+                s.Run("frames 30", copy, "frames 5", copy, "click " + Canvas + "RUP_uguiwesternJourneylobby/safetyarea/bottomright/pipei");
+                Assert.True(Session.Shows<UGUI_WesternSceneRoomCtrl>());
+                for (int i = 0; i < 2; i++)
+                {
+                    s.Run("click " + Canvas + "RUP_uguiwesternSceneRoom/safetyarea/bottomright/btngroup/fubenxinxi", "frames 5");
+                    Assert.Equal(new[] { "500", "10" }, Texts(UnityPlayer.Player.Find(Info + "jiangli/daojukuang").transform).ToArray());
+                    s.Run("click " + Info + "guanbi", "frames 5");
+                }
+                s.AssertNoErrors();
+            }
+        }
+
         // The treasure cave's fight button fights its copy; won, the daily result shows the
         // treasure's panel (the copy's scene type) with the settle answer's prizes and time.
         [Fact]
