@@ -69,11 +69,15 @@ namespace JalreRia
             {
                 return;
             }
+            // The container is hidden while the pooled icons are taken, so the pool takes back the
+            // row's earlier icons instead of handing the first of them out for every reward.
+            cont_pt.Visible(false);
             for (int i = 0; i < lists.Count; i++)
             {
                 var icon = UEItemIcon.GetItemIconInPool(cont_pt.transform, new Vector3(0.6f, 0.6f, 0.6f));
                 icon.Show(lists[i], true);
             }
+            cont_pt.Visible(true);
             // The task condition is parsed as an int. Type 1 compares it with the break level and
             // type 2 with the number of lit attribute points.
             int attrStarlv = ModelLayer.Instance.heroModel.GetAttrValueInt(m_parent.m_currentTemplate, AttrID.ATTR_BUDDY_BREAK_LEVEL);

@@ -181,6 +181,34 @@ namespace JalreRia.Tests
             }
         }
 
+        // A training stage task with two rewards: its row, redrawn after the claim, shows each
+        // reward once (the first stage task's, 5 scrolls, then 100 diamonds).
+        [Fact]
+        public void TheTrainingStageRowRedrawnAfterItsClaimShowsEachRewardOnce()
+        {
+            const string Opt = "UILayer/Canvas/immediately/RUP_uguioptimizedRole/safetyarea";
+            const string Row = "UILayer/Canvas/immediately/RUP_uguitrainlevel/safetyarea/center/ScrollView/Viewport/Content/trainStateitem1(Clone)";
+            using (Session s = new Session())
+            {
+                foreach (Tableload.StrucCTblBuddyBreakStateTask task in global::tablemgr.Instance.g_oTblBuddyBreakStateTask.Get(4))
+                    if (task.m_nTaskId == 30401) task.m_strTaskReward = "7;5|2;100";
+                s.Run("click " + Session.Main + "/bottomright/peiyang_ScrollView/Viewport/Content/btn_develop/button", "frames 35",
+                    "click " + Session.Main + "/bottomright/developNode/develop_ScrollView/Viewport/Content/btn_strengthen/button", "frames 30",
+                    "click " + Opt + "/right/youqieye/xiuxingpt/xiuxing", "frames 5", "click " + Opt + "/center/trainCenter/traintitle/jingjiexinxi");
+                Assert.True(Session.Shows<UGUI_trainStateCtrl>());
+                s.Run("frames 10", "click " + Row + "/lingqu");
+                UIController tip = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UITaskDoneTipCtrl");
+                Assert.True(Session.Until(() => tip.viewer != null && tip.viewer.IsShow));
+                s.Run("frames 10");
+                UnityEngine.Transform rewards = UnityEngine.GameObject.Find(Row + "/pt").transform;
+                List<string> counts = new List<string>();
+                for (int i = 0; i < rewards.childCount; i++)
+                    counts.Add(rewards.GetChild(i).Find("container/txt_itemnumber").GetComponent<UEGUI.UETMPText>().text);
+                Assert.Equal(new List<string> { "5", "100" }, counts);
+                s.AssertNoErrors();
+            }
+        }
+
         // The challenge hub's boss war entrance opens the boss war with the seed's boss.
         [Fact]
         public void TheChallengeHubOpensTheBossWarWithTheSeedsBoss()
