@@ -157,6 +157,9 @@ namespace JalreRia
             }
 
             if (city_fd.owner == null) return;
+            // cont_heroPt is hidden while the icons are taken, so the pool takes back the heroes
+            // shown before when the panel is shown again while it is up.
+            cont_heroPt.Visible(false);
             for (int i = 0; i < city_fd.owner.buddy_list.Count; i++)
             {
                 // One pooled icon at 0.7 scale is taken under cont_heroPt for each of the owner's
@@ -165,6 +168,7 @@ namespace JalreRia
                 icon.Show(city_fd.owner.buddy_list[i].template_id);
                 icon.ShowStar(city_fd.owner.buddy_list[i].star);
             }
+            cont_heroPt.Visible(true);
         }
 
         public override void Hide()

@@ -181,6 +181,37 @@ namespace JalreRia.Tests
             }
         }
 
+        // A city whose lord has a team of three: its info panel, shown again while it is up (the
+        // city's power button after its info button), shows the three heroes once each.
+        [Fact]
+        public void TheHeroesWarCityInfoShownAgainShowsTheLordsTeamOnce()
+        {
+            const string S = "UILayer/Canvas/immediately/";
+            LitJson.JsonData seed = LitJson.JsonMapper.ToObject(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppContext.BaseDirectory, "seed.json")));
+            foreach (string answer in new[] { "C2SHeroesWarInfoResponse", "C2SHeroesWarRankGetResponse" })
+            {
+                LitJson.JsonData team = seed["responses"][answer]["city_info"][0]["owner"]["buddy_list"];
+                team.Add(LitJson.JsonMapper.ToObject("{\"template_id\": 10102, \"guid\": 500011, \"star\": 1}"));
+                team.Add(LitJson.JsonMapper.ToObject("{\"template_id\": 10103, \"guid\": 500012, \"star\": 1}"));
+            }
+            using (Session s = new Session(seed.ToJson()))
+            {
+                Global.Messenger.Broadcast((int)Global.DgMsgID.DGMSGID_UGUI_HEROESWAR_UPDATE);
+                s.Run("frames 20", "click " + S + "RUP_uguiherosWarMap/safetyarea/center/child0/lingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCities/safetyarea/center/cityItem0/jingdi01", "frames 20");
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottomleft/fudixinxi", "frames 10");
+                Assert.True(Session.Shows<UGUI_heroesWarCityInfoCtrl>());
+                s.Run("click " + S + "RUP_uguiherosWarCity/safetyarea/bottom/duiwu/zhuli/cmn_zhanli_big_size60", "frames 10");
+                UnityEngine.Transform heroes = UnityEngine.GameObject.Find(S + "RUP_uguiherosWarCityInfo/safetyarea/center/jingzhuxinxi/heroPt").transform;
+                List<string> heads = new List<string>();
+                for (int i = 0; i < heroes.childCount; i++)
+                    if (heroes.GetChild(i).gameObject.activeSelf)
+                        heads.Add(heroes.GetChild(i).Find("root_node/role_xinxi/wj_sunwukong").GetComponent<UnityEngine.UI.Image>().sprite.name);
+                Assert.Equal(new List<string> { "head_101", "head_10102", "head_10103" }, heads);
+                s.AssertNoErrors();
+            }
+        }
+
         // A training stage task with two rewards: its row, redrawn after the claim, shows each
         // reward once (the first stage task's, 5 scrolls, then 100 diamonds).
         [Fact]
