@@ -170,8 +170,9 @@ namespace JalreRia.Tests
             }
         }
 
-        // The HUD's settings button opens the battle settings, which pause the fight; leaving from
-        // them loses it and goes back to the city, whose clock runs again.
+        // The HUD's settings button opens the battle settings, which pause the fight: their
+        // continue resumes it at its speed (run sped up, time scale 2); leaving from them loses it
+        // and goes back to the city, whose clock runs again.
         [Fact]
         public void SettingsPauseTheFightAndItsLeaveLosesIt()
         {
@@ -181,9 +182,17 @@ namespace JalreRia.Tests
                 ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
                 Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
                 Assert.True(Session.Until(() => Game != null));
+                UnityEngine.Time.timeScale = 2;
                 s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
                 UIController panel = UIManager.Instance().GetLayer().GetUISystem().GetUIControllerById("UGUI_BattleSettingPanelCtrl");
                 Assert.True(Session.Until(() => panel.viewer != null && panel.viewer.IsShow));
+                Assert.Equal(0, UnityEngine.Time.timeScale);
+                s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/continue_btn", "frames 3");
+                Assert.Equal(2, UnityEngine.Time.timeScale);
+
+                UnityEngine.Time.timeScale = 1;
+                s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
+                Assert.True(Session.Until(() => panel.viewer.IsShow));
                 int frame = Game.GameModel.CurFrameIndex;
                 s.Run("frames 10");
                 Assert.Equal(frame, Game.GameModel.CurFrameIndex);
@@ -192,33 +201,6 @@ namespace JalreRia.Tests
                 Assert.Null(Game);
                 Assert.True(Session.Shows<UE_ugui_mainCtrl>());
                 Assert.Equal(1, UnityEngine.Time.timeScale);
-                s.AssertNoErrors();
-            }
-        }
-
-        // A fight run sped up (time scale 2) is paused by the settings; their continue resumes it
-        // at its speed.
-        [Fact]
-        public void SettingsContinueResumesTheFightAtItsSpeed()
-        {
-            using (Session s = new Session())
-            {
-                ModelLayer.Instance.pvmModel.m_curCopyId = 10101;
-                Global.Messenger.Broadcast<sCopyUnit>(Global.DgMsgID.OnEnterCopy, new sCopyUnit { nGroupID = 101, nCopyID = 10101, nLevel = 1, type = GameStateType.PVM });
-                Assert.True(Session.Until(() => Game != null));
-                try
-                {
-                    UnityEngine.Time.timeScale = 2;
-                    s.Run("click UILayer/Canvas/immediately/RUP_Ugui_BattleSetting/safetyarea/top/time/Shezhibtn", "frames 3");
-                    Assert.True(ShowsKey("UGUI_BattleSettingPanelCtrl"));
-                    Assert.Equal(0, UnityEngine.Time.timeScale);
-                    s.Run("click UILayer/Canvas/immediately/RUP_LB/safetyarea/center/btn/continue_btn", "frames 3");
-                    Assert.Equal(2, UnityEngine.Time.timeScale);
-                }
-                finally
-                {
-                    UnityEngine.Time.timeScale = 1;
-                }
                 s.AssertNoErrors();
             }
         }
