@@ -383,7 +383,7 @@ namespace JalreRia
 
         bool GetLimitMaxDayCountEnough(bool tenTimes = false)
         {
-            int curCount = drawCardModel.GetDrawCardInfo().todayHighCount;
+            int curCount = drawCardModel.GetDrawCardInfo().todayLimitCount;
             if (tenTimes)
             {
                 return curCount + 10 <= miscData.limitMaxDayCount;

@@ -176,7 +176,8 @@ namespace JalreRia.Tests
         }
 
         // The high recruit's day cap (Misc 1027: 50): a single draw goes while one is left, a
-        // ten draw only while ten are (the seed's scrolls, item 7, pay for both).
+        // ten draw only while ten are (the seed's scrolls, item 7, pay for both); the
+        // time-limited recruit's cap counts its own draws.
         [Fact]
         public void HighRecruitDayCapLetsASingleDrawGoWhileOneIsLeftAndATenDrawWhileTenAre()
         {
@@ -203,6 +204,14 @@ namespace JalreRia.Tests
                 Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, new C2SCardDrawInfoResponse { today_high_count = 49, last_normal_time = (int)TimeUtil.TimeStamp });
                 view.On_ClickBtn_chou10(null);
                 Assert.Single(tips);
+
+                // the time-limited recruit (Misc 1033: 50) counts its own draws, not the high ones
+                view.Show((int)RecruitType.TimeLimitTimes);
+                Messenger.Broadcast(DgMsgID.OnReceiveRecruitInfo, new C2SCardDrawInfoResponse { today_high_count = 50, today_limit_count = 49, last_normal_time = (int)TimeUtil.TimeStamp });
+                view.On_ClickBtn_chou1(null);
+                Assert.Single(tips);
+                view.On_ClickBtn_chou10(null);
+                Assert.Equal(2, tips.Count);
             }
             finally
             {

@@ -22,6 +22,7 @@ namespace GameModel
         public int lastNormalTime;
         public int todayNormalFreeCount;
         public int todayHighCount;
+        public int todayLimitCount;
     }
 
     /// <summary>
@@ -66,6 +67,7 @@ namespace GameModel
             m_drawCardInfo.lastNormalTime = info.last_normal_time;
             m_drawCardInfo.todayNormalFreeCount = info.today_normal_free_count;
             m_drawCardInfo.todayHighCount = info.today_high_count;
+            m_drawCardInfo.todayLimitCount = info.today_limit_count;
         }
 
         /// <summary>The pool of the type, or null when the recruit info has none.</summary>

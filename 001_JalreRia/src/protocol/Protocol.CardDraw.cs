@@ -36,6 +36,10 @@ namespace protocol
 
         [ProtoMember(5)]
         public int today_high_count { get; set; }
+
+        // the time-limited pool's draws of the day
+        [ProtoMember(6)]
+        public int today_limit_count { get; set; }
     }
 
     [ProtoContract]
