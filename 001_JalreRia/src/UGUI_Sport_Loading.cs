@@ -266,6 +266,7 @@ namespace JalreRia
         {
             Messenger.RemoveListener<G2CLoadingProgressNtf>(DgMsgID.LoadingNtfProgress, OnNtfLoadingProgress);
             Messenger.RemoveListener<long>(DgMsgID.PlayerLeaveBattleNoOpen, OnPlayerLeave);
+            Messenger.RemoveListener(DgMsgID.UIMsgReportMan, OnResComplete);
 
             m_loadProgress_Blue.FullProgress -= OnFullBlueProgress;
             m_loadProgress_Red.FullProgress -= OnFullRedProgress;

@@ -54,6 +54,17 @@ namespace JalreRia.Tests
                 UGUIBase ranking = (UGUIBase)UGUI_RankingOverviewCtrl.Instance.viewer;
                 Assert.True(Session.Until(() => Texts(ranking).Contains("Ironfist")));
                 Assert.Contains("Swiftwind", Texts(ranking));
+
+                // nothing opens the sports loading yet: opened as its layer opens it and
+                // destroyed, the report message no longer hides it, which would clear the start
+                // flag that a fight's scene sets for the next loading
+                UIManager.Instance().GetLayer().Show("UGUI_Sport_LoadingCtrl", new LSBattleSeedData(), true);
+                Assert.True(Session.Shows<UGUI_Sport_LoadingCtrl>());
+                Global.Messenger.Broadcast<string>(Global.DgMsgID.Msg_DestroyUI, "UGUI_Sport_LoadingCtrl");
+                UISystem.bStartProcess = true;
+                Global.Messenger.Broadcast(Global.DgMsgID.UIMsgReportMan);
+                Assert.True(UISystem.bStartProcess);
+                UISystem.bStartProcess = false;
                 s.AssertNoErrors();
             }
         }
